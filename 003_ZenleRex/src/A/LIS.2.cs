@@ -1,0 +1,1050 @@
+using System;
+using System.Data;
+
+namespace A
+{
+	public abstract partial class LIS : PND
+	{
+		public abstract bool UX(string C);
+
+		/// <summary>
+		/// Carryforward schedule calculation for every row of T2091, or only for row PK when BK is
+		/// false and PK is set. The grand total in YM is then summed over all rows, so rows left
+		/// unchanged still count.
+		/// </summary>
+		private void MZI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.MCK schedule = this.O.TS.UserSchedule3.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.MCK;
+			int[] rowIndexes = null;
+			int rowCount = 0;
+			if (!this.BK && this.PK != -1)
+			{
+				rowCount = 1;
+				rowIndexes = new int[]
+				{
+					this.PK
+				};
+			}
+			else
+			{
+				rowCount = this.O.TS.T2091.Rows.Count;
+				rowIndexes = new int[rowCount];
+				for (int i = 0; i < rowCount; i++)
+				{
+					rowIndexes[i] = i;
+				}
+			}
+			int excluded = 0;
+			// When the schedule's ED holds this code, the V amount is zeroed for every row
+			// processed in this pass.
+			if (!schedule.BU() && schedule.ED.Contains(GMD.N(475)))
+			{
+				excluded = 1;
+			}
+			for (int j = 0; j < rowCount; j++)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.PXM row = this.O.TS.T2091.Rows[rowIndexes[j]] as ZenleRex.TaxEngine2018.TaxDataRep.PXM;
+				if (row != null)
+				{
+					// Year counts are capped at the number of years from 1982 through the tax year
+					// inclusive. For 2018 that is 2018 - 1982 + 1 = 37; the other counts are
+					// capped at 10.
+					int maxYears = PSD.E - 1982 + 1;
+					if (row.W > maxYears)
+					{
+						row.W = maxYears;
+					}
+					if (row.O > 10)
+					{
+						row.O = 10;
+					}
+					if (row.L > maxYears)
+					{
+						row.L = maxYears;
+					}
+					if (row.U > 10)
+					{
+						row.U = 10;
+					}
+					if (excluded == 1)
+					{
+						row.V = 0.0;
+					}
+					else
+					{
+						row.V = row.A;
+					}
+					row.B = (row.P = row.W + row.O);
+					row.Q = row.L + row.U;
+					row.KI = row.V;
+					row.DI = row.II;
+					row.ZI = row.CI;
+					row.RI = row.DI + row.ZI;
+					row.FI = this.EMI(row.KI, row.RI);
+					row.TI = row.FI;
+					// One more year is counted when P is non-zero and either VM() holds or HI is
+					// not set. The same rule applies to XI below, using W.
+					if (row.P != 0 && (row.VM() || !this.TMI(row.HI)))
+					{
+						row.AI = row.P + 1;
+					}
+					else
+					{
+						row.AI = row.P;
+					}
+					row.WI = row.TI * (double)row.AI;
+					row.OI = (double)row.Q;
+					// A zero divisor gives a share of 0 instead of an infinite or NaN result.
+					if (row.OI != 0.0)
+					{
+						row.PI = row.WI / row.OI;
+					}
+					else
+					{
+						row.PI = 0.0;
+					}
+					row.BI = this.EMI(row.FI, row.PI);
+					// When RK() holds, or UI is not set, every intermediate field is reset to zero
+					// and IN falls back to BI, so results from an earlier pass do not linger.
+					if (!row.RK())
+					{
+						if (this.TMI(row.UI))
+						{
+							if (row.O != row.U)
+							{
+								row.JI = row.NI;
+								row.QI = row.EI;
+								if (row.W != 0 && (row.VM() || !this.TMI(row.HI)))
+								{
+									row.XI = row.O + 1;
+								}
+								else
+								{
+									row.XI = row.O;
+								}
+								row.CE = row.U;
+							}
+							else
+							{
+								row.JI = (row.QI = 0.0);
+								row.XI = (row.CE = 0);
+							}
+							row.VI = this.EMI(row.JI, row.QI);
+							row.GI = row.VI;
+							row.YI = row.GI * (double)row.XI;
+							if (row.CE != 0)
+							{
+								row.IE = row.YI / (double)row.CE;
+							}
+							else
+							{
+								row.IE = 0.0;
+							}
+							row.EE = this.EMI(row.VI, row.IE);
+							if (row.W == 0)
+							{
+								row.WE = row.HE = row.TE = row.RE = row.ZE = row.DE = row.KE = row.ME = row.SE = row.NE = 0.0;
+								row.AE = (row.FE = 0);
+							}
+							else
+							{
+								row.NE = row.V;
+								row.SE = row.NI;
+								row.ME = row.MI;
+								row.KE = row.CI;
+								row.DE = row.SE + row.ME + row.KE;
+								row.ZE = this.EMI(row.NE, row.DE);
+								row.RE = row.ZE;
+								row.FE = row.W;
+								row.TE = row.RE * (double)row.FE;
+								row.AE = row.L;
+								if (row.AE != 0)
+								{
+									row.HE = row.TE / (double)row.AE;
+								}
+								else
+								{
+									row.HE = 0.0;
+								}
+								row.WE = this.EMI(row.ZE, row.HE);
+							}
+							if (row.NI > row.V)
+							{
+								row.BE = row.NI;
+								row.JE = row.V;
+								row.UE = this.EMI(row.BE, row.JE);
+							}
+							else
+							{
+								row.UE = (row.BE = (row.JE = 0.0));
+							}
+							row.QE = row.EE;
+							row.VE = row.WE;
+							row.GE = row.QE + row.VE;
+							row.XE = row.UE;
+							row.YE = row.WE - row.UE;
+							row.CN = this.EMI(row.GE, row.XE);
+							row.IN = row.BI;
+							// The cap to CN applies only when W is non-zero; when W is 0, IN stays
+							// at BI.
+							if (row.W != 0 && row.IN > row.CN)
+							{
+								row.IN = row.CN;
+							}
+						}
+						else
+						{
+							row.FE = (row.AE = 0);
+							row.XI = (row.CE = 0);
+							row.XE = row.GE = row.VE = row.QE = row.UE = row.JE = row.BE = row.WE = row.HE = row.TE = row.RE = row.ZE = row.DE = row.KE = row.SE = row.ME = row.NE = row.EE = row.IE = row.YI = row.GI = row.VI = row.JI = row.QI = 0.0;
+							row.CN = 0.0;
+							row.IN = row.BI;
+						}
+					}
+					else
+					{
+						row.FE = (row.AE = 0);
+						row.XI = (row.CE = 0);
+						row.XE = row.GE = row.VE = row.QE = row.UE = row.JE = row.BE = row.WE = row.HE = row.TE = row.RE = row.ZE = row.DE = row.KE = row.SE = row.ME = row.NE = row.EE = row.IE = row.YI = row.GI = row.VI = row.JI = row.QI = 0.0;
+						row.CN = 0.0;
+						row.IN = row.BI;
+					}
+					row.EN = row.IN;
+					row.KN = this.EMI(row.EN, row.MN);
+				}
+			}
+			// Reset before summing so repeated runs don't accumulate.
+			schedule.YM = 0.0;
+			for (int k = 0; k < this.O.TS.T2091.Rows.Count; k++)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.PXM totalRow = this.O.TS.T2091.Rows[k] as ZenleRex.TaxEngine2018.TaxDataRep.PXM;
+				if (totalRow != null)
+				{
+					schedule.YM += totalRow.KN;
+				}
+			}
+			this.BX();
+		}
+
+		public static bool KZI
+		{
+			get
+			{
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Loaded on first use; stays null when O.CN is -1, so callers should expect null in that
+		/// case.
+		/// </summary>
+		protected PSD DZI
+		{
+			get
+			{
+				if (this.NM == null)
+				{
+					this.RZI();
+				}
+				return this.NM;
+			}
+		}
+
+		private void ZZI()
+		{
+			this.RZI();
+		}
+
+		/// <summary>
+		/// ZMI runs first. The row views are bound to index P of each table of the linked data set,
+		/// and they are not cleared when there is no link.
+		/// </summary>
+		public void RZI()
+		{
+			this.ZMI();
+			if (this.O.CN != -1)
+			{
+				this.SM = true;
+				this.NM = this.O.IN;
+				this.JI = (this.NM.TS.UserFederalTax.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UYM);
+				this.RI = (this.NM.TS.P428.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.XQM);
+				this.FI = (this.NM.TS.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CVM);
+				this.TI = (this.NM.TS.UserInfo.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.XYM);
+				this.AI = (this.NM.TS.UserNetIncome.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CCK);
+				this.UI = (this.NM.TS.UserTaxableIncome.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CIK);
+				return;
+			}
+			this.SM = false;
+			this.NM = null;
+		}
+
+		/// <summary>
+		/// As a side effect, this copies the net income from AI into CI.XI, so later readers of
+		/// CI.XI see the updated value.
+		/// </summary>
+		protected double FZI
+		{
+			get
+			{
+				if (this.AI != null)
+				{
+					this.CI.XI = this.AI.NE;
+				}
+				return this.CI.XI;
+			}
+		}
+
+		protected double TZI
+		{
+			get
+			{
+				if (this.AI != null)
+				{
+					return this.AI.ME;
+				}
+				return this.CI.XI + this.PI.PN;
+			}
+		}
+
+		protected double AZI(string C, string E)
+		{
+			return this.DZI.VM(C, E);
+		}
+
+		protected double AZI(string C, string E, int N)
+		{
+			return this.DZI.VM(C, E, N);
+		}
+
+		public virtual void LX(bool C)
+		{
+		}
+
+		public override string AG()
+		{
+			return "";
+		}
+
+		/// <summary>
+		/// Backs this item's contributions out of the shared totals, including the static SSD.MI.
+		/// Calling it twice subtracts them twice.
+		/// </summary>
+		public void HZI()
+		{
+			this.O.B -= this.DM;
+			SSD.MI -= this.KM;
+			this.O.Q -= this.ZM;
+			this.O.EI -= this.TM;
+			this.GS = false;
+		}
+
+		public bool WZI
+		{
+			get
+			{
+				return this.CM;
+			}
+			set
+			{
+				this.CM = value;
+			}
+		}
+
+		public int OZI
+		{
+			get
+			{
+				return this.IM;
+			}
+			set
+			{
+				this.IM = value;
+			}
+		}
+
+		public bool PZI
+		{
+			get
+			{
+				return this.EM;
+			}
+			set
+			{
+				this.EM = value;
+			}
+		}
+
+		public virtual bool UX(string C, string E, int N)
+		{
+			return this.UX(C);
+		}
+
+		public virtual void GX()
+		{
+			this.Q.Z = 0.0;
+		}
+
+		/// <summary>
+		/// Sets every numeric column in all three T1163 parts to zero; columns of other types are
+		/// left as they are. The page is then refreshed.
+		/// </summary>
+		protected void BZI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.PGM part1 = this.O.TS.T1163P1.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PGM;
+			ZenleRex.TaxEngine2018.TaxDataRep.BGM part2 = this.O.TS.T1163P2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.BGM;
+			ZenleRex.TaxEngine2018.TaxDataRep.LGM part3 = this.O.TS.T1163P3.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.LGM;
+			foreach (DataColumn dataColumn in part1.Table.Columns)
+			{
+				if (dataColumn.DataType.ToString().Equals(GMD.N(12778)))
+				{
+					part1[dataColumn.ColumnName] = 0.0;
+				}
+				else
+				{
+					if (dataColumn.DataType.ToString().Equals(GMD.N(12805)))
+					{
+						part1[dataColumn.ColumnName] = 0;
+					}
+				}
+			}
+			foreach (DataColumn dataColumn2 in part2.Table.Columns)
+			{
+				if (dataColumn2.DataType.ToString().Equals(GMD.N(12778)))
+				{
+					part2[dataColumn2.ColumnName] = 0.0;
+				}
+				else
+				{
+					if (dataColumn2.DataType.ToString().Equals(GMD.N(12805)))
+					{
+						part2[dataColumn2.ColumnName] = 0;
+					}
+				}
+			}
+			foreach (DataColumn dataColumn3 in part3.Table.Columns)
+			{
+				if (dataColumn3.DataType.ToString().Equals(GMD.N(12778)))
+				{
+					part3[dataColumn3.ColumnName] = 0.0;
+				}
+				else
+				{
+					if (dataColumn3.DataType.ToString().Equals(GMD.N(12805)))
+					{
+						part3[dataColumn3.ColumnName] = 0;
+					}
+				}
+			}
+			BIS page = this.O.UK(GMD.N(120), 0);
+			if (page != null)
+			{
+				page.AG();
+			}
+		}
+
+		protected virtual void CY()
+		{
+		}
+
+		/// <summary>
+		/// Net federal tax. The order matters: credits (T) come before the net amount A, then the O
+		/// limit and EI, then the B amount, and finally the totals TI.
+		/// </summary>
+		private void LZI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.YYM netTax = this.O.TS.UserNetFederalTax.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.YYM;
+			if (netTax == null)
+			{
+				return;
+			}
+			this.VTI();
+			netTax.S = this.L.S + netTax.N;
+			netTax.M = this.L.OS;
+			double amount = 0.0;
+			netTax.K = this.NMI(II.Q, JS) + this.NMI(this.EMI(II.L, II.Q), QS);
+			amount = this.XNI(this.O.TS.T691, GMD.N(12830));
+			// YS is turned on only for the Z adjustment and restored in the finally block, even if
+			// an exception is thrown.
+			bool savedFlag = this.O.YS;
+			this.O.YS = true;
+			try
+			{
+				if (this.TMI(netTax, GMD.N(12839)))
+				{
+					if (netTax.Z > amount && !this.O.FS)
+					{
+						netTax.Z = amount;
+					}
+				}
+				else
+				{
+					if (!this.MSI(netTax.Z, amount))
+					{
+						netTax.Z = amount;
+					}
+				}
+			}
+			finally
+			{
+				this.O.YS = savedFlag;
+			}
+			amount = 0.0;
+			amount += netTax.M;
+			amount += netTax.K;
+			amount += netTax.Z;
+			netTax.T = amount;
+			netTax.A = this.EMI(netTax.S, netTax.T);
+			this.OTI();
+			if (netTax.AI < netTax.OI)
+			{
+				netTax.O = netTax.AI;
+			}
+			else
+			{
+				netTax.O = netTax.OI;
+			}
+			netTax.P = this.EMI(netTax.A, netTax.O);
+			amount = this.NMI(netTax.II, 0.15);
+			// EI is 15% of II, capped at 750; for example, 6,000 gives 900, which is capped to
+			// 750.
+			netTax.EI = ((amount > 750.0) ? 750.0 : amount);
+			if (this.ISI(this.U.Q) || this.ISI(this.U.V))
+			{
+				this.IFI();
+			}
+			this.DAI();
+			netTax.MI = netTax.V + netTax.CI + netTax.EI;
+			if (!this.YS && !this.IX.Equals(GMD.N(908)))
+			{
+				netTax.U = 0.0;
+				netTax.L = 0.0;
+			}
+			// A U amount without an L amount is dropped and logged. If U exceeds L, both are
+			// cleared and logged.
+			if (this.ISI(netTax.U) && this.NSI(netTax.L))
+			{
+				netTax.U = 0.0;
+				this.O.BK(JZK.N, UZK.LoggingTaxNotLogInc);
+			}
+			else
+			{
+				if (netTax.U > netTax.L)
+				{
+					netTax.L = (netTax.U = 0.0);
+					this.O.BK(JZK.N, UZK.LoggingTaxGTLogInc);
+				}
+			}
+			// B is the smaller of about two-thirds of U and about 6.67% of L. For example, U = 300
+			// and L = 9,000 give 200 and 600, so B = 200.
+			amount = this.NMI(netTax.U, 0.666667);
+			double limit = this.NMI(netTax.L, 0.066667);
+			if (amount < limit)
+			{
+				netTax.B = amount;
+			}
+			else
+			{
+				netTax.B = limit;
+			}
+			amount = netTax.P - netTax.MI - netTax.B;
+			this.O.UK(GMD.N(4951), 0).AG();
+			// KI is updated only when the T691 flag is unset. It holds the balance, floored at
+			// zero.
+			if (this.NSI(this.XNI(this.O.TS.T691, GMD.N(5995))))
+			{
+				if (amount < 0.0)
+				{
+					netTax.KI = 0.0;
+				}
+				else
+				{
+					netTax.KI = amount;
+				}
+			}
+			if (this.YS)
+			{
+				netTax.RI = this.VSI(this.O.TS.UserT5006, GMD.N(4316));
+			}
+			else
+			{
+				netTax.RI = 0.0;
+			}
+			netTax.FI = netTax.DI + netTax.ZI + netTax.RI + this.VSI(this.O.TS.UserT5006, GMD.N(12856));
+			netTax.TI = netTax.NI + netTax.KI + netTax.FI;
+			this.VTI();
+			this.Q.N = netTax.TI;
+			this.QX();
+			this.ERI();
+		}
+
+		/// <summary>
+		/// On a part-year return the full VE is used. Otherwise VE is scaled by the residence
+		/// share, but only when BM is set.
+		/// </summary>
+		private double JZI
+		{
+			get
+			{
+				if (this.O.UE)
+				{
+					return VE;
+				}
+				double fraction = this.XZI;
+				return this.NMI(VE, this.YZI ? fraction : 1.0);
+			}
+		}
+
+		/// <summary>
+		/// YE is carried onto the worksheet only when it is not overridden. An override is kept
+		/// only if it equals YE or 0; otherwise it is reset to 0.
+		/// </summary>
+		private void UZI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.FUM worksheet = this.O.TS.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
+			this.AM = true;
+			bool partYear = this.O.UE;
+			double startFraction = 1.0;
+			double endFraction = 1.0;
+			if (partYear)
+			{
+				endFraction = this.GZI;
+			}
+			else
+			{
+				startFraction = this.XZI;
+			}
+			worksheet.M = VE;
+			if (this.KMI && !this.RY)
+			{
+				if (!this.TMI(worksheet, GMD.N(12873)))
+				{
+					if (this.O.YE && this.TMI(this.DZI.TS.UserFedWorkSheet, GMD.N(12888)))
+					{
+						worksheet.K = YE;
+					}
+					else
+					{
+						if (!this.NSI(this.O.VM(this.O.TS.UserSchedule2, GMD.N(5350))))
+						{
+							worksheet.K = YE;
+						}
+						else
+						{
+							worksheet.K = 0.0;
+						}
+					}
+				}
+				else
+				{
+					if (!this.MSI(worksheet.K, YE) && !this.MSI(worksheet.K, 0.0))
+					{
+						worksheet.K = 0.0;
+					}
+				}
+				worksheet.R = this.NMI(worksheet.K + worksheet.M, this.YZI ? startFraction : 1.0);
+				this.L.QI = this.EMI(this.TZI, this.YZI ? II.AN : 0.0);
+				this.L.UI = this.EMI(worksheet.R, this.L.QI);
+				this.L.UI = this.NMI(this.L.UI, endFraction);
+				// The UI amount is cleared, and AM turned off, when the required flag is missing
+				// or L has the flag set.
+				if (this.O.YE && !this.CTI)
+				{
+					if (!this.TMI(this.DZI.TS.UserFederalTax, GMD.N(12903)))
+					{
+						this.AM = false;
+						this.L.UI = 0.0;
+					}
+				}
+				if (this.TMI(this.L, GMD.N(12903)))
+				{
+					this.AM = false;
+					this.L.UI = 0.0;
+					return;
+				}
+			}
+			else
+			{
+				this.AM = false;
+				this.L.UI = 0.0;
+			}
+		}
+
+		protected bool QZI
+		{
+			get
+			{
+				// True when any valid dependant born within the last five years is found. Only
+				// birth dates of length 8 are used, and the year is taken from the first four
+				// characters.
+				foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+				{
+					if (!dependant.TE() && dependant.M.Length == 8)
+					{
+						int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+						if (PSD.E - birthYear < 6 && (dependant.XE() || dependant.T.Length == 0))
+						{
+							return true;
+						}
+					}
+				}
+				return false;
+			}
+		}
+
+		protected virtual int IY
+		{
+			get
+			{
+				double netIncome = this.B.NE;
+				double threshold = this.FZI;
+				// Returns -1 when no count applies. Dependants whose last and first names both
+				// match the named person are left out.
+				if (!this.KMI || (this.O.YE && netIncome > threshold))
+				{
+					int count = 0;
+					string lastName = this.YNI(GMD.N(4148), GMD.N(8194));
+					string firstName = this.YNI(GMD.N(4148), GMD.N(8207));
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+					{
+						if (!dependant.TE() && dependant.M.Length == 8)
+						{
+							int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+							if (PSD.E - birthYear <= 18 && (!dependant.K.Equals(lastName) || !dependant.D.Equals(firstName)))
+							{
+								count++;
+							}
+						}
+					}
+					return count;
+				}
+				return -1;
+			}
+		}
+
+		protected virtual int EY
+		{
+			get
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.FUM worksheet = this.O.TS.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
+				double netIncome = this.B.NE;
+				double threshold = this.FZI;
+				if (!this.O.YE || (this.O.YE && netIncome > threshold))
+				{
+					int count = 0;
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+					{
+						if (!dependant.TE() && dependant.M.Length == 8)
+						{
+							int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+							bool designated = false;
+							if (this.ISI(worksheet.RI) && !worksheet.CN() && !dependant.HE() && dependant.K.Equals(worksheet.U))
+							{
+								designated = true;
+							}
+							// Under 18, not designated, and W not one of the two excluded codes;
+							// if one of those codes is present, the dependant counts only when
+							// designated or EN() holds. NY counts the complementary group.
+							if (PSD.E - birthYear < 18 && (designated || dependant.EN() || (!dependant.W.Equals(GMD.N(478)) && !dependant.W.Equals(GMD.N(475)))) && (dependant.ZN() || this.JAI(dependant.P)) && (dependant.XE() || dependant.T.Length == 0))
+							{
+								count++;
+							}
+						}
+					}
+					return count;
+				}
+				return -1;
+			}
+		}
+
+		protected virtual int NY
+		{
+			get
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.FUM worksheet = this.O.TS.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
+				double netIncome = this.B.NE;
+				double threshold = this.FZI;
+				if (!this.O.YE || (this.O.YE && netIncome > threshold))
+				{
+					int count = 0;
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+					{
+						if (!dependant.TE() && dependant.M.Length == 8)
+						{
+							int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+							if (PSD.E - birthYear < 18 && !dependant.EN() && (dependant.W.Equals(GMD.N(478)) || dependant.W.Equals(GMD.N(475))) && (dependant.ZN() || this.JAI(dependant.P)) && (dependant.XE() || dependant.T.Length == 0))
+							{
+								bool designated = false;
+								if (this.ISI(worksheet.RI) && !worksheet.CN() && !dependant.HE() && dependant.K.Equals(worksheet.U))
+								{
+									designated = true;
+								}
+								if (!designated)
+								{
+									count++;
+								}
+							}
+						}
+					}
+					return count;
+				}
+				return -1;
+			}
+		}
+
+		/// <summary>
+		/// Adds up each dependant's amounts, capped per dependant at DN and at YX, then scales the
+		/// totals by C. With C = 0.5, a dependant amount of 8,000 with DN at 5,000 adds 5,000,
+		/// which becomes 2,500.
+		/// </summary>
+		private void VZI(double C)
+		{
+			bool apply = true;
+			double firstTotal = 0.0;
+			double secondTotal = 0.0;
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+			{
+				bool included = dependant.QN() || !dependant.V.Equals(GMD.N(576));
+				if ((dependant.YN() || !dependant.II.Equals(GMD.N(576))) && !dependant.GN())
+				{
+					if (dependant.CI <= DN)
+					{
+						firstTotal += dependant.CI;
+					}
+					else
+					{
+						firstTotal += DN;
+					}
+				}
+				if (included && !dependant.JN())
+				{
+					if (dependant.Q <= this.YX)
+					{
+						secondTotal += dependant.Q;
+					}
+					else
+					{
+						secondTotal += this.YX;
+					}
+				}
+			}
+			bool savedFlag = this.O.YS;
+			this.O.YS = true;
+			if (apply)
+			{
+				this.L.DN = firstTotal;
+				this.L.EN = this.NMI(firstTotal, C);
+			}
+			else
+			{
+				this.L.DN = 0.0;
+				this.L.EN = 0.0;
+			}
+			if (apply)
+			{
+				secondTotal = this.NMI(secondTotal, C);
+				this.XX = secondTotal;
+				this.ZI.TN = secondTotal;
+			}
+			else
+			{
+				this.XX = 0.0;
+				this.ZI.TN = 0.0;
+			}
+			this.O.YS = savedFlag;
+		}
+
+		protected float GZI
+		{
+			get
+			{
+				return this.CRI(true);
+			}
+		}
+
+		protected float XZI
+		{
+			get
+			{
+				return this.CRI(false);
+			}
+		}
+
+		protected bool YZI
+		{
+			get
+			{
+				return this.BM;
+			}
+		}
+
+		/// <summary>
+		/// Share of the tax year covered by residence, as a float from 0 to 1. With C false it
+		/// reads the entry date and fills the in/out income fields; with C true it skips the entry
+		/// date and starts from January 1. Any exception, such as a malformed date, yields 1.
+		/// </summary>
+		private float CRI(bool C)
+		{
+			try
+			{
+				string entryDate = "";
+				string exitDate = "";
+				bool mostlyInside = false;
+				// Default start is January 1 of the tax year PSD.E, so with no entry date the
+				// period runs from the start of the year.
+				DateTime start = new DateTime(PSD.E, 1, 1);
+				this.BM = false;
+				if (!C)
+				{
+					if (!this.CI.PD())
+					{
+						entryDate = this.YNI(this.CI, GMD.N(3238));
+						// Dates are read as MMDD in the first four characters; the year always
+						// comes from PSD.E, so 0315 means March 15 of the tax year.
+						if (entryDate.Length >= 4)
+						{
+							int month = Convert.ToInt32(entryDate.Substring(0, 2));
+							int day = Convert.ToInt32(entryDate.Substring(2, 2));
+							start = new DateTime(PSD.E, month, day);
+							// The raw values are kept before the stored copies are floored to 1
+							// below, so the percentage uses the real figures and a zero is not
+							// replaced by 1.
+							double insideIncome = II.VN = II.HN;
+							double outsideIncome = II.GN = II.WN;
+							if ((int)II.VN == 0)
+							{
+								II.VN = 1.0;
+							}
+							if ((int)II.GN == 0)
+							{
+								II.GN = 1.0;
+							}
+							double percentInside = 100.0;
+							if (this.ISI(outsideIncome))
+							{
+								// Example: 45,000 inside and 5,000 outside gives 45000*100/50000 =
+								// 90, which meets the 90 threshold and counts as mostly inside.
+								percentInside = insideIncome * 100.0 / (insideIncome + outsideIncome);
+							}
+							if (percentInside >= 90.0)
+							{
+								mostlyInside = true;
+								this.PI.OS = GMD.N(995);
+							}
+							else
+							{
+								this.BM = true;
+							}
+							if (this.KMI)
+							{
+								II.XN = II.TN;
+								II.YN = II.AN;
+								if ((int)II.XN == 0)
+								{
+									II.XN = 1.0;
+								}
+								if ((int)II.YN == 0)
+								{
+									II.YN = 1.0;
+								}
+							}
+							else
+							{
+								II.XN = 0.0;
+								II.YN = 0.0;
+							}
+						}
+						else
+						{
+							II.VN = (II.HN = 0.0);
+							II.GN = (II.WN = 0.0);
+							II.XN = (II.TN = 0.0);
+							II.YN = (II.AN = 0.0);
+						}
+					}
+					else
+					{
+						II.VN = (II.HN = 0.0);
+						II.GN = (II.WN = 0.0);
+						II.XN = (II.TN = 0.0);
+						II.YN = (II.AN = 0.0);
+					}
+					if (!this.CI.JD())
+					{
+						exitDate = this.YNI(this.CI, GMD.N(8220));
+					}
+				}
+				// A full year is returned without caching when there is no exit date, the year is
+				// not part-year, and either there is no entry date or income was mostly inside.
+				if ((entryDate.Length == 0 || mostlyInside) && exitDate.Length == 0 && !this.O.UE)
+				{
+					return 1f;
+				}
+				string otherDate = this.YNI(this.CI, GMD.N(8332));
+				if (exitDate.Length > 0 && entryDate.Length == 0 && otherDate.Length == 0)
+				{
+					this.BM = true;
+				}
+				// Cached result: reused only while the entry, exit and other dates all match the
+				// ones that produced it. A cached 0 is never reused.
+				if (this.HM > 0.0)
+				{
+					if (this.WM.Equals(entryDate))
+					{
+						if (this.OM.Equals(exitDate))
+						{
+							if (this.PM.Equals(otherDate))
+							{
+								return (float)this.HM;
+							}
+						}
+					}
+				}
+				this.WM = entryDate;
+				DateTime end = new DateTime(PSD.E, 12, 31);
+				if (exitDate.Length > 0)
+				{
+					int month = Convert.ToInt32(exitDate.Substring(0, 2));
+					int day = Convert.ToInt32(exitDate.Substring(2, 2));
+					end = new DateTime(PSD.E, month, day);
+				}
+				DateTime yearEnd = new DateTime(PSD.E, 12, 31);
+				if (this.O.UE)
+				{
+					yearEnd = this.O.QE;
+				}
+				TimeSpan period = end.Subtract(start);
+				// On a part-year return ending before the exit date, the period is cut at that
+				// earlier year end, but only if it still falls after the start.
+				if (yearEnd < end)
+				{
+					if (yearEnd > start)
+					{
+						period = yearEnd.Subtract(start);
+					}
+				}
+				float daysInYear = (float)BIS.PSI;
+				// Both ends are inclusive, so Jan 1 to Dec 31 is 364 days + 1 = 365. For example,
+				// July 2 to Dec 31 gives 183/365 ≈ 0.501 when PSI is 365.
+				float fraction = (float)(period.Days + 1) / daysInYear;
+				// A negative period (exit before entry) or one longer than a year falls back to a
+				// full year rather than a share outside 0..1.
+				if (fraction < 0f || fraction > 1f)
+				{
+					fraction = 1f;
+				}
+				this.HM = (double)fraction;
+				this.OM = exitDate;
+				this.PM = otherDate;
+				if (this.OM.Length > 0 && entryDate.Length == 0 && this.PM.Length == 0)
+				{
+					this.BM = true;
+				}
+				return fraction;
+			}
+			catch (Exception)
+			{
+				return 1f;
+			}
+		}
+	}
+}

@@ -1,0 +1,866 @@
+using System;
+using System.Data;
+
+namespace A
+{
+	public abstract partial class LIS : PND
+	{
+		public static bool UAI(string code)
+		{
+			// Hash switch followed by an exact string compare, so a hash collision cannot match
+			// the wrong code. Null or empty counts as a match.
+			if (string.IsNullOrEmpty(code))
+				return true;
+			switch (QMD.R(code))
+			{
+				case 555230885u:
+					if (code == GMD.N(6238))
+						return true;
+					break;
+				case 1119932955u:
+					if (code == GMD.N(6231))
+						return true;
+					break;
+				case 1185313839u:
+					if (code == GMD.N(6274))
+						return true;
+					break;
+				case 1565576625u:
+					if (code == GMD.N(6203))
+						return true;
+					break;
+				case 1891343937u:
+					if (code == GMD.N(16028))
+						return true;
+					break;
+				case 1943842097u:
+					if (code == GMD.N(16041))
+						return true;
+					break;
+				case 3036999498u:
+					if (code == GMD.N(16067))
+						return true;
+					break;
+				case 3041410595u:
+					if (code == GMD.N(6299))
+						return true;
+					break;
+				case 3160308133u:
+					if (code == GMD.N(16052))
+						return true;
+					break;
+				case 3912132471u:
+					if (code == GMD.N(6220))
+						return true;
+					break;
+				case 3920828921u:
+					if (code == GMD.N(6247))
+						return true;
+					break;
+				case 3985004774u:
+					if (code == GMD.N(6316))
+						return true;
+					break;
+			}
+			return false;
+		}
+
+		public static bool QAI(string code)
+		{
+			if (string.IsNullOrEmpty(code))
+				return true;
+			switch (QMD.R(code))
+			{
+				case 330923322u:
+					if (code == GMD.N(15749))
+						return true;
+					break;
+				case 592539011u:
+					if (code == GMD.N(15771))
+						return true;
+					break;
+				case 1255188392u:
+					if (code == GMD.N(15923))
+						return true;
+					break;
+				case 1365030530u:
+					if (code == GMD.N(15944))
+						return true;
+					break;
+				case 1991862192u:
+					if (code == GMD.N(15784))
+						return true;
+					break;
+				case 2419897131u:
+					if (code == GMD.N(15967))
+						return true;
+					break;
+				case 2338695137u:
+					if (code == GMD.N(15990))
+						return true;
+					break;
+				case 3426797785u:
+					if (code == GMD.N(15762))
+						return true;
+					break;
+			}
+			return false;
+		}
+
+		public static bool GAI(string code)
+		{
+			// Same codes as UAI plus four more. There is no empty-string shortcut here.
+			switch (QMD.R(code))
+			{
+				case 555230885u:
+					if (code == GMD.N(6238))
+						return true;
+					break;
+				case 1119932955u:
+					if (code == GMD.N(6231))
+						return true;
+					break;
+				case 1185313839u:
+					if (code == GMD.N(6274))
+						return true;
+					break;
+				case 1565576625u:
+					if (code == GMD.N(6203))
+						return true;
+					break;
+				case 1891343937u:
+					if (code == GMD.N(16028))
+						return true;
+					break;
+				case 1943842097u:
+					if (code == GMD.N(16041))
+						return true;
+					break;
+				case 3019844796u:
+					if (code == GMD.N(16113))
+						return true;
+					break;
+				case 3036999498u:
+					if (code == GMD.N(16067))
+						return true;
+					break;
+				case 3041410595u:
+					if (code == GMD.N(6299))
+						return true;
+					break;
+				case 3160308133u:
+					if (code == GMD.N(16052))
+						return true;
+					break;
+				case 3195558555u:
+					if (code == GMD.N(16078))
+						return true;
+					break;
+				case 3268955316u:
+					if (code == GMD.N(16102))
+						return true;
+					break;
+				case 3284544204u:
+					if (code == GMD.N(16089))
+						return true;
+					break;
+				case 3912132471u:
+					if (code == GMD.N(6220))
+						return true;
+					break;
+				case 3920828921u:
+					if (code == GMD.N(6247))
+						return true;
+					break;
+				case 3985004774u:
+					if (code == GMD.N(6316))
+						return true;
+					break;
+			}
+			return false;
+		}
+
+		public bool XAI
+		{
+			get
+			{
+				if (O.YE || CI.WI.Equals(GMD.N(475)) || CI.WI.Equals(GMD.N(478)))
+					return true;
+				else return false;
+			}
+		}
+
+		//------------------
+		//child care expenses
+
+		private void YAI()
+		{
+			// Child care expense deduction for the row at P. Only one spouse claims the main
+			// amount: the one with the lower net income, with a tie going to the side where CI.E
+			// exceeds CI.JI.
+			ZenleRex.TaxEngine2018.TaxDataRep.YCK U = O.TS.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YCK;
+			if (U == null) return;
+			bool def = false;
+			double other_income = B.NE + B.L + B.EE;
+			double my_net_income = FZI;
+			// When O.YE is set, two net income lines from DZI are added to this return's figure
+			// before comparing with the other income.
+			if (O.YE)
+			{//if its my family master, then i gotta sum it all up; if not then i dont care about spouse..
+				my_net_income += DZI.VM(DZI.TS.UserNetIncome, GMD.N(6120));
+				my_net_income += DZI.VM(DZI.TS.UserNetIncome, GMD.N(6135));
+			}
+			bool mo = false;
+			if (my_net_income < other_income)
+				mo = true;
+			else if (my_net_income == other_income && CI.E > CI.JI)
+				mo = true;
+			U.ME = other_income + B.EE;
+			// Any one of these six flags puts the claim on the special path below. That path can
+			// let the higher-income spouse claim instead.
+			bool lowpriority = TMI(U, GMD.N(16124)) ||
+			TMI(U, GMD.N(16129)) ||
+			TMI(U, GMD.N(16134)) ||
+			TMI(U, GMD.N(16139)) ||
+			TMI(U, GMD.N(16144)) ||
+			TMI(U, GMD.N(16149));
+
+			ZK = !mo;
+			U.M = 0;
+			// Weeks above 52 are impossible, so the value is reset to 0 and a message is raised
+			// instead of failing.
+			foreach (DataRow rw in O.TS.DependExp.Rows)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.XJM Z = rw as ZenleRex.TaxEngine2018.TaxDataRep.XJM;
+				if (Z.OI()) continue;
+				if (Z.W > 52)
+				{ Z.W = 0; O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), GMD.N(16154)); }
+			}
+			// This return is the one that does not claim. It clears every form column with the
+			// shared prefix except the two named ones, posts the zero result and jumps past the
+			// calculation.
+			if ((XAI & mo) && !lowpriority)
+			{
+				if (!O.FS)
+				{
+					def = true;
+					foreach (DataColumn clmn in O.TS.UserT778.Columns)
+					{
+						if (clmn.ColumnName.Length >= 4)
+							if (clmn.ColumnName.Substring(0, 4).Equals(GMD.N(8185)))
+								if (!clmn.ColumnName.Equals(GMD.N(12856)))
+									if (!clmn.ColumnName.Equals(GMD.N(16159)))
+										if (U[clmn.ColumnName].GetType().Equals(GMD.N(16176)))
+											U[clmn.ColumnName] = "";
+										else
+											U[clmn.ColumnName] = 0;
+
+					}
+					PI.N = PI.II = PI.CI = 0;
+					U.W = U.T = U.Z = 0;
+					IMI(GMD.N(6093), GMD.N(6120), U.EI);
+					goto nested;
+				}
+			}
+			U.W = U.T = U.Z = 0;
+			double tt, t_;
+			try
+			{
+				PI.N = PI.II = PI.CI = 0;
+				// Counts dependants by age. Full-time students are counted first and skip the age
+				// brackets through continue, so none is counted twice.
+				foreach (System.Data.DataRow dr_ in O.TS.Dependant.Rows)
+				{
+					ZenleRex.TaxEngine2018.TaxDataRep.GJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
+					if (dr_ == null) continue;
+					if (dr.TE() || dr.HE()) continue;
+
+					string nodata = dr.M;
+					double pf = BAI(dr.K);
+					if (nodata.Length == 0) continue;
+					// The birth year is the first four characters of the date string. A bad value
+					// throws, and the catch below keeps whatever counts were made up to that
+					// point.
+					int t = Convert.ToInt32(nodata.Substring(0, 4));
+					int age = PSD.E - t;
+					if (t <= PSD.E)
+						if (!dr.EN())
+							if (dr.W.Equals(GMD.N(478))) //full time student
+							{
+								if (dr.ZN() || LAI(dr.P))
+								{
+									U.T += 1;
+									PI.II += pf;
+								}
+								continue;
+							}
+
+					// Age 6 or under goes in the first bracket. Ages 7 to 16, and a part-time
+					// student up to 17, go in the second bracket, but only if ZN() holds or LAI
+					// accepts the relationship code.
+					if (age <= 6)
+					{
+						U.Z += 1;
+						PI.N += pf;
+					}
+					else if (age <= 16 && 6 < age || (17 >= age && !dr.EN() && dr.W.Equals(GMD.N(475)))) //part time student
+						if (dr.ZN() || LAI(dr.P))
+						{
+							U.W += 1;
+							PI.CI += pf;
+						}
+
+
+				}
+			}
+			catch (Exception)
+			{ }
+
+			tt = 0;
+			// With a null id, BAI totals expenses for every qualifying dependant and returns the
+			// part spent on those aged 6 or under through tt.
+			U.M = U.D = U.B = BAI(null, out tt);
+			U.K = tt;
+
+
+
+
+			if (IX.Equals(GMD.N(1214))) O.KM(GMD.N(15733), GMD.N(16203), U.B);
+			if (NSI(U.M))
+			{
+				U.Z = 0;
+				U.T = 0;
+				U.W = 0;
+			}
+			// The per-child limits are 8000, 11000 and 5000. For example, two young children and
+			// one full-time student give 2*8000 + 11000 = 27000.
+			U.R = U.Z * 8000;
+			U.A = U.T * 11000;
+			U.O = U.W * 5000;
+			U.P = U.R + U.O + U.A;
+			U.U = CHI;
+			U.L = U.U + U.Q;
+			// Two thirds of earned income: 30000 gives 20000. The claim is the smallest of the
+			// per-child total, the expenses paid and this cap.
+			U.V = (U.L) * 2 / 3;
+			t_ = U.P;
+			if (t_ > U.B) t_ = U.B;
+			if (t_ > U.V) t_ = U.V;
+			U.CI = t_;
+			// The lower-income side only subtracts the amount already taken by the other spouse
+			// when that spouse's return has one of the six flags set.
+			if (O.YE && !mo)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.YCK U_ = O.IN.TS.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YCK;
+				if (TMI(U_, GMD.N(16124)) || TMI(U_, GMD.N(16129)) || TMI(U_, GMD.N(16134)) || TMI(U_, GMD.N(16139)) || TMI(U_, GMD.N(16144)) || TMI(U_, GMD.N(16149))) U.II = DZI.VM(DZI.TS.UserNetIncome, GMD.N(6120));
+				else U.II = 0;
+			}
+			t_ = U.CI - U.II;
+			U.EI = t_ < 0 ? 0 : t_;
+			IMI(GMD.N(6093), GMD.N(6120), U.EI);
+
+			// Flagged path: the ordinary amount is dropped, and the claim is rebuilt from the
+			// period counts times the rate that NMI gives, capped by U.CI.
+			if (lowpriority)
+			{
+				U.EI = 0; U.II = 0;
+				def = true;
+				U.HI = U.P;
+				U.WI = NMI(U.HI, 0.025);
+				if (TMI(U, GMD.N(16124))) U.PI = U.OI * U.WI; else U.PI = 0;
+				if (TMI(U, GMD.N(16129)) || TMI(U, GMD.N(16134)) || TMI(U, GMD.N(16139)) || TMI(U, GMD.N(16144)) || TMI(U, GMD.N(16149))) U.JI = U.BI * U.WI; else U.JI = 0;
+				U.UI = U.PI + U.JI;
+				U.QI = U.CI < U.UI ? U.CI : U.UI;
+
+
+				IMI(GMD.N(6093), GMD.N(6120), U.QI);
+			}
+			else U.WI = U.HI = 0;
+		nested:;
+			HFI();
+			// Runs only when MSI(U.V, U.CI) holds and ISI holds for the Schedule 11 value. It adds
+			// the period-based extra, limited by the per-child total, the expenses, two thirds of
+			// U.ME and, when def is set, EMI(U.UI, U.V).
+			if (MSI(U.V, U.CI))
+			{
+				if (ISI(XNI(O.TS.UserSchedule11, GMD.N(3881))))
+				{
+					U.GI = NMI(U.P, 0.025);
+					U.XI = U.YI * U.GI;
+					U.CE = U.IE * U.GI;
+					U.EE = U.XI + U.CE;
+					if (def)
+					{
+						U.NE = EMI(U.P, U.QI);
+						U.SE = EMI(U.B, U.QI);
+					}
+					else
+					{
+						U.NE = EMI(U.P, U.EI);
+						U.SE = EMI(U.B, U.EI);
+					}
+					U.KE = NMI(U.ME, 0.6666666666666666);
+					if (def) U.DE = EMI(U.UI, U.V); else U.DE = 0d;
+					U.ZE = U.EE;
+					if (U.ZE > U.NE) U.ZE = U.NE;
+					if (U.ZE > U.SE) U.ZE = U.SE;
+					if (U.ZE > U.KE) U.ZE = U.KE;
+					if (def) if (U.ZE > U.DE) U.ZE = U.DE;
+					if (def) U.RE = U.QI;
+					else U.RE = U.EI;
+					U.FE = U.ZE + U.RE;
+					IMI(GMD.N(6093), GMD.N(6120), U.FE);
+				}
+			}
+		}
+
+		private double CHI
+		{
+			get
+			{
+				double t = 0;
+				ZenleRex.TaxEngine2018.TaxDataRep.ACK T = O.TS.UserT1Line130.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.ACK;
+				// Negative values in the optional income parts are ignored; only positive ones add
+				// to earned income.
+				t = II.M + II.Z + VSI(O.TS.UserT4A, GMD.N(13663)) + T.W + II.KE;
+				if (II.AI > 0)
+					t += II.AI;
+				if (II.PI > 0)
+					t += II.PI;
+				if (II.JI > 0)
+					t += II.JI;
+				if (II.QI > 0)
+					t += II.QI;
+				if (II.YI > 0)
+					t += II.YI;
+				return t;
+			}
+		}
+		private double IHI
+		{
+			get
+			{
+				double t = 0;
+				// With no spouse return, the stored value CI.XI is used instead.
+				if (O.CN == -1 || NM == null)
+					return CI.XI;
+				ZenleRex.TaxEngine2018.TaxDataRep.ACK T = NM.TS.UserT1Line130.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.ACK;
+				ZenleRex.TaxEngine2018.TaxDataRep.GYM R = NM.TS.UserIncome.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.GYM;
+				t = R.M + R.Z + VSI(NM.TS.UserT4A, GMD.N(13663)) + T.W + R.KE;
+				if (R.AI > 0)
+					t += R.AI;
+				if (R.PI > 0)
+					t += R.PI;
+				if (R.JI > 0)
+					t += R.JI;
+				if (R.QI > 0)
+					t += R.QI;
+				if (R.YI > 0)
+					t += R.YI;
+				return t;
+			}
+		}
+
+		private void EHI()
+		{
+			ZMI();
+			if (!KMI)
+			{ PI.XE = PI.YE = PI.GE = CI.YI = CI.CE = 0; }
+			// Half of each contribution. When only one half is positive, it is capped at PI.GE;
+			// otherwise the sum is capped. For example, d=500 and e=0 with GE=300 gives 300.
+			double d = PI.XE * 0.5;
+			double e = PI.YE * 0.5;
+			PI.VE = 0;
+			if (SSD.HI) PI.AS = "";
+			else if (PI.KH() || (PI.AS).Length == 0) PI.AS = GMD.N(475);
+
+			if (d <= 0 && e > 0)
+			{
+				if (e < PI.GE)
+					PI.VE = e;
+				else
+					PI.VE = PI.GE;
+
+
+			}
+			else if (d > 0 && e <= 0)
+			{
+				if (d < PI.GE)
+					PI.VE = d;
+				else
+					PI.VE = PI.GE;
+
+			}
+			else if (PI.GE <= (d + e))
+				PI.VE = PI.GE;
+			else
+				PI.VE = d + e;
+			// When both halves are negative, the last branch can produce a negative sum, so it is
+			// clamped here.
+			if (PI.VE < 0) PI.VE = 0;
+			// The comparison truncates both values to int.
+			if ((int)PI.B > (int)B.EI)
+			{ PI.B = 0; O.BK(JZK.N, UZK.L9913); }
+
+
+			if (YNI(PI, GMD.N(16210)).Equals(GMD.N(995)))
+				PI.KE = 5;
+			else
+				PI.KE = 0;
+			if (KMI)
+				if (YNI(PI, GMD.N(4133)).Equals(GMD.N(499)))
+					PI.AI = 1;
+				else PI.AI = 0;
+			else PI.AI = 0;
+			if (KMI)
+				if (YNI(PI, GMD.N(15037)).Equals(GMD.N(499)))
+					PI.OI = 1;
+				else PI.OI = 0;
+			else PI.OI = 0;
+			// HFI runs once when the flag turns on. When it turns off, SFI runs, L.UI is cleared
+			// and HFI runs again, so totals are rebuilt each time the state changes.
+			if (YNI(PI, GMD.N(1157)).Equals(GMD.N(499)))
+			{
+				if (PI.MI == 0) HFI();
+				PI.MI = 1;
+				return;
+			}
+			if (PI.MI == 1) { SFI(); L.UI = 0; HFI(); }
+			PI.MI = 0;
+		}
+
+		private void NHI()
+		{
+			SFI();
+			NTI();
+		}
+
+		protected virtual void CCI()
+		{
+			B.CI = 0d;
+			for (int i = 0; i < O.TS.T1M.Rows.Count; i++)
+				B.CI += CCI(i);
+			ZRI(false);
+		}
+		private double CCI(int i)
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.ZXM W = O.TS.T1M.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.ZXM;
+			if (W == null) return 0;
+			W.S = CI.N;
+			W.M = CI.S;
+			W.MI = EMI(W.EI, W.NI);
+			// When W.MI is below 40, the row contributes nothing and its amounts are cleared.
+			if (W.MI < 40)
+			{ W.AE = W.FE = 0; return 0; }
+			double R = 0;
+			// Adds up the fifteen numbered columns that share the prefix.
+			for (int t = 1; t <= 15; t++)
+				R += XNI(O.TS.T1M, GMD.N(8185) + t.ToString(), i);
+			W.ZE = R;
+			W.FE = EMI(W.ZE, W.RE);
+			W.AE = W.FE;
+			// The allowed amount is capped at W.TE; the remainder is kept in HE.
+			if (W.AE > W.TE) W.AE = W.TE;
+			W.HE = EMI(W.FE, W.TE);
+			return W.AE;
+		}
+
+		private void SHI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.EYM U = O.TS.T5004.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.EYM;
+			if (U == null) return;
+			U.N = XS;
+			U.RE = U.PI + U.BI + U.JI + U.UI + U.QI + U.VI + U.GI + U.XI + U.YI;
+		}
+
+		protected virtual void ICI() { }
+
+		protected virtual void ECI() { }
+
+		protected virtual void NCI() { }
+
+		protected virtual void SCI() { }
+
+		protected virtual void MCI() { }
+
+		protected virtual void KCI() { }
+
+		protected virtual void DCI() { }
+
+		protected virtual void ZCI() { }
+
+		protected virtual void RCI() { }
+
+		private bool OAI(string dependantId, out int age)
+		{
+			age = 0;
+			foreach (DataRow dr_ in O.TS.Dependant.Rows)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.GJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
+				// Returns on the first matching id. The age stays 0 when the date is not 8
+				// characters long or cannot be parsed.
+				if (dr.HE())
+					continue;
+				if (dr.K.Equals(dependantId))
+				{
+					if (dr.TE() == false)
+					{
+						if (dr.M.Length == 8)
+						{
+							try { age = PSD.E - Convert.ToInt32(dr.M.Substring(0, 4)); }
+							catch (Exception) { }
+						}
+					}
+					// A match qualifies when XE() holds or T is empty.
+					if (dr.XE() || dr.T.Length == 0)
+						return true;
+					else
+						return false;
+				}
+			}
+			return false;
+		}
+
+		public static bool PAI(PSD data, string dependantId)
+		{
+			foreach (DataRow dr_ in data.TS.Dependant.Rows)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.GJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
+				if (dr.HE())
+					continue;
+				if (dr.K.Equals(dependantId))
+				{
+					int age = 0;
+					if (dr.TE() == false)
+					{
+						if (dr.M.Length == 8)
+						{
+							try
+							{ age = PSD.E - Convert.ToInt32(dr.M.Substring(0, 4)); }
+							catch (Exception) { }
+						}
+					}
+					// A dependant whose code is in the GAI list qualifies up to age 18, or later
+					// as a full- or part-time student. Otherwise it qualifies when ZN() holds or
+					// VAI accepts the code.
+					if (!dr.ZN() && GAI(dr.P))
+					{
+						if (age <= 18) return true;
+						if (!dr.EN() && (dr.W.Equals(GMD.N(478)) || dr.W.Equals(GMD.N(475))))
+							return true;
+						return false;
+					}
+					else if (dr.ZN() || VAI(dr.P))
+						return true;
+				}
+			}
+			return false;
+		}
+		/// <summary>
+		/// Overloads default useSecondAmount to false, which returns the amounts computed with Z.
+		/// Passing true returns the amounts computed with D.
+		/// </summary>
+		protected double BAI(string dependantId, out double youngAmount)
+		{
+			return BAI(dependantId, false, out youngAmount);
+		}
+		protected double BAI(string dependantId)
+		{
+			return BAI(dependantId, false);
+		}
+		protected int RFI(string dependantId)
+		{
+			foreach (DataRow dr_ in O.TS.Dependant.Rows)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.GJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
+				if (dr.HE())
+					continue; 
+				if (dr.K.Equals(dependantId))
+				{
+					if (dr.TE() == false)
+					{
+						if (dr.M.Length == 8)
+						{
+							try
+							{ return PSD.E - Convert.ToInt32(dr.M.Substring(0, 4)); }
+							catch (Exception) { }
+						}
+					}
+				}
+			}
+			return 0;
+		}
+		protected double BAI(string dependantId, bool useSecondAmount)
+		{
+			double d;
+			return BAI(dependantId, useSecondAmount, out d);
+		}
+		protected double BAI(string dependantId, bool useSecondAmount, out double youngAmount)
+		{
+			double R = 0;
+			double W = 0;
+			double S = 0;
+			youngAmount = 0;
+
+			bool AO = IX.Equals(GMD.N(1214));
+			int i = 0;
+			foreach (DataRow dr_ in O.TS.DependExp.Rows)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.XJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.XJM;
+				if (dr == null) continue;
+				if (dr.Q())
+					continue;
+				if (dr.EI())
+					continue;
+				int age;
+				if (dependantId == null)
+				{
+					if (OAI(dr.S, out age))
+					{
+						dr.T = EMI(dr.K, dr.Z);
+						R += dr.T;
+						if (age <= 6)
+							youngAmount += dr.T;
+						dr.R = EMI(dr.K, dr.D);
+						S += dr.R;
+					}
+				}
+				else if (dependantId.Equals(dr.S))
+				{
+					dr.T = EMI(dr.K, dr.Z);
+					R += dr.T;
+					dr.R = EMI(dr.K, dr.D);
+					S += dr.R;
+				}
+				// i advances only for rows that pass the skips. W holds S as it stood after the
+				// first eight counted rows, so S - W is the amount from the rows after them.
+				if (i++ <= 7 && AO)
+					W = S;
+			}
+			if (AO)
+				O.KM(GMD.N(15733), GMD.N(15742), S - W);
+
+			return useSecondAmount ? S : R;
+		}
+
+		/// <summary>
+		/// Inverse list: returns false for the listed relationship codes and true for any other
+		/// code. It covers the QAI codes plus the VAI codes.
+		/// </summary>
+		private bool LAI(string code)
+		{
+			switch (QMD.R(code))
+			{
+				case 111129296u:
+					if (code == GMD.N(15802))
+						return false;
+					break;
+				case 167610075u:
+					if (code == GMD.N(15853))
+						return false;
+					break;
+				case 226161249u:
+					if (code == GMD.N(15793))
+						return false;
+					break;
+				case 330923322u:
+					if (code == GMD.N(15749))
+						return false;
+					break;
+				case 592539011u:
+					if (code == GMD.N(15771))
+						return false;
+					break;
+				case 1255188392u:
+					if (code == GMD.N(15923))
+						return false;
+					break;
+				case 1365030530u:
+					if (code == GMD.N(15944))
+						return false;
+					break;
+				case 1991862192u:
+					if (code == GMD.N(15784))
+						return false;
+					break;
+				case 2419897131u:
+					if (code == GMD.N(15967))
+						return false;
+					break;
+				case 2338695137u:
+					if (code == GMD.N(15990))
+						return false;
+					break;
+				case 2610201913u:
+					if (code == GMD.N(15834))
+						return false;
+					break;
+				case 3068810637u:
+					if (code == GMD.N(16011))
+						return false;
+					break;
+				case 3353455432u:
+					if (code == GMD.N(15813))
+						return false;
+					break;
+				case 3426797785u:
+					if (code == GMD.N(15762))
+						return false;
+					break;
+				case 3679380582u:
+					if (code == GMD.N(15888))
+						return false;
+					break;
+			}
+			return true;
+		}
+		//
+		protected bool JAI(string code)
+		{
+			if (string.IsNullOrEmpty(code))
+				return true;
+			if (code == GMD.N(6203) || code == GMD.N(6220) || code == GMD.N(6231) || code == GMD.N(6238))
+				return true;
+			return false;
+		}
+
+		/// <summary>
+		/// Returns false for a subset of the codes that LAI rejects.
+		/// </summary>
+		private static bool VAI(string code)
+		{
+			switch (QMD.R(code))
+			{
+				case 111129296u:
+					if (code == GMD.N(15802))
+						return false;
+					break;
+				case 167610075u:
+					if (code == GMD.N(15853))
+						return false;
+					break;
+				case 226161249u:
+					if (code == GMD.N(15793))
+						return false;
+					break;
+				case 2610201913u:
+					if (code == GMD.N(15834))
+						return false;
+					break;
+				case 3068810637u:
+					if (code == GMD.N(16011))
+						return false;
+					break;
+				case 3353455432u:
+					if (code == GMD.N(15813))
+						return false;
+					break;
+				case 3679380582u:
+					if (code == GMD.N(15888))
+						return false;
+					break;
+			}
+			return true;
+		}
+	}
+}

@@ -1,0 +1,1131 @@
+using System;
+using System.Resources;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Collections.Specialized;
+using ZenleRex.TaxEngine2018.TaxDataRep;
+namespace A
+{
+	public abstract partial class LIS : PND
+	{
+		public abstract void JX(bool C);
+
+		public abstract bool UX(string C);
+
+		public abstract void QX();
+
+		public abstract void VX(bool C);
+
+		public abstract double XX { get; set; }
+
+		public abstract double YX { get; }
+
+		protected abstract void TY(int C);
+
+		protected abstract double OY { get; }
+
+		protected abstract double PY { get; }
+
+		protected abstract double BY { set; }
+
+		protected abstract double LY { get; }
+
+		protected abstract double JY { get; }
+
+		protected abstract double UY { get; }
+
+		protected abstract double QY { get; }
+
+		protected abstract double VY { get; }
+
+		protected abstract double GY { get; }
+
+		protected abstract double XY { get; }
+
+		protected abstract double YY { get; }
+
+		public LIS(PSD C, int E) : base(C)
+		{
+			this.GS = true;
+			this.CM = false;
+			this.IM = -1;
+			this.EM = true;
+			// VS on the shared PSD is forced to true while handlers are wired and defaults are
+			// set. The finally block restores the caller's value even when a step throws, so a
+			// failed construction never leaves the shared object switched on.
+			bool previousState = C.VS;
+			C.VS = true;
+			try
+			{
+				base.O = C;
+				this.RZI();
+				// Handlers are attached here and never detached in this class, so this instance
+				// stays reachable from the shared PSD and the static SSD.MI event for as long as
+				// those live.
+				base.O.II += this.ZZI;
+				this.DM = new PSD.ZSD(this.THI);
+				this.KM = new SSD.NSD(this.QHI);
+				this.ZM = new PSD.FSD(this.VHI);
+				this.RM = new PSD.TSD(this.BHI);
+				this.FM = new PSD.ASD(this.LHI);
+				this.TM = new PSD.WSD(this.GHI);
+				base.O.V += this.RM;
+				base.O.CI += this.FM;
+				base.O.B += this.DM;
+				SSD.MI += this.KM;
+				base.O.Q += this.ZM;
+				base.O.EI += this.TM;
+				this.VS = E;
+				// Z is cleared for every IX value except one, so Z only survives construction for
+				// that one value.
+				if (!base.IX.Equals(GMD.N(903)))
+				{
+					base.Q.Z = 0.0;
+				}
+				this.XS = Convert.ToString(PSD.E);
+				this.YS = base.IX.Equals(GMD.N(1214));
+				this.BI.NI = LIS.CS;
+				this.BI.ME = LIS.TS;
+				this.BI.DE = LIS.AS;
+				this.BI.FS = LIS.PS;
+				base.O.KM(GMD.N(1971), GMD.N(17122), GMD.N(499));
+				base.O.KM(GMD.N(1971), GMD.N(17135), PSD.N + GMD.N(17144));
+				base.O.KM(GMD.N(1971), GMD.N(17153), PSD.N + GMD.N(17158));
+			}
+			finally
+			{
+				C.VS = previousState;
+			}
+		}
+
+		private void HDI()
+		{
+			EVM firstProfile = null;
+			EVM secondProfile = null;
+			SGM summary = base.O.TS.Summery.Rows[this.P] as SGM;
+			if (summary == null)
+			{
+				return;
+			}
+			if (base.O.TS.ProfileIncY1.Rows != null && base.O.TS.ProfileIncY1.Rows.Count >= 1)
+			{
+				firstProfile = (base.O.TS.ProfileIncY1.Rows[0] as EVM);
+			}
+			if (base.O.TS.ProfileIncY1.Rows != null && base.O.TS.ProfileIncY1.Rows.Count >= 2)
+			{
+				secondProfile = (base.O.TS.ProfileIncY1.Rows[1] as EVM);
+			}
+			if (firstProfile != null)
+			{
+				firstProfile.AI = firstProfile.II + firstProfile.NI + firstProfile.MI + firstProfile.KI + firstProfile.DI;
+			}
+			if (secondProfile != null)
+			{
+				secondProfile.AI = secondProfile.II + secondProfile.NI + secondProfile.MI + secondProfile.KI + secondProfile.DI;
+			}
+			if (firstProfile != null)
+			{
+				firstProfile.HI = firstProfile.ZI + firstProfile.RI + firstProfile.FI;
+			}
+			if (secondProfile != null)
+			{
+				secondProfile.HI = secondProfile.ZI + secondProfile.RI + secondProfile.FI;
+			}
+			bool linked = base.O.YE;
+			int childCount = 0;
+			int childrenUnder17 = 0;
+			int childrenUnder5 = 0;
+			int flaggedChildren = 0;
+			foreach (object row in base.O.TS.Dependant.Rows)
+			{
+				GJM dependant = row as GJM;
+				// A dependant counts only when TE() is false and M is exactly 8 characters. The
+				// first four characters are read as the birth year, so a non-numeric prefix makes
+				// Convert.ToInt32 throw.
+				if (!dependant.TE() && (dependant.M.Length == 8 && (dependant.XE() || dependant.T.Length == 0)))
+				{
+					int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+					// Age is the tax year minus the birth year and ignores the birth date. For
+					// example, 2018 - 2001 gives 17 even for a December birthday.
+					int age = PSD.E - birthYear;
+					if (age < 18)
+					{
+						childCount++;
+						if (!dependant.EN() && dependant.W.Equals(GMD.N(478)))
+						{
+							flaggedChildren++;
+						}
+						// The bands are exclusive. Ages 0-4 count under 5 and ages 5-16 count
+						// under 17. Age 17 is counted only in childCount, so IZI gets no per-child
+						// amount for it.
+						if (age < 5)
+						{
+							childrenUnder5++;
+						}
+						else if (age < 17)
+						{
+							childrenUnder17++;
+						}
+					}
+				}
+			}
+			// Only one GST credit form is filled, and the chosen path clears the other two. With
+			// no children QDI fills GSTC2, with children VDI fills GSTC3, and the DMI/PI branch
+			// uses UDI for GSTC1. When the outer condition fails, PDI clears all three.
+			if (this.BNI() >= 18 && !base.CI.WD() && base.CI.ZE.Equals(GMD.N(12614)))
+			{
+				if (!this.DMI || (!base.PI.WD() && base.PI.PI.StartsWith(GMD.N(995))))
+				{
+					if (childCount == 0)
+					{
+						this.QDI(childCount);
+					}
+					else
+					{
+						this.VDI(childCount);
+					}
+				}
+				else
+				{
+					this.UDI(childCount);
+				}
+			}
+			else
+			{
+				this.PDI();
+			}
+			// When linked and CTI is set, this return's benefit rows are zeroed and R and V are
+			// copied from DZI's summary. IZI does not run in that case.
+			if (linked && this.CTI)
+			{
+				UJM benefit = base.O.TS.CCB.Rows[this.P] as UJM;
+				benefit.T = 0.0;
+				benefit.W = 0.0;
+				benefit.O = 0.0;
+				benefit.B = 0.0;
+				benefit.U = 0.0;
+				benefit.Q = 0.0;
+				benefit.V = 0.0;
+				benefit.CI = 0.0;
+				summary.Z = 0.0;
+				summary.Q = 0.0;
+				summary.R = this.DZI.VM(this.DZI.TS.Summery, GMD.N(12627));
+				summary.V = this.DZI.VM(this.DZI.TS.Summery, GMD.N(12638));
+				// The yearly amounts are divided by 12 to give the monthly figure.
+				summary.CI = (summary.R + summary.B + summary.U + summary.V) / 12.0;
+			}
+			else
+			{
+				this.IZI(childrenUnder5, childrenUnder17, flaggedChildren);
+				summary.R = 0.0;
+				summary.V = 0.0;
+				if (base.IX.Equals(GMD.N(7565)))
+				{
+					summary.CI = (summary.Z + summary.P + summary.L) / 12.0;
+				}
+				else
+				{
+					summary.CI = (summary.Z + summary.P + summary.L + summary.Q) / 12.0;
+				}
+			}
+			summary.N = base.CI.N;
+			// This guards the division. When V.AI is zero or negative, IE is set to 0 instead of
+			// dividing by it.
+			if (this.V.AI > 0.0)
+			{
+				base.Q.IE = base.Q.R / this.V.AI * 100.0;
+			}
+			else
+			{
+				base.Q.IE = 0.0;
+			}
+			base.Q.CE = this.PX(this.V.AI);
+			if (linked)
+			{
+				PSD other = base.O.IN;
+				summary.S = base.CI.UI;
+				summary.TI = other.VM(other.TS.UserTaxResult, GMD.N(12647));
+				summary.AI = other.VM(other.TS.UserTaxResult, GMD.N(12662));
+				summary.K = other.CK(other.TS.UserInfo, GMD.N(12677));
+				summary.D = other.VM(other.TS.Summery, GMD.N(12696));
+				summary.R = other.VM(other.TS.Summery, GMD.N(12627));
+			}
+			else
+			{
+				summary.S = GMD.N(12705);
+				summary.TI = 0.0;
+				summary.AI = 0.0;
+				summary.K = "";
+				summary.D = 0.0;
+				summary.R = 0.0;
+			}
+			double amount = summary.M;
+			if (this.NSI(amount))
+			{
+				amount = summary.D;
+			}
+			// Amounts under 25 are placed whole in T, and A, W and O stay zero. From 25 up, each
+			// of the four fields gets NMI of the amount with 0.25.
+			if (amount < 25.0)
+			{
+				summary.T = amount;
+				summary.A = 0.0;
+				summary.W = 0.0;
+				summary.O = 0.0;
+			}
+			else
+			{
+				summary.T = this.NMI(amount, 0.25);
+				summary.A = this.NMI(amount, 0.25);
+				summary.W = this.NMI(amount, 0.25);
+				summary.O = this.NMI(amount, 0.25);
+			}
+			this.ODI();
+		}
+
+		/// <summary>
+		/// This zeroes every RRSPLimit field that ODI writes, so a filer over the age cut-off shows
+		/// no leftover limit.
+		/// </summary>
+		private void WDI(CGM limit)
+		{
+			limit.P = 0.0;
+			limit.L = 0.0;
+			limit.MI = 0.0;
+			limit.V = 0.0;
+			limit.U = 0.0;
+			limit.Q = 0.0;
+			limit.CI = 0.0;
+			limit.II = 0.0;
+			limit.EI = 0.0;
+			limit.NI = 0.0;
+			limit.KI = 0.0;
+			limit.AI = 0.0;
+			limit.DI = 0.0;
+			limit.ZI = 0.0;
+			limit.WI = 0.0;
+			limit.RI = 0.0;
+			limit.TI = 0.0;
+			limit.OI = 0.0;
+			limit.PI = 0.0;
+			limit.BI = 0.0;
+			limit.N = 0.0;
+			limit.S = 0.0;
+			limit.M = 0.0;
+			limit.K = 0.0;
+			limit.Z = 0.0;
+			limit.R = 0.0;
+			limit.W = 0.0;
+			limit.O = 0.0;
+		}
+
+		private void ODI()
+		{
+			CGM limit = base.O.TS.RRSPLimit.Rows[this.P] as CGM;
+			DCK schedule7 = base.O.TS.UserSchedule7.Rows[this.P] as DCK;
+			// The check is strictly greater than 70, so a filer aged exactly 70 still gets the
+			// full calculation.
+			if (this.BNI() > 70)
+			{
+				this.WDI(limit);
+				return;
+			}
+			limit.P = this.II.M + this.II.Z;
+			limit.MI = (limit.V = limit.B + limit.L + limit.U + limit.Q);
+			limit.CI = (double)this.B.A;
+			limit.II = (double)this.B.ZI;
+			limit.EI = limit.V + limit.CI + limit.II;
+			limit.NI = this.EMI(limit.P, limit.EI);
+			limit.KI = (limit.AI = 0.0);
+			// In each of these pairs, a positive value is added to KI and a negative value is
+			// added to AI as its magnitude. For example, II.AI = -300 raises AI by 300 and leaves
+			// KI unchanged.
+			if (this.II.AI > 0.0)
+			{
+				limit.KI += this.II.AI;
+			}
+			else
+			{
+				limit.AI -= this.II.AI;
+			}
+			if (this.II.PI > 0.0)
+			{
+				limit.KI += this.II.PI;
+			}
+			else
+			{
+				limit.AI -= this.II.PI;
+			}
+			if (this.II.JI > 0.0)
+			{
+				limit.KI += this.II.JI;
+			}
+			else
+			{
+				limit.AI -= this.II.JI;
+			}
+			if (this.II.QI > 0.0)
+			{
+				limit.KI += this.II.QI;
+			}
+			else
+			{
+				limit.AI -= this.II.QI;
+			}
+			if (this.II.YI > 0.0)
+			{
+				limit.KI += this.II.YI;
+			}
+			else
+			{
+				limit.AI -= this.II.YI;
+			}
+			limit.DI = this.II.KE;
+			// EI is split the same way, but a positive value replaces ZI instead of adding to it.
+			// Only one of ZI and WI can be nonzero.
+			limit.ZI = (limit.WI = 0.0);
+			if (this.II.EI > 0.0)
+			{
+				limit.ZI = this.II.EI;
+			}
+			else
+			{
+				limit.WI -= this.II.EI;
+			}
+			limit.RI = this.II.KI;
+			limit.TI = limit.NI + limit.MI + limit.KI + limit.DI + limit.ZI + limit.RI + limit.FI;
+			limit.OI = (double)this.B.II;
+			limit.PI = limit.AI + limit.HI + limit.WI + limit.OI;
+			limit.BI = this.EMI(limit.TI, limit.PI);
+			// N keeps the figure before the cap and S keeps the figure after it. Both start from
+			// NMI of BI with 0.18, and S is then capped at FMD.B.
+			limit.N = (limit.S = this.NMI(limit.BI, 0.18));
+			if (limit.S > FMD.B)
+			{
+				limit.S = FMD.B;
+			}
+			limit.M = (double)this.B.S;
+			limit.K = this.EMI(limit.S, limit.M);
+			limit.Z = this.EMI((double)schedule7.DI, (double)schedule7.B);
+			limit.R = limit.K + limit.D + limit.Z;
+			limit.W = limit.T + limit.A;
+			limit.O = this.EMI(limit.R, limit.W);
+		}
+
+		/// <summary>
+		/// These are the bracket rates in percent. A value equal to a boundary takes the lower
+		/// rate, so C == W returns 15.0. The bounds are read as W &lt; Q &lt; MI &lt; TI, and
+		/// anything above TI returns 33.0.
+		/// </summary>
+		protected virtual double PX(double C)
+		{
+			UYM brackets = this.L;
+			if (C <= brackets.W)
+			{
+				return 15.0;
+			}
+			if (C <= brackets.Q && C > brackets.W)
+			{
+				return 20.5;
+			}
+			if (C <= brackets.MI && C > brackets.Q)
+			{
+				return 26.0;
+			}
+			if (C <= brackets.TI && C > brackets.MI)
+			{
+				return 29.0;
+			}
+			return 33.0;
+		}
+
+		private void PDI()
+		{
+			this.BDI();
+			this.LDI();
+			this.JDI();
+		}
+
+		/// <summary>
+		/// BDI and JDI both clear GSTC1 but different field sets. BDI clears D and O, and JDI
+		/// clears W and P, so calling both clears all of them.
+		/// </summary>
+		private void BDI()
+		{
+			PUM credit = base.O.TS.GSTC1.Rows[this.P] as PUM;
+			if (credit == null)
+			{
+				return;
+			}
+			credit.K = 0.0;
+			credit.D = 0.0;
+			credit.Z = 0.0;
+			credit.R = 0.0;
+			credit.T = 0.0;
+			credit.A = 0.0;
+			credit.O = 0.0;
+			credit.B = 0.0;
+			credit.L = 0.0;
+		}
+
+		private void LDI()
+		{
+			BUM credit = base.O.TS.GSTC2.Rows[this.P] as BUM;
+			if (credit == null)
+			{
+				return;
+			}
+			credit.S = 0.0;
+			credit.K = 0.0;
+			credit.Z = 0.0;
+			credit.R = 0.0;
+			credit.T = 0.0;
+			credit.A = 0.0;
+			credit.W = 0.0;
+			credit.O = 0.0;
+			credit.P = 0.0;
+			credit.L = 0.0;
+			credit.Q = 0.0;
+			credit.V = 0.0;
+		}
+
+		private void JDI()
+		{
+			PUM credit = base.O.TS.GSTC1.Rows[this.P] as PUM;
+			if (credit == null)
+			{
+				return;
+			}
+			credit.K = 0.0;
+			credit.Z = 0.0;
+			credit.R = 0.0;
+			credit.T = 0.0;
+			credit.A = 0.0;
+			credit.W = 0.0;
+			credit.P = 0.0;
+			credit.B = 0.0;
+			credit.L = 0.0;
+		}
+
+		/// <summary>
+		/// This sets GSTC1 from the base amounts (290 each) plus 153 per child. For example, two
+		/// children give 290 + 290 + 306 = 886. The result is EMI of that total and 5% of EMI(A,
+		/// 37789).
+		/// </summary>
+		private void UDI(int children)
+		{
+			PUM credit = base.O.TS.GSTC1.Rows[this.P] as PUM;
+			if (credit == null)
+			{
+				return;
+			}
+			this.LDI();
+			this.JDI();
+			credit.N = 290.0;
+			credit.S = 290.0;
+			credit.M = (double)children;
+			credit.K = (double)children * 153.0;
+			credit.D = credit.N + credit.S + credit.K;
+			credit.Z = this.EMI(this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)), this.QRI + base.DI.FK) + this.EMI(this.XNI(base.O.TS.UserInfo, GMD.N(12712)), base.PI.VE);
+			credit.R = this.II.P + base.CI.YI;
+			credit.T = base.CI.CE + (double)this.B.B;
+			credit.A = credit.Z - credit.R + credit.T;
+			// A is clamped at zero so a negative adjusted income cannot raise the credit.
+			if (credit.A < 0.0)
+			{
+				credit.A = 0.0;
+			}
+			credit.W = 37789.0;
+			credit.O = this.EMI(credit.A, credit.W);
+			credit.B = credit.O * 0.05;
+			credit.L = this.EMI(credit.D, credit.B);
+			this.IMI(GMD.N(12743), GMD.N(12696), credit.L);
+		}
+
+		private void QDI(int children)
+		{
+			BUM credit = base.O.TS.GSTC2.Rows[this.P] as BUM;
+			if (credit == null)
+			{
+				return;
+			}
+			this.BDI();
+			this.JDI();
+			credit.N = 290.0;
+			credit.S = this.EMI(this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)), this.QRI);
+			credit.M = 9412.0;
+			credit.K = this.EMI(credit.S, credit.M);
+			// This takes 2% of K and caps it at 153. For example, K = 5000 gives 100, while K =
+			// 10000 gives 200, which is cut to 153.
+			credit.Z = credit.K * 0.02;
+			credit.R = credit.Z;
+			if (credit.R > 153.0)
+			{
+				credit.R = 153.0;
+			}
+			credit.T = credit.N + credit.R;
+			credit.A = credit.S;
+			credit.W = this.II.P;
+			credit.O = (double)this.B.B;
+			credit.P = credit.A - credit.W + credit.O;
+			if (credit.P < 0.0)
+			{
+				credit.P = 0.0;
+			}
+			credit.B = 37789.0;
+			credit.L = this.EMI(credit.P, credit.B);
+			credit.Q = credit.L * 0.05;
+			credit.V = this.EMI(credit.T, credit.Q);
+			this.IMI(GMD.N(12743), GMD.N(12696), credit.V);
+		}
+
+		/// <summary>
+		/// The first child is carried by the fixed 190 in D and the rest by 153 each. For example,
+		/// three children give 290 + 290 + 2 × 153 + 190 = 1076. This is only called with children
+		/// ≥ 1, so children - 1 is never negative.
+		/// </summary>
+		private void VDI(int children)
+		{
+			LUM credit = base.O.TS.GSTC3.Rows[this.P] as LUM;
+			if (credit == null)
+			{
+				return;
+			}
+			this.BDI();
+			this.LDI();
+			credit.N = 290.0;
+			credit.S = 290.0;
+			credit.M = (double)(children - 1);
+			credit.K = (double)(children - 1) * 153.0;
+			credit.D = 190.0;
+			credit.Z = credit.N + credit.S + credit.K + credit.D;
+			credit.R = this.EMI(this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)), this.QRI + base.DI.FK);
+			credit.T = this.II.P;
+			credit.A = (double)this.B.B;
+			credit.W = credit.R - credit.T + credit.A;
+			if (credit.W < 0.0)
+			{
+				credit.W = 0.0;
+			}
+			credit.P = this.EMI(credit.W, 37789.0);
+			credit.L = credit.P * 0.05;
+			credit.U = this.EMI(credit.Z, credit.L);
+			this.IMI(GMD.N(12743), GMD.N(12696), credit.U);
+		}
+
+		/// <summary>
+		/// Yearly amounts come from monthly per-child rates by age band. For example, one child
+		/// aged 3 and one aged 14 give (113.08 + 135.08) × 12 = 2977.92. Children aged 18 and over
+		/// add nothing.
+		/// </summary>
+		private double GDI()
+		{
+			int under7 = 0;
+			int under12 = 0;
+			int under16 = 0;
+			int under18 = 0;
+			foreach (object row in base.O.TS.Dependant.Rows)
+			{
+				GJM dependant = row as GJM;
+				if (!dependant.TE() && dependant.M.Length == 8)
+				{
+					int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+					int age = PSD.E - birthYear;
+					if (age < 7)
+					{
+						under7++;
+					}
+					else if (age < 12)
+					{
+						under12++;
+					}
+					else if (age < 16)
+					{
+						under16++;
+					}
+					else if (age < 18)
+					{
+						under18++;
+					}
+				}
+			}
+			return ((double)under7 * 113.08 + (double)under12 * 120.75 + (double)under16 * 135.08 + (double)under18 * 143.16) * 12.0;
+		}
+
+		/// <summary>
+		/// The base is 124.17 × 12 = 1490.04 per child. For one IX value it is replaced by the
+		/// age-banded GDI total. From the third child on, 8.67 × 12 = 104.04 is added per child.
+		/// The rate on income over 44701 doubles from 0.02 to 0.04 once there is more than one
+		/// child.
+		/// </summary>
+		private void XDI(int children)
+		{
+			double value = (double)children * 124.17 * 12.0;
+			if (base.IX.Equals(GMD.N(7565)))
+			{
+				value = this.GDI();
+			}
+			double supplement = 0.0;
+			if (children > 2)
+			{
+				supplement = (double)(children - 2) * 8.67 * 12.0;
+			}
+			double maximum = value + supplement;
+			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			double excess = this.EMI(familyIncome, 44701.0);
+			double reduction = this.NMI(excess, 0.02);
+			if (children > 1)
+			{
+				reduction = this.NMI(excess, 0.04);
+			}
+			double benefit = this.EMI(maximum, reduction);
+			this.IMI(GMD.N(12743), GMD.N(12627), benefit);
+		}
+
+		/// <summary>
+		/// The rate depends only on the child count: 0.122 for one, 0.23 for two, and 0.333 for
+		/// three or more. For example, three children give a maximum of 2309.64 + 2040 + 162 × 12 =
+		/// 6293.64, which is reduced against income over 26358.
+		/// </summary>
+		private void YDI(int children)
+		{
+			double first = 0.0;
+			double rate = 0.122;
+			if (children > 0)
+			{
+				first = 2309.64;
+			}
+			double second = 0.0;
+			if (children > 1)
+			{
+				second = 2040.0;
+				rate = 0.23;
+			}
+			double others = 0.0;
+			if (children > 2)
+			{
+				others = (double)(children - 2) * 162.0 * 12.0;
+				rate = 0.333;
+			}
+			double maximum = first + second + others;
+			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			double excess = this.EMI(familyIncome, 26358.0);
+			double reduction = this.NMI(excess, rate);
+			double benefit = this.EMI(maximum, reduction);
+			this.IMI(GMD.N(12743), GMD.N(12758), benefit);
+		}
+
+		/// <summary>
+		/// The yearly amount is 227.5 × 12 = 2730 per child, with the same 2%/4% split as XDI
+		/// against 45260.
+		/// </summary>
+		private void CZI(int children)
+		{
+			double value = (double)children * 227.5 * 12.0;
+			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			double excess = this.EMI(familyIncome, 45260.0);
+			double reduction = this.NMI(excess, 0.02);
+			if (children > 1)
+			{
+				reduction = this.NMI(excess, 0.04);
+			}
+			double benefit = this.EMI(value, reduction);
+			this.IMI(GMD.N(12743), GMD.N(12769), benefit);
+		}
+
+		/// <summary>
+		/// The maximum is 6639 per child counted in under6 and 5602 per child counted in over6. For
+		/// example, two young children give 13278. There are two reductions. The first is on income
+		/// above 31120, capped at 35000 of excess, with rates of 7%, 13.5%, 19% or 23% by child
+		/// count. The second is on income above 67426, with rates of 3.2%, 5.7%, 8% or 9.5%.
+		/// </summary>
+		private void IZI(int under6, int over6, int flagged)
+		{
+			UJM benefit = base.O.TS.CCB.Rows[this.P] as UJM;
+			SGM summary = base.O.TS.Summery.Rows[this.P] as SGM;
+			double ownIncome = this.EMI((double)this.B.NE + (double)this.B.B + this.B.GI, this.II.P + this.II.II);
+			double partnerIncome = this.EMI(base.CI.XI + base.CI.CE + base.CI.EE, base.CI.YI + base.CI.IE);
+			double familyIncome = ownIncome + partnerIncome;
+			benefit.S = 6639.0;
+			benefit.D = 5602.0;
+			benefit.A = 31120.0;
+			double firstRangeCap = 35000.0;
+			benefit.L = 67426.0;
+			benefit.EI = 2832.0;
+			benefit.NI = (double)flagged;
+			benefit.M = (double)under6;
+			benefit.Z = (double)over6;
+			benefit.KI = 67426.0;
+			benefit.N = benefit.S * benefit.M;
+			benefit.K = benefit.D * benefit.Z;
+			benefit.R = benefit.N + benefit.K;
+			int children = under6 + over6;
+			if (children == 0)
+			{
+				// With no children every reduction field is zeroed. Income at or below A also
+				// zeroes them, but only for the first range. The second range is still checked
+				// separately below.
+				benefit.T = (benefit.W = (benefit.O = (benefit.B = (benefit.U = (benefit.Q = (benefit.V = (benefit.CI = 0.0)))))));
+			}
+			else if (familyIncome <= benefit.A)
+			{
+				benefit.V = (benefit.Q = (benefit.U = (benefit.B = (benefit.O = (benefit.W = (benefit.T = 0.0))))));
+			}
+			else
+			{
+				benefit.Q = (benefit.U = (benefit.B = (benefit.O = 0.0)));
+				benefit.T = familyIncome;
+				benefit.W = this.EMI(benefit.T, benefit.A);
+				if (benefit.W > firstRangeCap)
+				{
+					benefit.W = firstRangeCap;
+				}
+				if (children == 1)
+				{
+					benefit.O = this.NMI(benefit.W, 0.07);
+				}
+				else if (children == 2)
+				{
+					benefit.O = this.NMI(benefit.W, 0.135);
+				}
+				else if (children == 3)
+				{
+					benefit.O = this.NMI(benefit.W, 0.19);
+				}
+				else
+				{
+					benefit.O = this.NMI(benefit.W, 0.23);
+				}
+			}
+			if (familyIncome > benefit.KI)
+			{
+				benefit.B = familyIncome;
+				benefit.U = this.EMI(benefit.B, benefit.L);
+				if (children == 1)
+				{
+					benefit.Q = this.NMI(benefit.U, 0.032);
+				}
+				else if (children == 2)
+				{
+					benefit.Q = this.NMI(benefit.U, 0.057);
+				}
+				else if (children == 3)
+				{
+					benefit.Q = this.NMI(benefit.U, 0.08);
+				}
+				else
+				{
+					benefit.Q = this.NMI(benefit.U, 0.095);
+				}
+			}
+			benefit.V = benefit.O + benefit.Q;
+			benefit.CI = this.EMI(benefit.R, benefit.V);
+			benefit.II = benefit.EI * benefit.NI;
+			benefit.MI = familyIncome;
+			benefit.DI = this.EMI(benefit.MI, benefit.KI);
+			if (flagged == 0)
+			{
+				// With no flagged children, MI is zeroed after it was set to family income just
+				// above, so MI shows zero in that case.
+				benefit.ZI = (benefit.RI = (benefit.MI = 0.0));
+			}
+			else if (flagged == 1)
+			{
+				benefit.ZI = this.NMI(benefit.DI, 0.032);
+			}
+			else
+			{
+				benefit.ZI = this.NMI(benefit.DI, 0.057);
+			}
+			benefit.RI = this.EMI(benefit.II, benefit.ZI);
+			// FI and summary.Z are assigned together so the yearly total and the summary stay
+			// equal. TI is that total divided by 12.
+			benefit.FI = (summary.Z = benefit.CI + benefit.RI);
+			benefit.TI = benefit.FI / 12.0;
+		}
+
+		/// <summary>
+		/// The amount steps are 801, 729, 437 and 146 for the first four children, so two children
+		/// give 1530. That amount is limited by 8% of earnings over 2760, capped at 2113, and then
+		/// reduced by 4% of family income over 43302.
+		/// </summary>
+		private double EZI(int children)
+		{
+			double amount = 0.0;
+			double earnings = this.CHI + this.IHI;
+			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			if (children > 0)
+			{
+				amount += 801.0;
+			}
+			if (children > 1)
+			{
+				amount += 729.0;
+			}
+			if (children > 2)
+			{
+				amount += 437.0;
+			}
+			if (children > 3)
+			{
+				amount += 146.0;
+			}
+			double phaseIn = this.EMI(earnings, 2760.0) * 0.08;
+			if (phaseIn > 2113.0)
+			{
+				phaseIn = 2113.0;
+			}
+			if (amount > phaseIn)
+			{
+				amount = phaseIn;
+			}
+			double reduction = this.EMI(familyIncome, 43302.0) * 0.04;
+			return this.EMI(amount, reduction);
+		}
+
+		private double NZI(int children)
+		{
+			double amount = 0.0;
+			double earnedIncome = this.II.M + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			// Nothing is paid when earned income is 10000 or less, or when family income is 21480
+			// or more. The base amount stays 0, so only the third-and-later supplement of 2.75 ×
+			// 12 = 33 per child is returned. For example, four children give 66.
+			if (earnedIncome <= 10000.0 || familyIncome >= 21480.0)
+			{
+				return 0.0;
+			}
+			double supplement = 0.0;
+			if (children > 2)
+			{
+				supplement = (double)(children - 2) * 2.75 * 12.0;
+			}
+			return amount + supplement;
+		}
+
+		private void SZI(int children, int others)
+		{
+			double netIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566));
+			double partnerIncome = this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			// Only two IX values write a result. For every other value nothing is written, and any
+			// existing value is left as it was.
+			string ix = base.IX;
+			if (ix == GMD.N(7565))
+			{
+				this.IMI(GMD.N(12743), GMD.N(12638), this.EZI(children));
+				return;
+			}
+			if (ix == GMD.N(908))
+			{
+				this.IMI(GMD.N(12743), GMD.N(12638), this.NZI(children));
+			}
+		}
+
+		protected virtual void BX()
+		{
+		}
+
+		protected PSD NM;
+
+		protected bool SM;
+
+		private int VS;
+
+		private bool GS;
+
+		private string XS;
+
+		private bool YS;
+
+		private bool CM;
+
+		private int IM;
+
+		private bool EM;
+
+		private SSD.NSD KM;
+
+		private PSD.ZSD DM;
+
+		private PSD.FSD ZM;
+
+		private PSD.TSD RM;
+
+		private PSD.ASD FM;
+
+		private PSD.WSD TM;
+
+		private bool BM;
+
+		protected bool AM = true;
+
+		protected bool XM = true;
+
+		private bool LM;
+
+		private double JM;
+
+		private double UM;
+
+		private double HM = -1.0;
+
+		private string WM = "";
+
+		private string OM = "";
+
+		private string PM = "";
+
+		private double QM;
+
+		private bool VM;
+
+		private double GM;
+
+		private bool YM;
+
+		protected int DK = 12;
+
+		private uint EK = 1U;
+
+		protected string HK = "";
+
+		protected string WK = "";
+
+		private uint NK = 2U;
+
+		private uint MK = 4U;
+
+		protected int PK = -1;
+
+		private bool CK;
+
+		private bool IK;
+
+		private bool KK;
+
+		protected bool ZK;
+
+		private bool TK;
+
+		private bool AK;
+
+		private bool BK;
+
+		private StringCollection JK;
+
+		public static double WE = 75910.0;
+
+		public static double BE = 123386.0;
+
+		public static double JE = 7210.2;
+
+		public static double UE = 7210.2;
+
+		private static double QE = 11809.0;
+
+		private static double VE = 11809.0;
+
+		private static double GE = 2000.0;
+
+		private static double XE = 2302.0;
+
+		private static double YE = 2182.0;
+
+		private static double CN = 1195.0;
+
+		private static double IN = 2182.0;
+
+		private static double EN = 5000.0;
+
+		private static double MN = 405.52;
+
+		private static double KN = 64625.0;
+
+		private static double DN = 5000.0;
+
+		public static double ZN = 55900.0;
+
+		private static double RN = 0.0495;
+
+		private static double FN = 0.054;
+
+		private static double TN = 20.202;
+
+		private static double AN = 18.5185;
+
+		private static double HN = 0.108;
+
+		public static double WN = 3500.0;
+
+		private static double PN = 51700.0;
+
+		private static double JN = 2000.0;
+
+		private static double UN = 0.0166;
+
+		private static double QN = 858.22;
+
+		private static double VN = 0.013;
+
+		private static double GN = 672.1;
+
+		private static double XN = 74000.0;
+
+		private static double YN = 75910.0;
+
+		private static double CS = 75910.0;
+
+		private static double IS = 7333.0;
+
+		private static double ES = 36976.0;
+
+		private static double SS = 23391.0;
+
+		private static double MS = 7005.0;
+
+		private static double KS = 6986.0;
+
+		private static double ZS = 11809.0;
+
+		private static double RS = 23391.0;
+
+		private static double FS = 6986.0;
+
+		private static double TS = 4804.0;
+
+		private static double AS = 2814.0;
+
+		protected static double HS = 8235.0;
+
+		protected static double WS = 13039.0;
+
+		private static double OS = 8235.0;
+
+		private static double PS = 27044.0;
+
+		private static double BS = 1222.0;
+
+		private static double LS = 3566.0;
+
+		private static double JS = 0.100313;
+
+		private static double QS = 0.150198;
+
+		private static string[] RK = new string[]
+		{
+			GMD.N(1185),
+			GMD.N(4253),
+			GMD.N(14135),
+			GMD.N(4297),
+			GMD.N(14312),
+			GMD.N(7886),
+			GMD.N(5668),
+			GMD.N(16913),
+			GMD.N(4396),
+			GMD.N(3907),
+			GMD.N(15271)
+		};
+
+		private static StringCollection FK = null;
+	}
+}

@@ -1,0 +1,1757 @@
+namespace A
+{
+	using System;
+	using System.Collections.Specialized;
+
+	using ZenleRex.TaxEngine2018.TaxDataRep;
+
+	public class MRK : RND
+	{
+		private bool BL = true;
+
+		public MRK(PSD C, int E) : base(C, E)
+		{
+			AQ.C = 2325.0;
+			AQ.E = 1000.0;
+			AQ.N = 0.0;
+			AQ.S = 0.75;
+			AQ.M = 0.0;
+			AQ.K = 400.0;
+			AQ.D = 0.50;
+			AQ.Z = 300.0;
+			AQ.R = 750.0;
+			AQ.T = 0.3333;
+			AQ.A = 475.0;
+			KI.D = 0.15;
+			this.OQ = (this.BQ = (KI.OI = 3605.00));
+			KI.BI = 2112.00;
+			KI.QI = 6180.00;
+			KI.VI = 9785.00;
+			KI.AE = 1728.00;
+			KI.HE = 100000000.00;
+			HQ.C = 27749.00;
+			HQ.E = 3728.00;
+			HQ.N = 1000.00;
+			WQ.C = 120.00;
+			WQ.E = 400.00;
+			WQ.N = 5000.00;
+			ZI.EM = 0.00;
+			JQ = 170;
+			UQ = QQ = 85;
+			VQ = 42;
+
+			return;
+		}
+		
+		private static double TL = 9382.00;
+		private static double HL = 9134.00;
+		private static double WL = 1800.00;
+		private static double UB = 3728.00;
+		private static double QB = 27749.00;
+		private static double VB = 9134;
+		private static double GB = 8720.00;
+		private static double XB = 15917.00;
+		private static double YB = 6180.00;
+		private static double OL = 63500;
+		private static double PL = 23800;
+
+		public override void GX()
+		{
+			// This resets the per-person outputs before recalculating. When the Schedule 2 row is
+			// missing, it returns before BZI runs.
+			ZI.CN = ZI.UE = (ZI.QE = (ZI.VE = ""));
+			ZI.YM = (ZI.EK = (ZI.MK = 0));
+			ZI.GK = (ZI.MD = 0.00);
+			DI.V = (DI.CI = (DI.II = (DI.EI = GMD.N(385389))));
+			DI.PI = (DI.UI = 0);
+			DI.XI = (DI.SE = (DI.KE = (DI.DE = (DI.IN = (DI.FN = (DI.GN = (DI.IS = (DI.ES = 0.00))))))));
+			DI.PN = 1.00;
+			DI.JN = (DI.L = (DI.U = (DI.Q = "")));
+			DI.KS = 0.00;
+			this.XX = 0.00;
+			ZenleRex.TaxEngine2018.TaxDataRep.TVM schedule2 = O.TS.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
+			if (schedule2 == null)
+			{
+				return;
+			}
+			schedule2.Z = (schedule2.R = 0.00);
+			schedule2.K = (schedule2.M = (schedule2.S = (schedule2.N = 0.00)));
+			schedule2.A = (schedule2.T = (schedule2.D = 0.00));
+			this.BZI();
+			return;
+		}
+
+		protected override double VCI
+		{
+			get
+			{
+				return UB;
+			}
+		}
+
+		protected override double GCI
+		{
+			get
+			{
+				return QB;
+			}
+		}
+
+		protected override double XCI
+		{
+			get
+			{
+				return VB;
+			}
+		}
+
+		protected override double YCI
+		{
+			get
+			{
+				return ZI.WE;
+			}
+		}
+
+		protected override double CII
+		{
+			get
+			{
+				return GB;
+			}
+		}
+
+		protected override double III
+		{
+			get
+			{
+				return XB;
+			}
+		}
+
+		protected override double EII
+		{
+			get
+			{
+				return YB;
+			}
+		}
+
+		protected override double PX(double C)
+		{
+			double baseValue = base.PX(C);
+			double rate = 0.00;
+			// The rate percent follows the same three brackets as JCI: 10.80, 12.75 and 17.40.
+			if (ZI.N <= ZI.O)
+			{
+				rate = 10.80;
+			}
+			else
+			{
+				if (ZI.N <= ZI.CI && ZI.N > ZI.O)
+				{
+					rate = 12.75;
+				}
+				else
+				{
+					rate = 17.40;
+				}
+			}
+			return rate + baseValue;
+		}
+
+		public override double XX
+		{
+			get
+			{
+				return ZI.ES;
+			}
+
+			set
+			{
+				ZI.ES = value;
+				return;
+			}
+		}
+
+		public override string IX
+		{
+			get
+			{
+				return GMD.N(678);
+			}
+		}
+
+		protected override string CX
+		{
+			get
+			{
+				return GMD.N(385394);
+			}
+		}
+
+		protected override double ACI
+		{
+			get
+			{
+				return ZI.WD;
+			}
+		}
+
+		protected override StringCollection JG
+		{
+			get
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.SQM form428A = O.TS.MB428A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.SQM;
+				ZenleRex.TaxEngine2018.TaxDataRep.MQM form479A = O.TS.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MQM;
+				StringCollection messages = base.JG;
+				if (ISI(ZI.VN))
+				{
+					if (DI.PI == 0 || form428A.B == 0)
+					{
+						messages.Add(VZK.R(UZK.MB479DisabledCredit));
+					}
+				}
+				int spouseAge = 0;
+				int age = this.BNI();
+				if (KMI)
+				{
+					spouseAge = this.LNI();
+				}
+				// The message is raised when either spouse is 18 to 24. spouseAge stays 0 without
+				// KMI, so it cannot match on its own.
+				if ((age >= 18 && age < 25) || (spouseAge >= 18 && spouseAge < 25))
+				{
+					messages.Add(VZK.R(UZK.MB48FitnessCredit2));
+				}
+				if (ISI(ZI.MN))
+				{
+					if (KMI)
+					{
+						if (!O.YE)
+						{
+							messages.Add(VZK.R(UZK.ArtsClaimed));
+						}
+					}
+				}
+				if (ISI(ZI.IN))
+				{
+					if (KMI)
+					{
+						if (!O.YE)
+						{
+							messages.Add(VZK.T(UZK.FitnessClaimed, GMD.N(31439)));
+						}
+					}
+				}
+				bool optionChecked = TMI(ZI, GMD.N(385421));
+				bool spouseOptionChecked = false;
+				if (O.YE)
+				{
+					spouseOptionChecked = (!RI.RJ() && TMI(RI.IK));
+				}
+				if (age >= 65 || spouseAge >= 65)
+				{
+					if (!optionChecked)
+					{
+						if (!spouseOptionChecked)
+						{
+							// These income limits are the same values as OL and PL.
+							if (DI.O < 63500.00)
+							{
+								messages.Add(VZK.R(UZK.MBSchoolCreditLess65));
+							}
+						}
+					}
+				}
+				if (age >= 55 || spouseAge >= 55)
+				{
+					if (!optionChecked)
+					{
+						if (!spouseOptionChecked)
+						{
+							if (DI.O < 23800.00)
+							{
+								messages.Add(VZK.R(UZK.MBSchoolCreditLess55));
+							}
+						}
+					}
+				}
+				if (optionChecked && age >= 65)
+				{
+					if (NSI(form479A.NI))
+					{
+						if (DI.O < 63500.00)
+						{
+							messages.Add(VZK.R(UZK.MBF6106Zero));
+						}
+					}
+				}
+				if (optionChecked && age >= 55)
+				{
+					if (NSI(DI.IN))
+					{
+						if (DI.O < 23800.00)
+						{
+							messages.Add(VZK.R(UZK.MBF6122Zero));
+						}
+					}
+				}
+				return messages;
+			}
+		}
+
+		protected override StringCollection BG
+		{
+			get
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.MQM form479A = O.TS.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MQM;
+				StringCollection messages = base.BG;
+				if (ISI(form479A.P))
+				{
+					if (ISI(ZI.TD))
+					{
+						messages.Add(VZK.R(UZK.MBL6145_6086_SANITY));
+					}
+				}
+				if (form479A.P > EI.S)
+				{
+					messages.Add(VZK.R(UZK.MBL6145_SANITY));
+				}
+				if (ISI(DI.RS))
+				{
+					if (NSI(II.CI + II.HI + II.BI))
+					{
+						messages.Add(VZK.R(UZK.MBL6148_SANITY));
+					}
+				}
+				if (O.YE)
+				{
+					// XQ is set before KCE and DCE, whose limits GQ and YQ are compared just
+					// after.
+					this.XQ = 17;
+					KCE();
+					if (O.VM(O.CN, GMD.N(16289), GMD.N(385434)) + ZI.IN > this.GQ)
+					{
+						messages.Add(VZK.T(UZK.LNK_L365, GMD.N(31439)));
+					}
+					DCE();
+					if (O.VM(O.CN, GMD.N(16289), GMD.N(385445)) + ZI.MN > this.YQ)
+					{
+						messages.Add(VZK.T(UZK.LNK_L370, GMD.N(31439)));
+					}
+				}
+				if (O.YE)
+				{
+					if (TMI(DI, GMD.N(8128)))
+					{
+						ZenleRex.TaxEngine2018.TaxDataRep.TVM schedule2 = DZI.TS.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
+						if (ISI(schedule2.N) || ISI(schedule2.M))
+						{
+							if (ISI(schedule2.A))
+							{
+								messages.Add(VZK.R(UZK.MB779S2Error));
+							}
+						}
+					}
+				}
+				if (O.YE)
+				{
+					if (TMI(FI, GMD.N(8128)))
+					{
+						ZenleRex.TaxEngine2018.TaxDataRep.TVM schedule2 = O.TS.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
+						if (ISI(schedule2.N) || ISI(schedule2.M))
+						{
+							messages.Add(VZK.R(UZK.MB779S2Error2));
+						}
+					}
+				}
+				if (O.YE)
+				{
+					if (TMI(DI, GMD.N(7604)))
+					{
+						if (ISI(RI.HE))
+						{
+							messages.Add(VZK.R(UZK.MB479ClmF5812));
+						}
+					}
+				}
+				return messages;
+			}
+		}
+
+		protected override double UCI
+		{
+			get
+			{
+				return FMD.S;
+			}
+		}
+
+		protected override bool QG
+		{
+			get
+			{
+				return TMI(DI, GMD.N(7604));
+			}
+		}
+
+		public override void JX(bool C)
+		{
+			if (C)
+			{
+				DI.V = GMD.N(995);
+			}
+			else
+			{
+				DI.V = GMD.N(7217);
+			}
+			return;
+		}
+
+		protected override double OY
+		{
+			get
+			{
+				return 0.174;
+			}
+		}
+
+		protected override double PY
+		{
+			get
+			{
+				return 0.108;
+			}
+		}
+
+		protected override double BY
+		{
+			set
+			{
+				ZI.EM = value;
+				return;
+			}
+		}
+
+		protected override double LY
+		{
+			get
+			{
+				return 0.08;
+			}
+		}
+
+		protected override double JY
+		{
+			get
+			{
+				return 0.007835;
+			}
+		}
+
+		protected override double UY
+		{
+			get
+			{
+				return ZI.ED;
+			}
+		}
+
+		protected override double QY
+		{
+			get
+			{
+				return ZI.HD;
+			}
+		}
+
+		protected override double VY
+		{
+			get
+			{
+				return HI.Z;
+			}
+		}
+
+		protected override double GY
+		{
+			get
+			{
+				return WI.B;
+			}
+		}
+
+		protected override double XY
+		{
+			get
+			{
+				return ZI.VN;
+			}
+		}
+
+		protected override double YY
+		{
+			get
+			{
+				return ZI.XN;
+			}
+		}
+
+		protected override double KY
+		{
+			get
+			{
+				return 50.4;
+			}
+		}
+
+		/// <summary>
+		/// When FI has the 8128 option under O.YE, this returns 0, and WCI below does the same.
+		/// </summary>
+		protected override double HCI()
+		{
+			if (O.YE)
+			{
+				if (TMI(FI, GMD.N(8128)))
+				{
+					return 0.0;
+				}
+			}
+			return DZI.VM(DZI.TS.P428, GMD.N(5541));
+		}
+
+		protected override double WCI()
+		{
+			if (O.YE)
+			{
+				if (TMI(FI, GMD.N(8128)))
+				{
+					return 0.0;
+				}
+			}
+			return DZI.VM(DZI.TS.P428, GMD.N(4823));
+		}
+
+		protected override double OCI()
+		{
+			double income = UI.AI;
+			// Above ZI.O, the amount is RI.IM times 9.259..., which is 1/0.108. This converts the
+			// lowest-rate amount back to an income figure.
+			if (income > ZI.O)
+			{
+				return this.NMI(RI.IM, 9.25925925925926) + UI.WI;
+			}
+			return income + UI.WI;
+		}
+
+		protected override double PCI()
+		{
+			return RI.DE + RI.HN + RI.WN + RI.PN + RI.YE + RI.IN + RI.IS + DZI.VM(DZI.TS.UserFederalTax, GMD.N(385456)) + DZI.VM(DZI.TS.UserFederalTax, GMD.N(385471)) + DZI.VM(DZI.TS.UserFederalTax, GMD.N(385486)) + RI.MN + DZI.VM(DZI.TS.RC269, GMD.N(13219));
+		}
+
+		public override void VX(bool C)
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.CVM form479 = O.TS.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CVM;
+			// When neither flag is set, the choice follows form479's own 8128 option and also sets
+			// B. Otherwise it follows the parameter C and leaves B untouched.
+			if (!form479.AD() && !form479.WD())
+			{
+				if (TMI(form479, GMD.N(8128)))
+				{
+					form479.V = GMD.N(995);
+					form479.CI = GMD.N(995);
+					form479.II = GMD.N(995);
+					form479.EI = GMD.N(995);
+					form479.B = GMD.N(7217);
+				}
+				else
+				{
+					form479.V = GMD.N(385389);
+					form479.CI = GMD.N(385389);
+					form479.II = GMD.N(385389);
+					form479.EI = GMD.N(385389);
+					form479.B = GMD.N(995);
+				}
+			}
+			else
+			{
+				if (C)
+				{
+					form479.V = GMD.N(995);
+					form479.CI = GMD.N(995);
+					form479.II = GMD.N(995);
+					form479.EI = GMD.N(995);
+				}
+				else
+				{
+					form479.V = GMD.N(385389);
+					form479.CI = GMD.N(385389);
+					form479.II = GMD.N(385389);
+					form479.EI = GMD.N(385389);
+				}
+			}
+			return;
+		}
+
+		protected override double BCI()
+		{
+			double total = 0;
+			// This sums worksheet lines 9 to 20 inclusive, named with the 8185 prefix.
+			for (int i = 9; i <= 20; i++)
+			{
+				total += this.XNI(GMD.N(16289), GMD.N(8185) + Convert.ToString(i));
+			}
+			total += ZI.YE;
+			total += ZI.IN;
+			total += this.XNI(GMD.N(8312), GMD.N(13219));
+			total += L.ZE;
+			total += L.RE;
+			total += L.TE;
+			total += ZI.MN;
+			return total;
+		}
+
+		protected override double LCI
+		{
+			get
+			{
+				// This is the same back-conversion as OCI, using ZI.IM divided by the 10.8% rate.
+				if (V.AI > ZI.O)
+				{
+					return this.NMI(ZI.IM, 9.25925925925926) + V.WI;
+				}
+				return V.AI + V.WI;
+			}
+		}
+
+		protected override void SII()
+		{
+			base.SII();
+			// Schedule 2 and the user's copy of it are cleared only when FI has the 8128 option
+			// and both schedule2.A and L.ZN are unset.
+			if (O.YE)
+			{
+				ZenleRex.TaxEngine2018.TaxDataRep.TVM schedule2 = O.TS.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
+				if (TMI(FI, GMD.N(8128)))
+				{
+					if (NSI(schedule2.A))
+					{
+						if (NSI(L.ZN))
+						{
+							ZenleRex.TaxEngine2018.TaxDataRep.SCK userSchedule2 = O.TS.UserSchedule2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.SCK;
+							schedule2.N = (schedule2.M = (schedule2.S = (schedule2.K = (schedule2.D = (schedule2.Z = (schedule2.R = (schedule2.A = (schedule2.T = 0.00))))))));
+							userSchedule2.N = (userSchedule2.S = (userSchedule2.M = (userSchedule2.K = (userSchedule2.Z = (userSchedule2.R = (userSchedule2.W = 0.00))))));
+						}
+					}
+				}
+			}
+			return;
+		}
+
+		private void YGI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.SQM form428A = O.TS.MB428A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.SQM;
+			if (form428A == null)
+			{
+				return;
+			}
+			form428A.S = 2065.00;
+			if (KMI && (TMI(form428A, GMD.N(385501)) || ISI(ZI.HE)))
+			{
+				form428A.K = 2065.00;
+			}
+			else
+			{
+				form428A.K = 0.00;
+			}
+			if (this.RY)
+			{
+				form428A.Z = 2065.00;
+			}
+			else
+			{
+				form428A.Z = 0.00;
+			}
+			if (this.BNI() >= 65)
+			{
+				form428A.R = 2065.00;
+			}
+			else
+			{
+				form428A.R = 0.00;
+			}
+			double amount = VSI(GMD.N(5254), GMD.N(5030));
+			if (amount > 0.00)
+			{
+				if (amount > VSI(GMD.N(5254), GMD.N(4971)))
+				{
+					form428A.T = 2065.00;
+				}
+				else
+				{
+					form428A.T = 0.00;
+				}
+			}
+			else
+			{
+				form428A.T = 0.00;
+			}
+			amount = VSI(GMD.N(5254), GMD.N(5350));
+			if (amount > 0.00)
+			{
+				if (VSI(GMD.N(5254), GMD.N(7726)) > VSI(GMD.N(5254), GMD.N(5065)))
+				{
+					form428A.A = 2752.00;
+				}
+				else
+				{
+					form428A.A = 0.00;
+				}
+			}
+			else
+			{
+				form428A.A = 0.00;
+			}
+			if (O.YE)
+			{
+				this.EXI(form428A);
+			}
+			// W, O and P are the counts B, L and U multiplied by 2752 each. Q totals every amount.
+			// The credit CI is Q less 9% of net income, then scaled by XZI.
+			form428A.W = this.NMI(form428A.B, 2752.00);
+			form428A.O = this.NMI(form428A.L, 2752.00);
+			form428A.P = this.NMI(form428A.U, 2752.00);
+			form428A.Q = form428A.S + form428A.K + form428A.Z + form428A.R + form428A.T + form428A.A + form428A.W + form428A.O + form428A.P;
+			double netIncome = B.NE;
+			if (O.UE)
+			{
+				netIncome += CI.AI;
+			}
+			if (II.MI < 0.00)
+			{
+				netIncome -= II.MI;
+			}
+			form428A.V = this.NMI(netIncome, 0.09);
+			form428A.CI = this.EMI(form428A.Q, form428A.V);
+			form428A.CI *= XZI;
+			ZI.FN = form428A.CI;
+			return;
+		}
+
+		protected override void JCI()
+		{
+			this.MII();
+			ZenleRex.TaxEngine2018.TaxDataRep.XQM form428 = O.TS.P428.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.XQM;
+			if (form428 == null)
+			{
+				return;
+			}
+			this.MCE();
+			form428.O = 31843.00;
+			form428.L = 3439.00;
+			form428.CI = 68821.00;
+			form428.NI = 8154.00;
+			bool prorated = O.UE;
+			double factor = XZI;
+			form428.DE = this.NMI(9382.00, factor);
+			double amount = 0;
+			form428.N = V.AI;
+			form428.ZE = KI.R;
+			form428.WE = KI.O;
+			if (!TMI(form428, GMD.N(385094)))
+			{
+				if (!MSI(form428.BE, KI.V))
+				{
+					form428.BE = KI.V;
+				}
+			}
+			else if (form428.BE > KI.V && !O.FS)
+			{
+				form428.BE = KI.V;
+			}
+			if (!TMI(form428, GMD.N(385113)))
+			{
+				if (!MSI(form428.UN, KI.HI))
+				{
+					form428.UN = KI.HI;
+				}
+			}
+			else if (form428.UN > KI.HI && !O.FS)
+			{
+				form428.UN = KI.HI;
+			}
+			if (this.BNI() < 18)
+			{
+				amount = KI.UI;
+				if (amount > 0.00)
+				{
+					amount += KI.QI;
+					if (amount <= KI.VI)
+					{
+						form428.VN = amount;
+					}
+					else
+					{
+						form428.VN = KI.VI;
+					}
+				}
+				else
+				{
+					form428.VN = 0.00;
+				}
+			}
+			else if (L.VE > 0.00)
+			{
+				form428.VN = KI.QI;
+			}
+			else
+			{
+				form428.VN = 0.00;
+			}
+			form428.VN = this.NMI(form428.VN, this.GZI);
+			if (!TMI(form428, GMD.N(385153)))
+			{
+				if (!MSI(form428.XN, KI.DE))
+				{
+					form428.XN = KI.DE;
+				}
+			}
+			else if (form428.XN > KI.DE && !O.FS)
+			{
+				form428.XN = KI.DE;
+			}
+			form428.FS = KI.TE;
+			form428.HN = L.SE;
+			form428.WN = L.KE;
+			form428.PN = L.DE;
+			form428.JN = L.QE;
+			if (form428.JN > HQ.N)
+			{
+				form428.JN = HQ.N;
+			}
+			form428.CS = L.CN;
+			form428.IS = this.XNI(O.TS.PS11, GMD.N(4993));
+			form428.MS = this.NMI(this.XNI(O.TS.PS2, GMD.N(7726)), O.UE ? factor : 1.00);
+			form428.BS = this.XNI(O.TS.UserSchedule9, GMD.N(3894));
+			form428.JS = this.XNI(O.TS.UserSchedule9, GMD.N(4797));
+			// Bracket tax uses the fixed thresholds O=31843 and CI=68821 and the base amounts
+			// L=3439 and NI=8154 set above. Example: N=40000 gives (40000-31843)*0.1275 + 3439 =
+			// 4479.02.
+			if (form428.N <= form428.O)
+			{
+				form428.M = form428.N;
+				form428.D = form428.M - form428.K;
+				form428.Z = this.NMI(form428.D, 0.108);
+				form428.T = form428.Z + form428.R;
+				form428.IM = form428.T;
+			}
+			else
+			{
+				if (form428.N <= form428.CI && form428.N > form428.O)
+				{
+					form428.W = form428.N;
+					form428.P = form428.W - form428.O;
+					form428.B = this.NMI(form428.P, 0.1275);
+					form428.U = form428.B + form428.L;
+					form428.IM = form428.U;
+				}
+				else
+				{
+					form428.V = form428.N;
+					form428.II = form428.V - form428.CI;
+					form428.EI = this.NMI(form428.II, 0.174);
+					form428.MI = form428.EI + form428.NI;
+					form428.IM = form428.MI;
+				}
+			}
+			// When the return is not prorated, RE is scaled by the factor here. When it is
+			// prorated, the full 9134 is kept and the factor is applied to HE afterwards.
+			if (!prorated)
+			{
+				form428.RE = this.NMI(9134.00, factor);
+			}
+			else
+			{
+				form428.RE = 9134.00;
+			}
+			if (KMI)
+			{
+				form428.FE = L.QI;
+				form428.TE = (form428.HE = this.EMI(form428.RE, form428.FE));
+				if (prorated)
+				{
+					form428.HE = this.NMI(form428.TE, factor);
+				}
+				if (!AM)
+				{
+					form428.HE = 0.00;
+				}
+			}
+			else
+			{
+				form428.TE = (form428.FE = (form428.HE = 0.00));
+			}
+			// Only one of WE and HE survives. WE is kept only when it is larger and L.GI exceeds
+			// L.UI; otherwise WE is zeroed.
+			if (form428.WE > form428.HE && L.GI > L.UI)
+			{
+				form428.HE = 0.00;
+			}
+			else
+			{
+				form428.WE = 0.00;
+			}
+			double maxDeduction = KI.AE;
+			amount = B.NE;
+			if (II.MI < 0.00)
+			{
+				amount -= II.MI;
+			}
+			// This is 3% of net income with a negative MI added back, capped at KI.AE (1728).
+			// Example: 40000 gives 1200; 80000 gives 2400, which is capped to 1728.
+			amount *= 0.03;
+			if (amount > maxDeduction)
+			{
+				form428.ZS = maxDeduction;
+			}
+			else
+			{
+				form428.ZS = amount;
+			}
+			form428.KS = L.RN;
+			form428.RS = this.EMI(form428.KS, form428.ZS);
+			form428.TS = form428.RS + form428.FS;
+			if (!TMI(form428, GMD.N(385193)) || !KMI)
+			{
+				bool savedState = O.YS;
+				O.YS = true;
+				this.CCE(form428, this.ECE());
+				if (O.YE && !this.CTI)
+				{
+					this.CCE(form428, 0.00);
+				}
+				O.YS = savedState;
+			}
+			if (form428.BH() || !TMI(form428.EN))
+			{
+				bool allowCredit = true;
+				// The inner O.YE check is already true whenever this block runs, so the else
+				// branch never executes. With KMI set, the credit is allowed only when B.NE
+				// exceeds CI.XI.
+				if (this.KMI && O.YE)
+				{
+					if (O.YE)
+					{
+						allowCredit = B.NE > CI.XI;
+					}
+					else
+					{
+						allowCredit = false;
+					}
+				}
+				double dependantAmount = this.ZXI();
+				bool savedState2 = O.YS;
+				O.YS = true;
+				if (allowCredit)
+				{
+					if (!this.MSI(form428.IN, dependantAmount))
+					{
+						form428.IN = dependantAmount;
+					}
+				}
+				else if (!this.MSI(form428.IN, 0.00))
+				{
+					form428.IN = 0.00;
+				}
+				O.YS = savedState2;
+			}
+			else if (form428.IN > 500.00)
+			{
+				if (this.WK.Equals(GMD.N(385434)))
+				{
+					O.VK(JZK.C, UZK.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(385523));
+					this.WK = "";
+				}
+			}
+			this.ZCE();
+			amount = form428.DE;
+			amount += form428.ZE;
+			amount += form428.HE;
+			amount += form428.WE;
+			amount += form428.BE;
+			amount += form428.HN;
+			amount += form428.WN;
+			amount += form428.PN;
+			amount += form428.YE;
+			amount += L.ZE;
+			amount += form428.MN;
+			amount += L.RE;
+			amount += L.TE;
+			amount += form428.IN;
+			amount += form428.JN;
+			amount += form428.UN;
+			amount += form428.VN;
+			amount += form428.XN;
+			amount += form428.CS;
+			amount += form428.IS;
+			amount += form428.TN;
+			amount += form428.MS;
+			amount += form428.TS;
+			// YGI has to run here, before FN is added, because it is what sets ZI.FN, which is the
+			// same value as form428.FN.
+			this.YGI();
+			amount += form428.FN;
+			amount += this.XNI(GMD.N(8312), GMD.N(13219));
+			form428.HS = amount;
+			form428.PS = this.NMI(amount, 0.108);
+			form428.LS = this.NMI(form428.BS, 0.108);
+			form428.QS = this.NMI(form428.JS, 0.174);
+			form428.GS = form428.LS + form428.QS;
+			form428.YS = (form428.KM = form428.PS + form428.GS);
+			form428.NM = form428.IM + form428.EM;
+			form428.RM = this.U.D;
+			form428.TM = this.U.Z;
+			form428.ZM = this.SCE(0.08, 0.007835);
+			form428.AM = this.NMI(form428.TM, 0.50);
+			form428.WM = form428.KM + form428.ZM + form428.AM;
+			form428.OM = this.EMI(form428.NM, form428.WM);
+			if (ISI(this.XNI(GMD.N(4951), GMD.N(5995))))
+			{
+				form428.BM = this.EMI(this.XNI(GMD.N(4951), GMD.N(385212)), this.XNI(GMD.N(4951), GMD.N(385221)));
+			}
+			else
+			{
+				form428.BM = 0.00;
+			}
+			form428.PM = this.NMI(form428.BM, 0.50);
+			form428.JM = form428.OM + form428.PM;
+			form428.UK = KI.BE;
+			form428.VK = this.EMI(form428.JM, form428.UK);
+			if (form428.GK > WL)
+			{
+				form428.GK = WL;
+			}
+			form428.CD = this.EMI(form428.VK, form428.GK);
+			form428.ED = 0.00;
+			// CXI runs twice. The first pass produces HD, which PTI consumes. ED is then read back
+			// from the worksheet, and the second pass redoes the chain with that ED.
+			this.CXI(form428);
+			// When that worksheet field is set, PTI is given 0.00 rather than HD.
+			if (ISI(this.XNI(GMD.N(4951), GMD.N(5995))))
+			{
+				this.PTI(0.00);
+			}
+			else
+			{
+				this.PTI(form428.HD);
+			}
+			form428.ED = this.XNI(GMD.N(3822), GMD.N(385230));
+			this.CXI(form428);
+			if (this.BNI() <= 17)
+			{
+				this.VTI();
+			}
+			this.IXI();
+			this.ERI();
+			return;
+		}
+
+		/// <summary>
+		/// These steps run in a chain and each one needs the step before it. Each *XI helper
+		/// updates a ZI field that the next subtraction reads. MD is capped at 27000 and DD at
+		/// 67500 before it is subtracted.
+		/// </summary>
+		private void CXI(ZenleRex.TaxEngine2018.TaxDataRep.XQM C)
+		{
+			C.ND = this.EMI(C.CD, C.ED);
+			this.DXI();
+			if (C.MD > 27000.00)
+			{
+				C.MD = 27000.00;
+			}
+			C.KD = this.EMI(C.ND, C.MD);
+			this.KXI();
+			if (C.DD > 67500.00)
+			{
+				C.DD = 67500.00;
+			}
+			C.ZD = this.EMI(C.KD, C.DD);
+			this.MXI();
+			C.FD = this.EMI(C.ZD, C.RD);
+			this.SXI();
+			C.HD = this.EMI(C.FD, C.TD);
+			this.VTI();
+			return;
+		}
+
+		private void IXI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.KQM dependantForm = O.TS.MBDep.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.KQM;
+			if (dependantForm == null)
+			{
+				return;
+			}
+			int index = 1;
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows)
+			{
+				// Dependant rows 1 to 4 of the form are filled in the order they appear, and any
+				// later qualifying dependant is left out. Age is taken by year only, as the tax
+				// year minus the birth year.
+				if (!dependant.TE() && dependant.M.Length == 8)
+				{
+					int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+					if (PSD.E - birthYear <= 18 && index <= 4 && (dependant.XE() || dependant.T.Length == 0))
+					{
+						// The index is incremented only when a row is written, so the slots stay
+						// contiguous from 1.
+						string suffix = Convert.ToString(index++);
+						dependantForm[GMD.N(10189) + suffix] = dependant.S;
+						dependantForm[GMD.N(385528) + suffix] = dependant.M.Substring(0, 4);
+						dependantForm[GMD.N(385533) + suffix] = dependant.M.Substring(4, 2);
+						dependantForm[GMD.N(385538) + suffix] = dependant.M.Substring(6, 2);
+						dependantForm[GMD.N(385543) + suffix] = (dependant.UE() ? "" : dependant.Z);
+						dependantForm[GMD.N(24341) + suffix] = (dependant.ZN() ? "" : dependant.P);
+					}
+				}
+			}
+			// Slots left over after the loop are blanked so that rows from an earlier pass do not
+			// survive.
+			for (int i = index; i <= 4; i++)
+			{
+				string emptySuffix = Convert.ToString(i);
+				dependantForm[GMD.N(10189) + emptySuffix] = "";
+				dependantForm[GMD.N(385528) + emptySuffix] = "";
+				dependantForm[GMD.N(385533) + emptySuffix] = "";
+				dependantForm[GMD.N(385538) + emptySuffix] = "";
+				dependantForm[GMD.N(24341) + emptySuffix] = "";
+				dependantForm[GMD.N(385543) + emptySuffix] = "";
+			}
+			return;
+		}
+
+		private void EXI(ZenleRex.TaxEngine2018.TaxDataRep.SQM C)
+		{
+			C.U = 0;
+			DI.XI = 0.00;
+			// The count stays 0 when KMI is set, unless DI carries the code-7604 option.
+			if (!KMI || TMI(DI, GMD.N(7604)))
+			{
+				int count = 0;
+				foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows)
+				{
+					if (!dependant.TE())
+					{
+						if (dependant.M.Length == 8)
+						{
+							int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+							// This uses the same year-only age test and the same XE() or empty-T
+							// rule as IXI. Keep both in step, or the dependant count and the
+							// listed dependants will disagree.
+							if (PSD.E - birthYear <= 18 && (dependant.XE() || dependant.T.Length == 0))
+							{
+								count++;
+							}
+						}
+					}
+				}
+				C.U = count;
+				DI.XI = count;
+			}
+			return;
+		}
+
+		private bool VGI
+		{
+			get
+			{
+				return O.WE || (CI.WI.Equals(GMD.N(481)) && TMI(PI, GMD.N(1157))) || YNI(DI, GMD.N(5376)).Length != 0 || YNI(DI, GMD.N(5387)).Length != 0 || YNI(DI, GMD.N(5398)).Length != 0 || PI.OI == 1;
+			}
+		}
+
+		protected override void QCI()
+		{
+			this.MII();
+			ZenleRex.TaxEngine2018.TaxDataRep.MQM form479A = O.TS.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.CVM form479 = O.TS.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CVM;
+			if (form479 == null)
+			{
+				return;
+			}
+			if (O.YE)
+			{
+				if (this.HK.Equals(GMD.N(5428)))
+				{
+					if (this.WK.Equals(GMD.N(8128)) || this.WK.Equals(GMD.N(385237)))
+					{
+						if (this.WK.Equals(GMD.N(8128)))
+						{
+							if (TMI(form479, GMD.N(8128)))
+							{
+								form479.V = GMD.N(995);
+								form479.CI = GMD.N(995);
+								form479.II = GMD.N(995);
+								form479.EI = GMD.N(995);
+								// BL guards against re-entry. The DZI.KM calls flip the paired
+								// option and can call back into QCI, and the flag stops that from
+								// happening again.
+								if (this.BL)
+								{
+									this.BL = false;
+									DZI.KM(GMD.N(5428), GMD.N(8128), GMD.N(7217));
+									DZI.KM(GMD.N(5428), GMD.N(385237), GMD.N(995));
+									this.BL = true;
+								}
+							}
+						}
+						if (this.WK.Equals(GMD.N(385237)))
+						{
+							if (TMI(form479, GMD.N(385237)))
+							{
+								form479.V = GMD.N(385389);
+								form479.CI = GMD.N(385389);
+								form479.II = GMD.N(385389);
+								form479.EI = GMD.N(385389);
+								if (this.BL)
+								{
+									this.BL = false;
+									DZI.KM(GMD.N(5428), GMD.N(385237), GMD.N(7217));
+									DZI.KM(GMD.N(5428), GMD.N(8128), GMD.N(995));
+									this.BL = true;
+								}
+							}
+						}
+					}
+				}
+			}
+			double netIncome = this.EMI(B.NE, this.QRI);
+			bool spouseIncomeExcluded = false;
+			if (!this.VGI && PI.OI == 0)
+			{
+				form479.Z = CI.XI;
+				form479.R = CI.CE + CI.EE;
+				form479.T = form479.Z + form479.R;
+				form479.A = CI.YI + CI.IE;
+				form479.W = this.EMI(form479.T, form479.A);
+			}
+			else
+			{
+				spouseIncomeExcluded = true;
+				form479.Z = (form479.R = (form479.T = (form479.A = (form479.W = 0.00))));
+			}
+			form479.N = netIncome;
+			form479.S = B.B + B.GI;
+			form479.M = form479.N + form479.S;
+			form479.K = II.P + II.II;
+			form479.D = this.EMI(form479.M, form479.K);
+			form479.O = form479.W + form479.D;
+			// Under 19 with no KMI, the 7604 field is forced through O.KM before the 7604 test
+			// below.
+			if (!KMI && this.BNI() < 19)
+			{
+				O.KM(GMD.N(5428), GMD.N(7604), GMD.N(13193));
+			}
+			if (TMI(form479, GMD.N(7604)))
+			{
+				form479.ZI = 195.00;
+				if (this.BNI() >= 65)
+				{
+					form479.FI = 113.00;
+				}
+				else
+				{
+					form479.FI = 0.00;
+				}
+				if (ZI.WE > 0.00)
+				{
+					form479.OI = 195.00;
+				}
+				else
+				{
+					form479.OI = 0.00;
+				}
+				bool statusQualifies;
+				if (CI.WI.Equals(GMD.N(475)) || CI.WI.Equals(GMD.N(478)) || (CI.WI.Equals(GMD.N(481)) && YNI(PI, GMD.N(1157)).Equals(GMD.N(499))))
+				{
+					statusQualifies = true;
+				}
+				else
+				{
+					statusQualifies = false;
+				}
+				bool hasQualifyingStatus = statusQualifies;
+				bool spouseCandidate;
+				if (hasQualifyingStatus && PI.OI == 0 && this.NSI(form479.OI))
+				{
+					spouseCandidate = (!this.NCE);
+				}
+				else
+				{
+					spouseCandidate = false;
+				}
+				bool spouseEligible = spouseCandidate;
+				if (spouseIncomeExcluded && !hasQualifyingStatus && this.NSI(ZI.HE))
+				{
+					spouseEligible = false;
+				}
+				if (spouseEligible)
+				{
+					if (TMI(form479, GMD.N(385550)))
+					{
+						form479.TI = 195.00;
+					}
+					else
+					{
+						form479.TI = 0.00;
+					}
+				}
+				else
+				{
+					form479.TI = 0.00;
+				}
+				if (spouseEligible && TMI(form479, GMD.N(385563)) && this.LNI() >= 65)
+				{
+					form479.AI = 113.00;
+				}
+				else
+				{
+					form479.AI = 0.00;
+				}
+				if (spouseEligible && TMI(form479, GMD.N(385576)))
+				{
+					if (O.YE && !DZI.CK(DZI.TS.UserFedWorkSheet, GMD.N(12888)).Equals(GMD.N(995)))
+					{
+						form479.HI = 0.00;
+					}
+					else
+					{
+						form479.HI = 113.00;
+					}
+				}
+				else
+				{
+					form479.HI = 0.00;
+				}
+				form479.WI = form479.TI + form479.AI + form479.HI;
+				form479.JI = form479.PI * 113.00;
+				form479.VI = form479.UI * 62.00;
+				form479.GI = form479.XI * 26.00;
+				form479.YI = form479.ZI + form479.FI + form479.WI + form479.OI + form479.JI + form479.VI + form479.GI;
+				if (O.UE)
+				{
+					form479.O += CI.AI;
+				}
+				// This is 1% of income O. When O.UE is set, it includes CI.AI, and this is added
+				// only after O has already fed the spouse and net figures.
+				form479.CE = this.NMI(form479.O, 0.01);
+				form479.NE = this.EMI(form479.YI, form479.CE);
+			}
+			else
+			{
+				// Lines 4 to 16, named with the 8185 prefix, are zeroed when the credit is not
+				// claimed.
+				for (int i = 4; i < 17; i++)
+				{
+					form479[GMD.N(8185) + i.ToString()] = 0.00;
+				}
+			}
+			form479.AN = form479.NE;
+			// A DE over 700 is cleared and a warning is queued rather than the value being capped.
+			if (form479.DE > 700.00)
+			{
+				form479.DE = 0.00;
+				O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), GMD.N(385589));
+			}
+			form479.ME = this.NMI(form479.SE, 0.20);
+			form479.ZE = form479.ME + form479.KE + form479.DE;
+			form479.RE = 250.00;
+			form479.HE = this.EMI(form479.ZE, form479.RE);
+			form479.WE = 1100.00;
+			int age = this.BNI();
+			if (age < 65)
+			{
+				form479.UE = 700.00;
+				form479.JE = 0.00;
+				form479.BE = 0.00;
+			}
+			else
+			{
+				form479.BE = this.NMI(form479.O, 0.01);
+				form479.JE = (form479.UE = this.EMI(form479.WE, form479.BE));
+			}
+			// UE never falls below 700. For age 65 and over it is 1100 less 1% of O, floored at
+			// 700. Example: O=50000 gives 600, raised to 700.
+			if (form479.UE < 700.00)
+			{
+				form479.UE = 700.00;
+			}
+			if (form479.HE < form479.UE)
+			{
+				form479.QE = form479.HE;
+			}
+			else
+			{
+				form479.QE = form479.UE;
+			}
+			form479.YE = this.EMI(form479.QE, form479.DE);
+			form479A.DI = 40000.00;
+			// The supplement applies only at 65 and over with the 385421 option, and only when RSI
+			// accepts O against OL (63500). KI is capped at 470. The result is reduced by 2% of O
+			// above 40000.
+			if (age >= 65 && TMI(ZI, GMD.N(385421)) && this.RSI(form479.O, OL))
+			{
+				form479A.MI = form479.QE;
+				form479A.KI = this.EMI(form479A.NI, form479A.MI);
+				if (form479A.KI > 470.00)
+				{
+					form479A.KI = 470.00;
+				}
+				form479A.ZI = this.EMI(form479.O, form479A.DI);
+				form479A.RI = this.NMI(form479A.ZI, 0.02);
+				form479A.FI = this.EMI(form479A.KI, form479A.RI);
+			}
+			else
+			{
+				form479A.RI = (form479A.FI = (form479A.KI = (form479A.ZI = (form479A.MI = 0.00))));
+			}
+			form479A.TI = form479.YE + form479A.FI;
+			if (age >= 55 && TMI(ZI, GMD.N(385421)) && this.RSI(form479.O, PL))
+			{
+				form479.CN = this.NXI(form479);
+				form479.EN = this.EMI(form479.IN, 160.00);
+				form479.XE = this.EMI(form479.EN, form479A.FI);
+				form479.MN = form479.HE;
+				form479.KN = form479.QE;
+				form479.DN = this.EMI(form479.MN, form479.KN);
+				// ZN is the smallest of CN, XE and DN.
+				double lowest = (form479.CN < form479.XE) ? form479.CN : form479.XE;
+				form479.ZN = ((lowest < form479.DN) ? lowest : form479.DN);
+			}
+			else
+			{
+				form479.IN = 0.00;
+				form479.XE = (form479.ZN = (form479.KN = (form479.MN = (form479.DN = (form479.EN = (form479.CN = 0.00))))));
+			}
+			form479.RN = form479A.TI + form479.ZN;
+			form479.TN = this.EMI(form479.RN, form479.FN);
+			form479.HN = form479.TN + form479.AN;
+			form479.QN = 0.00;
+			// QN is an index into the same PN field. When II.EE is unset, PN is forced to 1. A PN
+			// of zero gives 101, and other values give PN*100.
+			if (NSI(II.EE))
+			{
+				form479.PN = 1.00;
+				form479.JN = "";
+				form479.QN = 0.00;
+			}
+			else if (form479.PN == 1.00)
+			{
+				form479.QN = 100.00;
+			}
+			else if (NSI(form479.PN))
+			{
+				form479.QN = 101.00;
+			}
+			else
+			{
+				form479.QN = form479.PN * 100.00;
+			}
+			form479.VN = form479.HN * form479.PN;
+			int maxCount = BIS.PSI;
+			ZenleRex.TaxEngine2018.TaxDataRep.MQM supplementForm = O.TS.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MQM;
+			// Counts larger than BIS.PSI are reset to 0, not clamped.
+			if (supplementForm.S > maxCount)
+			{
+				supplementForm.S = 0;
+			}
+			if (supplementForm.D > maxCount)
+			{
+				supplementForm.D = 0;
+			}
+			if (supplementForm.T > maxCount)
+			{
+				supplementForm.T = 0;
+			}
+			if (!form479.MZ() && TMI(form479.NI))
+			{
+				supplementForm.W = 1400.00;
+			}
+			else
+			{
+				supplementForm.W = 0.00;
+			}
+			supplementForm.O = form479.VN + supplementForm.W;
+			double proration = this.GZI;
+			// Q is 40% of U times the proration GZI, capped at 8000.
+			supplementForm.Q = this.NMI(supplementForm.U, 0.40 * proration);
+			if (supplementForm.Q > 8000.00)
+			{
+				supplementForm.Q = 8000.00;
+			}
+			supplementForm.L = supplementForm.O + supplementForm.B;
+			supplementForm.V = supplementForm.L + supplementForm.Q;
+			form479.XN = supplementForm.V + form479.GN;
+			form479.CS = form479.XN + form479.YN;
+			form479.SS = form479.IS + form479.ES;
+			form479.MS = form479.CS + form479.SS;
+			form479.ZS = form479.MS + form479.KS;
+			form479.FS = form479.ZS + form479.RS;
+			if (form479.TS > 27000.00)
+			{
+				form479.TS = 27000.00;
+			}
+			form479.AS = form479.FS + form479.TS;
+			if (form479.HS > 27000.00)
+			{
+				form479.HS = 27000.00;
+			}
+			this.Q.WI = form479.AS + form479.HS;
+			return;
+		}
+
+		private double NXI(ZenleRex.TaxEngine2018.TaxDataRep.CVM C)
+		{
+			double income = C.O;
+			double lowerThreshold = 15100.00;
+			double upperThreshold = 23800.00;
+			double step = 100.00;
+			// Income at or below 15100 gets the full 175.00.
+			if (income <= lowerThreshold)
+			{
+				return 175.00;
+			}
+			if (income > upperThreshold)
+			{
+				return 0.00;
+			}
+			// The step index is the number of whole 100-dollar steps above 15000, and each step
+			// removes 2.00. Example: income 15150 gives (int)(150/100) = 1 step, so 173.00; income
+			// 23800 gives 88 steps, so -1.00. Income above 23800 returns 0.00 before this line.
+			return 175.00 - (int)((income - (lowerThreshold - step)) / step) * 2.00;
+		}
+
+		private void SXI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.DQM formT1241 = O.TS.MBT1241.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.DQM;
+			if (formT1241 == null)
+			{
+				return;
+			}
+			// K is 30% of S. The claim R is the lesser of N plus K and the limit ZI.FD. P carries
+			// forward whatever of D was not claimed.
+			formT1241.K = this.NMI(formT1241.S, 0.3);
+			formT1241.D = formT1241.N + formT1241.K;
+			formT1241.Z = ZI.FD;
+			formT1241.R = ((formT1241.D < formT1241.Z) ? formT1241.D : formT1241.Z);
+			// When the 385596 option is set, a user-entered T is only lowered to R. Otherwise T is
+			// overwritten with R unless MSI marks it as already set.
+			if (TMI(formT1241, GMD.N(385596)))
+			{
+				if (formT1241.T > formT1241.R)
+				{
+					formT1241.T = formT1241.R;
+				}
+			}
+			else
+			{
+				// O.YS is set to true around the MSI check and then restored. The same
+				// save-and-restore pattern appears in JCI.
+				bool savedState = O.YS;
+				O.YS = true;
+				if (!this.MSI(formT1241.T, formT1241.R))
+				{
+					formT1241.T = formT1241.R;
+				}
+				O.YS = savedState;
+			}
+			ZI.TD = formT1241.T;
+			formT1241.W = formT1241.D;
+			formT1241.O = formT1241.T;
+			formT1241.P = this.EMI(formT1241.W, formT1241.O);
+			return;
+		}
+
+		private void MXI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.FQM formT1256Part2 = O.TS.MBT1256_2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FQM;
+			if (formT1256Part2 == null)
+			{
+				return;
+			}
+			// Both inputs are capped before they are summed, and the sum R is capped again at
+			// 27000. O is then limited by the remaining income T and by the room left under 67500
+			// after R.
+			if (formT1256Part2.S > 202500.00)
+			{
+				formT1256Part2.S = 202500.00;
+			}
+			if (formT1256Part2.M > 27000.00)
+			{
+				formT1256Part2.M = 27000.00;
+			}
+			formT1256Part2.K = formT1256Part2.S + formT1256Part2.M;
+			formT1256Part2.D = formT1256Part2.K + formT1256Part2.N;
+			formT1256Part2.R = formT1256Part2.K;
+			if (formT1256Part2.R > 27000.00)
+			{
+				formT1256Part2.R = 27000.00;
+			}
+			DI.HS = formT1256Part2.R;
+			formT1256Part2.Z = ZI.ZD;
+			formT1256Part2.T = formT1256Part2.D - formT1256Part2.R;
+			formT1256Part2.A = 67500.00;
+			formT1256Part2.W = formT1256Part2.A - formT1256Part2.R;
+			formT1256Part2.O = formT1256Part2.Z;
+			if (formT1256Part2.O > formT1256Part2.T)
+			{
+				formT1256Part2.O = formT1256Part2.T;
+			}
+			if (formT1256Part2.O > formT1256Part2.W)
+			{
+				formT1256Part2.O = formT1256Part2.W;
+			}
+			ZI.RD = formT1256Part2.O;
+			formT1256Part2.P = formT1256Part2.T - formT1256Part2.O;
+			return;
+		}
+
+		private void KXI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.RQM formT1256Part1 = O.TS.MBT1256_1.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.RQM;
+			if (formT1256Part1 == null)
+			{
+				return;
+			}
+			// S is capped at 202500. The claimable D is capped at 67500, and R is the lesser of D
+			// and the income Z.
+			if (formT1256Part1.S > 202500.00)
+			{
+				formT1256Part1.S = 202500.00;
+			}
+			formT1256Part1.K = formT1256Part1.M + formT1256Part1.S;
+			formT1256Part1.D = formT1256Part1.K;
+			if (formT1256Part1.D > 67500.00)
+			{
+				formT1256Part1.D = 67500.00;
+			}
+			formT1256Part1.Z = ZI.KD;
+			formT1256Part1.R = formT1256Part1.D;
+			if (formT1256Part1.R > formT1256Part1.Z)
+			{
+				formT1256Part1.R = formT1256Part1.Z;
+			}
+			ZI.DD = formT1256Part1.R;
+			formT1256Part1.T = this.EMI(formT1256Part1.K, formT1256Part1.Z);
+			return;
+		}
+
+		private void DXI()
+		{
+			ZenleRex.TaxEngine2018.TaxDataRep.ZQM formT1256 = O.TS.MBT1256.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.ZQM;
+			if (formT1256 == null)
+			{
+				return;
+			}
+			// K and the sum D are each capped at 27000 separately. The claim A is what remains of
+			// D after K, limited to the income T.
+			if (formT1256.K > 27000.00)
+			{
+				formT1256.K = 27000.00;
+			}
+			formT1256.D = formT1256.N + formT1256.K;
+			if (formT1256.D > 27000.00)
+			{
+				formT1256.D = 27000.00;
+			}
+			formT1256.Z = formT1256.K;
+			formT1256.R = this.EMI(formT1256.D, formT1256.Z);
+			formT1256.T = ZI.ND;
+			formT1256.A = formT1256.R;
+			if (formT1256.A > formT1256.T)
+			{
+				formT1256.A = formT1256.T;
+			}
+			ZI.MD = formT1256.A;
+			DI.TS = formT1256.Z;
+			formT1256.W = formT1256.N;
+			formT1256.O = formT1256.A;
+			formT1256.P = this.EMI(formT1256.W, formT1256.O);
+			return;
+		}
+
+		private double ZXI()
+		{
+			double total = 0.00;
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows)
+			{
+				if (!dependant.TE())
+				{
+					// Only birth dates written as exactly eight characters are used. The first
+					// four characters are read as the year, and Convert.ToInt32 throws on a
+					// non-numeric year.
+					if (dependant.M.Length == 8)
+					{
+						int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+						// This branch takes dependants that are flagged by EN(), or whose W
+						// differs from code 478, or who are over 18 by year. Only those under 18
+						// by year then count, and each is capped at 500.00 of EI.
+						if (dependant.EN() || !dependant.W.Equals(GMD.N(478)) || PSD.E - birthYear > 18)
+						{
+							if (PSD.E - birthYear < 18 && !dependant.IS())
+							{
+								if (dependant.EI <= 500.00)
+								{
+									total += dependant.EI;
+								}
+								else
+								{
+									total += 500.00;
+								}
+							}
+						}
+						else
+						{
+							if (!dependant.IS())
+							{
+								if (dependant.EI <= 500.00)
+								{
+									total += dependant.EI;
+								}
+								else
+								{
+									total += 500.00;
+								}
+								if (dependant.EI >= 100.00)
+								{
+									total += 500.00;
+								}
+							}
+						}
+					}
+				}
+			}
+			return total;
+		}
+
+		protected override void MII()
+		{
+			base.MII();
+			return;
+		}
+
+		public override bool UX(string C)
+		{
+			if (C == GMD.N(31474))
+			{
+				this.QCI();
+				return true;
+			}
+			if (C == GMD.N(31498) || C == GMD.N(31513) || C == GMD.N(31528) || C == GMD.N(31547) || C == GMD.N(31450))
+			{
+				this.JCI();
+				return true;
+			}
+			return base.UX(C);
+		}
+	}
+}

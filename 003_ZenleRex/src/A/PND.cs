@@ -1,0 +1,1590 @@
+namespace A
+{
+    using System;
+    using System.Collections.Specialized;
+    using System.Data;
+    using ZenleRex.TaxEngine2018.CRAXML;
+    using ZenleRex.TaxEngine2018.TaxDataRep;
+
+    /// <summary>
+    /// Validates partnership-income slips in the T5013 table and builds their electronic-filing and
+    /// fixed-width data. It also pushes per-activity totals into the self-employment statement
+    /// fields on II. Each slip row is classified by GetActivityType, and every method below depends
+    /// on that classification.
+    /// </summary>
+    public abstract class PND : BIS
+    {
+        private T5013DataTable t5013Table;
+
+        protected bool IV;
+
+        public PND(PSD source)
+            : base(source)
+        {
+            // The table is captured once at construction. Every index passed to PG, NX and SX is a
+            // row position in this table.
+            this.t5013Table = O.TS.T5013;
+            string formName = source.ZN;
+            // IV controls whether the T1163 amounts are added into the farming totals in NIE.
+            this.IV = formName.Equals(GMD.N(5371))
+                || formName.Equals(GMD.N(7565))
+                || formName.Equals(GMD.N(5361))
+                || formName.Equals(GMD.N(5249));
+        }
+
+        /// <summary>
+        /// Decides whether a slip row takes part in validation and filing. An index past the last
+        /// row returns false, so callers may probe beyond the table safely. A row qualifies when
+        /// any activity's income or second amount passes ISI.
+        /// </summary>
+        protected override bool PG(int index)
+        {
+            if (this.t5013Table.Rows.Count <= index)
+            {
+                return false;
+            }
+
+            SYM slip = this.t5013Table.Rows[index] as SYM;
+            if (!slip.IsNull(GMD.N(6424)) && this.ISI(slip.AI) || !slip.IsNull(GMD.N(3846)) && this.ISI(slip.WI))
+            {
+                return true;
+            }
+
+            if (!slip.IsNull(GMD.N(4769)) && this.ISI(slip.RI) || !slip.IsNull(GMD.N(3846)) && this.ISI(slip.WI))
+            {
+                return true;
+            }
+
+            if (!slip.IsNull(GMD.N(14064)) && this.ISI(slip.OI) || !slip.IsNull(GMD.N(13512)) && this.ISI(slip.BE))
+            {
+                return true;
+            }
+
+            if (!slip.IsNull(GMD.N(3912)) && this.ISI(slip.PI) || !slip.IsNull(GMD.N(393941)) && this.ISI(slip.JE))
+            {
+                return true;
+            }
+
+            if (!slip.IsNull(GMD.N(3925)) && this.ISI(slip.BI) || !slip.IsNull(GMD.N(393956)) && this.ISI(slip.UE))
+            {
+                return true;
+            }
+
+            if (!slip.IsNull(GMD.N(4268)) && this.ISI(slip.MI) || (!slip.IsNull(GMD.N(8247)) && this.ISI(slip.KI) || !slip.IsNull(GMD.N(386634)) && this.ISI(slip.QE)))
+            {
+                return true;
+            }
+
+            if (!slip.IsNull(GMD.N(4361)) && this.ISI(slip.DI) || !slip.IsNull(GMD.N(393971)) && this.ISI(slip.XE))
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        protected override StringCollection BG
+        {
+            get
+            {
+                // Errors are appended to the base class's collection. Only slips accepted by PG
+                // are checked.
+                StringCollection errors = base.BG;
+                int index = 0;
+                while (index < this.t5013Table.Rows.Count)
+                {
+                    if (this.PG(index))
+                    {
+                        SYM slip = this.t5013Table.Rows[index] as SYM;
+                        string prefix = GMD.N(15337);
+                        string location;
+                        int activityType, partnershipNumber;
+                        // Slip numbers in messages are 1-based, so the first row is reported as
+                        // slip 1.
+                        int slipNumber = index + 1;
+                        location = prefix + slipNumber.ToString() + GMD.N(2146);
+                        StringCollection target = errors;
+                        string startDate = slip.CS() ? "(Blank)" : slip.M;
+                        string endDate;
+                        if (!slip.ES())
+                        {
+                            endDate = slip.K;
+                        }
+                        else
+                        {
+                            endDate = "(Blank)";
+                        }
+
+                        this.LMI(target, startDate, endDate, this.TMI(slip, GMD.N(393986)), location);
+                        activityType = this.GetActivityType(slip);
+                        // The NAICS code is checked against the list for the slip's activity.
+                        // Rental activity gets its own message with no example. Other activities
+                        // get an example that depends on VZK.M. Activity 0 adds nothing, because
+                        // the example stays empty.
+                        if (this.YNI(slip, GMD.N(394001)).Length == 0 || !this.IsNaicsCodeValid(activityType, slip.T))
+                        {
+                            string example = "";
+                            switch (activityType)
+                            {
+                                case 1:
+                                    errors.Add(VZK.R(UZK.RENTAL_NAICS));
+                                    break;
+                                case 4:
+                                    example = VZK.M ? GMD.N(394089) : GMD.N(394012);
+                                    break;
+                                case 5:
+                                    example = VZK.M ? GMD.N(394217) : GMD.N(394188);
+                                    break;
+                                case 2:
+                                case 3:
+                                    example = VZK.M ? GMD.N(394427) : GMD.N(394314);
+                                    break;
+                            }
+
+                            if (example.Length > 0)
+                            {
+                                errors.Add(VZK.A(UZK.NAICS_Not_Valid, location, example));
+                            }
+                        }
+
+                        // The missing-identifier error is raised only when neither a 9-character
+                        // partnership number nor an 8-character tax shelter number is present.
+                        // Either one alone is enough.
+                        if (slip.QS() || slip.P.Length != 9)
+                        {
+                            if (slip.GS() || slip.B.Length != 8)
+                            {
+                                errors.Add(VZK.T(UZK.T5013_PARTNER_ID_TSID, location));
+                            }
+                        }
+
+                        if (!slip.QS())
+                        {
+                            if (slip.P.Length != 0)
+                            {
+                                // The format error applies only to a non-empty partnership number.
+                                // An empty one is covered by the identifier check above.
+                                if (slip.P.Length != 9 || !BIS.HNI(slip.P) && !int.TryParse(slip.P, out partnershipNumber))
+                                {
+                                    errors.Add(VZK.T(UZK.PartNumberError, location));
+                                }
+                            }
+                        }
+
+                        if (!slip.GS())
+                        {
+                            if (slip.B.Length != 0)
+                            {
+                                if (slip.B.Length != 8 || !BIS.HNI(slip.B))
+                                {
+                                    errors.Add(VZK.T(UZK.TaxShelterNumberError, location));
+                                }
+                            }
+                        }
+
+                        // Rental slips do not need a business name. Every other activity,
+                        // including 0, is flagged when the name is blank or whitespace.
+                        if (activityType != 1)
+                        {
+                            if (slip.MS() || slip.D.Trim().Length == 0)
+                            {
+                                errors.Add(VZK.T(UZK.SFDBusinessNameMissing, location));
+                            }
+                        }
+
+                        // Each second amount is checked only when its matching flag on the slip is
+                        // not set. RSI is called with 0.0, and a true result produces the line-24
+                        // message for that activity.
+                        if (!slip.RK())
+                        {
+                            if (this.RSI(slip.WI, 0.0d))
+                            {
+                                errors.Add(VZK.A(UZK.F5013L24, GMD.N(394587), location));
+                            }
+                        }
+
+                        if (!slip.WZ())
+                        {
+                            if (this.RSI(slip.BE, 0.0d))
+                            {
+                                errors.Add(VZK.A(UZK.F5013L24, GMD.N(394594), location));
+                            }
+                        }
+
+                        if (!slip.LZ())
+                        {
+                            if (this.RSI(slip.UE, 0.0d))
+                            {
+                                errors.Add(VZK.A(UZK.F5013L24, GMD.N(394601), location));
+                            }
+                        }
+
+                        if (!slip.PZ() && this.RSI(slip.JE, 0.0d))
+                        {
+                            errors.Add(VZK.A(UZK.F5013L24, GMD.N(394608), location));
+                        }
+
+                        if (!slip.CR())
+                        {
+                            if (this.RSI(slip.XE, 0.0d))
+                            {
+                                errors.Add(VZK.A(UZK.F5013L24, GMD.N(4544), location));
+                            }
+                        }
+                    }
+
+                    index++;
+                }
+
+                return errors;
+            }
+        }
+
+        /// <summary>
+        /// Returns 1 for rental, 2 for business or commission, 3 for professional, 5 for farming, 4
+        /// for fishing, and 0 when nothing qualifies. The checks run in that fixed order, and the
+        /// first one that passes wins.
+        /// </summary>
+        private int GetActivityType(SYM slip)
+        {
+            int activityType = 0;
+            // The total is cumulative rather than reset per activity. Once an earlier activity
+            // adds a non-zero amount, each later check also passes, but activityType is already
+            // set, so the earlier activity keeps priority. For example, with AI = 100 and DI = 40,
+            // the result is 1, not 4.
+            double total = 0.0d;
+            if (!slip.IsNull(GMD.N(6424)))
+            {
+                total += slip.AI;
+            }
+
+            if (!slip.IsNull(GMD.N(4769)))
+            {
+                total += slip.RI;
+            }
+
+            if (this.ISI(total) || !slip.IsNull(GMD.N(3846)) && this.ISI(slip.WI))
+            {
+                if (activityType == 0)
+                {
+                    activityType = 1;
+                }
+            }
+
+            if (!slip.IsNull(GMD.N(14064)))
+            {
+                total += slip.OI;
+            }
+
+            if (this.ISI(total) || !slip.IsNull(GMD.N(13512)) && this.ISI(slip.BE))
+            {
+                if (activityType == 0)
+                {
+                    activityType = 2;
+                }
+            }
+
+            if (!slip.IsNull(GMD.N(3912)))
+            {
+                total += slip.PI;
+            }
+
+            if (this.ISI(total) || !slip.IsNull(GMD.N(393941)) && this.ISI(slip.JE))
+            {
+                if (activityType == 0)
+                {
+                    activityType = 3;
+                }
+            }
+
+            if (!slip.IsNull(GMD.N(3925)))
+            {
+                total += slip.BI;
+            }
+
+            // Commission income (BI) and its second amount map to type 2, the same as business
+            // income. NX and SX therefore add BI into the business figures.
+            if (this.ISI(total) || !slip.IsNull(GMD.N(13512)) && this.ISI(slip.BE))
+            {
+                if (activityType == 0)
+                {
+                    activityType = 2;
+                }
+            }
+
+            if (!slip.IsNull(GMD.N(4268)))
+            {
+                total += slip.MI;
+            }
+
+            if (!slip.IsNull(GMD.N(13427)))
+            {
+                total += slip.JI;
+            }
+
+            if (this.ISI(total) || !slip.IsNull(GMD.N(386634)) && this.ISI(slip.QE))
+            {
+                if (activityType == 0)
+                {
+                    activityType = 5;
+                }
+            }
+
+            if (!slip.IsNull(GMD.N(4361)))
+            {
+                total += slip.DI;
+            }
+
+            if (!slip.IsNull(GMD.N(13414)))
+            {
+                total += slip.UI;
+            }
+
+            if (this.ISI(total) || !slip.IsNull(GMD.N(393971)) && this.ISI(slip.XE))
+            {
+                if (activityType == 0)
+                {
+                    activityType = 4;
+                }
+            }
+
+            // A slip with no qualifying amount gives 0. NX then emits nothing, and SX writes an
+            // activity code of 0 with zero amounts.
+            return activityType;
+        }
+
+        /// <summary>
+        /// Rental codes must start with a fixed prefix and also be in the lookup list. Activities 2
+        /// to 5 accept any code found by QCE, VCE or UCE. Activity 0 and any other value are always
+        /// treated as valid.
+        /// </summary>
+        private bool IsNaicsCodeValid(int activityType, string code)
+        {
+            if (activityType == 1)
+            {
+                if (code.StartsWith(GMD.N(394615)))
+                {
+                    return this.QCE(code);
+                }
+
+                return false;
+            }
+
+            if (activityType >= 2 && activityType <= 5)
+            {
+                if (this.QCE(code))
+                {
+                    return true;
+                }
+
+                if (this.VCE(code))
+                {
+                    return true;
+                }
+
+                return this.UCE(code);
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Performs a linear scan of the NAICS lookup table, comparing the code column to the given
+        /// code with object equality. An unknown code returns false.
+        /// </summary>
+        protected bool JCE(string code)
+        {
+            foreach (DataRow row in BIS.XMI(GMD.N(394620)).Rows)
+            {
+                if (row[GMD.N(2032)].Equals(code))
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        protected bool UCE(string code)
+        {
+            return this.JCE(code);
+        }
+
+        protected bool QCE(string code)
+        {
+            return this.JCE(code);
+        }
+
+        protected bool VCE(string code)
+        {
+            return this.JCE(code);
+        }
+
+        /// <summary>
+        /// Fills the single activity element of the filing data. The income total uses only the
+        /// classified activity's fields. For example, a business slip sends OI + BI, and an
+        /// activity of 0 leaves data untouched.
+        /// </summary>
+        protected override void NX(SelectedFinancialDataType data, int index)
+        {
+            SYM slip = this.t5013Table.Rows[index] as SYM;
+            double income = 0.0d;
+
+            switch (this.GetActivityType(slip))
+            {
+                default:
+                    return;
+                case 1:
+                    income += slip.AI;
+                    income += slip.RI;
+                    data.Item = this.BuildRentalData(slip, income);
+                    data.ItemElementName = ItemChoiceType.RealEstateRentalData;
+                    return;
+                case 2:
+                    income += slip.OI;
+                    income += slip.BI;
+                    data.Item = this.BuildBusinessData(slip, income);
+                    data.ItemElementName = ItemChoiceType.BusinessActivityData;
+                    return;
+                case 3:
+                    income += slip.PI;
+                    data.Item = this.BuildProfessionalData(slip, income);
+                    data.ItemElementName = ItemChoiceType.ProfessionalActivityData;
+                    return;
+                case 4:
+                    income += slip.DI;
+                    income += slip.UI;
+                    data.Item = this.BuildFishingData(slip, income);
+                    data.ItemElementName = ItemChoiceType.FishingActivityData;
+                    return;
+                case 5:
+                    income += slip.MI;
+                    income += slip.JI;
+                    data.Item = this.BuildFarmingData(slip, income);
+                    data.ItemElementName = ItemChoiceType.FarmingActivityData;
+                    return;
+            }
+        }
+
+        private RealEstateRentalDataType BuildRentalData(SYM slip, double income)
+        {
+            RealEstateRentalDataType data = new RealEstateRentalDataType();
+            if (!slip.LS())
+            {
+                // A business number is sent only when it is exactly 15 characters. Other lengths
+                // are silently omitted rather than rejected here.
+                if (slip.O.Length == 15)
+                {
+                    data.BusinessNumber = slip.O;
+                }
+            }
+
+            data.NAICSCode = slip.T;
+            if (!slip.QS())
+            {
+                if (slip.P.Length == 9)
+                {
+                    data.PartnershipNumber = slip.P;
+                }
+            }
+
+            data.FiscalPeriodStartDate = this.NDI(slip.M);
+            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            // The street is trimmed to 30 characters, and the address block is added only when
+            // both the street is non-empty and the postal code is exactly 6 characters. Otherwise
+            // no address is sent.
+            string street = this.KKI(this.YNI(slip, GMD.N(394639)));
+            string postalCode = this.YNI(slip, GMD.N(394650));
+            if (street.Length != 0)
+            {
+                if (postalCode.Length == 6)
+                {
+                    if (street.Length > 30)
+                    {
+                        street = street.Substring(0, 30);
+                    }
+
+                    data.BusinessAddress = new BusinessAddressType();
+                    data.BusinessAddress.AddressPostalCode = postalCode;
+                    data.BusinessAddress.BusinessAddressStreetText = new BusinessAddressStreetText();
+                    data.BusinessAddress.BusinessAddressStreetText.Value = street;
+                }
+            }
+
+            if (this.TMI(slip, GMD.N(393986)))
+            {
+                data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
+                data.FinalBusinessYearIndicatorSpecified = true;
+            }
+
+            double secondAmount;
+            if (this.ISI(slip.EI))
+            {
+                // The ownership percent is the share times 100, truncated, then left-padded with
+                // GMD.N(208) to at least 4 characters. For example, 12.5 becomes 1250 and 5
+                // becomes 500 before padding. A share of 100 gives 10000, which is 5 characters,
+                // so no percent is sent.
+                string percent = Convert.ToString((int)(slip.EI * 100.0d));
+                for (; percent.Length < 4; percent = GMD.N(208) + percent)
+                {
+                }
+
+                if (percent.Length == 4)
+                {
+                    data.BusinessOwnershipPercent = percent;
+                    data.BusinessOwnershipPercentSpecified = true;
+                }
+            }
+
+            data.ReturnLine = new GenericReturnLineType[2];
+            // When ESI rejects the amount, 1.0 is sent in its place. The second line follows the
+            // same rule.
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            secondAmount = 1.0d;
+            if (!slip.IsNull(GMD.N(3846)))
+            {
+                if (this.ESI(slip.WI))
+                {
+                    secondAmount = slip.WI;
+                }
+            }
+
+            data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
+            return data;
+        }
+
+        private BusinessActivityDataType BuildBusinessData(SYM slip, double income)
+        {
+            BusinessActivityDataType data = new BusinessActivityDataType();
+            if (!slip.LS())
+            {
+                if (slip.O.Length != 0)
+                {
+                    if (slip.O.Length == 15)
+                    {
+                        data.BusinessNumber = slip.O;
+                    }
+                }
+            }
+
+            data.NAICSCode = slip.T;
+            if (!slip.QS())
+            {
+                if (slip.P.Length == 9)
+                {
+                    data.PartnershipNumber = slip.P;
+                }
+            }
+
+            if (!slip.GS())
+            {
+                if (slip.B.Length == 8)
+                {
+                    data.TaxShelterNumber = slip.B;
+                }
+            }
+
+            data.FiscalPeriodStartDate = this.NDI(slip.M);
+            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            string text = GMD.N(224);
+            if (!slip.MS())
+            {
+                if (slip.D.Length != 0)
+                {
+                    text = this.MKI(slip.D);
+                    if (text.Length > 30)
+                    {
+                        text = text.Substring(0, 30);
+                    }
+
+                    data.BusinessName = new BusinessName();
+                    data.BusinessName.Value = text;
+                }
+            }
+
+            text = this.KKI(this.YNI(slip, GMD.N(394639)));
+            string postalCode = this.YNI(slip, GMD.N(394650));
+            if (text.Length != 0)
+            {
+                if (postalCode.Length == 6)
+                {
+                    if (text.Length > 30)
+                    {
+                        text = text.Substring(0, 30);
+                    }
+
+                    data.BusinessAddress = new BusinessAddressType();
+                    data.BusinessAddress.AddressPostalCode = postalCode;
+                    data.BusinessAddress.BusinessAddressStreetText = new BusinessAddressStreetText();
+                    data.BusinessAddress.BusinessAddressStreetText.Value = text;
+                }
+            }
+
+            if (this.TMI(slip, GMD.N(393986)))
+            {
+                data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
+                data.FinalBusinessYearIndicatorSpecified = true;
+            }
+
+            double secondAmount;
+            if (this.ISI(slip.EI))
+            {
+                string percent = Convert.ToString((int)(slip.EI * 100.0));
+                for (; percent.Length < 4; percent = GMD.N(208) + percent)
+                {
+                }
+
+                if (percent.Length == 4)
+                {
+                    data.BusinessOwnershipPercent = percent;
+                    data.BusinessOwnershipPercentSpecified = true;
+                }
+            }
+
+            secondAmount = 1.0d;
+            if (!slip.IsNull(GMD.N(13512)))
+            {
+                if (this.ESI(slip.BE))
+                {
+                    secondAmount = slip.BE;
+                }
+            }
+
+            // UE is checked after BE, so when both pass, the commission amount replaces the
+            // business one on the second line.
+            if (!slip.IsNull(GMD.N(393956)))
+            {
+                if (this.ESI(slip.UE))
+                {
+                    secondAmount = slip.UE;
+                }
+            }
+
+            data.ReturnLine = new GenericReturnLineType[2];
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
+            return data;
+        }
+
+        private ProfessionalActivityDataType BuildProfessionalData(SYM slip, double income)
+        {
+            ProfessionalActivityDataType data = new ProfessionalActivityDataType();
+            if (!slip.LS())
+            {
+                if (slip.O.Length != 0)
+                {
+                    if (slip.O.Length == 15)
+                    {
+                        data.BusinessNumber = slip.O;
+                    }
+                }
+            }
+
+            data.NAICSCode = slip.T;
+            if (!slip.QS())
+            {
+                if (slip.P.Length == 9)
+                {
+                    data.PartnershipNumber = slip.P;
+                }
+            }
+
+            if (!slip.GS())
+            {
+                if (slip.B.Length == 8)
+                {
+                    data.TaxShelterNumber = slip.B;
+                }
+            }
+
+            data.FiscalPeriodStartDate = this.NDI(slip.M);
+            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            string text = GMD.N(224);
+            if (!slip.MS())
+            {
+                if (slip.D.Length != 0)
+                {
+                    text = this.MKI(slip.D);
+                    if (text.Length > 30)
+                    {
+                        text = text.Substring(0, 30);
+                    }
+
+                    data.BusinessName = new BusinessName();
+                    data.BusinessName.Value = text;
+                }
+            }
+
+            text = this.KKI(this.YNI(slip, GMD.N(394639)));
+            string postalCode = this.YNI(slip, GMD.N(394650));
+            if (text.Length != 0 && postalCode.Length == 6)
+            {
+                if (text.Length > 30)
+                {
+                    text = text.Substring(0, 30);
+                }
+
+                data.BusinessAddress = new BusinessAddressType();
+                data.BusinessAddress.AddressPostalCode = postalCode;
+                data.BusinessAddress.BusinessAddressStreetText = new BusinessAddressStreetText();
+                data.BusinessAddress.BusinessAddressStreetText.Value = text;
+            }
+
+            if (this.TMI(slip, GMD.N(393986)))
+            {
+                data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
+                data.FinalBusinessYearIndicatorSpecified = true;
+            }
+
+            double secondAmount;
+            if (this.ISI(slip.EI))
+            {
+                string percent = Convert.ToString((int)(slip.EI * 100.0));
+                for (; percent.Length < 4; percent = GMD.N(208) + percent)
+                {
+                }
+
+                if (percent.Length == 4)
+                {
+                    data.BusinessOwnershipPercent = percent;
+                    data.BusinessOwnershipPercentSpecified = true;
+                }
+            }
+
+            secondAmount = 1.0d;
+            if (!slip.IsNull(GMD.N(393941)))
+            {
+                if (this.ESI(slip.JE))
+                {
+                    secondAmount = slip.JE;
+                }
+            }
+
+            data.ReturnLine = new GenericReturnLineType[2];
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
+            return data;
+        }
+
+        private FishingActivityDataType BuildFishingData(SYM slip, double income)
+        {
+            FishingActivityDataType data = new FishingActivityDataType();
+            if (!slip.LS())
+            {
+                if (slip.O.Length != 0)
+                {
+                    if (slip.O.Length == 15)
+                    {
+                        data.BusinessNumber = slip.O;
+                    }
+                }
+            }
+
+            data.NAICSCode = slip.T;
+            if (!slip.QS() && slip.P.Length == 9)
+            {
+                data.PartnershipNumber = slip.P;
+            }
+
+            if (!slip.GS())
+            {
+                if (slip.B.Length == 8)
+                {
+                    data.TaxShelterNumber = slip.B;
+                }
+            }
+
+            data.FiscalPeriodStartDate = this.NDI(slip.M);
+            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            string text = GMD.N(224);
+            if (!slip.MS())
+            {
+                if (slip.D.Length != 0)
+                {
+                    text = this.MKI(slip.D);
+                    if (text.Length > 30)
+                    {
+                        text = text.Substring(0, 30);
+                    }
+
+                    data.BoatName = new BoatName();
+                    data.BoatName.Value = text;
+                }
+            }
+
+            if (this.TMI(slip, GMD.N(393986)))
+            {
+                data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
+                data.FinalBusinessYearIndicatorSpecified = true;
+            }
+
+            double secondAmount;
+            if (this.ISI(slip.EI))
+            {
+                string percent = Convert.ToString((int)(slip.EI * 100.0));
+                for (; percent.Length < 4; percent = GMD.N(208) + percent)
+                {
+                }
+
+                if (percent.Length == 4)
+                {
+                    data.BusinessOwnershipPercent = percent;
+                    data.BusinessOwnershipPercentSpecified = true;
+                }
+            }
+
+            secondAmount = 1.0d;
+            if (!slip.IsNull(GMD.N(393971)))
+            {
+                if (this.ESI(slip.XE))
+                {
+                    secondAmount = slip.XE;
+                }
+            }
+
+            data.ReturnLine = new GenericReturnLineType[2];
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
+            return data;
+        }
+
+        private FarmingActivityDataType BuildFarmingData(SYM slip, double income)
+        {
+            FarmingActivityDataType data = new FarmingActivityDataType();
+            if (!slip.LS())
+            {
+                if (slip.O.Length != 0)
+                {
+                    if (slip.O.Length == 15)
+                    {
+                        data.BusinessNumber = slip.O;
+                    }
+                }
+            }
+
+            data.NAICSCode = slip.T;
+            if (!slip.QS())
+            {
+                if (slip.P.Length == 9)
+                {
+                    data.PartnershipNumber = slip.P;
+                }
+            }
+
+            if (!slip.GS())
+            {
+                if (slip.B.Length == 8)
+                {
+                    data.TaxShelterNumber = slip.B;
+                }
+            }
+
+            data.FiscalPeriodStartDate = this.NDI(slip.M);
+            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            string text = GMD.N(224);
+            if (!slip.MS())
+            {
+                if (slip.D.Length != 0)
+                {
+                    text = this.MKI(slip.D);
+                    if (text.Length > 30)
+                    {
+                        text = text.Substring(0, 30);
+                    }
+
+                    data.FarmName = new FarmName();
+                    data.FarmName.Value = text;
+                }
+            }
+
+            // The accounting method is taken from the slip's flag, with Item2 when the flag is set
+            // and Item1 otherwise. This field is always sent for farming, unlike the optional
+            // fields above.
+            if (this.TMI(slip, GMD.N(394664)))
+            {
+                data.AccountingMethodCode = AccountingMethodCode.Item2;
+            }
+            else
+            {
+                data.AccountingMethodCode = AccountingMethodCode.Item1;
+            }
+
+            text = this.KKI(this.YNI(slip, GMD.N(394639)));
+            string postalCode = this.YNI(slip, GMD.N(394650));
+            if (text.Length != 0)
+            {
+                if (postalCode.Length == 6)
+                {
+                    if (text.Length > 30)
+                    {
+                        text = text.Substring(0, 30);
+                    }
+
+                    data.FarmAddress = new BusinessAddressType();
+                    data.FarmAddress.AddressPostalCode = postalCode;
+                    data.FarmAddress.BusinessAddressStreetText = new BusinessAddressStreetText();
+                    data.FarmAddress.BusinessAddressStreetText.Value = text;
+                }
+            }
+
+            if (this.TMI(slip, GMD.N(393986)))
+            {
+                data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
+                data.FinalBusinessYearIndicatorSpecified = true;
+            }
+
+            if (this.ISI(slip.EI))
+            {
+                string percent = Convert.ToString((int)(slip.EI * 100.0));
+                for (; percent.Length < 4; percent = GMD.N(208) + percent)
+                {
+                }
+
+                if (percent.Length == 4)
+                {
+                    data.BusinessOwnershipPercent = percent;
+                    data.BusinessOwnershipPercentSpecified = true;
+                }
+            }
+
+            data.ReturnLine = new GenericReturnLineType[2];
+            // Farming uses its own code for the second line instead of the one used by the other
+            // activities.
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            GenericReturnLineType[] returnLines = data.ReturnLine;
+            int lineIndex = 1;
+            string lineCode = GMD.N(394677);
+
+            double secondAmount;
+            if (!slip.IsNull(GMD.N(386634)) && this.ESI(slip.QE))
+            {
+                secondAmount = slip.QE;
+            }
+            else
+            {
+                secondAmount = 1.0d;
+            }
+
+            returnLines[lineIndex] = this.VKI(lineCode, secondAmount, GMD.N(135), (long)slip.N);
+            return data;
+        }
+
+        /// <summary>
+        /// Builds one fixed-width record for a slip. Each field's width is set by NKI padding, so
+        /// the order of the appends below must not change.
+        /// </summary>
+        protected override string SX(int index)
+        {
+            SYM slip = this.t5013Table.Rows[index] as SYM;
+            double amount = 0.0d;
+            int activityType = this.GetActivityType(slip);
+            switch (activityType)
+            {
+                case 1:
+                    amount += slip.AI;
+                    amount += slip.RI;
+                    break;
+                case 2:
+                    amount += slip.OI;
+                    amount += slip.BI;
+                    break;
+                case 3:
+                    amount += slip.PI;
+                    break;
+                case 4:
+                    amount += slip.DI;
+                    amount += slip.UI;
+                    break;
+                case 5:
+                    amount += slip.MI;
+                    amount += slip.JI;
+                    break;
+            }
+
+            // The record starts with the activity type, which is a single digit from 0 to 5 here.
+            string record = GMD.N(208) + Convert.ToString(activityType);
+            record += GMD.N(203);
+            if (this.TMI(slip, GMD.N(394664)))
+            {
+                record += GMD.N(478);
+            }
+            else
+            {
+                record += GMD.N(475);
+            }
+
+            record += this.NKI(slip.T, 6, '0');
+            record += CI.E.ToString();
+            record += this.NKI(this.MKI(this.YNI(slip, GMD.N(25501))), 30);
+            record += this.NKI(GMD.N(224), 30);
+            record += this.NKI(GMD.N(224), 6, ' ');
+            record += this.YNI(slip, GMD.N(394686));
+            record += this.YNI(slip, GMD.N(394701));
+            record += this.NKI(this.YNI(slip, GMD.N(5261)), 9, '0');
+            string value = GMD.N(276);
+            // The percent field keeps its default unless the flag is unset, the share passes ISI,
+            // and MSI reports it as different from 100. For example, a share of 40 is written as
+            // 4000, padded to at least 4 characters.
+            if (!slip.AM())
+            {
+                if (this.ISI(slip.EI))
+                {
+                    if (!this.MSI(slip.EI, 100.0))
+                    {
+                        value = Convert.ToString((int)(slip.EI * 100.0));
+                        for (; value.Length < 4; value = GMD.N(208) + value)
+                        {
+                        }
+                    }
+                }
+            }
+
+            record += value;
+            record += this.NKI(this.YNI(slip, GMD.N(5350)), 8, '0');
+            if (this.TMI(slip, GMD.N(393986)))
+            {
+                record += GMD.N(475);
+            }
+            else
+            {
+                record += GMD.N(478);
+            }
+
+            string activityCode = this.YNI(slip, GMD.N(394716));
+            record += this.NKI(activityCode, 15);
+            // Writes three repeated placeholder blocks, each with two 30-wide blank fields and two
+            // fixed codes. These keep the record at a fixed length.
+            for (int i = 0; i < 3; i++)
+            {
+                record += this.NKI(GMD.N(224), 30);
+                record += this.NKI(GMD.N(224), 30);
+                record += GMD.N(257);
+                record += GMD.N(211);
+            }
+
+            // The amount is rounded to cents and then truncated to an int, so 1234.567 is written
+            // as 1234.
+            if (this.ISI(amount))
+            {
+                amount = Math.Round(amount, 2);
+                record = record + GMD.N(12596) + Convert.ToString((int)amount);
+            }
+            else
+            {
+                record += GMD.N(394727);
+            }
+
+            value = GMD.N(475);
+            amount = 0.0d;
+            switch (activityType)
+            {
+                // Business adds the rounded BE and UE together here. BuildBusinessData sends only
+                // one of them.
+                case 1:
+                    amount = Math.Round(slip.WI, 2);
+                    break;
+                case 2:
+                    amount = Math.Round(slip.BE, 2);
+                    amount += Math.Round(slip.UE, 2);
+                    break;
+                case 3:
+                    amount = Math.Round(slip.JE, 2);
+                    break;
+                case 4:
+                    amount = Math.Round(slip.XE, 2);
+                    break;
+                case 5:
+                    amount = Math.Round(slip.QE, 2);
+                    break;
+            }
+
+            // When ESI rejects the second amount, the default value set above is written instead.
+            if (this.ESI(amount))
+            {
+                value = Convert.ToString((int)amount);
+            }
+
+            if (activityType == 5)
+            {
+                record = record + GMD.N(394738) + value;
+            }
+            else
+            {
+                record = record + GMD.N(394749) + value;
+            }
+
+            record += GMD.N(348);
+            return record;
+        }
+
+        /// <summary>
+        /// Recomputes the rental statement totals. T776 values are combined with the slip totals
+        /// cached in II.GE and II.XE.
+        /// </summary>
+        protected void EIE()
+        {
+            double total = this.VSI(O.TS.T776P1, GMD.N(394760));
+            double income, otherAmount;
+            for (int i = 0; i < ZMD.YV; i++)
+            {
+                total = (O.UK(GMD.N(176), i) as ZMD).UEE(total);
+            }
+
+            income = this.VSI(O.TS.T776P1, GMD.N(14258)) + II.GE;
+            otherAmount = this.VSI(O.TS.T776P1, GMD.N(4281)) + II.XE;
+            // A value of 1.0 is stored in place of the other amount when income passes ESI and the
+            // other amount passes SSI. A matching rule applies to the income field below.
+            if (this.ESI(income) && this.SSI(otherAmount))
+            {
+                II.ZE = 1.0d;
+            }
+            else
+            {
+                II.ZE = otherAmount;
+            }
+
+            if (this.SSI(income) && this.ESI(otherAmount))
+            {
+                II.NI = 1.0d;
+            }
+            else
+            {
+                II.NI = income;
+            }
+
+            II.EI = income;
+            II.DE = otherAmount;
+        }
+
+        protected void NIE()
+        {
+            // The T1163 amounts are included only when IV is set for this form.
+            II.JE = this.VSI(O.TS.T2042P1, GMD.N(394769)) + (this.IV ? this.CSI(O.TS.T1163P1, GMD.N(394780)) : 0.0d) + II.ZN;
+            II.QI = this.VSI(O.TS.T2042P2, GMD.N(14232)) + (this.IV ? this.CSI(O.TS.T1163P1, GMD.N(14232)) : 0.0d) + II.DN;
+            II.GI = this.VSI(O.TS.T2042P2, GMD.N(394791)) + (!this.IV ? 0.0d : this.CSI(O.TS.T1163P1, GMD.N(394791)));
+            // A 1.0 is stored in UE only when JE passes SSI and QI passes ESI. In every other case
+            // UE takes JE.
+            if (this.SSI(II.JE))
+            {
+                if (this.ESI(II.QI))
+                {
+                    II.UE = 1.0d;
+                    return;
+                }
+            }
+
+            II.UE = II.JE;
+        }
+
+        protected double SIE(int startIndex, DataRowCollection rows, string columnName)
+        {
+            double total = 0.0d;
+            int index = startIndex;
+            while (index < rows.Count && index < startIndex + 6)
+            {
+                try
+                {
+                    if (!rows[index].IsNull(columnName))
+                    {
+                        total += Convert.ToDouble(rows[index][columnName]);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+
+                index++;
+            }
+
+            return total;
+        }
+
+        /// <summary>
+        /// Computes the business statement from T2124 rows 0 to 5 plus the business slip totals.
+        /// </summary>
+        protected void MIE()
+        {
+            II.FE = this.SIE(0, O.TS.T2124P1.Rows, GMD.N(4281)) + II.CN;
+            II.AI = this.SIE(0, O.TS.T2124P4.Rows, GMD.N(394806)) + II.YE;
+            if (this.ESI(II.FE) && this.SSI(II.AI))
+            {
+                II.HI = 1.0d;
+            }
+            else
+            {
+                II.HI = II.AI;
+            }
+
+            // A negative income counts here as well as one that passes SSI.
+            if ((this.SSI(II.FE) || II.FE < 0.0d) && this.ESI(II.AI))
+            {
+                II.TE = 1.0d;
+            }
+            else
+            {
+                II.TE = II.FE;
+            }
+
+            // The last step runs after the two assignments above and can change them back to 1.0.
+            // If either value fails NSI, any value that passes SSI is replaced by 1.0.
+            if (!this.NSI(II.FE) || !this.NSI(II.AI))
+            {
+                if (this.SSI(II.FE))
+                {
+                    II.TE = 1.0d;
+                }
+
+                if (this.SSI(II.AI))
+                {
+                    II.HI = 1.0d;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same rules as MIE, using T2124 rows 6 to 11 and the commission slip totals.
+        /// </summary>
+        protected void KIE()
+        {
+            II.WE = this.SIE(6, O.TS.T2124P1.Rows, GMD.N(4281)) + II.EN;
+            II.JI = this.SIE(6, O.TS.T2124P4.Rows, GMD.N(394806)) + II.IN;
+            if (this.ESI(II.WE) && this.SSI(II.JI))
+            {
+                II.UI = 1.0d;
+            }
+            else
+            {
+                II.UI = II.JI;
+            }
+
+            if ((this.SSI(II.WE) || II.WE < 0.0d) && this.ESI(II.JI))
+            {
+                II.BE = 1.0d;
+            }
+            else
+            {
+                II.BE = II.WE;
+            }
+
+            if (!this.NSI(II.WE) || !this.NSI(II.JI))
+            {
+                if (this.SSI(II.WE))
+                {
+                    II.BE = 1.0d;
+                }
+
+                if (this.SSI(II.JI))
+                {
+                    II.UI = 1.0d;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same rules as MIE, using T2124 rows 12 to 17 and the professional slip totals.
+        /// </summary>
+        protected void DIE()
+        {
+            II.AE = this.SIE(12, O.TS.T2124P1.Rows, GMD.N(4281)) + II.KN;
+            II.PI = this.SIE(12, O.TS.T2124P4.Rows, GMD.N(394806)) + II.MN;
+            if (this.ESI(II.AE) && this.SSI(II.PI))
+            {
+                II.BI = 1.0d;
+            }
+            else
+            {
+                II.BI = II.PI;
+            }
+
+            if ((this.SSI(II.AE) || II.AE < 0.0d) && this.ESI(II.PI))
+            {
+                II.HE = 1.0d;
+            }
+            else
+            {
+                II.HE = II.AE;
+            }
+
+            if (!this.NSI(II.AE) || !this.NSI(II.PI))
+            {
+                if (this.SSI(II.AE))
+                {
+                    II.HE = 1.0d;
+                }
+
+                if (this.SSI(II.PI))
+                {
+                    II.BI = 1.0d;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same rules as MIE, using T2124 rows 18 to 23 and the fishing slip totals.
+        /// </summary>
+        protected void ZIE()
+        {
+            II.QE = this.SIE(18, O.TS.T2124P1.Rows, GMD.N(4281)) + II.FN;
+            II.YI = this.SIE(18, O.TS.T2124P4.Rows, GMD.N(394806)) + II.RN;
+            if (this.ESI(II.QE) && this.SSI(II.YI))
+            {
+                II.CE = 1.0d;
+            }
+            else
+            {
+                II.CE = II.YI;
+            }
+
+            if ((this.SSI(II.QE) || II.QE < 0.0d) && this.ESI(II.YI))
+            {
+                II.VE = 1.0d;
+            }
+            else
+            {
+                II.VE = II.QE;
+            }
+
+            if (!this.NSI(II.QE) || !this.NSI(II.YI))
+            {
+                if (this.SSI(II.QE))
+                {
+                    II.VE = 1.0d;
+                }
+
+                if (this.SSI(II.YI))
+                {
+                    II.CE = 1.0d;
+                }
+            }
+        }
+
+        protected string RIE(string formName, int rowIndex)
+        {
+            // Totals are summed across all slips and compared with the values cached on II. A
+            // statement is recomputed only when one of its inputs actually changes, so running
+            // this again with unchanged slips does no work.
+            double rentalOther = 0.0d;
+            double rentalIncome = 0.0d;
+            double businessOther = 0.0d;
+            double businessIncome = 0.0d;
+            double commissionOther = 0.0d;
+            double commissionIncome = 0.0d;
+            double professionalOther = 0.0d;
+            double professionalIncome = 0.0d;
+            double farmingOther = 0.0d;
+            double farmingIncome = 0.0d;
+            double fishingOther = 0.0d;
+            double fishingIncome = 0.0d;
+            string changedForm;
+            // A slip is not classified here. A slip with amounts in several activities adds to
+            // every matching total, unlike NX and SX, which use only the first matching activity.
+            foreach (SYM slip in this.t5013Table.Rows)
+            {
+                bool hasRental;
+                if (!slip.IsNull(GMD.N(3846)))
+                {
+                    hasRental = this.ISI(slip.WI);
+                }
+                else
+                {
+                    hasRental = false;
+                }
+
+                if (!slip.IsNull(GMD.N(6424)))
+                {
+                    if (this.ISI(slip.AI))
+                    {
+                        rentalIncome += slip.AI;
+                        hasRental = true;
+                    }
+                }
+
+                if (!slip.IsNull(GMD.N(4769)))
+                {
+                    if (this.ISI(slip.RI))
+                    {
+                        rentalIncome += slip.RI;
+                        hasRental = true;
+                    }
+                }
+
+                // WI is added to the rental total whenever the slip has any rental amount, even if
+                // WI itself fails ISI. A slip with only AI = 500 and WI = 0 still adds 0 here.
+                if (hasRental)
+                {
+                    rentalOther += slip.WI;
+                }
+
+                if (!slip.IsNull(GMD.N(14064)))
+                {
+                    if (this.ISI(slip.OI))
+                    {
+                        businessIncome += slip.OI;
+                    }
+                }
+
+                if (!slip.IsNull(GMD.N(13512)))
+                {
+                    if (this.ISI(slip.BE))
+                    {
+                        businessOther += slip.BE;
+                    }
+                }
+
+                if (!slip.IsNull(GMD.N(3912)))
+                {
+                    if (this.ISI(slip.PI))
+                    {
+                        professionalIncome += slip.PI;
+                    }
+                }
+
+                if (!slip.IsNull(GMD.N(393941)))
+                {
+                    if (this.ISI(slip.JE))
+                    {
+                        professionalOther += slip.JE;
+                    }
+                }
+
+                if (!slip.IsNull(GMD.N(3925)))
+                {
+                    if (this.ISI(slip.BI))
+                    {
+                        commissionIncome += slip.BI;
+                    }
+                }
+
+                if (!slip.IsNull(GMD.N(393956)) && this.ISI(slip.UE))
+                {
+                    commissionOther += slip.UE;
+                }
+
+                if (!slip.IsNull(GMD.N(4268)))
+                {
+                    if (this.ISI(slip.MI))
+                    {
+                        farmingIncome += slip.MI;
+                    }
+                }
+
+                // Farming income here includes KI. The amount sent by NX and SX for farming uses
+                // JI instead.
+                if (!slip.IsNull(GMD.N(8247)))
+                {
+                    if (this.ISI(slip.KI))
+                    {
+                        farmingIncome += slip.KI;
+                    }
+                }
+
+                if (!slip.IsNull(GMD.N(386634)) && this.ISI(slip.QE))
+                {
+                    farmingOther += slip.QE;
+                }
+
+                if (!slip.IsNull(GMD.N(4361)))
+                {
+                    if (this.ISI(slip.DI))
+                    {
+                        fishingIncome += slip.DI;
+                    }
+                }
+
+                if (!slip.IsNull(GMD.N(393971)))
+                {
+                    if (this.ISI(slip.XE))
+                    {
+                        fishingOther += slip.XE;
+                    }
+                }
+            }
+
+            // Only the form for the last category that changed is reported. If both rental and
+            // fishing income change, the fishing form name is returned.
+            changedForm = GMD.N(16604);
+            // Each statement recompute runs after its cached input has been updated. EIE, MIE,
+            // KIE, DIE, NIE and ZIE read the II fields, so assigning after the call would use
+            // stale values.
+            if (!this.MSI(II.GE, rentalIncome))
+            {
+                II.GE = rentalIncome;
+                changedForm = GMD.N(4847);
+                this.EIE();
+            }
+
+            if (!this.MSI(II.XE, rentalOther))
+            {
+                II.XE = rentalOther;
+                this.EIE();
+            }
+
+            if (!this.MSI(II.YE, businessIncome))
+            {
+                II.YE = businessIncome;
+                changedForm = GMD.N(6057);
+                this.MIE();
+            }
+
+            if (!this.MSI(II.CN, businessOther))
+            {
+                II.CN = businessOther;
+                this.MIE();
+            }
+
+            if (!this.MSI(II.IN, commissionIncome))
+            {
+                II.IN = commissionIncome;
+                this.KIE();
+                changedForm = GMD.N(6057);
+            }
+
+            if (!this.MSI(II.EN, commissionOther))
+            {
+                II.EN = commissionOther;
+                this.KIE();
+            }
+
+            if (!this.MSI(II.MN, professionalIncome))
+            {
+                II.MN = professionalIncome;
+                this.DIE();
+                changedForm = GMD.N(6057);
+            }
+
+            if (!this.MSI(II.KN, professionalOther))
+            {
+                II.KN = professionalOther;
+                this.DIE();
+            }
+
+            if (!this.MSI(II.DN, farmingIncome))
+            {
+                II.DN = farmingIncome;
+                this.NIE();
+                changedForm = GMD.N(6057);
+            }
+
+            if (!this.MSI(II.ZN, farmingOther))
+            {
+                II.ZN = farmingOther;
+                this.NIE();
+            }
+
+            if (!this.MSI(II.RN, fishingIncome))
+            {
+                II.RN = fishingIncome;
+                this.ZIE();
+                changedForm = GMD.N(6057);
+            }
+
+            if (!this.MSI(II.FN, fishingOther))
+            {
+                II.FN = fishingOther;
+                this.ZIE();
+            }
+
+            return changedForm;
+        }
+    }
+}

@@ -1,0 +1,1553 @@
+using System;
+using System.Collections.Specialized;
+
+namespace A {
+    public abstract class RND : LIS {
+        protected RND.KND AQ;
+
+        protected RND.DND HQ;
+
+        protected RND.ZND WQ;
+
+        protected double OQ;
+
+        protected double BQ;
+
+        protected double LQ;
+
+        protected double JQ;
+
+        protected double UQ;
+
+        protected double QQ;
+
+        protected double VQ;
+
+        protected double GQ;
+
+        protected double YQ;
+
+        protected int XQ = 16;
+
+        /// <summary>
+        /// Registers this instance on the engine as XI and sets O.ZN from IX.
+        /// </summary>
+        public RND(PSD engine, int index) : base(engine, index) {
+            engine.XI = this;
+            O.ZN = IX;
+        }
+
+        public override double YX {
+            get {
+                return WQ.N;
+            }
+        }
+
+        public override void LX(bool value) {
+            JX(value);
+        }
+
+        protected virtual void NII(bool include) {
+            ZenleRex.TaxEngine2018.TaxDataRep.TVM row = HI;
+            double value;
+            if (!include) {
+                value = 0;
+            }
+            else {
+                value = OI.S;
+            }
+            row.S = value;
+        }
+
+        protected virtual double IEI() {
+            if (DZI.CK(DZI.TS.PS11, GMD.N(8247)).Equals(GMD.N(995))) {
+                return DZI.VM(DZI.TS.PS11, GMD.N(4268));
+            }
+            return 0;
+        }
+
+        protected virtual double WII {
+            get {
+                return 0;
+            }
+            set {
+            }
+        }
+
+        protected virtual double CEI {
+            get {
+                return 0;
+            }
+            set {
+            }
+        }
+
+        protected virtual void HII(ZenleRex.TaxEngine2018.TaxDataRep.TVM row, bool calculate) {
+            if (calculate) {
+                // Amounts are computed only when the user schedule flag is unset; otherwise S and
+                // every claim column go to 0.
+                if (!TMI(O.TS.UserSchedule2, GMD.N(14395))) {
+                    NII(true);
+                    var test = XZI;
+                    row.N = HCI();
+                    row.M = WCI();
+                    row.K = IEI();
+                    row.Z = OCI();
+                    row.R = PCI();
+                    return;
+                }
+            }
+
+            NII(false);
+            row.N = 0;
+            row.M = 0;
+            row.K = 0;
+            row.Z = 0;
+            row.R = 0;
+        }
+
+        protected void CCE(ZenleRex.TaxEngine2018.TaxDataRep.XQM row, double value) {
+            if (!MSI(row.YE, value)) {
+                row.YE = value;
+            }
+        }
+
+        protected virtual double UCI {
+            get {
+                return 0;
+            }
+        }
+
+        protected void ICE(StringCollection errors) {
+            if (!O.YE) {
+                return;
+            }
+            ZenleRex.TaxEngine2018.TaxDataRep.XQM previous = DZI.TS.P428.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.XQM;
+            double limit = ECE();
+            // Warns when this year's YE plus the previous return's YE exceeds the dependants'
+            // total capped at UCI each.
+            if ((ZI.YE + previous.YE) > limit) {
+                errors.Add(VZK.A(UZK.L5833TotalError, string.Format(GMD.N(3430), ZI.YE + previous.YE), string.Format(GMD.N(3430), limit)));
+            }
+        }
+
+        protected double ECE() {
+            double total = 0;
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                if (!dependant.FN()) {
+                    if ((dependant.B > UCI)) {
+                        total += UCI;
+                    }
+                    else {
+                        total += dependant.B;
+                    }
+                }
+            }
+            return total;
+        }
+
+        protected virtual void SII() {
+            ZenleRex.TaxEngine2018.TaxDataRep.TVM row = O.TS.PS2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
+            if (row == null) {
+                return;
+            }
+            if (O.YE) {
+                HII(row, true);
+            }
+            ApplyLimits(row);
+        }
+
+        protected bool NCE {
+            get {
+                return TMI(PI, GMD.N(385729));
+            }
+        }
+
+        protected double SCE(double firstRate, double secondRate) {
+            // When L is unset and Q is set, only the first rate applies to L and the split fields
+            // are zeroed. In every other case Q takes the second rate and the rest of L, as
+            // computed by EMI, takes the first.
+            if (!NSI(II.L)) {
+                if (NSI(II.Q)) {
+                    KI.ZS = KI.MS = KI.SS = KI.KS = 0;
+                    KI.ES = NMI(II.L, firstRate);
+                    return KI.ES;
+                }
+            }
+
+            KI.ES = 0;
+            KI.MS = NMI(II.Q, secondRate);
+            KI.SS = EMI(II.L, II.Q);
+            KI.KS = NMI(KI.SS, firstRate);
+            KI.ZS = KI.MS + KI.KS;
+            return KI.ZS;
+        }
+
+        protected void MCE() {
+            ZI.M = ZI.D = ZI.Z = ZI.T = ZI.W = ZI.P =
+            ZI.B = ZI.U = ZI.V = ZI.II = ZI.EI = ZI.MI =
+            ZI.KI = ZI.ZI = ZI.RI = ZI.TI = ZI.HI = ZI.OI =
+            ZI.PI = ZI.JI = ZI.UI = ZI.VI = ZI.YI = ZI.GI = 0;
+        }
+
+        private void ApplyLimits(ZenleRex.TaxEngine2018.TaxDataRep.TVM row) {
+            bool excluded = O.XE(GMD.N(7283), GMD.N(7711)) && !O.XE(GMD.N(7283), GMD.N(7582));
+            bool useSpouseValues = IX.Equals(GMD.N(5361)) && TMI(DI, GMD.N(7604));
+            if (!DMI && !excluded) {
+                if (!O.FS) {
+                    if (!TMI(O.TS.NETFILE, GMD.N(7582))) {
+                        // Reached only when this is not O.FS and not excluded: if a claim was
+                        // entered, a not-married notice may be raised. Every claim column is then
+                        // cleared and the limits below are skipped.
+                        if (ISI(row.N + row.S + row.M + row.K) || ISI(row.Z + row.R)) {
+                            var strFix = GMD.N(388471);
+                            if (VZK.M) {
+                                strFix = GMD.N(388514);
+                            }
+
+                            if (HK.Equals(GMD.N(5254))) {
+                                O.QK(JZK.N, UZK.NotMarried, strFix);
+                            }
+                        }
+                    }
+
+                    row.T = row.D = row.A =
+                    row.N = row.S = row.M = row.K =
+                    row.R = row.Z = 0;
+                    return;
+                }
+            }
+
+            // N is kept only at 65 or more, or when CI.HK() is true, or the date is not eight
+            // characters. In that case spouse values replace it; otherwise an amount above HQ.E is
+            // cleared rather than capped.
+            if (LNI() >= 65 || CI.HK() || CI.VI.Length != 8) {
+                if (useSpouseValues) {
+                    row.N = NI.N;
+                }
+                else if (row.N > HQ.E) {
+                    row.N = 0;
+                }
+            }
+            else {
+                row.N = 0;
+            }
+
+            // When O.YE is false, S comes from NI and is then capped at HQ.N, unless spouse values
+            // are used.
+            if (!O.YE) {
+                row.S = NI.S;
+            }
+
+            if (row.S > HQ.N && !useSpouseValues) {
+                row.S = HQ.N;
+            }
+
+            if (useSpouseValues) {
+                row.M = NI.M;
+            }
+            else {
+                // An age of 0 means no age could be worked out; it takes the adult limit KI.QI,
+                // not the minor limit KI.VI.
+                if (LNI() < 18 && LNI() != 0) {
+                    if (row.M > KI.VI) {
+                        row.M = 0;
+                    }
+                }
+                else {
+                    if (row.M > KI.QI) {
+                        row.M = 0;
+                    }
+                }
+            }
+
+            if (row.K > WQ.N) {
+                row.K = 0;
+            }
+
+            // D totals the claims plus the WII and CEI extras; T and A are taken from EMI of Z/R
+            // and then D/T.
+            row.D = row.N + row.S + row.M + row.K + WII + CEI;
+            row.T = EMI(row.Z, row.R);
+            row.A = EMI(row.D, row.T);
+
+            // When XM is false, every amount, including the WII and CEI extras, is cleared after
+            // being computed.
+            if (!XM) {
+                row.N = row.S = row.M = row.K = row.T = row.D =
+                row.Z = row.R = row.A = 0;
+                WII = CEI = 0;
+            }
+        }
+
+        private int GetOptionIndex(string section, string key) {
+            return O.GE(section, key);
+        }
+
+        protected virtual double YII {
+            get {
+                return 500;
+            }
+        }
+
+        protected void KCE() {
+            GQ = 0;
+            // eligible is computed but not used in this method; the totals are accumulated
+            // regardless.
+            bool eligible = !KMI || !O.YE || B.NE > CI.XI;
+            var total = 0d;
+            var maximum = YII;
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                if (dependant.TE()) {
+                    continue;
+                }
+
+                if (dependant.M.Length != 8) {
+                    continue;
+                }
+
+                var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+                if (!dependant.EN()) {
+                    // A dependant with relation GMD.N(478) aged 18 or under has EI capped at YII,
+                    // plus a 500 addition when EI is at least 100. Other dependants are counted
+                    // only up to age XQ, with no addition.
+                    if (dependant.W.Equals(GMD.N(478)) && PSD.E - birthYear <= 18) {
+                        if (dependant.IS()) {
+                            continue;
+                        }
+
+                        if (dependant.EI <= maximum) {
+                            total += dependant.EI;
+                        }
+                        else {
+                            total += maximum;
+                        }
+
+                        if (dependant.EI >= 100) {
+                            total += 500;
+                        }
+
+                        if (dependant.EI <= maximum) {
+                            GQ += dependant.EI;
+                        }
+                        else {
+                            GQ += maximum;
+                        }
+
+                        if (dependant.EI < 100) {
+                            continue;
+                        }
+
+                        GQ += 500;
+                        continue;
+                    }
+                }
+
+                if (PSD.E - birthYear > XQ) {
+                    continue;
+                }
+
+                if (dependant.IS()) {
+                    continue;
+                }
+
+                if (dependant.EI <= maximum) {
+                    total += dependant.EI;
+                }
+                else {
+                    total += maximum;
+                }
+
+                if (dependant.EI <= maximum) {
+                    GQ += dependant.EI;
+                }
+                else {
+                    GQ += maximum;
+                }
+            }
+        }
+
+        protected void DCE() {
+            bool eligible = !KMI || !O.YE || B.NE > CI.XI;
+            var total = 0d;
+            YQ = 0;
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                if (dependant.TE()) {
+                    continue;
+                }
+
+                if (dependant.M.Length != 8) {
+                    continue;
+                }
+
+                var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+                if (!dependant.EN()) {
+                    if (dependant.W.Equals(GMD.N(478)) && PSD.E - birthYear <= 18) {
+                        if (dependant.SS()) {
+                            continue;
+                        }
+
+                        // In the matched branch, total caps NI at 250 but YQ caps at 500; both add
+                        // 500 when NI is at least 100. Only YQ is used by callers.
+                        if (dependant.NI <= 250) {
+                            total += dependant.NI;
+                        }
+                        else {
+                            total += 250;
+                        }
+
+                        if (dependant.NI <= 500) {
+                            YQ += dependant.NI;
+                        }
+                        else {
+                            YQ += 500;
+                        }
+
+                        if (dependant.NI < 100) {
+                            continue;
+                        }
+
+                        total += 500;
+                        YQ += 500;
+                        continue;
+                    }
+                }
+
+                // Other dependants count only up to age 16 and get no 500 addition.
+                if (PSD.E - birthYear > 16) {
+                    continue;
+                }
+
+                if (dependant.SS()) {
+                    continue;
+                }
+
+                if (dependant.NI <= 250) {
+                    total += dependant.NI;
+                }
+                else {
+                    total += 250;
+                }
+
+                if (dependant.NI <= 500) {
+                    YQ += dependant.NI;
+                }
+                else {
+                    YQ += 500;
+                }
+            }
+        }
+
+        protected void ZCE() {
+            if (ZI.VH() || !TMI(ZI.KN)) {
+                bool eligible = !KMI || !O.YE || B.NE > CI.XI;
+                DCE();
+                var amount = YQ;
+                // O.YS is forced true while MN is written and restored afterwards; MN is written
+                // only when the new value differs, as judged by MSI.
+                var saved = O.YS;
+                O.YS = true;
+                if (eligible) {
+                    if (!MSI(ZI.MN, amount)) {
+                        ZI.MN = amount;
+                    }
+                }
+                else {
+                    if (!MSI(ZI.MN, 0)) {
+                        ZI.MN = 0;
+                    }
+                }
+
+                O.YS = saved;
+                return;
+            }
+
+            // Raises the maximum-claimed notice once, then clears WK so it is not raised again.
+            if (ZI.MN > 0 && WK.Equals(GMD.N(388604))) {
+                O.VK(JZK.C, UZK.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(388613));
+                WK = "";
+            }
+        }
+
+        protected int RCE(bool validate) {
+            ZenleRex.TaxEngine2018.TaxDataRep.KQM row = O.TS.MBDep.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.KQM;
+            ZenleRex.TaxEngine2018.TaxDataRep.YCK userRow = O.TS.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YCK;
+            var formRow = O.TS.FS5.Rows[P];
+            if (userRow == null || row == null) {
+                return 0;
+            }
+
+            var total = 0;
+            var index = 1;
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                if (dependant.HE()) {
+                    continue;
+                }
+
+                // This repeats the HE() check just above, so it never skips anything further.
+                if (dependant.HE()) {
+                    continue;
+                }
+
+                if (dependant.K.Length == 0) {
+                    continue;
+                }
+
+                if (dependant.D.Length == 0) {
+                    continue;
+                }
+
+                if (dependant.TE()) {
+                    continue;
+                }
+
+                if (dependant.M.Length != 8) {
+                    continue;
+                }
+
+                var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+                if (PSD.E - birthYear > 6) {
+                    continue;
+                }
+
+                // At most four dependants aged 6 or under fill the slots. index advances only when
+                // a slot is used, and the loop after it blanks the unused slots up to 4.
+                if (index > 4) {
+                    continue;
+                }
+
+                if (!(dependant.XE() || dependant.T.Length == 0)) {
+                    continue;
+                }
+
+                var suffix = Convert.ToString(index++);
+                row[GMD.N(10189) + suffix] = dependant.S;
+                row[GMD.N(385528) + suffix] = dependant.M.Substring(0, 4);
+                row[GMD.N(385533) + suffix] = dependant.M.Substring(4, 2);
+                row[GMD.N(385538) + suffix] = dependant.M.Substring(6, 2);
+                row[GMD.N(24341) + suffix] = dependant.ZN() ? "" : dependant.P;
+                if (validate) {
+                    try {
+                        var months = 12;
+                        if ((PSD.E == birthYear)) {
+                            // For a child born in PSD.E, months run from the birth month to
+                            // December inclusive; for example, a birth month of 03 gives 10.
+                            months = 12 - Convert.ToInt32(dependant.M.Substring(4, 2)) + 1;
+                        }
+
+                        var claimed = 0;
+                        if (!row.IsNull(GMD.N(388618) + suffix)) {
+                            claimed = Convert.ToInt32(row[GMD.N(388618) + suffix]);
+                        }
+
+                        if (months > 12) {
+                            months = 12;
+                        }
+
+                        // A claim above the allowed months raises a notice and resets the stored
+                        // value to 0, but the original claim is still added to total.
+                        if ((claimed > months)) {
+                            O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), Convert.ToString(months));
+                            row[GMD.N(388618) + suffix] = 0;
+                        }
+
+                        total += claimed;
+                    }
+                    catch (Exception) {
+                    }
+                }
+                else {
+                    // Without validation, total counts the filled slots rather than months.
+                    row[GMD.N(388618) + suffix] = dependant.UE() ? "" : dependant.Z;
+                    total++;
+                }
+            }
+
+            for (int i = index; i <= 4; i++) {
+                var strNumber = Convert.ToString(i);
+                row[GMD.N(10189) + strNumber] = "";
+                row[GMD.N(385528) + strNumber] = "";
+                row[GMD.N(385533) + strNumber] = "";
+                row[GMD.N(385538) + strNumber] = "";
+                row[GMD.N(24341) + strNumber] = "";
+                row[GMD.N(388618) + strNumber] = "";
+            }
+
+            return total;
+        }
+
+        protected int FCE {
+            get {
+                // Returns -1 when the count does not apply. The && binds first, so the test is
+                // !KMI || (O.YE && CTI).
+                if (!KMI || O.YE && CTI) {
+                    int count = 0;
+                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                        if (dependant.EN()) {
+                            continue;
+                        }
+
+                        if (!dependant.W.Equals(GMD.N(478))) {
+                            continue;
+                        }
+
+                        count++;
+                    }
+
+                    return count;
+                }
+
+                return -1;
+            }
+        }
+
+        protected int TCE {
+            get {
+                if (!KMI || O.YE && CTI) {
+                    var count = 0;
+                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                        if (dependant.EN()) {
+                            continue;
+                        }
+
+                        if (!(dependant.W.Equals(GMD.N(478)) || dependant.W.Equals(GMD.N(475)))) {
+                            continue;
+                        }
+
+                        count++;
+                    }
+
+                    return count;
+                }
+
+                return -1;
+            }
+        }
+
+        protected override void TY(int column) {
+            var index = column - 1;
+            var noLimit = TMI(GMD.N(3689), GMD.N(385960), index);
+            var first = XNI(GMD.N(3689), GMD.N(385973), index);
+            var second = XNI(GMD.N(3689), GMD.N(385982), index);
+            var third = XNI(GMD.N(3689), GMD.N(385991), index);
+            var fourth = XNI(GMD.N(3689), GMD.N(386000), index);
+
+            if (!noLimit) {
+                // Only the first amount has a skip flag for its 10000 cap; the second and third
+                // are always capped at 5000 and 2000, and the fourth is not capped.
+                if (first > 10000) {
+                    first = 10000;
+                }
+            }
+
+            if (second > 5000) {
+                second = 5000;
+            }
+
+            if (third > 2000) {
+                third = 2000;
+            }
+
+            IMI(GMD.N(3689), GMD.N(386009), index, first + second + third + fourth);
+        }
+
+        private void CalculateDependantAmounts(ZenleRex.TaxEngine2018.TaxDataRep.AVM row) {
+            var userRow = O.TS.UserT778.Rows[P];
+            row.DE = 0;
+            double baseFactor = 1;
+            var amountFactor = 1d;
+            // Only one factor applies: with O.UE the result is scaled by GZI, otherwise the base
+            // is scaled by XZI.
+            if (O.UE) {
+                amountFactor = GZI;
+            }
+            else {
+                baseFactor = XZI;
+            }
+
+            row.YI = NMI(EII, (!YZI ? 1 : baseFactor));
+            var baseAmount = row.YI;
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                if (dependant is null) {
+                    continue;
+                }
+
+                if (dependant.BE()) {
+                    continue;
+                }
+
+                if (dependant.HE()) {
+                    continue;
+                }
+
+                if (dependant.EN()) {
+                    continue;
+                }
+
+                if (!dependant.W.Equals(GMD.N(478))) {
+                    continue;
+                }
+
+                if (dependant.KN()) {
+                    continue;
+                }
+
+                if (!dependant.O.Equals(GMD.N(499))) {
+                    continue;
+                }
+
+                var amount = dependant.VI;
+                var extra = dependant.XI;
+                // Income adds CE to SE scaled by OY/PY; a PY of zero gives infinity or NaN in
+                // double arithmetic, not an exception.
+                var income = dependant.CE + dependant.SE * OY / PY;
+                if (!dependant.TE()) {
+                    if (dependant.M.Length > 4) {
+                        var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+                        // Amount is zeroed for dependants aged 18 or more in PSD.E; extra still
+                        // applies.
+                        if (PSD.E - birthYear >= 18) {
+                            amount = 0;
+                        }
+                    }
+                }
+
+                // Worked example: base 2000 + amount 1000 = subtotal 3000, plus extra 500 = total
+                // 3500; with income 1200 the excess is 2300, and the allowed amount is the smaller
+                // of 3000 and 2300, giving 2300.
+                var subtotal = baseAmount + amount;
+                var total = subtotal + extra;
+                var difference = total - income;
+                var excess = difference > 0 ? difference : 0;
+                var allowed = subtotal < excess ? subtotal : excess;
+                row.DE += NMI(allowed, amountFactor);
+                // These per-dependant columns are overwritten on each pass, so they keep the
+                // figures of the last qualifying dependant only, while DE accumulates across all
+                // of them.
+                row.CE = amount;
+                row.IE = subtotal;
+                row.EE = extra;
+                row.NE = total;
+                row.SE = income;
+                row.ME = excess;
+                row.KE = allowed;
+            }
+        }
+
+        protected virtual double YCI {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual double VCI {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual double GCI {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual double XCI {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual double CII {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual double III {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual double EII {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual bool PII {
+            get {
+                return true;
+            }
+        }
+
+        protected virtual bool BII {
+            get {
+                return false;
+            }
+        }
+
+        protected virtual void ZII(double factor, double otherFactor) {
+        }
+
+        protected virtual void FII(double factor, double otherFactor) {
+        }
+
+        protected virtual void RII() {
+        }
+
+        protected virtual void AII(double factor, double otherFactor) {
+        }
+
+        protected virtual bool TII {
+            get {
+                return false;
+            }
+        }
+
+        protected virtual double DII {
+            get {
+                return B.ME;
+            }
+        }
+
+        protected virtual void MII() {
+            ZenleRex.TaxEngine2018.TaxDataRep.FUM formRow = O.TS.FS5.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
+            ZenleRex.TaxEngine2018.TaxDataRep.AVM row = O.TS.PWS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.AVM;
+            if (row == null) {
+                return;
+            }
+
+            var temp = 0d;
+            var factor = 1d;
+            var otherFactor = 1d;
+            var useOtherFactor = O.UE;
+            if (useOtherFactor) {
+                otherFactor = GZI;
+            }
+            else {
+                factor = XZI;
+            }
+
+            ZII(factor, otherFactor);
+            row.N = NMI(VCI, (!YZI ? 1 : factor));
+            row.M = NMI(GCI, !YZI ? 1 : factor);
+            row.K = row.R = row.Z = row.S = 0;
+            // The age-based part applies from 65. K is how far S is above M, floored at 0, and R
+            // is N less K × D, floored at 0, then scaled by otherFactor.
+            if (BNI() >= 65) {
+                row.S = EMI(DII + CI.AI, QRI);
+                temp = row.S - row.M;
+                row.K = temp < 0 ? 0 : temp;
+                row.Z = row.K * row.D;
+                temp = row.N - row.Z;
+                row.R = NMI(temp < 0 ? 0 : temp, otherFactor);
+                FII(factor, otherFactor);
+            }
+            else {
+                RII();
+            }
+
+            if (TII) {
+                AII(factor, otherFactor);
+            }
+            else {
+                row.O = row.W = 0;
+                try {
+                    row.A = NMI(XCI, (!YZI ? 1 : factor));
+                    // W and O are filled only when formRow has a U value, RY is true and PAI
+                    // accepts it; any exception leaves them at the zero set above.
+                    if (!formRow.CN() && formRow.U.Length != 0 && RY && PAI(O, formRow.U)) {
+                        row.W = formRow.CI;
+                        row.O = NMI(EMI(row.A, row.W), otherFactor);
+                    }
+                    else {
+                        row.W = 0;
+                        row.O = 0;
+                    }
+                }
+                catch (Exception) {
+                }
+            }
+
+            try {
+                if (!useOtherFactor) {
+                    row.B = NMI(CII, !YZI ? 1 : factor);
+                }
+                else {
+                    row.B = CII;
+                }
+
+                row.L = row.U = row.V = row.Q = 0;
+                var index = 0;
+                while ((index < O.TS.Dependant.Rows.Count)) {
+                    ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant = O.TS.Dependant.Rows[index] as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
+                    if (dependant != null) {
+                        var age = 0;
+                        if (!dependant.TE()) {
+                            if (dependant.M.Length == 8) {
+                                age = PSD.E - Convert.ToInt32(dependant.M.Substring(0, 4));
+                            }
+                        }
+
+                        if (!dependant.NK()) {
+                            // row.L and row.Q are reset for each matching dependant, but V
+                            // accumulates across them, so V is the sum of each dependant's capped
+                            // amount less its Q.
+                            if (dependant.NE.StartsWith(GMD.N(995)) && age >= 18) {
+                                row.L = dependant.MI;
+                                row.Q = 0;
+                                try {
+                                    if (dependant.K.Equals(formRow.U)) {
+                                        if (dependant.D.Equals(formRow.L)) {
+                                            row.Q = YCI;
+                                        }
+                                    }
+                                }
+                                catch (Exception) {
+                                }
+
+                                // The OQ limit is scaled by factor only when useOtherFactor is
+                                // false; in the other mode the summed V is scaled by otherFactor
+                                // afterwards.
+                                var limit = OQ;
+                                if (!useOtherFactor) {
+                                    limit = NMI(OQ, (!YZI ? 1 : factor));
+                                }
+
+                                temp = row.B - row.L;
+                                temp = temp > limit ? limit : temp;
+                                row.U = temp < 0 ? 0 : temp;
+                                temp = row.U - row.Q;
+                                row.V += temp < 0 ? 0 : temp;
+                            }
+                        }
+                    }
+
+                    index++;
+                }
+
+                if (useOtherFactor) {
+                    row.V = NMI(row.V, otherFactor);
+                }
+            }
+            catch (Exception) {
+            }
+
+            try {
+                if (!useOtherFactor) {
+                    row.RI = NMI(III, !YZI ? 1 : factor);
+                }
+                else {
+                    row.RI = III;
+                }
+
+                row.AI = row.HI = row.TI = row.FI = 0;
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                    if (dependant == null) {
+                        continue;
+                    }
+
+                    if (dependant.YM()) {
+                        continue;
+                    }
+
+                    if (!TMI(dependant.IE)) {
+                        continue;
+                    }
+
+                    var age = 0;
+                    if (!dependant.TE()) {
+                        if (dependant.M.Length == 8) {
+                            age = PSD.E - Convert.ToInt32(dependant.M.Substring(0, 4));
+                        }
+                    }
+
+                    // When PII is true, dependants that match the earlier loop are skipped here,
+                    // so no dependant is counted in both V and HI.
+                    if (PII && !dependant.NK() && dependant.NE.StartsWith(GMD.N(995))) {
+                        continue;
+                    }
+
+                    if (age < 18) {
+                        continue;
+                    }
+
+                    // Adults under 65 count only with relation GMD.N(475) or GMD.N(478); at 65 or
+                    // more any relation counts, unless BII is true.
+                    if ((age < 65 || BII)) {
+                        var strTestRelation = !dependant.EN() ? dependant.W : "";
+                        if (string.IsNullOrEmpty(strTestRelation)) {
+                            continue;
+                        }
+
+                        if (!(strTestRelation.Equals(GMD.N(475)) || strTestRelation.Equals(GMD.N(478)))) {
+                            continue;
+                        }
+                    }
+
+                    row.FI = dependant.MI;
+                    row.AI = 0;
+                    try {
+                        if (!formRow.CN()) {
+                            if (!formRow.XE()) {
+                                if (dependant.K.Equals(formRow.U)) {
+                                    if (dependant.D.Equals(formRow.L)) {
+                                        row.AI = YCI;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    catch (Exception) {
+                    }
+
+                    temp = row.RI - row.FI;
+                    temp = temp < 0 ? 0 : temp;
+                    var limit = NMI(BQ, !YZI ? 1 : factor);
+                    row.TI = temp > limit ? limit : temp;
+                    temp = EMI(row.TI, row.AI);
+                    row.HI += temp < 0 ? 0 : temp;
+                }
+            }
+            catch (Exception) {
+            }
+
+            try {
+                if (YNI(GMD.N(16479), GMD.N(12888)).ToString().Equals(GMD.N(995))) {
+                    if (BNI() < 18) {
+                        temp = row.PI - row.BI;
+                        row.JI = temp < 0 ? 0 : temp;
+                        temp = row.OI - row.JI;
+                        row.UI = temp < 0 ? 0 : temp;
+                    }
+                    else {
+                        // UI appears twice in the chain; PI, JI and UI end as 0.
+                        row.PI = row.JI = row.UI = row.UI = 0;
+                    }
+                }
+                else {
+                    row.PI = row.JI = row.UI = row.UI = 0;
+                }
+            }
+            catch (Exception) {
+            }
+
+            CalculateDependantAmounts(row);
+            var income = ACI;
+            ACE(row, income);
+        }
+
+        protected void ACE(ZenleRex.TaxEngine2018.TaxDataRep.AVM row, double income) {
+            // Clears the 3 by 6 grid of band cells first, so only the band matched below keeps
+            // values from this run.
+            for (int line = 1; line < 4; line++) {
+                for (int column = 1; column < 7; column++) {
+                    row[GMD.N(386098) + line.ToString() + GMD.N(12926) + column.ToString()] = 0;
+                }
+            }
+
+            // Income bands are checked from lowest to highest: up to AQ.K, up to AQ.R, up to AQ.C,
+            // and above AQ.C uses the flat AQ.E. Each band applies its rate to the amount over its
+            // lower bound and adds a fixed base.
+            if (income <= AQ.K) {
+                row.JE = income;
+                row.UE = AQ.N;
+                row.QE = row.JE - row.UE;
+                row.VE = row.QE * AQ.S;
+                row.GE = AQ.M;
+                row.BE = row.XE = row.VE + row.GE;
+                return;
+            }
+
+            if (income > AQ.K && income <= AQ.R) {
+                row.YE = income;
+                row.CN = AQ.K;
+                row.IN = row.YE - row.CN;
+                row.EN = row.IN * AQ.D;
+                row.MN = AQ.Z;
+                row.BE = row.KN = row.EN + row.MN;
+                return;
+            }
+
+            if (income > AQ.R && income <= AQ.C) {
+                row.DN = income;
+                row.ZN = AQ.R;
+                row.RN = row.DN - row.ZN;
+                row.FN = row.RN * AQ.T;
+                row.TN = AQ.A;
+                row.BE = row.AN = row.FN + row.TN;
+                return;
+            }
+
+            row.BE = AQ.E;
+        }
+
+        protected virtual void OII(ZenleRex.TaxEngine2018.TaxDataRep.DVM row) {
+            row.Z = row.M * WQ.C;
+            row.W = row.R * WQ.E;
+        }
+
+        protected virtual int LII {
+            get {
+                return 12;
+            }
+        }
+
+        protected virtual double JII {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual int UII {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual int QII {
+            get {
+                return 0;
+            }
+        }
+
+        protected virtual void KII() {
+            var row = O.TS.PS11.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.DVM;
+            var userRow = O.TS.UserSchedule11.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.NCK;
+            if (row == null) {
+                return;
+            }
+
+            row.S = EMI(userRow.S, JII);
+            row.M = userRow.R - UII;
+            if (row.M < 0) {
+                row.M = 0;
+            }
+
+            row.R = userRow.P - QII;
+            if (row.R < 0) {
+                row.R = 0;
+            }
+
+            var temp = 0d;
+            var maxMonths = LII;
+            if (row.R > maxMonths) {
+                row.R = maxMonths;
+            }
+
+            if (row.M > maxMonths) {
+                row.M = maxMonths;
+            }
+
+            // When VI is set, months from userRow.R are folded into R and M is cleared, so R can
+            // carry both counts up to maxMonths.
+            if (!userRow.DM()) {
+                if (TMI(userRow.VI)) {
+                    row.R += userRow.R - UII;
+                    if (row.R > maxMonths) {
+                        row.R = maxMonths;
+                    }
+
+                    if (row.R < 0) {
+                        row.R = 0;
+                    }
+
+                    row.M = 0;
+                }
+            }
+
+            // Months in R take priority; M is trimmed so the two together never exceed maxMonths.
+            // For example, R = 8, M = 7 with 12 months gives M = 4.
+            if (row.R + row.M > maxMonths) {
+                row.M = maxMonths - row.R;
+            }
+
+            OII(row);
+            row.O = row.S + row.Z + row.W;
+            row.P = row.N + row.O;
+            row.B = LCI;
+            row.L = BCI();
+            // U is the part of LCI above BCI(), never negative; Q takes what N can use of it, and
+            // CI takes what O can use of the rest.
+            temp = row.B - row.L;
+            row.U = temp > 0 ? temp : 0;
+            row.Q = row.N > row.U ? row.U : row.N;
+            temp = row.U - row.Q;
+            row.V = temp > 0 ? temp : 0;
+            row.CI = row.V > row.O ? row.O : row.V;
+            row.II = row.Q + row.CI;
+            row.EI = row.P;
+            row.NI = row.II;
+            temp = row.EI - row.NI;
+            row.MI = temp > 0 ? temp : 0;
+            temp = row.O;
+            row.KI = temp > WQ.N ? WQ.N : temp;
+            row.DI = row.CI;
+            temp = row.KI - row.DI;
+            row.ZI = temp > 0 ? temp : 0;
+            // The amount left after DI is scaled by GZI to give the ceiling for RI; that ceiling
+            // is skipped when O.FS is true.
+            temp = NMI(row.ZI, GZI);
+            if (!O.FS) {
+                if (row.RI > temp) {
+                    row.RI = temp;
+                }
+            }
+
+            row.FI = EMI(row.MI, row.RI);
+        }
+
+        protected bool HCE {
+            get {
+                var count = 0;
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                    if (dependant.TE()) {
+                        continue;
+                    }
+
+                    if (dependant.M.Length != 8) {
+                        continue;
+                    }
+
+                    var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+                    if (PSD.E - birthYear <= 6) {
+                        count++;
+                    }
+                }
+
+                return count > 0;
+            }
+        }
+
+        protected int WCE {
+            get {
+                var count = 0;
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                    if (dependant.TE()) {
+                        continue;
+                    }
+
+                    if (dependant.M.Length != 8) {
+                        continue;
+                    }
+
+                    var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+                    var age = PSD.E - birthYear;
+                    if (age >= 4 && age < 18) {
+                        count++;
+                    }
+                }
+
+                return count;
+            }
+        }
+
+        /// <summary>
+        /// MII must run before SII and KII, which read its results. JCI runs after SII and again
+        /// after KII to refresh derived totals.
+        /// </summary>
+        public override void QX() {
+            MII();
+            SII();
+            JCI();
+            KII();
+            JCI();
+            QCI();
+        }
+
+        protected double TXI() {
+            ZenleRex.TaxEngine2018.TaxDataRep.ZVM row = O.TS.PS12.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.ZVM;
+            if (row == null) {
+                return 0;
+            }
+
+            double total = 0;
+            double overAge = 0;
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.RVM attachment in O.TS.PS12Att.Rows) {
+                total += attachment.Z;
+                // Only attachments with N above 15 add to the over-age figure, while all of them
+                // add to the total; the net amount is capped at 10000 before D is applied.
+                if (attachment.N > 15) {
+                    overAge += attachment.Z;
+                }
+            }
+
+            row.N = overAge;
+            row.S = total;
+            row.K = EMI(row.S, row.M);
+            if (row.K > 10000) {
+                row.K = 10000;
+            }
+
+            row.Z = EMI(row.K, row.D);
+            return row.Z;
+        }
+
+        private int MinorDependantCount {
+            get {
+                var count = 0;
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                    if (dependant.TE()) {
+                        continue;
+                    }
+
+                    if (dependant.M.Length != 8) {
+                        continue;
+                    }
+
+                    // Counts minors under 18 with a usable P value (ZN() or GAI accepts it); this
+                    // count feeds row.T in SY.
+                    if (!dependant.ZN() && !GAI(dependant.P)) {
+                        continue;
+                    }
+
+                    var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+                    if (PSD.E - birthYear < 18) {
+                        count++;
+                    }
+                }
+
+                return count;
+            }
+        }
+
+        /// <summary>
+        /// Zeroes every computed amount on the row and keeps T unless PI() is true or A is unset;
+        /// always returns 0 so callers can return it as the claim.
+        /// </summary>
+        private double ClearRow(ZenleRex.TaxEngine2018.TaxDataRep.FVM row) {
+            row.M = row.K = row.R = row.W = row.O = row.B = row.L = 0;
+            if (row.PI() || !TMI(row.A)) {
+                row.T = 0;
+            }
+
+            return 0;
+        }
+
+        protected override double SY() {
+            ZenleRex.TaxEngine2018.TaxDataRep.FVM row = O.TS.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.FVM;
+            if ((!row.II() && TMI(row.S)) || (O.UE)) {
+                return ClearRow(row);
+            }
+
+            if (BNI() < 18 && !KMI && !RY) {
+                return ClearRow(row);
+            }
+
+            if ((!CI.PD() && CI.RE.Length >= 4) || (!CI.JD() && CI.FE.Length >= 4)) {
+                return ClearRow(row);
+            }
+
+            // The cutoff is a yyyymmdd-style integer one year past PSD.E with 332 added, compared
+            // directly against the eight-character date strings; a parsed date below it clears the
+            // whole row.
+            var cutoff = (PSD.E + 1) * 10000 + 332;
+            string dateValue;
+            if (CI.PM() || CI.FI.Length != 8) {
+                dateValue = "";
+            }
+            else {
+                dateValue = CI.FI;
+            }
+
+            var date = dateValue;
+            if (date.Length != 0) {
+                var parsed = 0;
+                if (int.TryParse(date, out parsed) && parsed < cutoff) {
+                    return ClearRow(row);
+                }
+            }
+
+            var eligible = false;
+            if (!KMI) {
+                eligible = true;
+            }
+            else if (O.YE) {
+                ZenleRex.TaxEngine2018.TaxDataRep.FVM previousRow = DZI.TS.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.FVM;
+                if (!row.V() && WK.Equals(GMD.N(5490)) && HK.Equals(GMD.N(5702)) && TMI(row.N)) {
+                    DZI.KM(GMD.N(5702), GMD.N(5490), GMD.N(27248));
+                }
+
+                if (!row.V() && TMI(row.N)) {
+                    eligible = true;
+                }
+                else if (row.V() || previousRow.V() || !TMI(previousRow.N)) {
+                    double income = B.NE;
+                    double threshold = FZI;
+                    bool above = income > threshold;
+                    if (!above) {
+                        // A tie between income and threshold, as judged by MSI, counts as above
+                        // only when CI.E exceeds CI.JI.
+                        above = MSI(threshold, income) && CI.E > CI.JI;
+                    }
+
+                    eligible = above;
+                }
+
+                // A previous-year row with S set and II() false makes the return eligible whatever
+                // the income test decided above.
+                if (!previousRow.II()) {
+                    if (TMI(previousRow.S)) {
+                        eligible = true;
+                    }
+                }
+            }
+            else {
+                eligible = true;
+            }
+
+            if (!eligible || TMI(PI, GMD.N(15022))) {
+                return ClearRow(row);
+            }
+
+            row.M = JQ;
+            var count = MinorDependantCount;
+            string otherDateValue;
+            if (CI.PK() || CI.GI.Length != 8) {
+                otherDateValue = "";
+            }
+            else {
+                otherDateValue = CI.GI;
+            }
+
+            var otherDate = otherDateValue;
+            row.K = 0;
+            if (DMI) {
+                bool candidate;
+                if ((PI.TF() || !TMI(PI.IN)) && !TMI(PI, GMD.N(15037))) {
+                    candidate = row.ZI() || !TMI(row.D);
+                }
+                else {
+                    candidate = false;
+                }
+
+                var qualifies = candidate;
+                if (qualifies) {
+                    if (otherDate.Length != 0) {
+                        var parsed = 0;
+                        // When otherDate does not parse, qualifies stays at the candidate value;
+                        // only a date strictly after the cutoff keeps it true.
+                        if (int.TryParse(otherDate, out parsed)) {
+                            qualifies = parsed > cutoff;
+                        }
+                    }
+                }
+
+                if (qualifies) {
+                    row.K = UQ;
+                }
+            }
+            else if (count > 0) {
+                // Only the first minor dependant can fill row.R here, and count is decremented so
+                // that dependant is not counted again in row.T.
+                row.R = !row.FI() && TMI(row.Z) ? 0 : QQ;
+                count--;
+            }
+
+            // row.T is overwritten with the remaining count only in this case; otherwise it keeps
+            // its stored value, which row.W then multiplies by VQ. For example, 3 minors with
+            // row.R filled leave row.T = 2.
+            if (row.PI() || !TMI(row.A)) {
+                row.T = count;
+            }
+
+            row.W = row.T * VQ;
+            row.O = row.M + row.K + row.R + row.W;
+            // The assignment inside the conditional writes row.B and then assigns the same value
+            // again, so row.B ends as 10% of row.O only when row.GI() is false and row.P matches;
+            // otherwise it is 0.
+            row.B = !row.GI() && row.P.Equals(GMD.N(475)) ? row.B = NMI(row.O, 0.1) : 0;
+            row.L = row.O + row.B;
+            return row.L;
+        }
+
+        public override bool UX(string section) {
+            bool handled = false;
+            if (section == GMD.N(16289)) {
+                MII();
+                handled = true;
+            }
+            else if (section == GMD.N(5254)) {
+                SII();
+                handled = true;
+            }
+            else if (section == GMD.N(6377)) {
+                KII();
+                handled = true;
+            }
+            else if (section == GMD.N(5428) || section == GMD.N(32943)) {
+                MII();
+                QCI();
+                handled = true;
+            }
+
+            // After any handled section, JCI and VTI refresh the dependent values.
+            if (handled) {
+                JCI();
+                VTI();
+            }
+
+            return handled;
+        }
+
+        protected abstract void JCI();
+
+        protected abstract void QCI();
+
+        protected abstract double ACI { get; }
+
+        protected abstract double HCI();
+
+        protected abstract double WCI();
+
+        protected abstract double OCI();
+
+        protected abstract double PCI();
+
+        protected abstract double BCI();
+
+        protected abstract double LCI { get; }
+
+        protected struct DND {
+            public double C;
+
+            public double E;
+
+            public double N;
+        }
+
+        protected struct KND {
+            public double C;
+
+            public double E;
+
+            public double N;
+
+            public double S;
+
+            public double M;
+
+            public double K;
+
+            public double D;
+
+            public double Z;
+
+            public double R;
+
+            public double T;
+
+            public double A;
+        }
+
+        protected struct ZND {
+            public double C;
+
+            public double E;
+
+            public double N;
+        }
+    }
+}

@@ -1,0 +1,1285 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+using ZenleRex.TaxEngine2018.TaxDataRep;
+using TaxDataRep = ZenleRex.TaxEngine2018.TaxDataRep;
+
+///  所得税 サスカチュワン州
+namespace A
+{
+    /// <summary>
+    /// Provincial tax calculator: sets credit amounts for the person, spouse and children, checks
+    /// education-rebate entries and spouse transfers, and computes minimum tax.
+    /// </summary>
+    public class SND : RND
+    {
+        /// <summary>
+        /// Seeds the shared amount tables used by the base class before any calculation runs.
+        /// </summary>
+        public SND(PSD engine, int page) : base(engine, page)
+        {
+            AQ.C = 1275;
+            AQ.E = 650;
+            AQ.N = 0;
+            AQ.S = 0.75;
+            AQ.M = 0;
+            AQ.K = 400;
+            AQ.D = 0.5;
+            AQ.Z = 300;
+            AQ.R = 750;
+            AQ.T = 0.3333;
+            AQ.A = 475;
+            KI.D = 0.15;
+            OQ = 9464.0;
+            BQ = 9464.0;
+            KI.OI = 9464.0;
+            KI.BI = 2772.0;
+            KI.QI = 9464.0;
+            KI.VI = 18928.0;
+            KI.AE = 2268.0;
+            HQ.C = 36430.0;
+            HQ.E = 4894.0;
+            HQ.N = 1000.0;
+            WQ.C = 0;
+            WQ.E = 0;
+            WQ.N = 0;
+            JQ = 305;
+            UQ = 152;
+            QQ = 152;
+            VQ = 76;
+            Q.WI = 0;
+        }
+
+
+        /// <summary>
+        /// Full-year credit amounts. Several are scaled by the year factor before use.
+        /// </summary>
+        static double BasicAmount = 16065,
+                    AgeAmount = 4894,
+                    AgeIncomeThreshold = 36430,
+                    SpouseBaseAmount = 17672,
+                    SpouseMaxAmount = 16065,
+                    DependantMaxAmount = 16065,
+                    CaregiverBaseAmount = 17672,
+                    CaregiverThreshold = 16179,
+                    ChildAmount = 6094,
+                    SeniorSupplementAmount = 1292,
+                    CaregiverIncomeLimit = 25628,
+                    DisabilityAmount = 9464;
+        protected override double VCI
+        {
+            get { return AgeAmount; }
+        }
+
+        protected override double GCI
+        {
+            get { return AgeIncomeThreshold; }
+        }
+
+        protected override double XCI
+        {
+            get { return CaregiverBaseAmount; }
+        }
+
+        protected override double YCI
+        {
+            get { return ZI.WE; }
+        }
+
+        protected override double CII
+        {
+            get { return CaregiverThreshold; }
+        }
+
+        protected override double III
+        {
+            get { return CaregiverIncomeLimit; }
+        }
+
+        protected override double EII
+        {
+            get { return DisabilityAmount; }
+        }
+
+
+        /// <summary>
+        /// A Function to clear all the mapping sections affected if Option 1 or Option 2 is selected
+        /// </summary>
+        public override void GX()
+        {
+
+            ZI.CN = "";
+            ZI.UE = "";
+            ZI.QE = "";
+            ZI.VE = "";
+
+            ZI.JE = 0;
+            ZI.LS = 0;
+            ZI.GN = 0;
+            ZI.KK = 0;
+            ZI.WK = 0;
+            ZI.PK = 0;
+            ZI.VK = 0;
+            ZI.KD = 0;
+            ZI.DD = 0;
+            ZI.TD = 0;
+            ZI.AD = 0;
+            ZI.HD = 0;
+            ZI.IK = DollarInt;
+
+            DI.PN = 0;
+            DI.L = "";
+            DI.U = "";
+            DI.Q = "";
+            DI.V = DollarInt;
+
+            XX = 0;
+
+            var transferRow = O.TS.PS2.Rows[P] as TaxDataRep.TVM;
+            if (transferRow == null)
+                return;
+            transferRow.N = transferRow.S = transferRow.M = transferRow.K = transferRow.D = transferRow.Z = 0;
+            transferRow.R = 0;
+            transferRow.T = transferRow.A = transferRow.W = 0;
+            transferRow.O = 0;
+            // Runs only after the transfer row is zeroed, so the recalculation starts from empty
+            // values.
+            BZI();
+        }
+
+        public override double XX
+        {
+            get { return ZI.KS; }
+            set { ZI.KS = value; }
+        }
+
+        /// <summary>
+        /// Adds the bracket rate (10.75, 12.75 or 14.75) for the income band of ZI.N to the value
+        /// the base class returns.
+        /// </summary>
+        protected override double PX(double value)
+        {
+            double baseValue = base.PX(value);
+            double rate = 0;
+            if (ZI.N <= ZI.O)
+                rate = 10.75;
+            else if (ZI.N <= ZI.CI && ZI.N > ZI.O)
+                rate = 12.75;
+            else
+                rate = 14.75;
+            return rate + baseValue;
+        }
+
+        public override string IX
+        {
+            get { return "Saskatchewan"; }
+        }
+
+        protected override string CX
+        {
+            get { return "SK479_EducRebate"; }
+        }
+
+        protected override double ACI
+        {
+            get
+            {
+                return ZI.WD;
+            }
+        }
+
+        /// <summary>
+        /// Total of lines E9 to E22 on TL2, plus C404 field P, ZI.GN and L.ZE.
+        /// </summary>
+        protected override double BCI()
+        {
+            double total = 0;
+            for (int line = 9; line <= 22; line++)
+            {
+                total += XNI("TL2", "E" + Convert.ToString(line));
+            }
+            total += XNI("C404", "P");
+            total += ZI.GN;
+            total += L.ZE;
+            return total;
+        }
+
+        protected override int LII
+        {
+            get
+            {
+                return 0;
+            }
+        }
+
+        protected override double JII
+        {
+            get
+            {
+                return ((TaxDataRep.NCK)O.TS.UserSchedule11.Rows[0]).S;
+            }
+        }
+
+        protected override int UII
+        {
+            get
+            {
+                return ((TaxDataRep.NCK)O.TS.UserSchedule11.Rows[0]).R;
+            }
+        }
+
+        protected override int QII
+        {
+            get
+            {
+                return ((TaxDataRep.NCK)O.TS.UserSchedule11.Rows[0]).P;
+            }
+        }
+
+        protected override double OY
+        {
+            get
+            {
+                return 0.145;
+            }
+        }
+
+        protected override double PY
+        {
+            get
+            {
+                return 0.105;
+            }
+        }
+
+        protected override double BY
+        {
+            set
+            {
+                ZI.FM = value;
+            }
+        }
+
+        protected override double LY
+        {
+            get
+            {
+                return 0.11;
+            }
+        }
+
+        protected override double JY
+        {
+            get
+            {
+                return 0.03333;
+            }
+        }
+
+        protected override double UY
+        {
+            get
+            {
+                return ZI.CK;
+            }
+        }
+
+        protected override double QY
+        {
+            get
+            {
+                return ZI.ND;
+            }
+        }
+
+        protected override double VY
+        {
+            get
+            {
+                return HI.T;
+            }
+        }
+
+        protected override double GY
+        {
+            get
+            {
+                return WI.B;
+            }
+        }
+
+        protected override double XY
+        {
+            get
+            {
+                return ZI.CS;
+            }
+        }
+
+        protected override double YY
+        {
+            get
+            {
+                return ZI.IS;
+            }
+        }
+
+        protected override double KY
+        {
+            get
+            {
+                return 47.50;
+            }
+        }
+
+        protected override double AX
+        {
+            get
+            {
+                return ZI.EM;
+            }
+        }
+
+        public override void JX(bool enabled)
+        {
+
+        }
+
+        protected override double HCI()
+        {
+            return 0;
+        }
+
+        protected override double WCI()
+        {
+            return 0;
+        }
+
+        protected override double OCI()
+        {
+            return 0;
+        }
+
+        protected override double PCI()
+        {
+            return 0;
+        }
+
+        public override void VX(bool enabled)
+        {
+
+        }
+
+        /// <summary>
+        /// Above the first threshold, income is worked back from ZI.NM. 9.5238... equals 1/0.105,
+        /// so a tax of 1050 gives 10000 of income. WI is added in both branches.
+        /// </summary>
+        protected override double LCI
+        {
+            get
+            {
+                if (V.AI > ZI.O)
+                {
+                    return NMI(ZI.NM, 9.523809523809524) + V.WI;
+                }
+                return V.AI + V.WI;
+            }
+        }
+
+        /// <summary>
+        /// Rules for each of the three rebate rows: the row is checked once a type is chosen, an
+        /// amount is entered or a second amount is entered. A warning is added when the type is 0
+        /// or either amount is missing.
+        /// </summary>
+        protected override StringCollection BG
+        {
+            get
+            {
+                var rebate = O.TS.SK479A.Rows[P] as TaxDataRep.NGM;
+
+                StringCollection messages = base.BG;
+                if (!(rebate.S == 0 && !ISI(rebate.M)) || ISI(rebate.K))
+                {
+                    if ((rebate.S == 0) || (NSI(rebate.M) || NSI(rebate.K)))
+                        messages.Add(VZK.T(UZK.SKEduRebateIncomple, "808"));
+                }
+
+                if (!(rebate.D == 0 && !ISI(rebate.Z)) || ISI(rebate.R))
+                {
+                    if ((rebate.D == 0) || NSI(rebate.Z) || NSI(rebate.R))
+                        messages.Add(VZK.T(UZK.SKEduRebateIncomple, "817"));
+
+                }
+
+                if (!(rebate.T == 0 && !ISI(rebate.A)) || ISI(rebate.W))
+                {
+                    if (rebate.T == 0 || (NSI(rebate.A) || NSI(rebate.W)))
+                        messages.Add(VZK.T(UZK.SKEduRebateIncomple, "826"));
+                }
+
+                // A program conflict is reported when a later row has a type but an earlier row
+                // does not (for example, row 2 set while row 1 is 0).
+                if ((rebate.S == 0 && (rebate.D != 0 || rebate.T != 0)) || (rebate.D == 0 && rebate.T != 0))
+                {
+                    messages.Add(VZK.R(UZK.SKEduRebateProgConflict));
+                }
+
+                return messages;
+            }
+        }
+
+        protected override StringCollection JG
+        {
+            get
+            {
+                return new StringCollection();
+            }
+        }
+
+        /// <summary>
+        /// Checks an amount against the limit for program types 1 to 4. Type 0 and any other type
+        /// have no limit. Returns true at once when MSI(amount, 0) holds. On failure, posts an
+        /// error naming the line and the limit.
+        /// </summary>
+        bool ValidateEducationAmount(int programType, double amount, string lineNumber)
+        {
+            string limit = "";
+            bool valid = true;
+
+            if (MSI(amount, 0))
+                return true;
+
+            if (programType == 1)
+            {
+                if (!MSI(amount, 3000))
+                {
+                    limit = "3000";
+                    valid = false;
+                }
+            }
+
+            if (programType == 2)
+            {
+                if (!MSI(amount, 6400))
+                {
+                    limit = "6400";
+                    valid = false;
+                }
+            }
+
+            if (programType == 3)
+            {
+                if (!MSI(amount, 15000))
+                {
+                    limit = "15000";
+                    valid = false;
+                }
+            }
+
+            if (programType == 4)
+            {
+                if (!MSI(amount, 20000))
+                {
+                    limit = "20000";
+                    valid = false;
+                }
+            }
+
+            if (!valid)
+                O.VK(JZK.N, UZK.SKEduRebateError, lineNumber, limit);
+
+            return valid;
+        }
+
+        /// <summary>
+        /// Education rebate. Types outside 0 to 4 are reset to 0 with an error. Amounts over the
+        /// limit are zeroed. This must run before the caps below so that a rejected amount is not
+        /// used.
+        /// </summary>
+        protected override void QCI()
+        {
+
+            var rebate = O.TS.SK479A.Rows[P] as TaxDataRep.NGM;
+            if (rebate == null)
+                return;
+            if (rebate.S < 0 || rebate.S > 4)
+            {
+                rebate.S = 0;
+                O.VK(JZK.N, UZK.SKEduTypeError, "", "843");
+            }
+            if (rebate.D < 0 || rebate.D > 4)
+            {
+                rebate.D = 0;
+                O.VK(JZK.N, UZK.SKEduTypeError, "", "852");
+            }
+
+            if (rebate.T < 0 || rebate.T > 4)
+            {
+                rebate.T = 0;
+                O.VK(JZK.N, UZK.SKEduTypeError, "", "861");
+            }
+
+            if (!ValidateEducationAmount(rebate.S, rebate.M, "886"))
+                rebate.M = 0;
+
+            if (!ValidateEducationAmount(rebate.D, rebate.Z, "893"))
+                rebate.Z = 0;
+
+            if (!ValidateEducationAmount(rebate.T, rebate.A, "900"))
+                rebate.A = 0;
+
+
+            // Each claimed amount is capped by its paired entry (M by K, Z by R, A by W).
+            rebate.O = rebate.M;
+            if (rebate.O > rebate.K)
+                rebate.O = rebate.K;
+
+            rebate.P = rebate.Z;
+            if (rebate.P > rebate.R)
+                rebate.P = rebate.R;
+
+            rebate.B = rebate.A;
+            if (rebate.B > rebate.W)
+                rebate.B = rebate.W;
+
+            rebate.L = rebate.O + rebate.P + rebate.B;
+
+            // The rebate is 10% of the capped total; 2500 gives 250. N is added to it.
+            rebate.U = NMI(rebate.L, 0.1);
+            rebate.Q = rebate.N + rebate.U;
+            rebate.V = ZI.RD;
+            // Only the lesser of ZI.RD and the available rebate Q is used. II carries the unused
+            // part, for example Q = 300 with V = 200 leaves 100.
+            rebate.CI = rebate.V;
+            if (rebate.CI > rebate.Q)
+                rebate.CI = rebate.Q;
+
+
+            rebate.II = EMI(rebate.Q, rebate.CI);
+        }
+
+        /// <summary>
+        /// Main provincial calculation. MII and MCE must run first because later steps read the
+        /// values they set.
+        /// </summary>
+        protected override void JCI()
+        {
+            MII();
+
+            XQM calc = O.TS.P428.Rows[P] as TaxDataRep.XQM;
+            if (calc == null)
+                return;
+
+
+            MCE();
+
+            // Bracket thresholds and base tax amounts. The same figures are used in
+            // CalculateMinimumTax and must stay in step with them.
+            calc.O = 45225;
+            calc.L = 4749;
+            calc.CI = 129214;
+            calc.NI = 15247;
+            bool prorate = O.UE;
+            double prorateFactor = 1.0;
+            if (prorate)
+                prorateFactor = GZI;
+
+            // Part-year factor. prorateFactor is used only when O.UE is set and is otherwise 1.0.
+            float factor = XZI;
+
+            calc.DE = NMI(BasicAmount, factor);
+            double amount = 0;
+
+            calc.N = V.AI;
+
+            amount = KI.O;
+            double maxAmount = NMI(DependantMaxAmount, factor);
+            calc.WE = (amount > maxAmount) ? maxAmount : amount;
+            // When the PQDR flag is not set, BE is always limited to KI.V. When it is set, BE is
+            // limited only if O.FS is false. The same pattern is used for XN and IS below.
+            if (!TMI(calc, "'PQDR'"))
+            {
+                 if (!MSI(calc.BE, KI.V))
+                    calc.BE = KI.V;
+            }
+            else if (calc.BE > (KI.V))
+                 if (!O.FS)
+                    calc.BE = KI.V;
+
+            // The count also fills the dependant row slots, so it must run before JE is compared
+            // with it.
+            int childCount = CountDependantChildren();
+            if (!TMI(DI, "L"))
+            {
+                calc.JE = 0;
+                if ((!O.YE) || (O.YE && B.NE < CI.XI))
+                    calc.JE = childCount;
+            }
+
+            // The number of children claimed can never exceed the number of qualifying dependants.
+            // O.WE forces it to 0.
+            if (calc.JE > childCount)
+                calc.JE = childCount;
+
+            if (O.WE)
+                calc.JE = 0;
+
+            calc.HN = calc.JE * ChildAmount;
+            calc.HN = NMI(calc.HN, (YZI == false ? 1.0 : factor));
+            if (BNI() >= 65)
+            {
+                if (prorate)
+                    calc.WN = NMI(SeniorSupplementAmount, prorateFactor);
+                else
+                    calc.WN = NMI(SeniorSupplementAmount, (YZI == false ? 1.0 : factor));
+            }
+            else
+            {
+                calc.WN = 0;
+            }
+            calc.ZE = KI.R;
+            calc.PN = L.SE;
+            calc.JN = L.KE;
+            calc.UN = L.DE;
+            calc.VN = L.QE;
+            if (calc.VN > HQ.N)
+                calc.VN = HQ.N;
+            // GN is capped at 10000.
+            if (calc.GN > 10000)
+                calc.GN = 10000;
+            if (!TMI(calc, "'ATTI'"))
+            {
+                if (!MSI(calc.XN, KI.HI))
+                    calc.XN = KI.HI;
+            }
+            else if (calc.XN > (KI.HI))
+                if (!O.FS)
+                    calc.XN = KI.HI;
+
+            double dblCredit = 0;
+
+            // Under 18: the credit is KI.UI plus KI.QI, capped at KI.VI, or 0 when KI.UI is not
+            // positive. Otherwise the credit is KI.QI only when L.VE > 0. The result is then
+            // scaled by GZI.
+            if (BNI() < 18)
+            {
+                dblCredit = KI.UI;
+
+                if (dblCredit > 0)
+                {
+                    dblCredit += KI.QI;
+                    calc.CS = (dblCredit > KI.VI) ? KI.VI : dblCredit;
+                }
+                else
+                {
+                    calc.CS = 0;
+                }
+            }
+            else if (L.VE > 0)
+            {
+                calc.CS = KI.QI;
+            }
+            else
+            {
+                calc.CS = 0;
+            }
+            calc.CS = NMI(calc.CS, GZI);
+            if (!TMI(calc, "'ILTI'"))
+            {
+                if (!MSI(calc.IS, KI.DE))
+                    calc.IS = KI.DE;
+            }
+            else if (calc.IS > (KI.DE))
+                 if (!O.FS)
+                    calc.IS = KI.DE;
+            calc.ES = L.CN;
+            calc.MS = VSI((DataTable)O.TS.PS11, "'PS11_NLS'");
+            calc.ZS = NMI(XNI((DataTable)O.TS.PS2, "'N_P_fedprovterrprevius'"), O.UE == true ? factor : 1);
+            calc.VS = XNI((DataTable)O.TS.UserSchedule9, "'QPP_etc_belowall'");
+            calc.XS = XNI((DataTable)O.TS.UserSchedule9, "'QAR_above_emp'");
+
+            // Bracket tax. For example, N = 50000 falls in the middle band: (50000 - 45225) *
+            // 0.125 + 4749 = 5345.88.
+            if (calc.N <= calc.O)
+            {
+                calc.M = calc.N;
+                calc.D = calc.M - calc.K;
+                calc.Z = calc.D * 0.105;
+                calc.T = calc.Z + calc.R;
+                calc.NM = calc.T;
+
+            }
+            else if (calc.N <= calc.CI && calc.N > calc.O)
+            {
+                calc.W = calc.N;
+                calc.P = calc.W - calc.O;
+                calc.B = calc.P * 0.125;
+                calc.U = calc.B + calc.L;
+                calc.NM = calc.U;
+            }
+            else
+            {
+                calc.V = calc.N;
+                calc.II = calc.V - calc.CI;
+                calc.EI = calc.II * 0.145;
+                calc.MI = calc.EI + calc.NI;
+                calc.NM = calc.MI;
+            }
+
+            // When prorating, the spouse base amount stays full here and the capped result is
+            // scaled afterwards, so the factor is applied only once.
+            if (!prorate)
+                calc.RE = NMI(SpouseBaseAmount, factor);
+            else
+                calc.RE = (SpouseBaseAmount);
+
+            if (KMI)
+            {
+                calc.FE = L.QI;
+                amount = calc.RE - calc.FE;
+                amount = ((amount < 0) ? 0 : amount);
+                calc.TE = amount;
+                calc.HE = ((amount > SpouseMaxAmount) ? SpouseMaxAmount : amount);
+                if (prorate)
+                    calc.HE = NMI(calc.HE, factor);
+
+
+                // Without AM the spouse amount is dropped even when it was computed.
+                if (!AM)
+                    calc.HE = 0;
+            }
+            else
+            {
+                calc.FE = calc.TE = calc.HE = 0;
+            }
+
+            // The spouse amount and the dependant amount cannot both stand when L.UI > 0. The
+            // spouse amount is dropped only when WE is larger and L.GI > L.UI; otherwise WE is
+            // dropped.
+            if (calc.HE > 0)
+            {
+                if (L.UI > 0)
+                {
+                    if (calc.WE > calc.HE && L.GI > L.UI)
+                    {
+                        calc.HE = 0;
+                    }
+                    else
+                    {
+                        calc.WE = 0;
+                    }
+                }
+            }
+
+            calc.HS = L.RS;
+            // A negative II.MI is added back before taking 3%. The result is capped at KI.AE; for
+            // example, 50000 gives 1500 and 100000 gives 2268.
+            amount = B.NE;
+            if (II.MI < 0)
+            {
+                amount -= II.MI;
+            }
+
+            amount *= 0.03;
+            calc.FS = ((amount < KI.AE) ? amount : KI.AE);
+            calc.RS = L.RN;
+            calc.TS = EMI(calc.RS, calc.FS);
+            calc.OS = calc.TS + calc.HS;
+            amount = calc.DE;
+            amount += calc.ZE;
+            amount += calc.HE;
+            amount += calc.WE;
+            amount += calc.BE;
+            amount += calc.HN;
+            amount += calc.WN;
+            amount += calc.PN;
+            amount += L.ZE;
+            amount += calc.JN;
+            amount += calc.UN;
+            amount += calc.VN;
+            amount += calc.GN;
+            amount += calc.XN;
+            amount += calc.CS;
+            amount += calc.IS;
+            amount += calc.ES;
+            amount += calc.MS;
+            amount += calc.TN;
+            amount += calc.ZS;
+            amount += calc.OS;
+            // The sum of all credit amounts is taken at 10.5%.
+            amount += XNI((DataTable)O.TS.RC269, "'TL2'");
+
+            calc.PS = amount;
+            calc.QS = NMI(amount, 0.105);
+            calc.GS = NMI(calc.VS, 0.105);
+            calc.YS = NMI(calc.XS, 0.145);
+            calc.IM = calc.GS + calc.YS;
+            calc.EM = calc.QS + calc.IM;
+            CalculateMinimumTax();
+            calc.ZM = calc.NM - calc.KM;
+
+            calc.AM = calc.ZM + calc.FM;
+
+            calc.WM = calc.EM;
+            // SCE receives the 11% and 3.333% rates used by this province.
+            calc.OM = SCE(0.11, 0.03333);
+            calc.LM = U.Z;
+            calc.JM = NMI(calc.LM, 0.5);
+            calc.UM = calc.WM + calc.OM + calc.JM;
+            calc.QM = EMI(calc.AM, calc.UM);
+            if (ISI(XNI((DataTable)O.TS.T691, "'EDI'")))
+            {
+                calc.VM = EMI(XNI((DataTable)O.TS.T691, "'EDI_E'"), XNI((DataTable)O.TS.T691, "'EDI_DB'"));
+            }
+            else
+            {
+                calc.VM = 0;
+            }
+            calc.GM = NMI(calc.VM, 0.5);
+            calc.XM = calc.QM + calc.GM;
+
+            // The first pass runs with CK = 0 so that ND exists for PTI. CK is then read from
+            // T2209 and the credits are applied again, so the final values include that credit.
+            calc.CK = 0;
+            ApplyCredits(calc);
+
+            PTI(calc.ND);
+            calc.CK = XNI((DataTable)O.TS.T2209, "'TLF'"); 
+
+            ApplyCredits(calc);
+
+            // VTI also runs inside ApplyCredits. This extra call is made only for filers aged 17
+            // or under.
+            if (BNI() <= 17)
+            {
+                VTI();
+            }
+
+            ERI();
+        }
+
+        /// <summary>
+        /// Reduces tax step by step. Each EMI leaves the remaining amount. It also recomputes the
+        /// education rebate through QCI before using rebate.CI.
+        /// </summary>
+        private void ApplyCredits(XQM calc)
+        {
+            calc.NK = EMI(calc.XM, calc.CK);
+            calc.TK = KI.BE;
+            calc.AK = EMI(calc.NK, calc.TK);
+            // Each of the two amounts is capped at 875, and so is their sum; 600 + 500 gives 875.
+            if (calc.WK > 875) calc.WK = 875;
+            if (calc.PK > 875) calc.PK = 875;
+            calc.BK = calc.WK + calc.PK;
+            if (calc.BK > 875) calc.BK = 875;
+            calc.UK = EMI(calc.AK, calc.BK);
+            calc.GK = EMI(calc.UK, calc.VK);
+
+            calc.ZD = calc.KD + calc.DD;
+
+            calc.RD = EMI(calc.GK, calc.ZD);
+
+            var rebate = O.TS.SK479A.Rows[P] as TaxDataRep.NGM;
+            QCI();
+
+            calc.ND = EMI(calc.RD, rebate.CI);
+            calc.MD = calc.ED;
+            calc.FD = EMI(calc.ZD, calc.MD);
+            VTI();
+            // Unless O.FS is set, TD + AD + HD is brought within FD. HD is cut first, then AD,
+            // then TD. For example, FD 100 with TD 60, AD 30, HD 50 gives HD = 10.
+            if (!O.FS)
+            {
+                if (calc.TD + calc.AD + calc.HD > calc.FD)
+                {
+                    double sTemp = calc.FD - (calc.TD + calc.AD);
+                    if (sTemp >= 0)
+                    {
+                        calc.HD = sTemp;
+                        return;
+                    }
+                    else
+                    {
+                        calc.HD = 0;
+
+                        sTemp = calc.FD - calc.TD;
+                        if (sTemp >= 0)
+                        {
+                            calc.AD = sTemp;
+                            return;
+                        }
+                        else
+                        {
+                            calc.AD = 0;
+                            calc.TD = calc.FD;
+                        }
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Counts dependants aged 18 or under at PSD.E who pass the checks, and fills up to four
+        /// slots in the dependant row. Dependants past the fourth are still counted.
+        /// </summary>
+        int CountDependantChildren()
+        {
+            var dependantRow = O.TS.MBDep.Rows[P] as TaxDataRep.KQM;
+            var t778Row = O.TS.UserT778.Rows[P] as TaxDataRep.YCK;
+            var fs5Row = O.TS.FS5.Rows[P] as TaxDataRep.FUM;
+            if (t778Row == null || dependantRow == null)
+                return 0;
+
+            int count = 0;
+            int slot = 1;
+            foreach (DataRow row in O.TS.Dependant.Rows)
+            {
+                var dependant = row as TaxDataRep.GJM;
+                if (dependant.HE())
+                    continue;
+                if (dependant.HE())
+                    continue;
+                // Entries with an empty K or D are skipped, as is the dependant whose PD/PQR match
+                // the FS5 row when L.GI is nonzero.
+                if (dependant.K.Length == 0)
+                    continue;
+                if (dependant.D.Length == 0)
+                    continue;
+
+                if (YNI(fs5Row, "'PD'").Equals(dependant.K) &&
+                    YNI(fs5Row, "'PQR'").Equals(dependant.D) && ISI(L.GI))
+                {
+                    continue;
+                }
+
+                if (dependant.TE())
+                    continue;
+                // M is read as a date in the form yyyyMMdd. Entries of any other length are
+                // skipped, so Substring below cannot run past the end.
+                if (dependant.M.Length != 8)
+                    continue;
+                int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+
+                if (PSD.E - birthYear > 18)
+                    continue;
+                if (dependant.XE() || dependant.T.Length == 0)
+                {
+                    if (slot <= 4)
+                    {
+                        string suffix = Convert.ToString(slot++);
+                        dependantRow["QNM" + suffix] = dependant.S;
+                        dependantRow["QUM" + suffix] = dependant.M.Substring(0, 4);
+                        dependantRow["QPM" + suffix] = dependant.M.Substring(4, 2);
+                        dependantRow["QQM" + suffix] = dependant.M.Substring(6, 2);
+                        dependantRow["QRM" + suffix] = dependant.UE() == true ? "" : dependant.Z;
+                        dependantRow["QSM" + suffix] = dependant.ZN() == true ? "" : dependant.P;
+                    }
+                    count++;
+                }
+            }
+            // Slots not filled this time are blanked so that values from an earlier run do not
+            // remain.
+            for (int i = slot; i <= 4; i++)
+            {
+                string suffix = Convert.ToString(i);
+                dependantRow["QNM" + suffix] = "";
+                dependantRow["QUM" + suffix] = "";
+                dependantRow["QPM" + suffix] = "";
+                dependantRow["QQM" + suffix] = "";
+                dependantRow["QSM" + suffix] = "";
+                dependantRow["QRM" + suffix] = "";
+            }
+
+            return count;
+        }
+        /// <summary>
+        /// With fill set and no designation flag, copies the spouse's credit amounts into the
+        /// transfer row. Otherwise the entered amounts are zeroed.
+        /// </summary>
+        void FillSpouseTransfer(TaxDataRep.TVM transferRow, bool fill)
+        {
+            if (fill)
+            {
+                if (!TMI(O.TS.UserSchedule2, "'ThereAreDesig777Numbers'"))
+                {
+                    
+
+                    float factor = XZI;
+
+                    transferRow.K = 0 + XNI("A2", "A24");
+                    transferRow.N = RI.HN;
+                    transferRow.S = RI.ZE;
+
+                    transferRow.M = RI.WN;
+
+                    transferRow.D = RI.CS;
+                    transferRow.Z = IEI();
+                    double income = UI.AI;
+                    if (income > ZI.O)
+                    {
+                        income = NMI(RI.NM, 9.523809523809524) + UI.WI;
+                    }
+
+                    transferRow.T = income + UI.WI;
+
+                    transferRow.A = RI.DE + RI.PN + RI.JN + RI.UN + RI.MS + DZI.VM((DataTable)DZI.TS.RC269, "TL2");
+                    return;
+                }
+            }
+            transferRow.N = 0;
+            transferRow.M = 0;
+            transferRow.K = 0;
+            transferRow.S = 0;
+            transferRow.D = 0;
+            transferRow.Z = 0;
+            transferRow.T = 0;
+            transferRow.A = 0;
+        }
+        protected override double ZY
+        {
+            get
+            {
+                return XNI((DataTable)O.TS.PS2, "'N_P_fedprovterrprevius'");
+            }
+        }
+
+        /// <summary>
+        /// Values are filled from the spouse only when O.YE is set. Validation always runs.
+        /// </summary>
+        protected override void SII()
+        {
+            var transferRow = O.TS.PS2.Rows[P] as TaxDataRep.TVM;
+            if (transferRow == null)
+                return;
+
+            if (O.YE)
+            {
+                FillSpouseTransfer(transferRow, true);
+            }
+
+            ValidateSpouseTransfer(transferRow);
+        }
+        void ValidateSpouseTransfer(TaxDataRep.TVM transferRow)
+        {
+
+            // Without a spouse, or when the NETFILE flag is set, every transfer field is zeroed.
+            // The not-married warning is raised only when the flag is not set and something had
+            // been entered.
+            if (!KMI || TMI(O.TS.NETFILE, "'UNITED_KINGDOM'"))
+            {
+                if (!TMI(O.TS.NETFILE, "'UNITED_KINGDOM'"))
+                {
+                    if (ISI(transferRow.N + transferRow.S + transferRow.M + transferRow.K + transferRow.D + transferRow.Z) || ISI(transferRow.T + transferRow.A))
+                    {
+                        var messageKey = "JI";
+                        if (VZK.M)
+                        {
+                            messageKey = "CJ";
+                        }
+                        O.QK(JZK.N, UZK.NotMarried, messageKey);
+                    }
+                }
+
+                transferRow.N = transferRow.S = transferRow.M = transferRow.K = transferRow.D = transferRow.Z = 0;
+                transferRow.T = transferRow.A = transferRow.W = 0;
+                transferRow.R = transferRow.O = 0;
+                return;
+            }
+
+            // The age and senior amounts are kept only when the spouse is 65 or over, or when
+            // F_tuitionS_e is empty. Values over their caps are zeroed with a warning rather than
+            // reduced to the cap.
+            if (LNI() >= 65 || YNI(CI, "'F_tuitionS_e'").Length == 0)
+            {
+                if (transferRow.S > HQ.E)
+                {
+                    transferRow.S = 0;
+                    O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString(HQ.E));
+                }
+                if (transferRow.M > SeniorSupplementAmount)
+                {
+                    transferRow.M = 0;
+                    O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString((SeniorSupplementAmount)));
+                }
+            }
+            else
+            {
+                transferRow.S = transferRow.M = 0;
+            }
+
+            if (!O.YE)
+                transferRow.K = XNI((DataTable)O.TS.UserSchedule2, "'QUR_MergedPensionPlans'");
+            // K is reduced to HQ.N without a warning, unlike the other fields.
+            if (transferRow.K > HQ.N)
+                transferRow.K = HQ.N;
+
+            // Spouse age 0 takes the adult limit.
+            if (LNI() < 18 && LNI() != 0)
+            {
+                if (transferRow.D > KI.VI)
+                {
+                    transferRow.D = 0;
+                    O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString((KI.VI)));
+                }
+            }
+            else
+            {
+                if (transferRow.D > KI.QI)
+                {
+                    transferRow.D = 0;
+                    O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString((KI.QI)));
+                }
+            }
+
+            if (transferRow.Z > WQ.N)
+            {
+                transferRow.Z = 0;
+                O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString((WQ.N)));
+            }
+
+            // The transfer is the total claimed (R) less the spouse's unused room (W = T - A, kept
+            // at or above 0 by EMI).
+            transferRow.R = transferRow.N + transferRow.S + transferRow.M + transferRow.K + transferRow.D + transferRow.Z;
+            transferRow.W = EMI(transferRow.T, transferRow.A);
+            transferRow.O = EMI(transferRow.R, transferRow.W);
+            // Without XM, the whole transfer row is cleared after it has been computed.
+            if (!XM)
+            {
+                transferRow.N = transferRow.S = transferRow.M = transferRow.K = transferRow.D = transferRow.Z = 0;
+                transferRow.T = transferRow.A = transferRow.W = 0;
+                transferRow.O = transferRow.R = 0;
+            }
+        }
+        /// <summary>
+        /// Provincial minimum tax. It clears lines 18 to 24 except 21 for parts 1 to 3 and then
+        /// recomputes them. The result is ZI.KM, which JCI subtracts from NM.
+        /// </summary>
+        void CalculateMinimumTax()
+        {
+            var minTax = O.TS.T1237.Rows[P] as TaxDataRep.EXM;
+            var schedule3 = O.TS.UserSchedule3.Rows[P] as TaxDataRep.MCK;
+            // minTax is checked for null but schedule3 is read directly.
+            if (minTax == null)
+                return;
+
+            for (int part = 1; part < 4; part++)
+            {
+                for (int line = 18; line < 25; line++)
+                {
+                    if (line != 21)
+                        minTax["TL2" + part.ToString() + ".E" + line.ToString()] = 0;
+                }
+            }
+            minTax.ZI = 45225;
+            minTax.TI = 4749;
+            minTax.WI = 129214;
+            minTax.BI = 15247;
+            minTax.N = V.AI;
+            minTax.S = schedule3.CI + schedule3.GI + schedule3.BE;
+            minTax.M = (XNI((DataTable)O.TS.T2017, "'E6221'") + XNI((DataTable)O.TS.T2017, "'E6222'"));
+            minTax.K = (minTax.S + minTax.M);
+            // Half of the combined amounts, limited by A - P and then reduced by U.
+            minTax.Z = (minTax.K * 0.5);
+            minTax.A = (II.MI);
+            minTax.W = (minTax.R);
+            minTax.P = (V.Q);
+            minTax.B = (minTax.A - minTax.P);
+            minTax.L = (minTax.Z < minTax.B ? minTax.Z : minTax.B);
+            minTax.U = (V.V);
+            minTax.Q = (EMI(minTax.L, minTax.U));
+            // When nothing remains, minimum tax income and YI are 0, so KM ends up as 0 minus the
+            // bracket base.
+            if (minTax.Q <= 0)
+            {
+                minTax.V = 0;
+                minTax.YI = 0;
+            }
+            else
+            {
+                minTax.V = EMI(minTax.N, minTax.Q);
+                minTax.YI = ZI.NM;
+            }
+            minTax.UI = 0;
+            if (minTax.V <= minTax.ZI)
+            {
+                minTax.CI = (minTax.V);
+                minTax.EI = (minTax.CI - minTax.II);
+                minTax.NI = (minTax.EI * 0.105);
+                minTax.KI = (minTax.NI + minTax.MI);
+                minTax.UI = (minTax.KI);
+            }
+            else
+            {
+                if (minTax.V <= minTax.WI && minTax.V > minTax.ZI)
+                {
+                    minTax.DI = (minTax.V);
+                    minTax.RI = (minTax.DI - minTax.ZI);
+                    minTax.FI = (minTax.RI * 0.125);
+                    minTax.AI = (minTax.FI + minTax.TI);
+                    minTax.UI = (minTax.AI);
+                }
+                else
+                {
+                    minTax.HI = (minTax.V);
+                    minTax.OI = (minTax.HI - minTax.WI);
+                    minTax.PI = (minTax.OI * 0.145);
+                    minTax.JI = (minTax.PI + minTax.BI);
+                    minTax.UI = (minTax.JI);
+                }
+            }
+
+            minTax.QI = minTax.Q;
+            minTax.GI = NMI(minTax.QI, 0.105);
+            minTax.XI = minTax.UI + minTax.GI;
+            minTax.CE = (minTax.XI);
+            minTax.IE = (minTax.YI - minTax.CE);
+            ZI.KM = minTax.IE;
+        }
+
+        /// <summary>
+        /// Recalculates the section that changed. TL2 changes are passed on as a C404 update.
+        /// </summary>
+        public override bool UX(string section, string field, int page)
+        {
+            switch (section)
+            {
+                case "C428_Amt":
+                    JCI();
+                    return true;
+                case "C404":
+                    QCI();
+                    return true;
+                case "TL2":
+                    if (O.YE)
+                    {
+                        if (field.Equals("'PQDR'"))
+                        {
+                            // O.YS is set while the PQDR flag is switched and then restored, so
+                            // the writes through O.IN behave as when YS is set. Turning the flag
+                            // off also clears JE and C404 field l.
+                            bool previous = O.YS;
+                            O.YS = true;
+                            if (TMI(DI, "'PQDR'"))
+                            {
+                                O.IN.KM("TL2", "'PQDR'", "NO");
+                                if (ZI.JE != 0)
+                                {
+                                    ZI.JE = 0;
+                                }
+                                O.IN.KM("C404", "l'", 0);
+                            }
+                            else
+                            {
+                                O.IN.KM("TL2", "'PQDR'", "YES");
+                            }
+
+                            O.YS = previous;
+                        }
+                    }
+
+                    return base.UX("C404");
+            }
+            return base.UX(section);
+        }
+
+    }
+}

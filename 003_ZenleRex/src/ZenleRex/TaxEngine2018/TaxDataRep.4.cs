@@ -1,0 +1,612 @@
+namespace ZenleRex.TaxEngine2018 {
+    public partial class TaxDataRep : global::System.Data.DataSet {
+        public partial class T1135DataTable : global::System.Data.TypedTableBase<T1135Row> {
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
+            private void InitClass() {
+                // Columns are added in a fixed order, and that order gives each column its
+                // ordinal. Code that reads rows by index (ItemArray, positional loads) depends on
+                // it, so reordering or inserting a column here shifts every ordinal after it.
+                this.columnSIN = new global::System.Data.DataColumn(global::A.GMD.N(7575), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSIN);
+                this.columnc_code = new global::System.Data.DataColumn(global::A.GMD.N(424871), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_code);
+                this.columnamend = new global::System.Data.DataColumn(global::A.GMD.N(424884), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnamend);
+                this.columnid_ind = new global::System.Data.DataColumn(global::A.GMD.N(17122), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_ind);
+                this.columnid_code = new global::System.Data.DataColumn(global::A.GMD.N(424895), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnid_code);
+                // from and to are strings limited to 8 characters below, so period bounds are kept
+                // as text, not DateTime. Any ordering or comparison between them is textual.
+                this.columnfrom = new global::System.Data.DataColumn(global::A.GMD.N(17135), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfrom);
+                this.columnto = new global::System.Data.DataColumn(global::A.GMD.N(17153), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnto);
+                // AorB and AorB2 are strings limited to 8 characters.
+                this.columnAorB = new global::System.Data.DataColumn(global::A.GMD.N(424910), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAorB);
+                this.columnAorB2 = new global::System.Data.DataColumn(global::A.GMD.N(424919), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAorB2);
+                // A1 to A7 are seven parallel string fields, each limited to 5 characters below.
+                this.columnA1 = new global::System.Data.DataColumn(global::A.GMD.N(22201), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnA1);
+                this.columnA2 = new global::System.Data.DataColumn(global::A.GMD.N(22206), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnA2);
+                this.columnA3 = new global::System.Data.DataColumn(global::A.GMD.N(22211), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnA3);
+                this.columnA4 = new global::System.Data.DataColumn(global::A.GMD.N(22216), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnA4);
+                this.columnA5 = new global::System.Data.DataColumn(global::A.GMD.N(386596), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnA5);
+                this.columnA6 = new global::System.Data.DataColumn(global::A.GMD.N(386601), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnA6);
+                this.columnA7 = new global::System.Data.DataColumn(global::A.GMD.N(386606), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnA7);
+                // Cnt1 to Cnt3 are strings of at most 4 characters, the same limit as c_code.
+                this.columnCnt1 = new global::System.Data.DataColumn(global::A.GMD.N(424930), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCnt1);
+                this.columnCnt2 = new global::System.Data.DataColumn(global::A.GMD.N(424939), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCnt2);
+                this.columnCnt3 = new global::System.Data.DataColumn(global::A.GMD.N(424948), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnCnt3);
+                // Revenu and GorP are doubles, and each is followed by a string column (IncNil,
+                // GPNil). The double holds the figure and the string is a separate flag field, so
+                // the two can disagree unless callers keep them in step.
+                this.columnRevenu = new global::System.Data.DataColumn(global::A.GMD.N(424957), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnRevenu);
+                this.columnIncNil = new global::System.Data.DataColumn(global::A.GMD.N(3715), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIncNil);
+                this.columnGorP = new global::System.Data.DataColumn(global::A.GMD.N(396211), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGorP);
+                this.columnGPNil = new global::System.Data.DataColumn(global::A.GMD.N(424970), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGPNil);
+                this.columnL1_1_1 = new global::System.Data.DataColumn(global::A.GMD.N(424981), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_1_1);
+                this.columnL1_1_2 = new global::System.Data.DataColumn(global::A.GMD.N(424994), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_1_2);
+                this.columnL1_1_3 = new global::System.Data.DataColumn(global::A.GMD.N(425007), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_1_3);
+                this.columnL1_1_4 = new global::System.Data.DataColumn(global::A.GMD.N(425020), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_1_4);
+                this.columnL1_2_1 = new global::System.Data.DataColumn(global::A.GMD.N(425033), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_2_1);
+                this.columnL1_2_2 = new global::System.Data.DataColumn(global::A.GMD.N(425046), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_2_2);
+                this.columnL1_2_3 = new global::System.Data.DataColumn(global::A.GMD.N(425059), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_2_3);
+                this.columnL1_2_4 = new global::System.Data.DataColumn(global::A.GMD.N(425072), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_2_4);
+                // From the third sub-row of each L block onward the columns are doubles. Only
+                // sub-rows 1 and 2 hold strings, and those are the only ones given a MaxLength
+                // below.
+                this.columnL1_3_1 = new global::System.Data.DataColumn(global::A.GMD.N(425085), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_3_1);
+                this.columnL1_3_2 = new global::System.Data.DataColumn(global::A.GMD.N(425098), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_3_2);
+                this.columnL1_3_3 = new global::System.Data.DataColumn(global::A.GMD.N(425111), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_3_3);
+                this.columnL1_3_4 = new global::System.Data.DataColumn(global::A.GMD.N(425124), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_3_4);
+                this.columnL1_4_1 = new global::System.Data.DataColumn(global::A.GMD.N(425137), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_4_1);
+                this.columnL1_4_2 = new global::System.Data.DataColumn(global::A.GMD.N(425150), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_4_2);
+                this.columnL1_4_3 = new global::System.Data.DataColumn(global::A.GMD.N(425163), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_4_3);
+                this.columnL1_4_4 = new global::System.Data.DataColumn(global::A.GMD.N(425176), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_4_4);
+                // A fifth column appears only from sub-row 4 of a block onward; sub-rows 1 to 3
+                // stop at index 4. Code that loops over a block cannot assume a rectangular grid.
+                this.columnL1_4_5 = new global::System.Data.DataColumn(global::A.GMD.N(425189), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_4_5);
+                this.columnL1_5_1 = new global::System.Data.DataColumn(global::A.GMD.N(425202), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_5_1);
+                this.columnL1_5_2 = new global::System.Data.DataColumn(global::A.GMD.N(425215), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_5_2);
+                this.columnL1_5_3 = new global::System.Data.DataColumn(global::A.GMD.N(425228), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_5_3);
+                this.columnL1_5_4 = new global::System.Data.DataColumn(global::A.GMD.N(425241), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_5_4);
+                // The name keys for the fifth-position columns come from a separate number range
+                // from their neighbours. A gap in the key sequence is therefore not a sign of a
+                // missing column.
+                this.columnL1_5_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423308), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1_5_5);
+                // L1Att is an int, not a double like the amounts before it. It closes block L1 and
+                // marks the boundary before the L2 columns begin. The same pattern repeats with
+                // L2Att through L7Att.
+                this.columnL1Att = new global::System.Data.DataColumn(global::A.GMD.N(1423321), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL1Att);
+                this.columnL2_1_1 = new global::System.Data.DataColumn(global::A.GMD.N(425254), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_1_1);
+                this.columnL2_1_2 = new global::System.Data.DataColumn(global::A.GMD.N(425267), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_1_2);
+                this.columnL2_1_3 = new global::System.Data.DataColumn(global::A.GMD.N(425280), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_1_3);
+                this.columnL2_1_4 = new global::System.Data.DataColumn(global::A.GMD.N(425293), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_1_4);
+                this.columnL2_2_1 = new global::System.Data.DataColumn(global::A.GMD.N(425306), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_2_1);
+                this.columnL2_2_2 = new global::System.Data.DataColumn(global::A.GMD.N(425319), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_2_2);
+                this.columnL2_2_3 = new global::System.Data.DataColumn(global::A.GMD.N(425332), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_2_3);
+                this.columnL2_2_4 = new global::System.Data.DataColumn(global::A.GMD.N(425345), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_2_4);
+                this.columnL2_3_1 = new global::System.Data.DataColumn(global::A.GMD.N(425358), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_3_1);
+                this.columnL2_3_2 = new global::System.Data.DataColumn(global::A.GMD.N(425371), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_3_2);
+                this.columnL2_3_3 = new global::System.Data.DataColumn(global::A.GMD.N(425384), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_3_3);
+                this.columnL2_3_4 = new global::System.Data.DataColumn(global::A.GMD.N(425397), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_3_4);
+                this.columnL2_4_1 = new global::System.Data.DataColumn(global::A.GMD.N(425410), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_4_1);
+                this.columnL2_4_2 = new global::System.Data.DataColumn(global::A.GMD.N(425423), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_4_2);
+                this.columnL2_4_3 = new global::System.Data.DataColumn(global::A.GMD.N(425436), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_4_3);
+                this.columnL2_4_4 = new global::System.Data.DataColumn(global::A.GMD.N(425449), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_4_4);
+                this.columnL2_4_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423332), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_4_5);
+                this.columnL2_5_1 = new global::System.Data.DataColumn(global::A.GMD.N(425462), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_5_1);
+                this.columnL2_5_2 = new global::System.Data.DataColumn(global::A.GMD.N(425475), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_5_2);
+                this.columnL2_5_3 = new global::System.Data.DataColumn(global::A.GMD.N(425488), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_5_3);
+                this.columnL2_5_4 = new global::System.Data.DataColumn(global::A.GMD.N(425501), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_5_4);
+                this.columnL2_5_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423345), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_5_5);
+                // Blocks L2 and L3 have six sub-rows, while L1 has five. The number of sub-rows
+                // differs per block, so shared handling must take the count per block.
+                this.columnL2_6_1 = new global::System.Data.DataColumn(global::A.GMD.N(425514), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_6_1);
+                this.columnL2_6_2 = new global::System.Data.DataColumn(global::A.GMD.N(425527), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_6_2);
+                this.columnL2_6_3 = new global::System.Data.DataColumn(global::A.GMD.N(425540), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_6_3);
+                this.columnL2_6_4 = new global::System.Data.DataColumn(global::A.GMD.N(425553), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_6_4);
+                this.columnL2_6_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423358), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2_6_5);
+                this.columnL2Att = new global::System.Data.DataColumn(global::A.GMD.N(1423371), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL2Att);
+                this.columnL3_1_1 = new global::System.Data.DataColumn(global::A.GMD.N(422445), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_1_1);
+                this.columnL3_1_2 = new global::System.Data.DataColumn(global::A.GMD.N(425566), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_1_2);
+                this.columnL3_1_3 = new global::System.Data.DataColumn(global::A.GMD.N(425579), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_1_3);
+                this.columnL3_1_4 = new global::System.Data.DataColumn(global::A.GMD.N(425592), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_1_4);
+                this.columnL3_2_1 = new global::System.Data.DataColumn(global::A.GMD.N(425605), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_2_1);
+                this.columnL3_2_2 = new global::System.Data.DataColumn(global::A.GMD.N(425618), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_2_2);
+                this.columnL3_2_3 = new global::System.Data.DataColumn(global::A.GMD.N(425631), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_2_3);
+                this.columnL3_2_4 = new global::System.Data.DataColumn(global::A.GMD.N(425644), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_2_4);
+                this.columnL3_3_1 = new global::System.Data.DataColumn(global::A.GMD.N(425657), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_3_1);
+                this.columnL3_3_2 = new global::System.Data.DataColumn(global::A.GMD.N(425670), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_3_2);
+                this.columnL3_3_3 = new global::System.Data.DataColumn(global::A.GMD.N(425683), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_3_3);
+                this.columnL3_3_4 = new global::System.Data.DataColumn(global::A.GMD.N(425696), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_3_4);
+                this.columnL3_4_1 = new global::System.Data.DataColumn(global::A.GMD.N(425709), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_4_1);
+                this.columnL3_4_2 = new global::System.Data.DataColumn(global::A.GMD.N(425722), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_4_2);
+                this.columnL3_4_3 = new global::System.Data.DataColumn(global::A.GMD.N(425735), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_4_3);
+                this.columnL3_4_4 = new global::System.Data.DataColumn(global::A.GMD.N(425748), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_4_4);
+                this.columnL3_4_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423382), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_4_5);
+                this.columnL3_5_1 = new global::System.Data.DataColumn(global::A.GMD.N(425761), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_5_1);
+                this.columnL3_5_2 = new global::System.Data.DataColumn(global::A.GMD.N(425774), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_5_2);
+                this.columnL3_5_3 = new global::System.Data.DataColumn(global::A.GMD.N(425787), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_5_3);
+                this.columnL3_5_4 = new global::System.Data.DataColumn(global::A.GMD.N(425800), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_5_4);
+                this.columnL3_5_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423395), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_5_5);
+                this.columnL3_6_1 = new global::System.Data.DataColumn(global::A.GMD.N(425813), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_6_1);
+                this.columnL3_6_2 = new global::System.Data.DataColumn(global::A.GMD.N(425826), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_6_2);
+                this.columnL3_6_3 = new global::System.Data.DataColumn(global::A.GMD.N(425839), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_6_3);
+                this.columnL3_6_4 = new global::System.Data.DataColumn(global::A.GMD.N(425852), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_6_4);
+                this.columnL3_6_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423408), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3_6_5);
+                this.columnL3Att = new global::System.Data.DataColumn(global::A.GMD.N(1423421), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL3Att);
+                this.columnL4_1_1 = new global::System.Data.DataColumn(global::A.GMD.N(425865), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_1_1);
+                this.columnL4_1_2 = new global::System.Data.DataColumn(global::A.GMD.N(425878), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_1_2);
+                this.columnL4_1_3 = new global::System.Data.DataColumn(global::A.GMD.N(425891), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_1_3);
+                this.columnL4_1_4 = new global::System.Data.DataColumn(global::A.GMD.N(425904), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_1_4);
+                this.columnL4_2_1 = new global::System.Data.DataColumn(global::A.GMD.N(425917), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_2_1);
+                this.columnL4_2_2 = new global::System.Data.DataColumn(global::A.GMD.N(425930), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_2_2);
+                this.columnL4_2_3 = new global::System.Data.DataColumn(global::A.GMD.N(425943), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_2_3);
+                this.columnL4_2_4 = new global::System.Data.DataColumn(global::A.GMD.N(425956), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_2_4);
+                this.columnL4_3_1 = new global::System.Data.DataColumn(global::A.GMD.N(425969), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_3_1);
+                this.columnL4_3_2 = new global::System.Data.DataColumn(global::A.GMD.N(425982), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_3_2);
+                this.columnL4_3_3 = new global::System.Data.DataColumn(global::A.GMD.N(425995), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_3_3);
+                this.columnL4_3_4 = new global::System.Data.DataColumn(global::A.GMD.N(426008), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_3_4);
+                this.columnL4_4_1 = new global::System.Data.DataColumn(global::A.GMD.N(426021), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_4_1);
+                this.columnL4_4_2 = new global::System.Data.DataColumn(global::A.GMD.N(426034), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_4_2);
+                this.columnL4_4_3 = new global::System.Data.DataColumn(global::A.GMD.N(426047), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_4_3);
+                this.columnL4_4_4 = new global::System.Data.DataColumn(global::A.GMD.N(426060), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_4_4);
+                this.columnL4_4_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423432), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_4_5);
+                this.columnL4_5_1 = new global::System.Data.DataColumn(global::A.GMD.N(426073), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_5_1);
+                this.columnL4_5_2 = new global::System.Data.DataColumn(global::A.GMD.N(426086), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_5_2);
+                this.columnL4_5_3 = new global::System.Data.DataColumn(global::A.GMD.N(426099), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_5_3);
+                this.columnL4_5_4 = new global::System.Data.DataColumn(global::A.GMD.N(426112), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_5_4);
+                this.columnL4_5_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423445), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_5_5);
+                this.columnL4_6_1 = new global::System.Data.DataColumn(global::A.GMD.N(426125), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_6_1);
+                this.columnL4_6_2 = new global::System.Data.DataColumn(global::A.GMD.N(426138), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_6_2);
+                this.columnL4_6_3 = new global::System.Data.DataColumn(global::A.GMD.N(426151), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_6_3);
+                this.columnL4_6_4 = new global::System.Data.DataColumn(global::A.GMD.N(426164), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_6_4);
+                this.columnL4_6_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423458), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_6_5);
+                // Block L4 runs to a seventh sub-row, as does L7, making these the longest blocks
+                // in the table.
+                this.columnL4_7_1 = new global::System.Data.DataColumn(global::A.GMD.N(426177), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_7_1);
+                this.columnL4_7_2 = new global::System.Data.DataColumn(global::A.GMD.N(426190), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_7_2);
+                this.columnL4_7_3 = new global::System.Data.DataColumn(global::A.GMD.N(426203), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_7_3);
+                this.columnL4_7_4 = new global::System.Data.DataColumn(global::A.GMD.N(426216), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_7_4);
+                this.columnL4_7_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423471), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4_7_5);
+                this.columnL4Att = new global::System.Data.DataColumn(global::A.GMD.N(1423484), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL4Att);
+                this.columnL5_1_1 = new global::System.Data.DataColumn(global::A.GMD.N(426229), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_1_1);
+                this.columnL5_1_2 = new global::System.Data.DataColumn(global::A.GMD.N(426242), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_1_2);
+                this.columnL5_1_3 = new global::System.Data.DataColumn(global::A.GMD.N(426255), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_1_3);
+                this.columnL5_1_4 = new global::System.Data.DataColumn(global::A.GMD.N(426268), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_1_4);
+                this.columnL5_2_1 = new global::System.Data.DataColumn(global::A.GMD.N(426281), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_2_1);
+                this.columnL5_2_2 = new global::System.Data.DataColumn(global::A.GMD.N(426294), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_2_2);
+                this.columnL5_2_3 = new global::System.Data.DataColumn(global::A.GMD.N(426307), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_2_3);
+                this.columnL5_2_4 = new global::System.Data.DataColumn(global::A.GMD.N(426320), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_2_4);
+                this.columnL5_3_1 = new global::System.Data.DataColumn(global::A.GMD.N(426333), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_3_1);
+                this.columnL5_3_2 = new global::System.Data.DataColumn(global::A.GMD.N(426346), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_3_2);
+                this.columnL5_3_3 = new global::System.Data.DataColumn(global::A.GMD.N(426359), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_3_3);
+                this.columnL5_3_4 = new global::System.Data.DataColumn(global::A.GMD.N(426372), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_3_4);
+                this.columnL5_4_1 = new global::System.Data.DataColumn(global::A.GMD.N(426385), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_4_1);
+                this.columnL5_4_2 = new global::System.Data.DataColumn(global::A.GMD.N(426398), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_4_2);
+                this.columnL5_4_3 = new global::System.Data.DataColumn(global::A.GMD.N(426411), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_4_3);
+                this.columnL5_4_4 = new global::System.Data.DataColumn(global::A.GMD.N(426424), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_4_4);
+                this.columnL5_4_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423495), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_4_5);
+                this.columnL5_5_1 = new global::System.Data.DataColumn(global::A.GMD.N(426437), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_5_1);
+                this.columnL5_5_2 = new global::System.Data.DataColumn(global::A.GMD.N(426450), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_5_2);
+                this.columnL5_5_3 = new global::System.Data.DataColumn(global::A.GMD.N(426463), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_5_3);
+                this.columnL5_5_4 = new global::System.Data.DataColumn(global::A.GMD.N(426476), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_5_4);
+                this.columnL5_5_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423508), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_5_5);
+                this.columnL5_6_1 = new global::System.Data.DataColumn(global::A.GMD.N(426489), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_6_1);
+                this.columnL5_6_2 = new global::System.Data.DataColumn(global::A.GMD.N(426502), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_6_2);
+                this.columnL5_6_3 = new global::System.Data.DataColumn(global::A.GMD.N(426515), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_6_3);
+                this.columnL5_6_4 = new global::System.Data.DataColumn(global::A.GMD.N(426528), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_6_4);
+                this.columnL5_6_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423521), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5_6_5);
+                this.columnL5Att = new global::System.Data.DataColumn(global::A.GMD.N(1423534), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL5Att);
+                this.columnL6_1_1 = new global::System.Data.DataColumn(global::A.GMD.N(426541), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_1_1);
+                this.columnL6_1_2 = new global::System.Data.DataColumn(global::A.GMD.N(426554), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_1_2);
+                this.columnL6_1_3 = new global::System.Data.DataColumn(global::A.GMD.N(426567), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_1_3);
+                this.columnL6_1_4 = new global::System.Data.DataColumn(global::A.GMD.N(426580), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_1_4);
+                this.columnL6_2_1 = new global::System.Data.DataColumn(global::A.GMD.N(426593), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_2_1);
+                this.columnL6_2_2 = new global::System.Data.DataColumn(global::A.GMD.N(426606), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_2_2);
+                this.columnL6_2_3 = new global::System.Data.DataColumn(global::A.GMD.N(426619), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_2_3);
+                this.columnL6_2_4 = new global::System.Data.DataColumn(global::A.GMD.N(426632), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_2_4);
+                this.columnL6_3_1 = new global::System.Data.DataColumn(global::A.GMD.N(426645), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_3_1);
+                this.columnL6_3_2 = new global::System.Data.DataColumn(global::A.GMD.N(426658), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_3_2);
+                this.columnL6_3_3 = new global::System.Data.DataColumn(global::A.GMD.N(426671), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_3_3);
+                this.columnL6_3_4 = new global::System.Data.DataColumn(global::A.GMD.N(426684), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_3_4);
+                this.columnL6_4_1 = new global::System.Data.DataColumn(global::A.GMD.N(426697), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_4_1);
+                this.columnL6_4_2 = new global::System.Data.DataColumn(global::A.GMD.N(426710), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_4_2);
+                this.columnL6_4_3 = new global::System.Data.DataColumn(global::A.GMD.N(426723), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_4_3);
+                this.columnL6_4_4 = new global::System.Data.DataColumn(global::A.GMD.N(426736), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_4_4);
+                this.columnL6_4_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423545), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_4_5);
+                this.columnL6_5_1 = new global::System.Data.DataColumn(global::A.GMD.N(426749), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_5_1);
+                this.columnL6_5_2 = new global::System.Data.DataColumn(global::A.GMD.N(426762), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_5_2);
+                this.columnL6_5_3 = new global::System.Data.DataColumn(global::A.GMD.N(426775), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_5_3);
+                this.columnL6_5_4 = new global::System.Data.DataColumn(global::A.GMD.N(426788), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_5_4);
+                this.columnL6_5_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423558), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_5_5);
+                this.columnL6_6_1 = new global::System.Data.DataColumn(global::A.GMD.N(426801), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_6_1);
+                this.columnL6_6_2 = new global::System.Data.DataColumn(global::A.GMD.N(426814), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_6_2);
+                this.columnL6_6_3 = new global::System.Data.DataColumn(global::A.GMD.N(426827), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_6_3);
+                this.columnL6_6_4 = new global::System.Data.DataColumn(global::A.GMD.N(426840), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_6_4);
+                this.columnL6_6_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423571), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6_6_5);
+                this.columnL6Att = new global::System.Data.DataColumn(global::A.GMD.N(1423584), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL6Att);
+                this.columnL7_1_1 = new global::System.Data.DataColumn(global::A.GMD.N(426853), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_1_1);
+                this.columnL7_1_2 = new global::System.Data.DataColumn(global::A.GMD.N(426866), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_1_2);
+                this.columnL7_1_3 = new global::System.Data.DataColumn(global::A.GMD.N(426879), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_1_3);
+                this.columnL7_1_4 = new global::System.Data.DataColumn(global::A.GMD.N(426892), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_1_4);
+                this.columnL7_2_1 = new global::System.Data.DataColumn(global::A.GMD.N(426905), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_2_1);
+                this.columnL7_2_2 = new global::System.Data.DataColumn(global::A.GMD.N(426918), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_2_2);
+                this.columnL7_2_3 = new global::System.Data.DataColumn(global::A.GMD.N(426931), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_2_3);
+                this.columnL7_2_4 = new global::System.Data.DataColumn(global::A.GMD.N(426944), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_2_4);
+                this.columnL7_3_1 = new global::System.Data.DataColumn(global::A.GMD.N(426957), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_3_1);
+                this.columnL7_3_2 = new global::System.Data.DataColumn(global::A.GMD.N(426970), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_3_2);
+                this.columnL7_3_3 = new global::System.Data.DataColumn(global::A.GMD.N(426983), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_3_3);
+                this.columnL7_3_4 = new global::System.Data.DataColumn(global::A.GMD.N(426996), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_3_4);
+                this.columnL7_4_1 = new global::System.Data.DataColumn(global::A.GMD.N(427009), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_4_1);
+                this.columnL7_4_2 = new global::System.Data.DataColumn(global::A.GMD.N(427022), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_4_2);
+                this.columnL7_4_3 = new global::System.Data.DataColumn(global::A.GMD.N(427035), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_4_3);
+                this.columnL7_4_4 = new global::System.Data.DataColumn(global::A.GMD.N(427048), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_4_4);
+                this.columnL7_4_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423595), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_4_5);
+                this.columnL7_5_1 = new global::System.Data.DataColumn(global::A.GMD.N(427061), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_5_1);
+                this.columnL7_5_2 = new global::System.Data.DataColumn(global::A.GMD.N(427074), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_5_2);
+                this.columnL7_5_3 = new global::System.Data.DataColumn(global::A.GMD.N(427087), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_5_3);
+                this.columnL7_5_4 = new global::System.Data.DataColumn(global::A.GMD.N(427100), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_5_4);
+                this.columnL7_5_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423608), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_5_5);
+                this.columnL7_6_1 = new global::System.Data.DataColumn(global::A.GMD.N(427113), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_6_1);
+                this.columnL7_6_2 = new global::System.Data.DataColumn(global::A.GMD.N(427126), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_6_2);
+                this.columnL7_6_3 = new global::System.Data.DataColumn(global::A.GMD.N(427139), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_6_3);
+                this.columnL7_6_4 = new global::System.Data.DataColumn(global::A.GMD.N(427152), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_6_4);
+                this.columnL7_6_5 = new global::System.Data.DataColumn(global::A.GMD.N(1423621), typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7_6_5);
+                this.columnL7Att = new global::System.Data.DataColumn(global::A.GMD.N(1423634), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnL7Att);
+                // The c_ columns that follow form a separate contact group: name, two address
+                // lines, postal code, telephone numbers, position and date.
+                this.columnc_name = new global::System.Data.DataColumn(global::A.GMD.N(427165), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_name);
+                this.columnc_addr1 = new global::System.Data.DataColumn(global::A.GMD.N(427178), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_addr1);
+                this.columnc_addr2 = new global::System.Data.DataColumn(global::A.GMD.N(427193), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_addr2);
+                this.columnc_pc = new global::System.Data.DataColumn(global::A.GMD.N(427208), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_pc);
+                this.columnc_tel = new global::System.Data.DataColumn(global::A.GMD.N(427217), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_tel);
+                this.columnc_pname = new global::System.Data.DataColumn(global::A.GMD.N(427228), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_pname);
+                this.columnc_pos = new global::System.Data.DataColumn(global::A.GMD.N(427243), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_pos);
+                this.columnc_tel2 = new global::System.Data.DataColumn(global::A.GMD.N(427254), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_tel2);
+                // c_date is a string of at most 15 characters, so it is not validated as a date by
+                // the table.
+                this.columnc_date = new global::System.Data.DataColumn(global::A.GMD.N(427267), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnc_date);
+                // Confirmation, FileTime and ChngTime are all strings capped at 32 characters.
+                // Timestamps kept here are text, so their format is whatever the writer supplies.
+                this.columnConfirmation = new global::System.Data.DataColumn(global::A.GMD.N(6386), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnConfirmation);
+                this.columnFileTime = new global::System.Data.DataColumn(global::A.GMD.N(16346), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFileTime);
+                this.columnChngTime = new global::System.Data.DataColumn(global::A.GMD.N(427280), typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnChngTime);
+                // ConfAmend is an int with no MaxLength, as is usual for non-string columns. It
+                // sits after the text confirmation fields and is the last column, so it has the
+                // highest ordinal.
+                this.columnConfAmend = new global::System.Data.DataColumn(global::A.GMD.N(16363), typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnConfAmend);
+                // MaxLength is set only after every column is added, and it applies only to the
+                // string columns. Once set, assigning a longer string to a row makes ADO.NET throw
+                // instead of truncating. Any caller that copies free text into these fields has to
+                // trim it to these limits first.
+                this.columnc_code.MaxLength = 4;
+                this.columnamend.MaxLength = 5;
+                this.columnid_ind.MaxLength = 5;
+                // id_code allows 255 characters, far more than the other identity fields, which
+                // allow 4 or 5.
+                this.columnid_code.MaxLength = 255;
+                this.columnfrom.MaxLength = 8;
+                this.columnto.MaxLength = 8;
+                this.columnAorB.MaxLength = 8;
+                this.columnAorB2.MaxLength = 8;
+                this.columnA1.MaxLength = 5;
+                this.columnA2.MaxLength = 5;
+                this.columnA3.MaxLength = 5;
+                this.columnA4.MaxLength = 5;
+                this.columnA5.MaxLength = 5;
+                this.columnA6.MaxLength = 5;
+                this.columnA7.MaxLength = 5;
+                this.columnCnt1.MaxLength = 4;
+                this.columnCnt2.MaxLength = 4;
+                this.columnCnt3.MaxLength = 4;
+                this.columnIncNil.MaxLength = 5;
+                this.columnGPNil.MaxLength = 5;
+                // Text columns in sub-row 1 of every L block allow 64 characters, while those in
+                // sub-row 2 allow only 5. The limits follow the sub-row, not the block.
+                this.columnL1_1_1.MaxLength = 64;
+                this.columnL1_1_2.MaxLength = 64;
+                this.columnL1_1_3.MaxLength = 64;
+                this.columnL1_1_4.MaxLength = 64;
+                this.columnL1_2_1.MaxLength = 5;
+                this.columnL1_2_2.MaxLength = 5;
+                this.columnL1_2_3.MaxLength = 5;
+                this.columnL1_2_4.MaxLength = 5;
+                this.columnL2_1_1.MaxLength = 64;
+                this.columnL2_1_2.MaxLength = 64;
+                this.columnL2_1_3.MaxLength = 64;
+                this.columnL2_1_4.MaxLength = 64;
+                this.columnL2_2_1.MaxLength = 5;
+                this.columnL2_2_2.MaxLength = 5;
+                this.columnL2_2_3.MaxLength = 5;
+                this.columnL2_2_4.MaxLength = 5;
+                this.columnL3_1_1.MaxLength = 64;
+                this.columnL3_1_2.MaxLength = 64;
+                this.columnL3_1_3.MaxLength = 64;
+                this.columnL3_1_4.MaxLength = 64;
+                this.columnL3_2_1.MaxLength = 5;
+                this.columnL3_2_2.MaxLength = 5;
+                this.columnL3_2_3.MaxLength = 5;
+                this.columnL3_2_4.MaxLength = 5;
+                this.columnL4_1_1.MaxLength = 64;
+                this.columnL4_1_2.MaxLength = 64;
+                this.columnL4_1_3.MaxLength = 64;
+                this.columnL4_1_4.MaxLength = 64;
+                this.columnL4_2_1.MaxLength = 5;
+                this.columnL4_2_2.MaxLength = 5;
+                this.columnL4_2_3.MaxLength = 5;
+                this.columnL4_2_4.MaxLength = 5;
+                this.columnL5_1_1.MaxLength = 64;
+                this.columnL5_1_2.MaxLength = 64;
+                this.columnL5_1_3.MaxLength = 64;
+                this.columnL5_1_4.MaxLength = 64;
+                this.columnL5_2_1.MaxLength = 5;
+                this.columnL5_2_2.MaxLength = 5;
+                this.columnL5_2_3.MaxLength = 5;
+                this.columnL5_2_4.MaxLength = 5;
+                this.columnL6_1_1.MaxLength = 64;
+                this.columnL6_1_2.MaxLength = 64;
+                this.columnL6_1_3.MaxLength = 64;
+                this.columnL6_1_4.MaxLength = 64;
+                this.columnL6_2_1.MaxLength = 5;
+                this.columnL6_2_2.MaxLength = 5;
+                this.columnL6_2_3.MaxLength = 5;
+                this.columnL6_2_4.MaxLength = 5;
+                this.columnL7_1_1.MaxLength = 64;
+                this.columnL7_1_2.MaxLength = 64;
+                this.columnL7_1_3.MaxLength = 64;
+                this.columnL7_1_4.MaxLength = 64;
+                this.columnL7_2_1.MaxLength = 5;
+                this.columnL7_2_2.MaxLength = 5;
+                this.columnL7_2_3.MaxLength = 5;
+                this.columnL7_2_4.MaxLength = 5;
+                this.columnc_name.MaxLength = 64;
+                this.columnc_addr1.MaxLength = 64;
+                this.columnc_addr2.MaxLength = 64;
+                // c_pc and c_tel allow 12 characters, while c_tel2 allows 64. The two telephone
+                // fields do not share a limit, so a value that fits c_tel2 may be rejected by
+                // c_tel.
+                this.columnc_pc.MaxLength = 12;
+                this.columnc_tel.MaxLength = 12;
+                this.columnc_pname.MaxLength = 64;
+                this.columnc_pos.MaxLength = 64;
+                this.columnc_tel2.MaxLength = 64;
+                // A date string of 16 or more characters will be rejected by this limit.
+                this.columnc_date.MaxLength = 15;
+                // A value longer than 32 characters assigned to any of these three columns raises
+                // an exception on assignment.
+                this.columnConfirmation.MaxLength = 32;
+                this.columnFileTime.MaxLength = 32;
+                this.columnChngTime.MaxLength = 32;
+            }
+        }
+    }
+}
+#pragma warning restore 1591

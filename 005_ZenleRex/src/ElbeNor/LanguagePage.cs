@@ -1,0 +1,31 @@
+using System;
+
+using Foundation;
+using AppKit;
+using ZenleRex.TaxForms.MacLanguageDataBase;
+using ZenleRex.TaxEngine;
+using ZenleRex.TaxForms.MacForms;
+using ZenleRex.TaxForms.MacCommonUtility;
+using ZenleRex.Globalization;
+
+
+
+namespace ElbeNor
+{
+    /// <summary>
+    /// Registered with the Objective-C runtime as "LanguagePage"; holds no state or logic of its
+    /// own.
+    /// </summary>
+    [Register ("LanguagePage")]
+    public class LanguagePage : NSViewController
+    {
+        public LanguagePage (IntPtr handle) : base (handle)
+        {
+        }
+		
+		void Init ()
+		{
+		}
+    }
+	
+}
