@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml.Serialization;
 using ZenleRex.TaxEngine2018;
 using ZenleRex.TaxEngine2018.CRAXML;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 namespace A
 {

@@ -1,4 +1,3 @@
-using B;
 namespace A {
     public class AND {
         public string C = "";

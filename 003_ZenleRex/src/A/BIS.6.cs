@@ -2,7 +2,7 @@ namespace A
 {
     using ZenleRex.TaxEngine2018;
     using ZenleRex.TaxEngine2018.CRAXML;
-    using ZenleRex.TaxEngine2018.TaxDataRep;
+    using static ZenleRex.TaxEngine2018.TaxDataRep;
     using System;
     using System.Collections;
     using System.Data;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Xml;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 #pragma warning disable 1591
 

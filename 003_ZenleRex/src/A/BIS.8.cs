@@ -1,4 +1,3 @@
-using D;
 using System;
 using System.Data;
 using System.IO;
@@ -9,7 +8,7 @@ using System.Xml.Serialization;
 
 using ZenleRex.TaxEngine2018.CRAXML;
 using ZenleRex.TaxEngine2018.MRQXML;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 namespace A
 {

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Xml;
 using System.Xml.Schema;
 using ZenleRex.TaxEngine2018;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 namespace A {
    public abstract partial class BIS:UND {

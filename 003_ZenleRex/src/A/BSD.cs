@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 namespace A
 {
     public class BSD : BIS    {

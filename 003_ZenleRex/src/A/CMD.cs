@@ -1,7 +1,6 @@
 using ZenleRex.TaxEngine2018;
-using ZenleRex.TaxEngine2018.CRAPDF;
 using ZenleRex.TaxEngine2018.CRAXML;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Specialized;
-using SeriousBit.Licensing;
 using ZenleRex.TaxEngine2018;
 
 namespace A

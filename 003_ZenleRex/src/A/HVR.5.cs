@@ -2,10 +2,6 @@ using System;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine2018;
 using B = ZenleRex.TaxEngine2018._2018;
-using NDG = ZenleRex.TaxEngine2018.TaxQCDataRep.NDG;
-using ODG = ZenleRex.TaxEngine2018.TaxQCDataRep.ODG;
-using IEG = ZenleRex.TaxEngine2018.TaxQCDataRep.IEG;
-using VDG = ZenleRex.TaxEngine2018.TaxQCDataRep.VDG;
 
 namespace A
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
 using NativeDatabase;
-using SeriousBit.Licensing;
 using ZenleRex;
 using ZenleRex.TaxEngine2018;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using SeriousBit.Licensing;
 using MSI=ZenleRex.TaxEngine2018;
 using ZenleRex.TaxEngine2018;
 using System.Management;

@@ -1,5 +1,5 @@
-using ZenleRex.TaxEngine2018.TaxDataRep;
-using ZenleRex.TaxEngine2018.TaxQCDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxQCDataRep;
 using System;
 using System.Data;
 

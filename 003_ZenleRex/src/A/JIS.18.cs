@@ -1,6 +1,6 @@
 namespace A
 {
-    using ZenleRex.TaxEngine2018.TaxQCDataRep;
+    using static ZenleRex.TaxEngine2018.TaxQCDataRep;
     using System;
     using System.Collections.Specialized;
 

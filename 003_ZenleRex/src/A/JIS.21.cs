@@ -1,9 +1,7 @@
 using System.Collections.Specialized;
 using System.Data.OleDb;
 using ZenleRex.TaxEngine2018;
-using ZenleRex.TaxEngine2018.TaxQCDataRep;
-using ZenleRex.TaxEngine2018.TaxInterviewRepository;
-using ZenleRex.TaxManager.T1Repository;
+using static ZenleRex.TaxEngine2018.TaxQCDataRep;
 
 namespace A
 {

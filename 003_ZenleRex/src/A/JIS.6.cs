@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using SeriousBit.Licensing;
-using AU;
-using CBCalcLib;
 namespace A
 {
     public partial class JIS: RND

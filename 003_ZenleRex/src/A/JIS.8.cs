@@ -7,7 +7,7 @@ using ZenleRex.TaxEngine2018;
 
 namespace A
 {
-    public class JIS : RND
+    public partial class JIS : RND
     {
         #region T1 Methods
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Security.Cryptography;
-using SeriousBit.Licensing;
 using System.Management;
 using ZenleRex.TaxEngine2018;
 using ZenleRex.TaxEngine2018.MRQXML;

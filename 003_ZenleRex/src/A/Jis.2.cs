@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using SeriousBit.Licensing;
 using ZenleRex.TaxEngine2018;
-using ZenleRex.TaxEngine2018.Properties;
-using Z.B;
 namespace A
 {
 	public partial class JIS : RND

@@ -3,7 +3,7 @@ namespace A
     using System;
     using System.Collections;
     using System.Data;
-    using ZenleRex.TaxEngine2018.TaxDataRep;
+    using static ZenleRex.TaxEngine2018.TaxDataRep;
 
     public abstract partial class LIS : PND
     {

@@ -3,7 +3,7 @@ using System.Resources;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Collections.Specialized;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 namespace A
 {
 	public abstract partial class LIS : PND

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.IO;
-using SeriousBit.Licensing;
 using ZenleRex.TaxEngine2018;
 namespace A {
 	/// <summary>

@@ -4,7 +4,7 @@ namespace A
     using System.Collections.Specialized;
     using System.Data;
     using ZenleRex.TaxEngine2018.CRAXML;
-    using ZenleRex.TaxEngine2018.TaxDataRep;
+    using static ZenleRex.TaxEngine2018.TaxDataRep;
 
     /// <summary>
     /// Validates partnership-income slips in the T5013 table and builds their electronic-filing and

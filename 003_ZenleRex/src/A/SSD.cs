@@ -1,5 +1,4 @@
 using System;
-using SeriousBit.Licensing;
 using System.Management;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -1,5 +1,4 @@
 using System;
-using B;
 namespace A{
     public static class WND{
         public static int C = 9;

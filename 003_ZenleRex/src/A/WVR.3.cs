@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using SeriousBit.Licensing;
 namespace A
 {
     public abstract partial class WVR : JFW

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Xml;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 namespace A
 {
 	public abstract partial class WVR : A.JFW

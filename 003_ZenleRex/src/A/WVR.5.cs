@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Collections.Specialized;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 namespace A
 {
 	public abstract partial class WVR : JFW

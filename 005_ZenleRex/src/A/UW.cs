@@ -1,9 +1,7 @@
 using System.IO;
 using System.Windows.Forms;
 
-using TaxFormMacGraphics;
 using TaxEngine;
-using MacForms;
 
 namespace A
 {

@@ -1,4 +1,3 @@
-using Store43.Common.Data;
 
 namespace ZenleRex
 {

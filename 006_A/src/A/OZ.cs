@@ -1,5 +1,3 @@
-using C;
-using B;
 
 namespace A
 {

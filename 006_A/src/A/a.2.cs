@@ -8,20 +8,7 @@ using System.Xml.Serialization;
 using Crownwood.Magic.Common;
 using Crownwood.Magic.Controls;
 using Crownwood.Magic.Docking;
-using Microsoft.Web.Services3;
-using magiclibrary;
-using NativeDatabase;
 using SeriousBit.Licensing;
-using net.zenlerex.javadoc;
-using AD;
-using J;
-using K;
-using P;
-using R;
-using U;
-using W;
-using X;
-using Y;
 
 namespace A
 {

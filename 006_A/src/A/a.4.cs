@@ -9,23 +9,13 @@ using System.Xml.Serialization;
 using System.Threading;
 using System.Linq;
 using System.Collections.Generic;
-using FormsManager;
 
 using Microsoft.Win32;
-using TaxFormGraphics;
 using Crownwood.Magic.Controls;
 using Crownwood.Magic.Docking;
-using Batch = MagicLocalLibrary.Batch;
-using Serialization = MagicLocalLibrary.Serialization;
 
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxEngine.TaxLogic.Process;
-using ZenleRex.TaxEngine.TaxSchema;
 
-using FormsManager.Data;
-using FormsManager.Events;
-using FormsManager.Framework;
-using FormsManager.Events.EventProcessors;
     
 namespace A
 {

@@ -1,6 +1,3 @@
-using AppKit;
-using Foundation;
-
 namespace ZenleRex.Forms
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using ZenleRex.Graphics;
-
 namespace ZenleRex.Forms
 {
     public interface TabPageInterface

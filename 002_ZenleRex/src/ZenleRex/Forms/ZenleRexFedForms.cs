@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine;
-using ZenleRex.Utilities;
 using System.Data;
 using System.IO;
 

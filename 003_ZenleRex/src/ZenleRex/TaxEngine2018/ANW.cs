@@ -1,4 +1,4 @@
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 using System.Data;
 using System;
 using System.Collections.Specialized;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using ZenleRex.CommonLib2018;
 using ZenleRex.TaxEngine2018;
-using ZenleRex.TaxDataRep2018;
 namespace ZenleRex.TaxEngine2018
 {
 	public partial class QuebecTaxProcessor : ProvincialTaxProcessor

@@ -7,7 +7,6 @@ using System.Reflection;
 
 using ZenleRex.TaxEngine2018;
 
-using ZenleRex.T619k;
 
 namespace ZenleRex.TaxEngine2018
 {

@@ -2,7 +2,6 @@ using ZenleRex.TaxEngine2018.MRQXML;
 using System;
 using System.Xml;
 using System.Data;
-using TaxEngApp2018;
 using A;
 
 namespace ZenleRex.TaxEngine2018

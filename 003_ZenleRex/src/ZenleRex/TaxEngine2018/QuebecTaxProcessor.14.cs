@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml.Serialization;
-using ZenleRex.Data._2018Dataset;
 		
 namespace ZenleRex.TaxEngine2018
 {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Xml;
 using System.Collections.Generic;
 using System.Linq;
-using Foundation;
-using AppKit;
 
 namespace ZenleRex.TaxEngine2018
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml;
 using A;
 using ZenleRex.TaxEngine2018.MRQXML;
-using ZenleRex.TaxEngine2018.Ceton;
 
 namespace ZenleRex.TaxEngine2018
 {

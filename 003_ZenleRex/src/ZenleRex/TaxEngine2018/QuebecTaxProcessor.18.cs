@@ -4,10 +4,7 @@ using System.Text;
 
 using System.Data;
 
-using libTaxClass.TaxQC;
 using NativeDatabase;
-using TaxFormVer_Year;
-using ZenleRex.Common;
 
 namespace ZenleRex.TaxEngine2018
 {

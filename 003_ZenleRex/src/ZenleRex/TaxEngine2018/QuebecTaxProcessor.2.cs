@@ -1,8 +1,5 @@
 using System;
 using System.Data;
-using GTE;
-using ZenleRex.TaxLib;
-using ZenleRex.TaxLib.Core;
 
 namespace ZenleRex.TaxEngine2018
 {

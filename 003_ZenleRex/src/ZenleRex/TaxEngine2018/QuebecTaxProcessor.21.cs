@@ -1,9 +1,5 @@
 using System;
 using System.Data;
-using ZenleRex.Core;
-using ZenleRex.Res;
-using ZenleRex.Utility;
-using ZenleRex.DataSource;
 using GS = A.GS;
 
 namespace ZenleRex.TaxEngine2018

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Xml;
 using A;
-using ZenleRex.TaxControls;
-using ZenleRex.TaxCalcShell;
 using ZenleRex;
 
 using TheTaxPackage = ZenleRex.TheTaxPackage;

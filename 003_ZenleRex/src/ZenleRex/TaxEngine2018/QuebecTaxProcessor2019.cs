@@ -1,7 +1,4 @@
-using ZenleRex.TaxEngine2018.Exceptions;
 using ZenleRex.TaxEngine2018.MRQXML;
-using ZenleRex.TaxEngine2018.Types;
-using ZenleRex.TaxEngine2018.Utils;
 using System;
 using System.Data;
 using System.Xml.Serialization;

@@ -2,9 +2,8 @@ namespace ZenleRex.TaxEngine2018
 {
     using System;
     using System.IO;
-    using ZenleRex.TaxEngine2018.TaxDataRep;
+    using static ZenleRex.TaxEngine2018.TaxDataRep;
     using System.Text;
-    using SeriousBit.Licensing;
     using ZenleRex.TaxEngine2018.T1135XML;
     using System.Xml.Serialization;
     using System.Xml;

@@ -2,7 +2,7 @@ using System;
 using System.CodeDom;
 using System.Data;
 
-using TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 namespace ZenleRex.TaxEngine2018
 {

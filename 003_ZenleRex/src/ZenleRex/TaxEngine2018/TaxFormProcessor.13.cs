@@ -1,30 +1,10 @@
 namespace ZenleRex.TaxEngine2018
 {
     using System;
-    using ZenleRex.TaxEngine2017;
     using System.Xml;
     using System.Xml.Serialization;
     using System.IO;
     using System.Text;
-    using HnR = ZenleRex.TaxEngine2018.NativeHnRXML20170;
-    using T180Fed = ZenleRex.TaxEngine2018.NativeT1Fed2017;
-    using T180Prov_ab = ZenleRex.TaxEngine2018.NativeT1Prov2017_ab;
-    using T180Prov_bc = ZenleRex.TaxEngine2018.NativeT1Prov2017_bc;
-    using T180Prov_mb = ZenleRex.TaxEngine2018.NativeT1Prov2017_mb;
-    using T180Prov_nb = ZenleRex.TaxEngine2018.NativeT1Prov2017_nb;
-    using T180Prov_nl = ZenleRex.TaxEngine2018.NativeT1Prov2017_nl;
-    using T180Prov_ns = ZenleRex.TaxEngine2018.NativeT1Prov2017_ns;
-    using T180Prov_nt = ZenleRex.TaxEngine2018.NativeT1Prov2017_nt;
-    using T180Prov_nu = ZenleRex.TaxEngine2018.NativeT1Prov2017_nu;
-    using T180Prov_on = ZenleRex.TaxEngine2018.NativeT1Prov2017_on;
-    using T180Prov_pe = ZenleRex.TaxEngine2018.NativeT1Prov2017_pe;
-    using T180Prov_qc = ZenleRex.TaxEngine2018.NativeT1Prov2017_qc;
-    using T180Prov_sk = ZenleRex.TaxEngine2018.NativeT1Prov2017_sk;
-    using T180Prov_yt = ZenleRex.TaxEngine2018.NativeT1Prov2017_yt;
-    using T183 = ZenleRex.TaxEngine2018.NativeT1832017;
-    using T691 = ZenleRex.TaxEngine2018.NativeT6912017;
-    using T1135 = ZenleRex.TaxEngine2018.NativeT11352017;
-    using T129 = ZenleRex.TaxEngine2018.NativeT1292017;
 
     public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface
     {

@@ -4,14 +4,7 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
-using ZenleRex.TaxEngine2018.TD1XML;
-using ZenleRex.TaxEngine2018.T777XML;
-using ZenleRex.TaxEngine2018.T183XMLV2;
-using ZenleRex.TaxEngine2018.T183XMLV3;
-using ZenleRex.TaxEngine2018.T2201XML;
 using ZenleRex.TaxEngine2018.T1135XML;
-using ZenleRex.TaxEngine2018.RC193XML;
-using ZenleRex.TaxEngine2018.T183EJXML;
 using System.Data;
 namespace ZenleRex.TaxEngine2018 {
 public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {

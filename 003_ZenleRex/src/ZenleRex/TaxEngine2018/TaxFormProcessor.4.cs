@@ -7,7 +7,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using A;
 
-using TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 using ZenleRex.TaxEngine2018;
 
 namespace ZenleRex.TaxEngine2018

@@ -6,9 +6,6 @@ using System.Reflection;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine;
 using ZenleRex.TaxEngine2018;
-using ZenleRex.TaxDataRep;
-using ZenleRex.TaxEngineUtility;
-using ZenleRex.TTNetfileProcess;
 using static ZenleRex.TaxEngine.TaxDataRepEx;
 
 namespace ZenleRex.TaxEngine2018

@@ -1,11 +1,7 @@
 using System;
 using System.Data;
-using TaxDataRep;
-using PDFPrinter;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 using A;
-using TaxEngineDesign;
-using TaxInterfaceDesign;
-using TaxUpdateManagerDesign; 
 
 namespace ZenleRex.TaxEngine2018
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using ZenleRex.TaxEngine2018.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 namespace ZenleRex.TaxEngine2018.TaxDataLogic
 {
