@@ -22,7 +22,7 @@ namespace ZenleRex.TaxEngine2018 {
 		///</summary>
 		[SerializableAttribute()]
 		[XmlSchemaProviderAttribute("GetTypedTableSchema")]
-		public partial class AnnexeTDataTable : System.Data.TypedTableBase<AnnexeTRow> {
+		public partial class AnnexeTDataTable : TypedTable<AnnexeTRow> {
 			
 			private DataColumn columnID;
 			
@@ -236,7 +236,7 @@ namespace ZenleRex.TaxEngine2018 {
 		/// <summary>
 		///Represents the strongly named DataTable class.
 		///</summary>
-		public partial class AnnexeSDataTable : System.Data.TypedTableBase<AnnexeSRow> {
+		public partial class AnnexeSDataTable : TypedTable<AnnexeSRow> {
 			
 			[GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			public event AnnexeSRowChangeEventHandler AnnexeSRowChangingEvent {

@@ -10,7 +10,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class T2124P3DataTable : global::System.Data.TypedTableBase<JXM> {
+        public partial class T2124P3DataTable : TypedTable<T2124P3Row> {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             private void InitColumns() {

@@ -21,7 +21,7 @@ namespace ZenleRex.TaxEngine2018
     {
         [Serializable]
         [System.Xml.Serialization.XmlSchemaProvider("GetTypedTableSchema")]
-        public partial class UserInfoDataTable : global::System.Data.TypedTableBase<TaxDataRep.UserInfoRow>
+        public partial class UserInfoDataTable : TypedTable<TaxDataRep.UserInfoRow>
         {
 
             [System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
@@ -444,7 +444,7 @@ namespace ZenleRex.TaxEngine2018
         }
         [Serializable]
         [System.Xml.Serialization.XmlSchemaProvider("GetTypedTableSchema")]
-        public partial class UserNetFederalTaxDataTable : global::System.Data.TypedTableBase<TaxDataRep.UserNetFederalTaxRow>
+        public partial class UserNetFederalTaxDataTable : TypedTable<TaxDataRep.UserNetFederalTaxRow>
         {
             private System.Data.DataColumn columnSIN;
             private System.Data.DataColumn columnLine424;

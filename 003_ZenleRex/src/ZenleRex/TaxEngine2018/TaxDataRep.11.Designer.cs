@@ -11,7 +11,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class T691DataTable : global::System.Data.TypedTableBase<RYM> {
+        public partial class T691DataTable : TypedTable<T691Row> {
             
             private global::System.Data.DataColumn columnSIN;
             
@@ -377,13 +377,13 @@ namespace ZenleRex.TaxEngine2018 {
             
             private global::System.Data.DataColumn columnL156;
 
-            private global::ZenleRex.TaxEngine2018.TaxDataRep.JBM T691RowChanging;
+            private global::ZenleRex.TaxEngine2018.TaxDataRep.T691RowChangeEventHandler T691RowChanging;
             
-            private global::ZenleRex.TaxEngine2018.TaxDataRep.JBM T691RowChanged;
+            private global::ZenleRex.TaxEngine2018.TaxDataRep.T691RowChangeEventHandler T691RowChanged;
             
-            private global::ZenleRex.TaxEngine2018.TaxDataRep.JBM T691RowDeleting;
+            private global::ZenleRex.TaxEngine2018.TaxDataRep.T691RowChangeEventHandler T691RowDeleting;
             
-            private global::ZenleRex.TaxEngine2018.TaxDataRep.JBM T691RowDeleted;
+            private global::ZenleRex.TaxEngine2018.TaxDataRep.T691RowChangeEventHandler T691RowDeleted;
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -444,95 +444,95 @@ namespace ZenleRex.TaxEngine2018 {
 
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public RYM this[int index] {
+            public T691Row this[int index] {
                 get {
-                    return ((RYM)(this.Rows[index]));
+                    return ((T691Row)(this.Rows[index]));
                 }
             }
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event global::ZenleRex.TaxEngine2018.TaxDataRep.JBM C {
+            public event global::ZenleRex.TaxEngine2018.TaxDataRep.T691RowChangeEventHandler T691RowChangingEvent {
                 add {
-                    JBM e = T691RowChanging;
-                    JBM s;
+                    T691RowChangeEventHandler e = T691RowChanging;
+                    T691RowChangeEventHandler s;
                     do {
                         s = e;
-                        JBM f = ((JBM)(global::System.Delegate.Combine(s, value)));
+                        T691RowChangeEventHandler f = ((T691RowChangeEventHandler)(global::System.Delegate.Combine(s, value)));
                         e = global::System.Threading.Interlocked.CompareExchange(ref T691RowChanging, f, s);
                     } while ((object)e != (object)s);
                 }
                 remove {
-                    JBM e = T691RowChanging;
-                    JBM s;
+                    T691RowChangeEventHandler e = T691RowChanging;
+                    T691RowChangeEventHandler s;
                     do {
                         s = e;
-                        JBM e2 = ((JBM)(global::System.Delegate.Remove(s, value)));
+                        T691RowChangeEventHandler e2 = ((T691RowChangeEventHandler)(global::System.Delegate.Remove(s, value)));
                         e = global::System.Threading.Interlocked.CompareExchange(ref T691RowChanging, e2, s);
                     } while ((object)e != (object)s);
                 }
             }
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event global::ZenleRex.TaxEngine2018.TaxDataRep.JBM E {
+            public event global::ZenleRex.TaxEngine2018.TaxDataRep.T691RowChangeEventHandler T691RowChangedEvent {
                 add {
-                    JBM e = T691RowChanged;
-                    JBM s;
+                    T691RowChangeEventHandler e = T691RowChanged;
+                    T691RowChangeEventHandler s;
                     do {
                         s = e;
-                        JBM f = ((JBM)(global::System.Delegate.Combine(s, value)));
+                        T691RowChangeEventHandler f = ((T691RowChangeEventHandler)(global::System.Delegate.Combine(s, value)));
                         e = global::System.Threading.Interlocked.CompareExchange(ref T691RowChanged, f, s);
                     } while ((object)e != (object)s);
                 }
                 remove {
-                    JBM e = T691RowChanged;
-                    JBM s;
+                    T691RowChangeEventHandler e = T691RowChanged;
+                    T691RowChangeEventHandler s;
                     do {
                         s = e;
-                        JBM e2 = ((JBM)(global::System.Delegate.Remove(s, value)));
+                        T691RowChangeEventHandler e2 = ((T691RowChangeEventHandler)(global::System.Delegate.Remove(s, value)));
                         e = global::System.Threading.Interlocked.CompareExchange(ref T691RowChanged, e2, s);
                     } while ((object)e != (object)s);
                 }
             }
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event global::ZenleRex.TaxEngine2018.TaxDataRep.JBM N {
+            public event global::ZenleRex.TaxEngine2018.TaxDataRep.T691RowChangeEventHandler T691RowDeletingEvent {
                 add {
-                    JBM e = T691RowDeleting;
-                    JBM s;
+                    T691RowChangeEventHandler e = T691RowDeleting;
+                    T691RowChangeEventHandler s;
                     do {
                         s = e;
-                        JBM f = ((JBM)(global::System.Delegate.Combine(s, value)));
+                        T691RowChangeEventHandler f = ((T691RowChangeEventHandler)(global::System.Delegate.Combine(s, value)));
                         e = global::System.Threading.Interlocked.CompareExchange(ref T691RowDeleting, f, s);
                     } while ((object)e != (object)s);
                 }
                 remove {
-                    JBM e = T691RowDeleting;
-                    JBM s;
+                    T691RowChangeEventHandler e = T691RowDeleting;
+                    T691RowChangeEventHandler s;
                     do {
                         s = e;
-                        JBM e2 = ((JBM)(global::System.Delegate.Remove(s, value)));
+                        T691RowChangeEventHandler e2 = ((T691RowChangeEventHandler)(global::System.Delegate.Remove(s, value)));
                         e = global::System.Threading.Interlocked.CompareExchange(ref T691RowDeleting, e2, s);
                     } while ((object)e != (object)s);
                 }
             }
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event global::ZenleRex.TaxEngine2018.TaxDataRep.JBM S {
+            public event global::ZenleRex.TaxEngine2018.TaxDataRep.T691RowChangeEventHandler T691RowDeletedEvent {
                 add {
-                    JBM e = T691RowDeleted;
-                    JBM s;
+                    T691RowChangeEventHandler e = T691RowDeleted;
+                    T691RowChangeEventHandler s;
                     do {
                         s = e;
-                        JBM f = ((JBM)(global::System.Delegate.Combine(s, value)));
+                        T691RowChangeEventHandler f = ((T691RowChangeEventHandler)(global::System.Delegate.Combine(s, value)));
                         e = global::System.Threading.Interlocked.CompareExchange(ref T691RowDeleted, f, s);
                     } while ((object)e != (object)s);
                 }
                 remove {
-                    JBM e = T691RowDeleted;
-                    JBM s;
+                    T691RowChangeEventHandler e = T691RowDeleted;
+                    T691RowChangeEventHandler s;
                     do {
                         s = e;
-                        JBM e2 = ((JBM)(global::System.Delegate.Remove(s, value)));
+                        T691RowChangeEventHandler e2 = ((T691RowChangeEventHandler)(global::System.Delegate.Remove(s, value)));
                         e = global::System.Threading.Interlocked.CompareExchange(ref T691RowDeleted, e2, s);
                     } while ((object)e != (object)s);
                 }
@@ -540,14 +540,14 @@ namespace ZenleRex.TaxEngine2018 {
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public void M(RYM C) {
+            public void AddT691Row(T691Row C) {
                 this.Rows.Add(C);
             }
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public RYM M(int C, double E, double N, double S, double M, double K, double D, double Z, double R, double T, double A, double W, double O, double P, double B, double L, double U, double Q, double V, double CI, double II, double EI, double NI, double MI, double KI, double DI, double ZI, double RI, double FI, double TI, double AI, double HI, double WI, double OI, double PI, double BI, double JI, double UI, double QI, double VI, double GI, double XI, double YI, double CE, double IE, double EE, double NE, double SE, double ME, double KE, double DE, double ZE, double RE, double FE, double TE, double AE, double HE, double WE, double BE, double JE, double UE, double QE, double VE, double GE, double XE, double YE, double CN, double IN, double EN, double MN, double KN, double DN, double ZN, double RN, double FN, double TN, double AN, double HN, double WN, double PN, double JN, double UN, double QN, double VN, double GN, double XN, double YN, double CS, double IS, double ES, double SS, double MS, double KS, double ZS, double RS, double FS, double TS, double AS, double HS, double WS, double OS, double PS, double BS, double LS, double JS, double QS, double VS, double GS, double XS, double YS, double CM, double IM, double EM, double NM, double SM, double KM, double DM, double ZM, double RM, double FM, double TM, double AM, double HM, double WM, double OM, double PM, double BM, double LM, double JM, double UM, double QM, double VM, double GM, double XM, double YM, double CK, double IK, double EK, double NK, double MK, double KK, double DK, double ZK, double RK, double FK, double TK, double AK, double HK, double WK, double PK, double BK, double JK, double UK, double QK, double VK, double GK, double XK, double YK, double CD, double ED, double ND, double SD, double MD, double KD, double DD, double ZD, double RD, double FD, double TD, double AD, double HD, double WD, double OD, double PD, double BD, double JD, double UD, double QD, double VD, double GD, double XD, double YD) {
-                RYM rowRYM = ((RYM)(this.NewRow()));
+            public T691Row AddT691Row(int C, double E, double N, double S, double M, double K, double D, double Z, double R, double T, double A, double W, double O, double P, double B, double L, double U, double Q, double V, double CI, double II, double EI, double NI, double MI, double KI, double DI, double ZI, double RI, double FI, double TI, double AI, double HI, double WI, double OI, double PI, double BI, double JI, double UI, double QI, double VI, double GI, double XI, double YI, double CE, double IE, double EE, double NE, double SE, double ME, double KE, double DE, double ZE, double RE, double FE, double TE, double AE, double HE, double WE, double BE, double JE, double UE, double QE, double VE, double GE, double XE, double YE, double CN, double IN, double EN, double MN, double KN, double DN, double ZN, double RN, double FN, double TN, double AN, double HN, double WN, double PN, double JN, double UN, double QN, double VN, double GN, double XN, double YN, double CS, double IS, double ES, double SS, double MS, double KS, double ZS, double RS, double FS, double TS, double AS, double HS, double WS, double OS, double PS, double BS, double LS, double JS, double QS, double VS, double GS, double XS, double YS, double CM, double IM, double EM, double NM, double SM, double KM, double DM, double ZM, double RM, double FM, double TM, double AM, double HM, double WM, double OM, double PM, double BM, double LM, double JM, double UM, double QM, double VM, double GM, double XM, double YM, double CK, double IK, double EK, double NK, double MK, double KK, double DK, double ZK, double RK, double FK, double TK, double AK, double HK, double WK, double PK, double BK, double JK, double UK, double QK, double VK, double GK, double XK, double YK, double CD, double ED, double ND, double SD, double MD, double KD, double DD, double ZD, double RD, double FD, double TD, double AD, double HD, double WD, double OD, double PD, double BD, double JD, double UD, double QD, double VD, double GD, double XD, double YD) {
+                T691Row rowRYM = ((T691Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         C,
                         E,
@@ -738,8 +738,8 @@ namespace ZenleRex.TaxEngine2018 {
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public RYM K(int C) {
-                return ((RYM)(this.Rows.Find(new object[] {
+            public T691Row FindBySIN(int C) {
+                return ((T691Row)(this.Rows.Find(new object[] {
                             C})));
             }
             
@@ -747,7 +747,7 @@ namespace ZenleRex.TaxEngine2018 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public override global::System.Data.DataTable Clone() {
                 T691DataTable cln = ((T691DataTable)(base.Clone()));
-                cln.D();
+                cln.InitVars();
                 return cln;
             }
             
@@ -759,7 +759,7 @@ namespace ZenleRex.TaxEngine2018 {
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            internal void D() {
+            internal void InitVars() {
                 this.columnSIN = base.Columns[global::A.GMD.N(7575)];
                 this.columnL1 = base.Columns[global::A.GMD.N(1907)];
                 this.columnL2 = base.Columns[global::A.GMD.N(1912)];

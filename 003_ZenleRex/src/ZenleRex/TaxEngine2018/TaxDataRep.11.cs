@@ -9,7 +9,7 @@ namespace ZenleRex.TaxEngine2018
 {
 	public partial class TaxDataRep : DataSet
 	{
-		public partial class UserSchedule11DataTable : TypedTableBase<NCK>
+		public partial class UserSchedule11DataTable : TypedTable<UserSchedule11Row>
 		{
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
@@ -435,16 +435,16 @@ namespace ZenleRex.TaxEngine2018
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			[DebuggerNonUserCode]
-			public NCK this[int index]
+			public UserSchedule11Row this[int index]
 			{
 				get
 				{
-					return (NCK)Rows[index];
+					return (UserSchedule11Row)Rows[index];
 				}
 			}
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public event HLM Schedule11RowChanging
+			public event UserSchedule11RowChangeEventHandler Schedule11RowChanging
 			{
 				add
 				{
@@ -457,7 +457,7 @@ namespace ZenleRex.TaxEngine2018
 			}
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public event HLM Schedule11RowChanged
+			public event UserSchedule11RowChangeEventHandler Schedule11RowChanged
 			{
 				add
 				{
@@ -470,7 +470,7 @@ namespace ZenleRex.TaxEngine2018
 			}
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public event HLM Schedule11RowDeleting
+			public event UserSchedule11RowChangeEventHandler Schedule11RowDeleting
 			{
 				add
 				{
@@ -483,7 +483,7 @@ namespace ZenleRex.TaxEngine2018
 			}
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public event HLM Schedule11RowDeleted
+			public event UserSchedule11RowChangeEventHandler Schedule11RowDeleted
 			{
 				add
 				{
@@ -505,16 +505,16 @@ namespace ZenleRex.TaxEngine2018
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			[DebuggerNonUserCode]
-			public void AddUserSchedule11Row(NCK row)
+			public void AddUserSchedule11Row(UserSchedule11Row row)
 			{
 				this.Rows.Add(row);
 			}
 
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public NCK AddUserSchedule11Row(int SIN, double Line1, double Line2, double Line2_1, double Line2_2, double Line2_3, double Line3, int Line3_1, int Line3_2, int Line3_3, int Line3_4, double Line4, int Line6_1, int Line6_2, int Line6_3, int Line6_4, double Line5, double Line6, double Line7, double Line8, double Line9, double Line10, double Line11, double Line12, double Line13, double Line14, double Line15, double Line16, double Line17, double Line18, double Line19, double Line20, double Line21, string Line24_1, double Line22, double Line23, double Line24, double Line25, string L345)
+			public UserSchedule11Row AddUserSchedule11Row(int SIN, double Line1, double Line2, double Line2_1, double Line2_2, double Line2_3, double Line3, int Line3_1, int Line3_2, int Line3_3, int Line3_4, double Line4, int Line6_1, int Line6_2, int Line6_3, int Line6_4, double Line5, double Line6, double Line7, double Line8, double Line9, double Line10, double Line11, double Line12, double Line13, double Line14, double Line15, double Line16, double Line17, double Line18, double Line19, double Line20, double Line21, string Line24_1, double Line22, double Line23, double Line24, double Line25, string L345)
 			{
-				NCK nCK = (NCK)this.NewRow();
+				UserSchedule11Row nCK = (UserSchedule11Row)this.NewRow();
 				object[] itemArray = new object[]
 				{
 					SIN,
@@ -711,23 +711,23 @@ namespace ZenleRex.TaxEngine2018
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			[DebuggerNonUserCode]
-			public NCK NewUserSchedule11Row()
+			public UserSchedule11Row NewUserSchedule11Row()
 			{
-				return (NCK)this.NewRow();
+				return (UserSchedule11Row)this.NewRow();
 			}
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			[DebuggerNonUserCode]
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
 			{
-				return new NCK(builder);
+				return new UserSchedule11Row(builder);
 			}
 
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			protected override Type GetRowType()
 			{
-				return typeof(NCK);
+				return typeof(UserSchedule11Row);
 			}
 		}
 	}

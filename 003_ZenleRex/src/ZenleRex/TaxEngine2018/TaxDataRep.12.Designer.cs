@@ -1,16 +1,10 @@
 namespace ZenleRex.TaxEngine2018
 {
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("TaxDataRep")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class TaxDataRep : global::System.Data.DataSet
     {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-        public partial class T691DataTable : global::System.Data.TypedTableBase<T691Row>
+        public partial class T691DataTable : TypedTable<T691Row>
         {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

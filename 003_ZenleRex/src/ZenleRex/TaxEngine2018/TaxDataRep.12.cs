@@ -10,10 +10,10 @@ using System.Xml.Serialization;
 namespace ZenleRex.TaxEngine2018
 {
 	public partial class TaxDataRep : DataSet {		
-		public partial class UserT5006DataTable : TypedTableBase<GCK> {
+		public partial class UserT5006DataTable : TypedTable<UserT5006Row> {
 			
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event DJM N
+            public event UserT5006RowChangeEventHandler UserT5006RowDeletingEvent
             {
                 add
                 {
@@ -26,7 +26,7 @@ namespace ZenleRex.TaxEngine2018
             }
 
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event DJM S
+            public event UserT5006RowChangeEventHandler UserT5006RowDeletedEvent
             {
                 add
                 {
@@ -40,16 +40,16 @@ namespace ZenleRex.TaxEngine2018
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void M(GCK row)
+            public void AddUserT5006Row(UserT5006Row row)
             {
                 this.Rows.Add(row);
             }
             
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public GCK M(int SIN, int Seq, string Desc, int Line9, double Line10, double Line11, double Line11_1)
+            public UserT5006Row AddUserT5006Row(int SIN, int Seq, string Desc, int Line9, double Line10, double Line11, double Line11_1)
             {
-                GCK row = ((GCK)(this.NewRow()));
+                UserT5006Row row = ((UserT5006Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         SIN,
                         Seq,
@@ -68,7 +68,7 @@ namespace ZenleRex.TaxEngine2018
             public override DataTable Clone()
             {
                 UserT5006DataTable cln = ((UserT5006DataTable)(base.Clone()));
-                cln.K();
+                cln.InitVars();
                 return cln;
             }
             
@@ -81,7 +81,7 @@ namespace ZenleRex.TaxEngine2018
 
 			[DebuggerNonUserCode()]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			internal void K()
+			internal void InitVars()
 			{
 				this.columnSIN = base.Columns[global::A.GMD.N(0x1D97)];
 				this.columnSeq = base.Columns[global::A.GMD.N(0x1612)];
@@ -94,7 +94,7 @@ namespace ZenleRex.TaxEngine2018
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			[DebuggerNonUserCode()]
-			private void D()
+			private void InitClass()
 			{
 				this.columnSIN = new DataColumn(global::A.GMD.N(0x1D97), typeof(int), null, MappingType.Element);
 				base.Columns.Add(this.columnSIN);
@@ -115,23 +115,23 @@ namespace ZenleRex.TaxEngine2018
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public GCK Z()
+            public UserT5006Row NewUserT5006Row()
             {
-                return ((GCK)(this.NewRow()));
+                return ((UserT5006Row)(this.NewRow()));
             }
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
-                return new GCK(builder);
+                return new UserT5006Row(builder);
             }
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override System.Type GetRowType()
             {
-                return typeof(GCK);
+                return typeof(UserT5006Row);
             }
         
             [DebuggerNonUserCode()]
@@ -141,7 +141,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowChanged(e);
                 if ((this.UserT5006RowChanged != null))
                 {
-                    this.UserT5006RowChanged(this, new HZK(((GCK)(e.Row)), e.Action));
+                    this.UserT5006RowChanged(this, new UserT5006RowChangeEvent(((UserT5006Row)(e.Row)), e.Action));
                 }
             }
             
@@ -152,7 +152,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowChanging(e);
                 if ((this.UserT5006RowChanging != null))
                 {
-                    this.UserT5006RowChanging(this, new HZK(((GCK)(e.Row)), e.Action));
+                    this.UserT5006RowChanging(this, new UserT5006RowChangeEvent(((UserT5006Row)(e.Row)), e.Action));
                 }
             }
             
@@ -163,7 +163,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowDeleted(e);
                 if ((this.UserT5006RowDeleted != null))
                 {
-                    this.UserT5006RowDeleted(this, new HZK(((GCK)(e.Row)), e.Action));
+                    this.UserT5006RowDeleted(this, new UserT5006RowChangeEvent(((UserT5006Row)(e.Row)), e.Action));
                 }
             }
             
@@ -174,20 +174,20 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowDeleting(e);
                 if ((this.UserT5006RowDeleting != null))
                 {
-                    this.UserT5006RowDeleting(this, new HZK(((GCK)(e.Row)), e.Action));
+                    this.UserT5006RowDeleting(this, new UserT5006RowChangeEvent(((UserT5006Row)(e.Row)), e.Action));
                 }
             }
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void R(GCK row)
+            public void RemoveUserT5006Row(UserT5006Row row)
             {
                 this.Rows.Remove(row);
             }
             
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public static XmlSchemaComplexType T(XmlSchemaSet xs)
+            public static XmlSchemaComplexType GetTypedTableSchema(XmlSchemaSet xs)
             {
                 XmlSchemaComplexType type = new XmlSchemaComplexType();
                 XmlSchemaSequence sequence = new XmlSchemaSequence();
@@ -266,7 +266,7 @@ namespace ZenleRex.TaxEngine2018
 
 		[global::System.Serializable()]
 		[XmlSchemaProvider("GetTypedTableSchema")]
-		public partial class UserT5007DataTable : TypedTableBase<XCK> {
+		public partial class UserT5007DataTable : TypedTable<UserT5007Row> {
 			
 			private DataColumn columnSIN;
 			
@@ -282,13 +282,13 @@ namespace ZenleRex.TaxEngine2018
 			
 			private DataColumn columnIsInd;
 
-			private ZJM UserT5007RowChanging;
+			private UserT5007RowChangeEventHandler UserT5007RowChanging;
 
-			private ZJM UserT5007RowChanged;
+			private UserT5007RowChangeEventHandler UserT5007RowChanged;
 
-			private ZJM UserT5007RowDeleting;
+			private UserT5007RowChangeEventHandler UserT5007RowDeleting;
 
-			private ZJM UserT5007RowDeleted;
+			private UserT5007RowChangeEventHandler UserT5007RowDeleted;
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
@@ -296,7 +296,7 @@ namespace ZenleRex.TaxEngine2018
             {
                 this.TableName = global::A.GMD.N(0x10C9);
                 this.BeginInit();
-                this.D();
+                this.InitClass();
                 this.EndInit();
             }
 
@@ -325,7 +325,7 @@ namespace ZenleRex.TaxEngine2018
             protected UserT5007DataTable(SerializationInfo info, StreamingContext context) : 
                     base(info, context)
             {
-                this.K();
+                this.InitVars();
             }
 
             [DebuggerNonUserCode()]
@@ -411,16 +411,16 @@ namespace ZenleRex.TaxEngine2018
             
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public XCK this[int index]
+            public UserT5007Row this[int index]
             {
                 get
                 {
-                    return ((XCK)(this.Rows[index]));
+                    return ((UserT5007Row)(this.Rows[index]));
                 }
             }
 
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event ZJM C
+            public event UserT5007RowChangeEventHandler UserT5007RowChangingEvent
             {
                 add
                 {
@@ -433,7 +433,7 @@ namespace ZenleRex.TaxEngine2018
             }
 
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event ZJM E
+            public event UserT5007RowChangeEventHandler UserT5007RowChangedEvent
             {
                 add
                 {
@@ -446,7 +446,7 @@ namespace ZenleRex.TaxEngine2018
             }
 
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event ZJM N
+            public event UserT5007RowChangeEventHandler UserT5007RowDeletingEvent
             {
                 add
                 {
@@ -459,7 +459,7 @@ namespace ZenleRex.TaxEngine2018
             }
 
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event ZJM S
+            public event UserT5007RowChangeEventHandler UserT5007RowDeletedEvent
             {
                 add
                 {
@@ -473,16 +473,16 @@ namespace ZenleRex.TaxEngine2018
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void M(XCK row)
+            public void AddUserT5007Row(UserT5007Row row)
             {
                 this.Rows.Add(row);
             }
             
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public XCK M(int SIN, int Seq, string Desc, string TaxYear, double Line10, double Line11, string IsInd)
+            public UserT5007Row AddUserT5007Row(int SIN, int Seq, string Desc, string TaxYear, double Line10, double Line11, string IsInd)
             {
-                XCK row = ((XCK)(this.NewRow()));
+                UserT5007Row row = ((UserT5007Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         SIN,
                         Seq,
@@ -501,7 +501,7 @@ namespace ZenleRex.TaxEngine2018
             public override DataTable Clone()
             {
                 UserT5007DataTable cln = ((UserT5007DataTable)(base.Clone()));
-                cln.K();
+                cln.InitVars();
                 return cln;
             }
             
@@ -514,7 +514,7 @@ namespace ZenleRex.TaxEngine2018
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            internal void K()
+            internal void InitVars()
             {
                 this.columnSIN = base.Columns[global::A.GMD.N(0x1D97)];
                 this.columnSeq = base.Columns[global::A.GMD.N(0x1612)];
@@ -527,7 +527,7 @@ namespace ZenleRex.TaxEngine2018
 
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [DebuggerNonUserCode()]
-            private void D()
+            private void InitClass()
             {
                 this.columnSIN = new DataColumn(global::A.GMD.N(0x1D97), typeof(int), null, MappingType.Element);
                 base.Columns.Add(this.columnSIN);
@@ -550,23 +550,23 @@ namespace ZenleRex.TaxEngine2018
 
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [DebuggerNonUserCode()]
-            public XCK Z()
+            public UserT5007Row NewUserT5007Row()
             {
-                return ((XCK)(this.NewRow()));
+                return ((UserT5007Row)(this.NewRow()));
             }
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
-                return new XCK(builder);
+                return new UserT5007Row(builder);
             }
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override System.Type GetRowType()
             {
-                return typeof(XCK);
+                return typeof(UserT5007Row);
             }
             
             [DebuggerNonUserCode()]
@@ -576,7 +576,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowChanged(e);
                 if ((this.UserT5007RowChanged != null))
                 {
-                    this.UserT5007RowChanged(this, new WZK(((XCK)(e.Row)), e.Action));
+                    this.UserT5007RowChanged(this, new UserT5007RowChangeEvent(((UserT5007Row)(e.Row)), e.Action));
                 }
             }
             
@@ -587,7 +587,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowChanging(e);
                 if ((this.UserT5007RowChanging != null))
                 {
-                    this.UserT5007RowChanging(this, new WZK(((XCK)(e.Row)), e.Action));
+                    this.UserT5007RowChanging(this, new UserT5007RowChangeEvent(((UserT5007Row)(e.Row)), e.Action));
                 }
             }
             
@@ -598,7 +598,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowDeleted(e);
                 if ((this.UserT5007RowDeleted != null))
                 {
-                    this.UserT5007RowDeleted(this, new WZK(((XCK)(e.Row)), e.Action));
+                    this.UserT5007RowDeleted(this, new UserT5007RowChangeEvent(((UserT5007Row)(e.Row)), e.Action));
                 }
             }
             
@@ -609,13 +609,13 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowDeleting(e);
                 if ((this.UserT5007RowDeleting != null))
                 {
-                    this.UserT5007RowDeleting(this, new WZK(((XCK)(e.Row)), e.Action));
+                    this.UserT5007RowDeleting(this, new UserT5007RowChangeEvent(((UserT5007Row)(e.Row)), e.Action));
                 }
             }
 
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void R(XCK row)
+            public void RemoveUserT5007Row(UserT5007Row row)
             {
                 this.Rows.Remove(row);
             }

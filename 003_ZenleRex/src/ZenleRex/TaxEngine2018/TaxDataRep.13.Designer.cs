@@ -5,7 +5,7 @@ namespace ZenleRex.TaxEngine2018 {
 		/// <summary>
 		///Represents the strongly named DataTable class.
 		///</summary>
-		public partial class T776P2DataTable : global::System.Data.TypedTableBase<T776P2Row> {
+		public partial class T776P2DataTable : TypedTable<T776P2Row> {
 
 			[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 			[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -4,12 +4,6 @@ namespace ZenleRex.TaxEngine2018 {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("TaxDataRep")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class TaxDataRep : global::System.Data.DataSet {
 
         /// <summary>
@@ -17,7 +11,7 @@ namespace ZenleRex.TaxEngine2018 {
         ///</summary>
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-        public partial class UserFedWorkSheetDataTable : global::System.Data.TypedTableBase<UserFedWorkSheetRow> {
+        public partial class UserFedWorkSheetDataTable : TypedTable<UserFedWorkSheetRow> {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

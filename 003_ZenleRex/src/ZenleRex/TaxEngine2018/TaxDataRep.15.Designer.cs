@@ -14,7 +14,7 @@ namespace ZenleRex.TaxEngine2018{
 	
 	public partial class TaxDataRep : DataSet {
 		
-		public partial class UserT1Line130DataTable : TypedTableBase<UserT1Line130Row> {
+		public partial class UserT1Line130DataTable : TypedTable<UserT1Line130Row> {
 			[GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			[DebuggerNonUserCode()]
 			public static XmlSchemaComplexType GetTypedTableSchema(XmlSchemaSet xs) {
@@ -81,7 +81,7 @@ namespace ZenleRex.TaxEngine2018{
 		
 		[Serializable()]
 		[XmlSchemaProviderAttribute("GetTypedTableSchema")]
-		public partial class UserT2204DataTable : TypedTableBase<UserT2204Row> {
+		public partial class UserT2204DataTable : TypedTable<UserT2204Row> {
 			
 			private DataColumn columnSIN;
 			

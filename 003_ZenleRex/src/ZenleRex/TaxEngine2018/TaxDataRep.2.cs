@@ -4,12 +4,6 @@ namespace ZenleRex.TaxEngine2018 {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("TaxDataRep")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class TaxDataRep : global::System.Data.DataSet {
         
         /// <summary>
@@ -17,7 +11,7 @@ namespace ZenleRex.TaxEngine2018 {
         ///</summary>
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-        public partial class NL428ADataTable : global::System.Data.TypedTableBase<NL428ARow> {
+        public partial class NL428ADataTable : TypedTable<NL428ARow> {
             
             /// <summary>
             /// Raised before an add or change is applied to an NL428ARow, with the action taken

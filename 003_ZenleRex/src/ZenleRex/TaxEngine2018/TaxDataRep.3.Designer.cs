@@ -1,6 +1,6 @@
 namespace ZenleRex.TaxEngine2018 {
     public partial class TaxDataRep : global::System.Data.DataSet {
-        public partial class PWSDataTable : global::System.Data.TypedTableBase<PWSRow> {
+        public partial class PWSDataTable : TypedTable<PWSRow> {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             internal void InitVars() {

@@ -13,7 +13,7 @@ namespace ZenleRex.TaxEngine2018
     {
         #region ONTRDataTable
 
-        public partial class ONTRDataTable : TypedTableBase<TaxDataRep.ONTRRow>
+        public partial class ONTRDataTable : TypedTable<TaxDataRep.ONTRRow>
         {
             [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             public DataColumn Line26Column

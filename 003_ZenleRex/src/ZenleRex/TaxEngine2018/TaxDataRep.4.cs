@@ -1,6 +1,6 @@
 namespace ZenleRex.TaxEngine2018 {
     public partial class TaxDataRep : global::System.Data.DataSet {
-        public partial class T1135DataTable : global::System.Data.TypedTableBase<T1135Row> {
+        public partial class T1135DataTable : TypedTable<T1135Row> {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             private void InitClass() {

@@ -17,7 +17,7 @@ public partial class TaxDataRep : DataSet
     /// <summary>
     ///Represents the strongly named DataTable class.
     ///</summary>
-    public partial class T1163P2DataTable : TypedTableBase<BGM>
+    public partial class T1163P2DataTable : TypedTable<T1163P2Row>
 {
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
@@ -232,16 +232,16 @@ public DataColumn GrossColumn
 
         [DebuggerNonUserCodeAttribute()]
         [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-        public BGM this[int index]
+        public T1163P2Row this[int index]
         {
             get
             {
-                return ((BGM)(this.Rows[index]));
+                return ((T1163P2Row)(this.Rows[index]));
             }
         }
 
         [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-        public event TaxDataRep.IPM C
+        public event TaxDataRep.T1163P2RowChangeEventHandler T1163P2RowChangingEvent
         {
             add
             {
@@ -256,7 +256,7 @@ this.T1163P2RowChanging -= value;
         }
         
         [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-        public event TaxDataRep.IPM E
+        public event TaxDataRep.T1163P2RowChangeEventHandler T1163P2RowChangedEvent
         {
             add
             {
@@ -271,7 +271,7 @@ this.T1163P2RowChanged -= value;
         }
 
         [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-        public event TaxDataRep.IPM N
+        public event TaxDataRep.T1163P2RowChangeEventHandler T1163P2RowDeletingEvent
         {
             add
             {
@@ -286,7 +286,7 @@ this.T1163P2RowDeleting -= value;
         }
         
         [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-        public event TaxDataRep.IPM S
+        public event TaxDataRep.T1163P2RowChangeEventHandler T1163P2RowDeletedEvent
         {
             add
             {
@@ -302,16 +302,16 @@ this.T1163P2RowDeleted -= value;
 
         [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
         [DebuggerNonUserCodeAttribute()]
-        public void M(BGM row)
+        public void AddT1163P2Row(T1163P2Row row)
         {
             this.Rows.Add(row);
         }
 
         [DebuggerNonUserCodeAttribute()]
         [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-        public BGM M(int SIN, string C11, string C12, string C13, string C14, string C15, string C16, string C17, string C18, string C19, string C110, string C111, string C112, string C113, string C114, string C115, string C116, string C117, string C118, string C119, string C120, string C121, string C122, string C123, string C124, string C125, string C126, string C127, string C128, int C21, int C22, int C23, int C24, int C25, int C26, int C27, int C28, int C29, int C210, int C211, int C212, int C213, int C214, int C215, int C216, int C217, int C218, int C219, int C220, int C221, int C222, int C223, int C224, int C225, int C226, int C227, int C228, int C31, int C32, int C33, int C34, int C35, int C36, int C37, int C38, int C39, int C310, int C311, int C312, int C313, int C314, int C315, int C316, int C317, int C318, int C319, int C320, int C321, int C322, int C323, int C324, int C325, int C326, int C327, int C328, int L9950, int L9540, int L9544, int L9574, int L9575, int L9601, int L9605, int L9607, int L9610, int L9611, int L9612, int L9613, int L9614, int L9600, string L9600_1, string or12, string or13, int or22, int or23, int or32, int or33, int LB, int Gross)
+        public T1163P2Row AddT1163P2Row(int SIN, string C11, string C12, string C13, string C14, string C15, string C16, string C17, string C18, string C19, string C110, string C111, string C112, string C113, string C114, string C115, string C116, string C117, string C118, string C119, string C120, string C121, string C122, string C123, string C124, string C125, string C126, string C127, string C128, int C21, int C22, int C23, int C24, int C25, int C26, int C27, int C28, int C29, int C210, int C211, int C212, int C213, int C214, int C215, int C216, int C217, int C218, int C219, int C220, int C221, int C222, int C223, int C224, int C225, int C226, int C227, int C228, int C31, int C32, int C33, int C34, int C35, int C36, int C37, int C38, int C39, int C310, int C311, int C312, int C313, int C314, int C315, int C316, int C317, int C318, int C319, int C320, int C321, int C322, int C323, int C324, int C325, int C326, int C327, int C328, int L9950, int L9540, int L9544, int L9574, int L9575, int L9601, int L9605, int L9607, int L9610, int L9611, int L9612, int L9613, int L9614, int L9600, string L9600_1, string or12, string or13, int or22, int or23, int or32, int or33, int LB, int Gross)
         {
-            BGM row = ((BGM)(this.NewRow()));
+            T1163P2Row row = ((T1163P2Row)(this.NewRow()));
 global::System.Object[] columnValuesArray = new object[] {
          SIN,
                         C11,
@@ -431,7 +431,7 @@ global::System.Object[] columnValuesArray = new object[] {
         public override DataTable Clone()
         {
             T1163P2DataTable cln = ((T1163P2DataTable)(base.Clone()));
-            cln.K();
+            cln.InitVars();
             return cln;
         }
 
@@ -444,7 +444,7 @@ global::System.Object[] columnValuesArray = new object[] {
 
         [DebuggerNonUserCodeAttribute()]
         [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-        internal void K()
+        internal void InitVars()
         {
             this.columnSIN = base.Columns[global::A.GMD.N(7575)];
             this.columnC11 = base.Columns[global::A.GMD.N(25419)];

@@ -6,7 +6,7 @@ namespace ZenleRex.TaxEngine2018
     
     public partial class TaxDataRep : global::System.Data.DataSet {
         
-        public partial class T1163P3DataTable : global::System.Data.TypedTableBase<T1163P3Row> {
+        public partial class T1163P3DataTable : TypedTable<T1163P3Row> {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

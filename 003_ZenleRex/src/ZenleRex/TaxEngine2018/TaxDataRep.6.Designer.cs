@@ -8,7 +8,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class T1163P3DataTable : global::System.Data.TypedTableBase<LGM> {
+        public partial class T1163P3DataTable : TypedTable<T1163P3Row> {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -10,7 +10,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class T1229DataTable : global::System.Data.TypedTableBase<T1229Row> {
+        public partial class T1229DataTable : TypedTable<T1229Row> {
             /// <summary>
             /// Binds each typed field to a column that already exists in the table, looking it up
             /// by the same name key that InitClass uses to create it. The string indexer on

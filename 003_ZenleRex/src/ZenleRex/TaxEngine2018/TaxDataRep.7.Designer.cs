@@ -10,10 +10,10 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class T1175P2DataTable : global::System.Data.TypedTableBase<VGM> {
+        public partial class T1175P2DataTable : TypedTable<T1175P2Row> {
 
             [global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event KPM N {
+            public event T1175P2RowChangeEventHandler T1175P2RowDeletingEvent {
                 add {
                     this.T1175P2RowDeleting += value;
                 }
@@ -23,7 +23,7 @@ namespace ZenleRex.TaxEngine2018 {
             }
 
             [global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event KPM S {
+            public event T1175P2RowChangeEventHandler T1175P2RowDeletedEvent {
                 add {
                     this.T1175P2RowDeleted += value;
                 }
@@ -34,7 +34,7 @@ namespace ZenleRex.TaxEngine2018 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            internal void K() {
+            internal void InitVars() {
                 this.columnSIN = base.Columns[global::A.GMD.N(7575)];
                 this.columnA11 = base.Columns[global::A.GMD.N(15519)];
                 this.columnA12 = base.Columns[global::A.GMD.N(15526)];
@@ -107,7 +107,7 @@ namespace ZenleRex.TaxEngine2018 {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            private void D() {
+            private void InitClass() {
                 this.columnSIN = new global::System.Data.DataColumn(global::A.GMD.N(7575), typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIN);
                 this.columnA11 = new global::System.Data.DataColumn(global::A.GMD.N(15519), typeof(double), null, global::System.Data.MappingType.Element);
@@ -264,20 +264,20 @@ namespace ZenleRex.TaxEngine2018 {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public VGM Z() {
-                return ((VGM)(this.NewRow()));
+            public T1175P2Row NewT1175P2Row() {
+                return ((T1175P2Row)(this.NewRow()));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
-                return new VGM(builder);
+                return new T1175P2Row(builder);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override global::System.Type GetRowType() {
-                return typeof(VGM);
+                return typeof(T1175P2Row);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -285,7 +285,7 @@ namespace ZenleRex.TaxEngine2018 {
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
                 if ((this.T1175P2RowChanged != null)) {
-                    this.T1175P2RowChanged(this, new AMK(((VGM)(e.Row)), e.Action));
+                    this.T1175P2RowChanged(this, new T1175P2RowChangeEvent(((T1175P2Row)(e.Row)), e.Action));
                 }
             }
             
@@ -294,7 +294,7 @@ namespace ZenleRex.TaxEngine2018 {
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
                 if ((this.T1175P2RowChanging != null)) {
-                    this.T1175P2RowChanging(this, new AMK(((VGM)(e.Row)), e.Action));
+                    this.T1175P2RowChanging(this, new T1175P2RowChangeEvent(((T1175P2Row)(e.Row)), e.Action));
                 }
             }
             
@@ -303,7 +303,7 @@ namespace ZenleRex.TaxEngine2018 {
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
                 if ((this.T1175P2RowDeleted != null)) {
-                    this.T1175P2RowDeleted(this, new AMK(((VGM)(e.Row)), e.Action));
+                    this.T1175P2RowDeleted(this, new T1175P2RowChangeEvent(((T1175P2Row)(e.Row)), e.Action));
                 }
             }
             
@@ -312,19 +312,19 @@ namespace ZenleRex.TaxEngine2018 {
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
                 if ((this.T1175P2RowDeleting != null)) {
-                    this.T1175P2RowDeleting(this, new AMK(((VGM)(e.Row)), e.Action));
+                    this.T1175P2RowDeleting(this, new T1175P2RowChangeEvent(((T1175P2Row)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void R(VGM C) {
+            public void RemoveT1175P2Row(T1175P2Row C) {
                 this.Rows.Remove(C);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public static global::System.Xml.Schema.XmlSchemaComplexType T(global::System.Xml.Schema.XmlSchemaSet C) {
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet C) {
                 global::System.Xml.Schema.XmlSchemaComplexType e = new global::System.Xml.Schema.XmlSchemaComplexType();
                 global::System.Xml.Schema.XmlSchemaSequence s = new global::System.Xml.Schema.XmlSchemaSequence();
                 TaxDataRep t = new TaxDataRep();
@@ -387,13 +387,13 @@ namespace ZenleRex.TaxEngine2018 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void M(VGM C) {
+            public void AddT1175P2Row(T1175P2Row C) {
                 this.Rows.Add(C);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public VGM M(
+            public T1175P2Row AddT1175P2Row(
                         int C, 
                         double E, 
                         double N, 
@@ -462,7 +462,7 @@ namespace ZenleRex.TaxEngine2018 {
                         double YE, 
                         double CN, 
                         double IN) {
-                VGM e = ((VGM)(this.NewRow()));
+                T1175P2Row e = ((T1175P2Row)(this.NewRow()));
                 object[] s = new object[] {
                         C,
                         E,
@@ -541,7 +541,7 @@ namespace ZenleRex.TaxEngine2018 {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             public override global::System.Data.DataTable Clone() {
                 T1175P2DataTable s = ((T1175P2DataTable)(base.Clone()));
-                s.K();
+                s.InitVars();
                 return s;
             }
             

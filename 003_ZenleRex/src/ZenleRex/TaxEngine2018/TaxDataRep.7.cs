@@ -4,20 +4,14 @@ namespace ZenleRex.TaxEngine2018 {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("TaxDataRep")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class TaxDataRep : global::System.Data.DataSet {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-        public partial class T2042P5DataTable : global::System.Data.TypedTableBase<OXM> {
+        public partial class T2042P5DataTable : TypedTable<T2042P5Row> {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            private void D() {
+            private void InitClass() {
                 // Columns are added in the order they should appear. That order fixes each
                 // column's ordinal and the element order in the XML schema and output. Reordering
                 // these lines changes both.
@@ -163,18 +157,18 @@ namespace ZenleRex.TaxEngine2018 {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public OXM Z() {
+            public T2042P5Row NewT2042P5Row() {
                 // NewRow goes through NewRowFromBuilder below, so the returned row is always an
-                // OXM and this cast holds.
-                return ((OXM)(this.NewRow()));
+                // T2042P5Row and this cast holds.
+                return ((T2042P5Row)(this.NewRow()));
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
-                // This override is what makes every row created by this table an OXM. Without it
+                // This override is what makes every row created by this table an T2042P5Row. Without it
                 // NewRow would produce a plain DataRow and the casts elsewhere would fail.
-                return new OXM(builder);
+                return new T2042P5Row(builder);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -182,7 +176,7 @@ namespace ZenleRex.TaxEngine2018 {
             protected override global::System.Type GetRowType() {
                 // GetRowType must agree with NewRowFromBuilder so that DataTable creates rows of
                 // the same type on load and merge.
-                return typeof(OXM);
+                return typeof(T2042P5Row);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -192,9 +186,9 @@ namespace ZenleRex.TaxEngine2018 {
                 // row after the base table has finished its own notification.
                 base.OnRowChanged(e);
                 // The typed event is raised only when someone has subscribed. e.Row is always an
-                // OXM here because this table creates only OXM rows.
+                // T2042P5Row here because this table creates only T2042P5Row rows.
                 if ((this.T2042P5RowChanged != null)) {
-                    this.T2042P5RowChanged(this, new MKK(((OXM)(e.Row)), e.Action));
+                    this.T2042P5RowChanged(this, new T2042P5RowChangeEvent(((T2042P5Row)(e.Row)), e.Action));
                 }
             }
             
@@ -205,7 +199,7 @@ namespace ZenleRex.TaxEngine2018 {
                 // from a subscriber aborts the pending change.
                 base.OnRowChanging(e);
                 if ((this.T2042P5RowChanging != null)) {
-                    this.T2042P5RowChanging(this, new MKK(((OXM)(e.Row)), e.Action));
+                    this.T2042P5RowChanging(this, new T2042P5RowChangeEvent(((T2042P5Row)(e.Row)), e.Action));
                 }
             }
             
@@ -216,7 +210,7 @@ namespace ZenleRex.TaxEngine2018 {
                 // as the base event.
                 base.OnRowDeleted(e);
                 if ((this.T2042P5RowDeleted != null)) {
-                    this.T2042P5RowDeleted(this, new MKK(((OXM)(e.Row)), e.Action));
+                    this.T2042P5RowDeleted(this, new T2042P5RowChangeEvent(((T2042P5Row)(e.Row)), e.Action));
                 }
             }
             
@@ -226,13 +220,13 @@ namespace ZenleRex.TaxEngine2018 {
                 // Raised before a row is deleted. A subscriber that throws cancels the delete.
                 base.OnRowDeleting(e);
                 if ((this.T2042P5RowDeleting != null)) {
-                    this.T2042P5RowDeleting(this, new MKK(((OXM)(e.Row)), e.Action));
+                    this.T2042P5RowDeleting(this, new T2042P5RowChangeEvent(((T2042P5Row)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void R(OXM C) {
+            public void RemoveT2042P5Row(T2042P5Row C) {
                 // Rows.Remove takes the row out of the collection at once, instead of only marking
                 // it Deleted. It is therefore not reported as a deletion to later change tracking.
                 // C must belong to this table.
@@ -241,7 +235,7 @@ namespace ZenleRex.TaxEngine2018 {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public static global::System.Xml.Schema.XmlSchemaComplexType T(global::System.Xml.Schema.XmlSchemaSet C) {
+            public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet C) {
                 // Builds the schema type that XmlSchemaProviderAttribute asks for when this table
                 // is serialized with XmlSerializer. It also makes sure the dataset's own schema is
                 // in C exactly once.
@@ -336,7 +330,7 @@ namespace ZenleRex.TaxEngine2018 {
         
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-        public partial class T2091DataTable : global::System.Data.TypedTableBase<PXM> {
+        public partial class T2091DataTable : TypedTable<T2091Row> {
             
             private global::System.Data.DataColumn columnSIN;
 
@@ -479,16 +473,16 @@ namespace ZenleRex.TaxEngine2018 {
             private global::System.Data.DataColumn columnLine56;
 
             /// <summary>
-            /// These four events are raised by the row event overrides of this table and hold CBM
+            /// These four events are raised by the row event overrides of this table and hold T2091RowChangeEventHandler
             /// handlers.
             /// </summary>
-            private CBM T2091RowChanging;
+            private T2091RowChangeEventHandler T2091RowChanging;
 
-            private CBM T2091RowChanged;
+            private T2091RowChangeEventHandler T2091RowChanged;
 
-            private CBM T2091RowDeleting;
+            private T2091RowChangeEventHandler T2091RowDeleting;
 
-            private CBM T2091RowDeleted;
+            private T2091RowChangeEventHandler T2091RowDeleted;
 
             /// <summary>
             /// Table for the 2091 data. Its columns are set up between BeginInit and EndInit, so
@@ -501,7 +495,7 @@ namespace ZenleRex.TaxEngine2018 {
                 // dataset looks tables up by name.
                 this.TableName = global::A.GMD.N(5755);
                 this.BeginInit();
-                this.D();
+                this.InitClass();
                 this.EndInit();
             }
             
@@ -541,7 +535,7 @@ namespace ZenleRex.TaxEngine2018 {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected T2091DataTable(global::System.Runtime.Serialization.SerializationInfo C, global::System.Runtime.Serialization.StreamingContext E) : 
                     base(C, E) {
-                this.K();
+                this.InitVars();
             }
             
             /// <summary>

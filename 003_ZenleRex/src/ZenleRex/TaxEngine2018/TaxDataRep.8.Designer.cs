@@ -4,7 +4,7 @@ namespace ZenleRex.TaxEngine2018 {
     ///</summary>
     public partial class TaxDataRep : global::System.Data.DataSet {
         
-        public partial class T2124P2DataTable : global::System.Data.TypedTableBase<P2124Row> {
+        public partial class T2124P2DataTable : TypedTable<T2124P2Row> {
 
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             public event T2124P2RowChangeEventHandler T2124P2RowDeleting;
@@ -14,14 +14,14 @@ namespace ZenleRex.TaxEngine2018 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void AddT2124P2Row(P2124Row row) {
+            public void AddT2124P2Row(T2124P2Row row) {
                 this.Rows.Add(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public P2124Row AddT2124P2Row(int SIN, int Seq, double Lg, double Lh, double Lh1, double L9974, double L9943, double Lj, double L9945, double L9946, double L9946N, string Li1_1, string Li2_1, string Li3_1, string Li4_1, string Li5_1, double Li1, double Li2, double Li3, double Li4, double Li5, double LiT, double Heat, double Elec, double Ins, double Maint, double Morg, double Prop, double Other, string OtherD, double Sub1, double Pers, double Sub2, double Capit, double Carried, double Sub3, double Ninc, double BusUse, double Total, string P1name, string P1Lname, string P1Addr, string P1Prov, string P1PC, double P1shr, double P1per, string P2name, string P2Lname, string P2Addr, string P2Prov, string P2PC, double P2shr, double P2per, string P3name, string P3Lname, string P3Addr, string P3Prov, string P3PC, double P3shr, double P3per, string P4name, string P4Lname, string P4Addr, string P4Prov, string P4PC, double P4shr, double P4per, string P5name, string P5Lname, string P5Addr, string P5Prov, string P5PC, double P5shr, double P5per, double L9931, double L9932, double L9933) {
-                P2124Row row = (P2124Row)this.NewRow();
+            public T2124P2Row AddT2124P2Row(int SIN, int Seq, double Lg, double Lh, double Lh1, double L9974, double L9943, double Lj, double L9945, double L9946, double L9946N, string Li1_1, string Li2_1, string Li3_1, string Li4_1, string Li5_1, double Li1, double Li2, double Li3, double Li4, double Li5, double LiT, double Heat, double Elec, double Ins, double Maint, double Morg, double Prop, double Other, string OtherD, double Sub1, double Pers, double Sub2, double Capit, double Carried, double Sub3, double Ninc, double BusUse, double Total, string P1name, string P1Lname, string P1Addr, string P1Prov, string P1PC, double P1shr, double P1per, string P2name, string P2Lname, string P2Addr, string P2Prov, string P2PC, double P2shr, double P2per, string P3name, string P3Lname, string P3Addr, string P3Prov, string P3PC, double P3shr, double P3per, string P4name, string P4Lname, string P4Addr, string P4Prov, string P4PC, double P4shr, double P4per, string P5name, string P5Lname, string P5Addr, string P5Prov, string P5PC, double P5shr, double P5per, double L9931, double L9932, double L9933) {
+                T2124P2Row row = (T2124P2Row)this.NewRow();
                 object[] columnValuesArray = new object[] {
                         SIN,
                         Seq,
@@ -393,20 +393,20 @@ namespace ZenleRex.TaxEngine2018 {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public P2124Row NewT2124P2Row() {
-                return ((P2124Row)(this.NewRow()));
+            public T2124P2Row NewT2124P2Row() {
+                return ((T2124P2Row)(this.NewRow()));
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
-                return new P2124Row(builder);
+                return new T2124P2Row(builder);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override global::System.Type GetRowType() {
-                return typeof(P2124Row);
+                return typeof(T2124P2Row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -414,7 +414,7 @@ namespace ZenleRex.TaxEngine2018 {
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
                 if ((this.T2124P2RowChanged != null)) {
-                    this.T2124P2RowChanged(this, new P2124RowChangeEvent(((P2124Row)(e.Row)), e.Action));
+                    this.T2124P2RowChanged(this, new T2124P2RowChangeEvent(((T2124P2Row)(e.Row)), e.Action));
                 }
             }
 
@@ -423,7 +423,7 @@ namespace ZenleRex.TaxEngine2018 {
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
                 if ((this.T2124P2RowChanging != null)) {
-                    this.T2124P2RowChanging(this, new P2124RowChangeEvent(((P2124Row)(e.Row)), e.Action));
+                    this.T2124P2RowChanging(this, new T2124P2RowChangeEvent(((T2124P2Row)(e.Row)), e.Action));
                 }
             }
 
@@ -432,7 +432,7 @@ namespace ZenleRex.TaxEngine2018 {
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
                 if ((this.T2124P2RowDeleted != null)) {
-                    this.T2124P2RowDeleted(this, new P2124RowChangeEvent(((P2124Row)(e.Row)), e.Action));
+                    this.T2124P2RowDeleted(this, new T2124P2RowChangeEvent(((T2124P2Row)(e.Row)), e.Action));
                 }
             }
 
@@ -441,13 +441,13 @@ namespace ZenleRex.TaxEngine2018 {
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
                 if ((this.T2124P2RowDeleting != null)) {
-                    this.T2124P2RowDeleting(this, new P2124RowChangeEvent(((P2124Row)(e.Row)), e.Action));
+                    this.T2124P2RowDeleting(this, new T2124P2RowChangeEvent(((T2124P2Row)(e.Row)), e.Action));
                 }
             }
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void RemoveT2124P2Row(P2124Row row) {
+            public void RemoveT2124P2Row(T2124P2Row row) {
                 this.Rows.Remove(row);
             }
         }

@@ -11,7 +11,7 @@ namespace ZenleRex.TaxEngine2018
 {
     public partial class TaxDataRep
     {
-        public partial class T2124P4DataTable : TypedTableBase<T2124P4Row>
+        public partial class T2124P4DataTable : TypedTable<T2124P4Row>
         {
             [DebuggerNonUserCode()]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

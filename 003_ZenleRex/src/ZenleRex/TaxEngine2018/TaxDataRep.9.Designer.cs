@@ -1,6 +1,6 @@
 namespace ZenleRex.TaxEngine2018 {
     public partial class TaxDataRep : global::System.Data.DataSet {
-        public partial class T2124P3DataTable : global::System.Data.TypedTableBase<T2124P3Row> {
+        public partial class T2124P3DataTable : TypedTable<T2124P3Row> {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -13,7 +13,7 @@ namespace ZenleRex.TaxEngine2018
 {
 	public partial class TaxDataRep : DataSet
 	{
-		public partial class UserCapitalGainDataTable : TypedTableBase<UserCapitalGainRow>
+		public partial class UserCapitalGainDataTable : TypedTable<UserCapitalGainRow>
 		{
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
@@ -323,7 +323,7 @@ namespace ZenleRex.TaxEngine2018
 
 		[Serializable]
 		[XmlSchemaProvider("GetTypedTableSchema")]
-		public partial class UserFederalTaxDataTable : TypedTableBase<UserFederalTaxRow>
+		public partial class UserFederalTaxDataTable : TypedTable<UserFederalTaxRow>
 		{
 			private DataColumn columnSIN;
 

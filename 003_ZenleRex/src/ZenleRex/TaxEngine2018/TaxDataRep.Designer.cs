@@ -3,7 +3,7 @@ namespace ZenleRex.TaxEngine2018 {
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
     public partial class TaxDataRep : global::System.Data.DataSet {
-        public partial class GST370DataTable : global::System.Data.TypedTableBase<GST370Row> {
+        public partial class GST370DataTable : TypedTable<GST370Row> {
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -8,7 +8,7 @@ namespace ZenleRex.TaxEngine2018
     
     public partial class TaxDataRep : DataSet
     {
-        public partial class T657P3DataTable : TypedTableBase<ZYM>
+        public partial class T657P3DataTable : TypedTable<T657P3Row>
         {
             
             /// <summary>
@@ -20,8 +20,8 @@ namespace ZenleRex.TaxEngine2018
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public TaxDataRep.ZYM M(int SIN, double A1, double A2, double A3, double A4, double A5, double A6, double A7, double A8, double A9, double A10, double A11, double A12, double A13, double A14, double A15, double A16, double A17, double A18, double B1, double B2, double B3, double B4, double B5, double B6, double B7, double C1, double C2, double C3, double C4, double C5, double C6, double C7, double C8, double C9, double C10, double C11, double D1, double D2, double E1, double E2, double E3, double E4, double E5, double E6, double E7, double E8, double E9, double E10, double E11, double F1, double F2, double F3, double F4, double F5, double F6, double F7, double F8, double F9, double F10, double F11, double F12, double F13, double F14, double F15, double F16, double F17, double F18, double G1, double G2, double G3, double G4, double G5, double G6, double G7, double G8, double G9, double G10, double G11, double G12, double G13, double G14, double G15, double G16, double G17, double G18, double La, double Lb, double Lc, double Ld, double Le, double Lf, double Lg, double Lh, double Li, double Lj, double Lk) {
-                TaxDataRep.ZYM rowZYM0 = ((TaxDataRep.ZYM)(this.NewRow()));
+            public TaxDataRep.T657P3Row AddT657P3Row(int SIN, double A1, double A2, double A3, double A4, double A5, double A6, double A7, double A8, double A9, double A10, double A11, double A12, double A13, double A14, double A15, double A16, double A17, double A18, double B1, double B2, double B3, double B4, double B5, double B6, double B7, double C1, double C2, double C3, double C4, double C5, double C6, double C7, double C8, double C9, double C10, double C11, double D1, double D2, double E1, double E2, double E3, double E4, double E5, double E6, double E7, double E8, double E9, double E10, double E11, double F1, double F2, double F3, double F4, double F5, double F6, double F7, double F8, double F9, double F10, double F11, double F12, double F13, double F14, double F15, double F16, double F17, double F18, double G1, double G2, double G3, double G4, double G5, double G6, double G7, double G8, double G9, double G10, double G11, double G12, double G13, double G14, double G15, double G16, double G17, double G18, double La, double Lb, double Lc, double Ld, double Le, double Lf, double Lg, double Lh, double Li, double Lj, double Lk) {
+                TaxDataRep.T657P3Row rowZYM0 = ((TaxDataRep.T657P3Row)(this.NewRow()));
                 // These values are matched to columns by position, not by name, so this order must
                 // stay the same as the order in which Z adds the columns. If the two orders drift
                 // apart, amounts land in the wrong column with no error raised, because every
@@ -140,11 +140,11 @@ namespace ZenleRex.TaxEngine2018
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public TaxDataRep.ZYM K(int SIN) {
+            public TaxDataRep.T657P3Row FindBySIN(int SIN) {
                 // Rows.Find needs a primary key on the table. The key comes from the unique
                 // constraint in Z, which is created with its primary-key flag set to true. Without
                 // that flag this call throws instead of searching.
-                return ((TaxDataRep.ZYM)(this.Rows.Find(new object[] {
+                return ((TaxDataRep.T657P3Row)(this.Rows.Find(new object[] {
                             SIN})));
             }
             
@@ -160,7 +160,7 @@ namespace ZenleRex.TaxEngine2018
                 // called next so that they point at the clone's columns; without it they would
                 // stay null.
                 TaxDataRep.T657P3DataTable cln = ((TaxDataRep.T657P3DataTable)(base.Clone()));
-                cln.D();
+                cln.InitVars();
                 return cln;
             }
             
@@ -182,7 +182,7 @@ namespace ZenleRex.TaxEngine2018
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            internal void D() {
+            internal void InitVars() {
                 // SIN is looked up by the same name Z gives it; the two must stay in step.
                 this.columnSIN = base.Columns[global::A.GMD.N(7575)];
                 this.columnA1 = base.Columns[global::A.GMD.N(22201)];
@@ -290,7 +290,7 @@ namespace ZenleRex.TaxEngine2018
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            private void Z() {
+            private void InitClass() {
                 // SIN is the only int column, and the key is built on it below.
                 this.columnSIN = new global::System.Data.DataColumn(global::A.GMD.N(7575), typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnSIN);
@@ -503,18 +503,18 @@ namespace ZenleRex.TaxEngine2018
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public TaxDataRep.ZYM R() {
-                return ((TaxDataRep.ZYM)(this.NewRow()));
+            public TaxDataRep.T657P3Row NewT657P3Row() {
+                return ((TaxDataRep.T657P3Row)(this.NewRow()));
             }
             
             /// <summary>
-            /// The table calls this whenever it makes a row, so every row it holds is a ZYM. The
+            /// The table calls this whenever it makes a row, so every row it holds is a T657P3Row. The
             /// casts in M, K, R and the event handlers depend on that.
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
-                return new TaxDataRep.ZYM(builder);
+                return new TaxDataRep.T657P3Row(builder);
             }
             
             /// <summary>
@@ -524,7 +524,7 @@ namespace ZenleRex.TaxEngine2018
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override global::System.Type GetRowType() {
-                return typeof(TaxDataRep.ZYM);
+                return typeof(TaxDataRep.T657P3Row);
             }
             
             /// <summary>
@@ -538,7 +538,7 @@ namespace ZenleRex.TaxEngine2018
                 // event. Handlers of both see the change already applied.
                 base.OnRowChanged(e);
                 if ((this.T657P3RowChanged != null)) {
-                    this.T657P3RowChanged(this, new TaxDataRep.XKK(((TaxDataRep.ZYM)(e.Row)), e.Action));
+                    this.T657P3RowChanged(this, new TaxDataRep.T657P3RowChangeEvent(((TaxDataRep.T657P3Row)(e.Row)), e.Action));
                 }
             }
             
@@ -554,7 +554,7 @@ namespace ZenleRex.TaxEngine2018
                 // before the typed handlers do.
                 base.OnRowChanging(e);
                 if ((this.T657P3RowChanging != null)) {
-                    this.T657P3RowChanging(this, new TaxDataRep.XKK(((TaxDataRep.ZYM)(e.Row)), e.Action));
+                    this.T657P3RowChanging(this, new TaxDataRep.T657P3RowChangeEvent(((TaxDataRep.T657P3Row)(e.Row)), e.Action));
                 }
             }
             
@@ -568,7 +568,7 @@ namespace ZenleRex.TaxEngine2018
             protected override void OnRowDeleted(DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
                 if ((this.T657P3RowDeleted != null)) {
-                    this.T657P3RowDeleted(this, new TaxDataRep.XKK(((TaxDataRep.ZYM)(e.Row)), e.Action));
+                    this.T657P3RowDeleted(this, new TaxDataRep.T657P3RowChangeEvent(((TaxDataRep.T657P3Row)(e.Row)), e.Action));
                 }
             }
             
@@ -581,7 +581,7 @@ namespace ZenleRex.TaxEngine2018
             protected override void OnRowDeleting(DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
                 if ((this.T657P3RowDeleting != null)) {
-                    this.T657P3RowDeleting(this, new TaxDataRep.XKK(((TaxDataRep.ZYM)(e.Row)), e.Action));
+                    this.T657P3RowDeleting(this, new TaxDataRep.T657P3RowChangeEvent(((TaxDataRep.T657P3Row)(e.Row)), e.Action));
                 }
             }
             
@@ -593,7 +593,7 @@ namespace ZenleRex.TaxEngine2018
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void T(TaxDataRep.ZYM row) {
+            public void RemoveT657P3Row(TaxDataRep.T657P3Row row) {
                 this.Rows.Remove(row);
             }
         }

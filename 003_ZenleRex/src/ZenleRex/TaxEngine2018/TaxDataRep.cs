@@ -8,7 +8,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class GST370DataTable : global::System.Data.TypedTableBase<GST370Row> {
+        public partial class GST370DataTable : TypedTable<GST370Row> {
             /// <summary>
             /// Builds the table schema: it creates every column, adds it to the table, and then
             /// applies the key and length rules at the end. The order of the Columns.Add calls sets

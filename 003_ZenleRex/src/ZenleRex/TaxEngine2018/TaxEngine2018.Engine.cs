@@ -14,14 +14,14 @@ namespace ZenleRex.TaxEngine2018
 
     public partial class TaxDataRep : DataSet
     {
-        public partial class FS8QDataTable : TypedTableBase<WUM>
+        public partial class FS8QDataTable : TypedTable<FS8QRow>
         {
-            public TaxDataRep.WUM this[int index]
+            public TaxDataRep.FS8QRow this[int index]
             {
                 get
                 {
                     // An index outside zero to Count minus one throws, as with DataRowCollection.
-                    return (TaxDataRep.WUM) base.Rows[index];
+                    return (TaxDataRep.FS8QRow) base.Rows[index];
                 }
             }
 
@@ -31,7 +31,7 @@ namespace ZenleRex.TaxEngine2018
                 // The base Clone copies the column set but not this typed table's column fields.
                 // Rebinding them by name is needed before the typed row accessors touch the clone,
                 // or those fields stay null.
-                table.D();
+                table.InitVars();
                 return table;
             }
 
@@ -44,7 +44,7 @@ namespace ZenleRex.TaxEngine2018
             /// Columns are looked up by the same names Z uses to create them. A name changed in
             /// only one place leaves a field null here.
             /// </summary>
-            internal void D()
+            internal void InitVars()
             {
                 this.columnSIN = base.Columns[global::A.GMD.N(7575)];
                 this.columnLineA = base.Columns[global::A.GMD.N(5317)];
@@ -86,7 +86,7 @@ namespace ZenleRex.TaxEngine2018
             /// The column order here is the positional order the row-creating overload of M relies
             /// on through ItemArray. Adding or moving a column means updating that array too.
             /// </summary>
-            private void Z()
+            private void InitClass()
             {
                 // The identifier and LineA are integers, and every other line amount is a double.
                 this.columnSIN = new DataColumn(global::A.GMD.N(7575), typeof(int), null, MappingType.Element);
@@ -166,119 +166,119 @@ namespace ZenleRex.TaxEngine2018
                 this.columnSIN.Unique = true;
             }
 
-            public event TaxDataRep.GAM C
+            public event TaxDataRep.FS8QRowChangeEventHandler FS8QRowChangingEvent
             {
                 add
                 {
-                    TaxDataRep.GAM current = this.FS8QRowChanging;
-                    TaxDataRep.GAM previous;
+                    TaxDataRep.FS8QRowChangeEventHandler current = this.FS8QRowChanging;
+                    TaxDataRep.FS8QRowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        TaxDataRep.GAM combined = (TaxDataRep.GAM) Delegate.Combine(previous, value);
+                        TaxDataRep.FS8QRowChangeEventHandler combined = (TaxDataRep.FS8QRowChangeEventHandler) Delegate.Combine(previous, value);
                         // This is a lock-free subscribe. If another thread replaced the handler
                         // list between the read and the swap, CompareExchange returns the newer
                         // list and the loop combines again, so no concurrent subscription is lost.
-                        current = Interlocked.CompareExchange<TaxDataRep.GAM>(ref this.FS8QRowChanging, combined, previous);
+                        current = Interlocked.CompareExchange<TaxDataRep.FS8QRowChangeEventHandler>(ref this.FS8QRowChanging, combined, previous);
                     }
                     while (current != previous);
                 }
                 remove
                 {
-                    TaxDataRep.GAM current = this.FS8QRowChanging;
-                    TaxDataRep.GAM previous;
+                    TaxDataRep.FS8QRowChangeEventHandler current = this.FS8QRowChanging;
+                    TaxDataRep.FS8QRowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        TaxDataRep.GAM reduced = (TaxDataRep.GAM) Delegate.Remove(previous, value);
+                        TaxDataRep.FS8QRowChangeEventHandler reduced = (TaxDataRep.FS8QRowChangeEventHandler) Delegate.Remove(previous, value);
                         // The same retry loop applies on removal. Removing a handler that was
                         // never added leaves the list unchanged, and the loop still ends after one
                         // pass.
-                        current = Interlocked.CompareExchange<TaxDataRep.GAM>(ref this.FS8QRowChanging, reduced, previous);
+                        current = Interlocked.CompareExchange<TaxDataRep.FS8QRowChangeEventHandler>(ref this.FS8QRowChanging, reduced, previous);
                     }
                     while (current != previous);
                 }
             }
 
-            public event TaxDataRep.GAM E
+            public event TaxDataRep.FS8QRowChangeEventHandler FS8QRowChangedEvent
             {
                 add
                 {
-                    TaxDataRep.GAM current = this.FS8QRowChanged;
-                    TaxDataRep.GAM previous;
+                    TaxDataRep.FS8QRowChangeEventHandler current = this.FS8QRowChanged;
+                    TaxDataRep.FS8QRowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        TaxDataRep.GAM combined = (TaxDataRep.GAM) Delegate.Combine(previous, value);
-                        current = Interlocked.CompareExchange<TaxDataRep.GAM>(ref this.FS8QRowChanged, combined, previous);
+                        TaxDataRep.FS8QRowChangeEventHandler combined = (TaxDataRep.FS8QRowChangeEventHandler) Delegate.Combine(previous, value);
+                        current = Interlocked.CompareExchange<TaxDataRep.FS8QRowChangeEventHandler>(ref this.FS8QRowChanged, combined, previous);
                     }
                     while (current != previous);
                 }
                 remove
                 {
-                    TaxDataRep.GAM current = this.FS8QRowChanged;
-                    TaxDataRep.GAM previous;
+                    TaxDataRep.FS8QRowChangeEventHandler current = this.FS8QRowChanged;
+                    TaxDataRep.FS8QRowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        TaxDataRep.GAM reduced = (TaxDataRep.GAM) Delegate.Remove(previous, value);
-                        current = Interlocked.CompareExchange<TaxDataRep.GAM>(ref this.FS8QRowChanged, reduced, previous);
+                        TaxDataRep.FS8QRowChangeEventHandler reduced = (TaxDataRep.FS8QRowChangeEventHandler) Delegate.Remove(previous, value);
+                        current = Interlocked.CompareExchange<TaxDataRep.FS8QRowChangeEventHandler>(ref this.FS8QRowChanged, reduced, previous);
                     }
                     while (current != previous);
                 }
             }
 
-            public event TaxDataRep.GAM N
+            public event TaxDataRep.FS8QRowChangeEventHandler FS8QRowDeletingEvent
             {
                 add
                 {
-                    TaxDataRep.GAM current = this.FS8QRowDeleting;
-                    TaxDataRep.GAM previous;
+                    TaxDataRep.FS8QRowChangeEventHandler current = this.FS8QRowDeleting;
+                    TaxDataRep.FS8QRowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        TaxDataRep.GAM combined = (TaxDataRep.GAM) Delegate.Combine(previous, value);
-                        current = Interlocked.CompareExchange<TaxDataRep.GAM>(ref this.FS8QRowDeleting, combined, previous);
+                        TaxDataRep.FS8QRowChangeEventHandler combined = (TaxDataRep.FS8QRowChangeEventHandler) Delegate.Combine(previous, value);
+                        current = Interlocked.CompareExchange<TaxDataRep.FS8QRowChangeEventHandler>(ref this.FS8QRowDeleting, combined, previous);
                     }
                     while (current != previous);
                 }
                 remove
                 {
-                    TaxDataRep.GAM current = this.FS8QRowDeleting;
-                    TaxDataRep.GAM previous;
+                    TaxDataRep.FS8QRowChangeEventHandler current = this.FS8QRowDeleting;
+                    TaxDataRep.FS8QRowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        TaxDataRep.GAM reduced = (TaxDataRep.GAM) Delegate.Remove(previous, value);
-                        current = Interlocked.CompareExchange<TaxDataRep.GAM>(ref this.FS8QRowDeleting, reduced, previous);
+                        TaxDataRep.FS8QRowChangeEventHandler reduced = (TaxDataRep.FS8QRowChangeEventHandler) Delegate.Remove(previous, value);
+                        current = Interlocked.CompareExchange<TaxDataRep.FS8QRowChangeEventHandler>(ref this.FS8QRowDeleting, reduced, previous);
                     }
                     while (current != previous);
                 }
             }
 
-            public event TaxDataRep.GAM S
+            public event TaxDataRep.FS8QRowChangeEventHandler FS8QRowDeletedEvent
             {
                 add
                 {
-                    TaxDataRep.GAM current = this.FS8QRowDeleted;
-                    TaxDataRep.GAM previous;
+                    TaxDataRep.FS8QRowChangeEventHandler current = this.FS8QRowDeleted;
+                    TaxDataRep.FS8QRowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        TaxDataRep.GAM combined = (TaxDataRep.GAM) Delegate.Combine(previous, value);
-                        current = Interlocked.CompareExchange<TaxDataRep.GAM>(ref this.FS8QRowDeleted, combined, previous);
+                        TaxDataRep.FS8QRowChangeEventHandler combined = (TaxDataRep.FS8QRowChangeEventHandler) Delegate.Combine(previous, value);
+                        current = Interlocked.CompareExchange<TaxDataRep.FS8QRowChangeEventHandler>(ref this.FS8QRowDeleted, combined, previous);
                     }
                     while (current != previous);
                 }
                 remove
                 {
-                    TaxDataRep.GAM current = this.FS8QRowDeleted;
-                    TaxDataRep.GAM previous;
+                    TaxDataRep.FS8QRowChangeEventHandler current = this.FS8QRowDeleted;
+                    TaxDataRep.FS8QRowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        TaxDataRep.GAM reduced = (TaxDataRep.GAM) Delegate.Remove(previous, value);
-                        current = Interlocked.CompareExchange<TaxDataRep.GAM>(ref this.FS8QRowDeleted, reduced, previous);
+                        TaxDataRep.FS8QRowChangeEventHandler reduced = (TaxDataRep.FS8QRowChangeEventHandler) Delegate.Remove(previous, value);
+                        current = Interlocked.CompareExchange<TaxDataRep.FS8QRowChangeEventHandler>(ref this.FS8QRowDeleted, reduced, previous);
                     }
                     while (current != previous);
                 }
@@ -286,10 +286,10 @@ namespace ZenleRex.TaxEngine2018
 
             protected override Type GetRowType()
             {
-                return typeof(TaxDataRep.WUM);
+                return typeof(TaxDataRep.FS8QRow);
             }
 
-            public void M(TaxDataRep.WUM row)
+            public void AddFS8QRow(TaxDataRep.FS8QRow row)
             {
                 // The row must be detached and built by this table. A duplicate identifier throws
                 // and leaves the table unchanged.
@@ -297,9 +297,9 @@ namespace ZenleRex.TaxEngine2018
             }
 
             [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public TaxDataRep.WUM M(int SIN, int LineA, double L371, double L373, double Line2_1, double Line2_2, double Line2_3, double Line2_4, double Line2_5, double Line2_6, double Line2_7, double Line2_8, double Line3_3, double Line3_4, double Line3_5, double Line3_7, double Line3_8, double Line4_3, double Line4_4, double Line4_7, double Line4_8, double Line4_9, double Line4_12, double Line4_13, double Line4_14, double Line4_15, double Line4_16, double Line4_17, double Line4_18, double Line4_19, double Line4_20, double Line4_21, double Line4_22, double Line4_23)
+            public TaxDataRep.FS8QRow AddFS8QRow(int SIN, int LineA, double L371, double L373, double Line2_1, double Line2_2, double Line2_3, double Line2_4, double Line2_5, double Line2_6, double Line2_7, double Line2_8, double Line3_3, double Line3_4, double Line3_5, double Line3_7, double Line3_8, double Line4_3, double Line4_4, double Line4_7, double Line4_8, double Line4_9, double Line4_12, double Line4_13, double Line4_14, double Line4_15, double Line4_16, double Line4_17, double Line4_18, double Line4_19, double Line4_20, double Line4_21, double Line4_22, double Line4_23)
             {
-                TaxDataRep.WUM wum = (TaxDataRep.WUM) this.NewRow();
+                TaxDataRep.FS8QRow wum = (TaxDataRep.FS8QRow) this.NewRow();
                 // Values are assigned by position, so this array must list the columns in exactly
                 // the order Z adds them. A value that cannot be converted to its column's type
                 // throws before the row is added.
@@ -310,25 +310,25 @@ namespace ZenleRex.TaxEngine2018
                 return wum;
             }
 
-            public TaxDataRep.WUM K(int SIN)
+            public TaxDataRep.FS8QRow FindBySIN(int SIN)
             {
                 // The lookup goes through the primary key on the identifier and returns null when
                 // no row has that identifier.
-                return (TaxDataRep.WUM) base.Rows.Find(new object[] { SIN });
+                return (TaxDataRep.FS8QRow) base.Rows.Find(new object[] { SIN });
             }
 
-            public TaxDataRep.WUM R()
+            public TaxDataRep.FS8QRow NewFS8QRow()
             {
                 // The new row is detached and has the table's schema. It is not part of the table
                 // until it is passed to M.
-                return (TaxDataRep.WUM) this.NewRow();
+                return (TaxDataRep.FS8QRow) this.NewRow();
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 // This override makes every row created by this table, including rows from NewRow,
                 // the typed row class, which the casts elsewhere depend on.
-                return new TaxDataRep.WUM(builder);
+                return new TaxDataRep.FS8QRow(builder);
             }
 
             protected override void OnRowChanged(DataRowChangeEventArgs e)
@@ -339,7 +339,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowChanged(e);
                 if (this.FS8QRowChanged != null)
                 {
-                    this.FS8QRowChanged(this, new TaxDataRep.SEK((TaxDataRep.WUM) e.Row, e.Action));
+                    this.FS8QRowChanged(this, new TaxDataRep.FS8QRowChangeEvent((TaxDataRep.FS8QRow) e.Row, e.Action));
                 }
             }
 
@@ -350,7 +350,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowChanging(e);
                 if (this.FS8QRowChanging != null)
                 {
-                    this.FS8QRowChanging(this, new TaxDataRep.SEK((TaxDataRep.WUM) e.Row, e.Action));
+                    this.FS8QRowChanging(this, new TaxDataRep.FS8QRowChangeEvent((TaxDataRep.FS8QRow) e.Row, e.Action));
                 }
             }
 
@@ -359,7 +359,7 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowDeleted(e);
                 if (this.FS8QRowDeleted != null)
                 {
-                    this.FS8QRowDeleted(this, new TaxDataRep.SEK((TaxDataRep.WUM) e.Row, e.Action));
+                    this.FS8QRowDeleted(this, new TaxDataRep.FS8QRowChangeEvent((TaxDataRep.FS8QRow) e.Row, e.Action));
                 }
             }
 
@@ -369,11 +369,11 @@ namespace ZenleRex.TaxEngine2018
                 base.OnRowDeleting(e);
                 if (this.FS8QRowDeleting != null)
                 {
-                    this.FS8QRowDeleting(this, new TaxDataRep.SEK((TaxDataRep.WUM) e.Row, e.Action));
+                    this.FS8QRowDeleting(this, new TaxDataRep.FS8QRowChangeEvent((TaxDataRep.FS8QRow) e.Row, e.Action));
                 }
             }
 
-            public void T(TaxDataRep.WUM row)
+            public void RemoveFS8QRow(TaxDataRep.FS8QRow row)
             {
                 // Rows.Remove deletes the row and accepts the deletion immediately. No
                 // deleted-state row is left for a later update to see, and the row must belong to

@@ -4,7 +4,7 @@ namespace ZenleRex.TaxEngine2018
 {
 	public partial class TaxQCDataRep : DataSet
 	{
-		public partial class TP1086_23_12A_pDataTable : global::System.Data.TypedTableBase<TaxQCDataRep.EBK>
+		public partial class TP1086_23_12A_pDataTable : TypedTable<TaxQCDataRep.TP1086_23_12A_pRow>
 		{
 			/// <summary>
 			/// Creates every column and adds it to the table. Columns are appended in the order
@@ -12,7 +12,7 @@ namespace ZenleRex.TaxEngine2018
 			/// table is written as XML. Moving a line changes both.
 			/// </summary>
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			private void D()
+			private void InitClass()
 			{
 				// SIN and Seq are the only integer columns in this table. The remaining supplier
 				// fields are text, apart from the amounts, which are doubles.
@@ -188,9 +188,9 @@ namespace ZenleRex.TaxEngine2018
 			/// added.
 			/// </summary>
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public TaxQCDataRep.EBK Z()
+			public TaxQCDataRep.TP1086_23_12A_pRow NewTP1086_23_12A_pRow()
 			{
-				return (TaxQCDataRep.EBK)base.NewRow();
+				return (TaxQCDataRep.TP1086_23_12A_pRow)base.NewRow();
 			}
 
 			/// <summary>
@@ -200,13 +200,13 @@ namespace ZenleRex.TaxEngine2018
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
 			{
-				return new TaxQCDataRep.EBK(builder);
+				return new TaxQCDataRep.TP1086_23_12A_pRow(builder);
 			}
 
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			protected override global::System.Type GetRowType()
 			{
-				return typeof(TaxQCDataRep.EBK);
+				return typeof(TaxQCDataRep.TP1086_23_12A_pRow);
 			}
 
 			/// <summary>
@@ -223,7 +223,7 @@ namespace ZenleRex.TaxEngine2018
 				{
 					// The row is cast to the typed row class. This cannot fail while
 					// NewRowFromBuilder is the only source of rows for this table.
-					this.TP1086_23_12A_pRowChanged(this, new TaxQCDataRep.FQK((TaxQCDataRep.EBK)e.Row, e.Action));
+					this.TP1086_23_12A_pRowChanged(this, new TaxQCDataRep.TP1086_23_12A_pRowChangeEvent((TaxQCDataRep.TP1086_23_12A_pRow)e.Row, e.Action));
 				}
 			}
 
@@ -235,7 +235,7 @@ namespace ZenleRex.TaxEngine2018
 				base.OnRowChanging(e);
 				if (this.TP1086_23_12A_pRowChanging != null)
 				{
-					this.TP1086_23_12A_pRowChanging(this, new TaxQCDataRep.FQK((TaxQCDataRep.EBK)e.Row, e.Action));
+					this.TP1086_23_12A_pRowChanging(this, new TaxQCDataRep.TP1086_23_12A_pRowChangeEvent((TaxQCDataRep.TP1086_23_12A_pRow)e.Row, e.Action));
 				}
 			}
 
@@ -248,7 +248,7 @@ namespace ZenleRex.TaxEngine2018
 				base.OnRowDeleted(e);
 				if (this.TP1086_23_12A_pRowDeleted != null)
 				{
-					this.TP1086_23_12A_pRowDeleted(this, new TaxQCDataRep.FQK((TaxQCDataRep.EBK)e.Row, e.Action));
+					this.TP1086_23_12A_pRowDeleted(this, new TaxQCDataRep.TP1086_23_12A_pRowChangeEvent((TaxQCDataRep.TP1086_23_12A_pRow)e.Row, e.Action));
 				}
 			}
 
@@ -260,7 +260,7 @@ namespace ZenleRex.TaxEngine2018
 				base.OnRowDeleting(e);
 				if (this.TP1086_23_12A_pRowDeleting != null)
 				{
-					this.TP1086_23_12A_pRowDeleting(this, new TaxQCDataRep.FQK((TaxQCDataRep.EBK)e.Row, e.Action));
+					this.TP1086_23_12A_pRowDeleting(this, new TaxQCDataRep.TP1086_23_12A_pRowChangeEvent((TaxQCDataRep.TP1086_23_12A_pRow)e.Row, e.Action));
 				}
 			}
 
@@ -269,13 +269,13 @@ namespace ZenleRex.TaxEngine2018
 			/// deleted-row version is left behind to be reported as a change.
 			/// </summary>
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public void R(TaxQCDataRep.EBK row)
+			public void RemoveTP1086_23_12A_pRow(TaxQCDataRep.TP1086_23_12A_pRow row)
 			{
 				base.Rows.Remove(row);
 			}
 
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public static global::System.Xml.Schema.XmlSchemaComplexType T(global::System.Xml.Schema.XmlSchemaSet xs)
+			public static global::System.Xml.Schema.XmlSchemaComplexType GetTypedTableSchema(global::System.Xml.Schema.XmlSchemaSet xs)
 			{
 				global::System.Xml.Schema.XmlSchemaComplexType xmlSchemaComplexType = new global::System.Xml.Schema.XmlSchemaComplexType();
 				global::System.Xml.Schema.XmlSchemaSequence xmlSchemaSequence = new global::System.Xml.Schema.XmlSchemaSequence();
@@ -377,7 +377,7 @@ namespace ZenleRex.TaxEngine2018
 		}
 		[global::System.Serializable]
 		[global::System.Xml.Serialization.XmlSchemaProvider("GetTypedTableSchema")]
-		public partial class TP128DataTable : global::System.Data.TypedTableBase<TaxQCDataRep.NBK>
+		public partial class TP128DataTable : TypedTable<TaxQCDataRep.TP128Row>
 		{
 			private global::System.Data.DataColumn columnSIN;
 			private global::System.Data.DataColumn columnSeq;
@@ -517,13 +517,13 @@ namespace ZenleRex.TaxEngine2018
 			private global::System.Data.DataColumn columnL500;
 			private global::System.Data.DataColumn columnL600;
 			/// <summary>
-			/// The four row events share the FQK argument type carrying the typed row and its
+			/// The four row events share the TP128RowChangeEvent argument type carrying the typed row and its
 			/// action.
 			/// </summary>
-			private TaxQCDataRep.QAK TP128RowChanging;
-			private TaxQCDataRep.QAK TP128RowChanged;
-			private TaxQCDataRep.QAK TP128RowDeleting;
-			private TaxQCDataRep.QAK TP128RowDeleted;
+			private TaxQCDataRep.TP128RowChangeEventHandler TP128RowChanging;
+			private TaxQCDataRep.TP128RowChangeEventHandler TP128RowChanged;
+			private TaxQCDataRep.TP128RowChangeEventHandler TP128RowDeleting;
+			private TaxQCDataRep.TP128RowChangeEventHandler TP128RowDeleted;
 			/// <summary>
 			/// Sets the table name before the columns are built. BeginInit and EndInit bracket D,
 			/// so initialization of the new columns completes together in EndInit.
@@ -533,7 +533,7 @@ namespace ZenleRex.TaxEngine2018
 			{
 				this.TableName = A.GMD.N(25538);
 				this.BeginInit();
-				this.D();
+				this.InitClass();
 				this.EndInit();
 			}
 
@@ -575,7 +575,7 @@ namespace ZenleRex.TaxEngine2018
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			protected TP128DataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
 			{
-				this.K();
+				this.InitVars();
 			}
 
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -7,7 +7,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class TP_PDataTable : global::System.Data.TypedTableBase<TP_PRow> {
+        public partial class TP_PDataTable : TypedTable<TP_PRow> {
             
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

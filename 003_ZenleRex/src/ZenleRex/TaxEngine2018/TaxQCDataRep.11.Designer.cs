@@ -7,7 +7,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class TP1029_9DataTable : global::System.Data.TypedTableBase<TP1029_9Row>
+        public partial class TP1029_9DataTable : TypedTable<TP1029_9Row>
         {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -4,7 +4,7 @@ namespace ZenleRex.TaxEngine2018 {
     
     
     public partial class TaxQCDataRep : global::System.Data.DataSet {
-        public partial class TP1029_AE1DataTable : global::System.Data.TypedTableBase<TP1029_AE1Row> {
+        public partial class TP1029_AE1DataTable : TypedTable<TP1029_AE1Row> {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public global::System.Data.DataColumn L32_2Column {

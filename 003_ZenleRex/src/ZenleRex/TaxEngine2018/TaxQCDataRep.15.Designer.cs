@@ -8,7 +8,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class TP80P3DataTable : global::System.Data.TypedTableBase<TP80P3Row> {
+        public partial class TP80P3DataTable : TypedTable<TP80P3Row> {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             private void InitClass() {

@@ -17,7 +17,7 @@ namespace ZenleRex.TaxEngine2018 {
         ///</summary>
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-        public partial class KEY80DataTable : global::System.Data.TypedTableBase<KEY80Row> {
+        public partial class KEY80DataTable : TypedTable<KEY80Row> {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

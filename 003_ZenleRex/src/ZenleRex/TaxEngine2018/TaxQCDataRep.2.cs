@@ -9,7 +9,7 @@ namespace ZenleRex.TaxEngine2018
 {
 	public partial class TaxQCDataRep : DataSet
 	{
-		public partial class TP1086_23_12A_pDataTable : TypedTableBase<TP1086_23_12A_pRow>
+		public partial class TP1086_23_12A_pDataTable : TypedTable<TP1086_23_12A_pRow>
 		{
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -10,7 +10,7 @@ namespace ZenleRex.TaxEngine2018 {
 
 
     public partial class TaxQCDataRep : DataSet {
-        public partial class TP78DataTable : TypedTableBase<TP78Row> {
+        public partial class TP78DataTable : TypedTable<TP78Row> {
             [DebuggerNonUserCodeAttribute()]
             [GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             private void InitClass() {

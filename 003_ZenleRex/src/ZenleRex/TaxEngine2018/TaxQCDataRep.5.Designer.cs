@@ -8,7 +8,7 @@ namespace ZenleRex.TaxEngine2018 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        public partial class TP_GRDataTable : global::System.Data.TypedTableBase<TP_GRRow> {
+        public partial class TP_GRDataTable : TypedTable<TP_GRRow> {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -5,7 +5,7 @@ using System.Data;
 
 namespace ZenleRex.TaxEngine2018 {
     public partial class TaxQCDataRep : DataSet {
-        public partial class TP_HDataTable : TypedTableBase<TP_HRow> {
+        public partial class TP_HDataTable : TypedTable<TP_HRow> {
 
             [System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

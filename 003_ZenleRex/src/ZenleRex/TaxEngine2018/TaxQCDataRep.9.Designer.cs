@@ -4,7 +4,7 @@ namespace ZenleRex.TaxEngine2018 {
     
     
     public partial class TaxQCDataRep : global::System.Data.DataSet {
-        public partial class TP_IDataTable : global::System.Data.TypedTableBase<GOK> {
+        public partial class TP_IDataTable : TypedTable<TP_IRow> {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             private void InitClass() {
@@ -381,8 +381,8 @@ namespace ZenleRex.TaxEngine2018 {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public GOK NewTP_IRow() {
-                return ((GOK)(this.NewRow()));
+            public TP_IRow NewTP_IRow() {
+                return ((TP_IRow)(this.NewRow()));
             }
         }
     }

@@ -2,31 +2,31 @@ namespace ZenleRex.TaxEngine2018
 {
     public partial class TaxQCDataRep : global::System.Data.DataSet
     {
-        public partial class KEY80DataTable : global::System.Data.TypedTableBase<VHK>
+        public partial class KEY80DataTable : TypedTable<KEY80Row>
         {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public event WRK KEY80RowDeletedEvent
+            public event KEY80RowChangeEventHandler KEY80RowDeletedEvent
             {
                 add
                 {
-                    WRK current = this.KEY80RowDeleted;
-                    WRK previous;
+                    KEY80RowChangeEventHandler current = this.KEY80RowDeleted;
+                    KEY80RowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        WRK combined = (WRK)global::System.Delegate.Combine(previous, value);
+                        KEY80RowChangeEventHandler combined = (KEY80RowChangeEventHandler)global::System.Delegate.Combine(previous, value);
                         current = global::System.Threading.Interlocked.CompareExchange(ref this.KEY80RowDeleted, combined, previous);
                     }
                     while (!global::System.Object.ReferenceEquals(current, previous));
                 }
                 remove
                 {
-                    WRK current = this.KEY80RowDeleted;
-                    WRK previous;
+                    KEY80RowChangeEventHandler current = this.KEY80RowDeleted;
+                    KEY80RowChangeEventHandler previous;
                     do
                     {
                         previous = current;
-                        WRK reduced = (WRK)global::System.Delegate.Remove(previous, value);
+                        KEY80RowChangeEventHandler reduced = (KEY80RowChangeEventHandler)global::System.Delegate.Remove(previous, value);
                         current = global::System.Threading.Interlocked.CompareExchange(ref this.KEY80RowDeleted, reduced, previous);
                     }
                     while (!global::System.Object.ReferenceEquals(current, previous));
@@ -35,16 +35,16 @@ namespace ZenleRex.TaxEngine2018
 
             [global::System.Diagnostics.DebuggerNonUserCode()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public void AddKEY80Row(VHK row)
+            public void AddKEY80Row(KEY80Row row)
             {
                 this.Rows.Add(row);
             }
 
             [global::System.Diagnostics.DebuggerNonUserCode()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-            public VHK AddKEY80Row(int PARM1, int PARM2, int PARM3, string PARM4, string PARM5, string PARM6, string PARM7, string PARM8, string PARM9, string PARM10, string PARM11, string PARM12, string PARM13, string PARM14, string PARM15, string PARM16, string PARM17, string PARM18, string PARM19, string PARM20, string PARM21, double PARM22, double PARM23, double PARM24, double PARM25, double PARM26, double PARM27, double PARM28, string PARM29, string PARM30, string PARM31, string PARM32, string PARM33, string PARM34, double PARM35, double PARM36, string PARM37, string PARM38, double PARM39, string PARM40, string PARM41, double PARM42, double PARM43, double PARM44, double PARM45, double PARM46, double PARM47, double PARM48, double PARM49, double PARM50, double PARM51, string PARM52, double PARM53, double PARM54, double PARM55, double PARM56, double PARM57, double PARM58, string PARM59, double PARM60, double PARM61, double PARM62, double PARM63, double PARM64, double PARM65, double PARM66, double PARM67, double PARM68, double PARM69, double PARM70, double PARM71, double PARM72, double PARM73, double PARM74, double PARM75, double PARM76, double PARM77, double PARM78, double PARM79, double PARM80, double PARM81, double PARM82, double PARM83, double PARM84, double PARM85, double PARM86, string PARM87, double PARM88, double PARM89, double PARM90, double PARM91, double PARM92, double PARM93, double PARM94, double PARM95, int PARM96, int PARM97, double PARM98, double PARM99, int PARM100, double PARM101, double PARM102, double PARM103, double PARM104, double PARM105, double PARM106, double PARM107, double PARM108, double PARM109, double PARM110, double PARM111, double PARM112, double PARM113, double PARM114, double PARM115, string PARM116, double PARM117, double PARM118, double PARM119, double PARM120, double PARM121, double PARM122, double PARM123, double PARM124, double PARM125, double PARM126, double PARM127, double PARM128, double PARM129, double PARM130, double PARM131, double PARM132, double PARM133, double PARM134, double PARM135, double PARM136, double PARM137, double PARM138, double PARM139, double PARM140, double PARM141, double PARM142, double PARM143, double PARM144, double PARM145, double PARM146, double PARM147, double PARM148, double PARM149, string PARM150, double PARM151, double PARM152, string PARM153, double PARM154, double PARM155, string PARM156, double PARM157, double PARM158, string PARM159, double PARM160, double PARM161, string PARM162, double PARM163, string PARM164, double PARM165, string PARM166, double PARM167, double PARM168, double PARM169, double PARM170, double PARM171, double PARM172, double PARM173, double PARM174, double PARM175, double PARM176, string PARM177, double PARM178, double PARM179, string PARM180, double PARM181, double PARM182, double PARM183, double PARM184, double PARM185, string PARM186, double PARM187, double PARM188, double PARM189, double PARM190, double PARM191, double PARM192, int PARM193, double PARM194, double PARM195, double PARM196, string PARM197, string PARM198, string PARM199)
+            public KEY80Row AddKEY80Row(int PARM1, int PARM2, int PARM3, string PARM4, string PARM5, string PARM6, string PARM7, string PARM8, string PARM9, string PARM10, string PARM11, string PARM12, string PARM13, string PARM14, string PARM15, string PARM16, string PARM17, string PARM18, string PARM19, string PARM20, string PARM21, double PARM22, double PARM23, double PARM24, double PARM25, double PARM26, double PARM27, double PARM28, string PARM29, string PARM30, string PARM31, string PARM32, string PARM33, string PARM34, double PARM35, double PARM36, string PARM37, string PARM38, double PARM39, string PARM40, string PARM41, double PARM42, double PARM43, double PARM44, double PARM45, double PARM46, double PARM47, double PARM48, double PARM49, double PARM50, double PARM51, string PARM52, double PARM53, double PARM54, double PARM55, double PARM56, double PARM57, double PARM58, string PARM59, double PARM60, double PARM61, double PARM62, double PARM63, double PARM64, double PARM65, double PARM66, double PARM67, double PARM68, double PARM69, double PARM70, double PARM71, double PARM72, double PARM73, double PARM74, double PARM75, double PARM76, double PARM77, double PARM78, double PARM79, double PARM80, double PARM81, double PARM82, double PARM83, double PARM84, double PARM85, double PARM86, string PARM87, double PARM88, double PARM89, double PARM90, double PARM91, double PARM92, double PARM93, double PARM94, double PARM95, int PARM96, int PARM97, double PARM98, double PARM99, int PARM100, double PARM101, double PARM102, double PARM103, double PARM104, double PARM105, double PARM106, double PARM107, double PARM108, double PARM109, double PARM110, double PARM111, double PARM112, double PARM113, double PARM114, double PARM115, string PARM116, double PARM117, double PARM118, double PARM119, double PARM120, double PARM121, double PARM122, double PARM123, double PARM124, double PARM125, double PARM126, double PARM127, double PARM128, double PARM129, double PARM130, double PARM131, double PARM132, double PARM133, double PARM134, double PARM135, double PARM136, double PARM137, double PARM138, double PARM139, double PARM140, double PARM141, double PARM142, double PARM143, double PARM144, double PARM145, double PARM146, double PARM147, double PARM148, double PARM149, string PARM150, double PARM151, double PARM152, string PARM153, double PARM154, double PARM155, string PARM156, double PARM157, double PARM158, string PARM159, double PARM160, double PARM161, string PARM162, double PARM163, string PARM164, double PARM165, string PARM166, double PARM167, double PARM168, double PARM169, double PARM170, double PARM171, double PARM172, double PARM173, double PARM174, double PARM175, double PARM176, string PARM177, double PARM178, double PARM179, string PARM180, double PARM181, double PARM182, double PARM183, double PARM184, double PARM185, string PARM186, double PARM187, double PARM188, double PARM189, double PARM190, double PARM191, double PARM192, int PARM193, double PARM194, double PARM195, double PARM196, string PARM197, string PARM198, string PARM199)
             {
-                VHK rowKEY80Row = ((VHK)(this.NewRow()));
+                KEY80Row rowKEY80Row = ((KEY80Row)(this.NewRow()));
                 object[] columnValuesArray = new object[] {
                         PARM1,
                         PARM2,

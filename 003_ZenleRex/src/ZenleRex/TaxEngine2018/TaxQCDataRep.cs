@@ -11,7 +11,7 @@ namespace ZenleRex.TaxEngine2018
 {
 	public partial class TaxQCDataRep : DataSet
 	{
-		public partial class TP_KDataTable : TypedTableBase<YOK>
+		public partial class TP_KDataTable : TypedTable<TP_KRow>
 		{
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
@@ -308,23 +308,23 @@ namespace ZenleRex.TaxEngine2018
 
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
-			public YOK NewTP_KRow()
+			public TP_KRow NewTP_KRow()
 			{
-				return (YOK)this.NewRow();
+				return (TP_KRow)this.NewRow();
 			}
 
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
 			{
-				return new YOK(builder);
+				return new TP_KRow(builder);
 			}
 
 			[DebuggerNonUserCode]
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			protected override Type GetRowType()
 			{
-				return typeof(YOK);
+				return typeof(TP_KRow);
 			}
 
 			[DebuggerNonUserCode]
@@ -334,7 +334,7 @@ namespace ZenleRex.TaxEngine2018
 				base.OnRowChanged(e);
 				if (TP_KRowChanged != null)
 				{
-					TP_KRowChanged(this, new DUK((YOK)e.Row, e.Action));
+					TP_KRowChanged(this, new TP_KRowChangeEvent((TP_KRow)e.Row, e.Action));
 				}
 			}
 
@@ -345,7 +345,7 @@ namespace ZenleRex.TaxEngine2018
 				base.OnRowChanging(e);
 				if (TP_KRowChanging != null)
 				{
-					TP_KRowChanging(this, new DUK((YOK)e.Row, e.Action));
+					TP_KRowChanging(this, new TP_KRowChangeEvent((TP_KRow)e.Row, e.Action));
 				}
 			}
 
@@ -356,7 +356,7 @@ namespace ZenleRex.TaxEngine2018
 				base.OnRowDeleted(e);
 				if (TP_KRowDeleted != null)
 				{
-					TP_KRowDeleted(this, new DUK((YOK)e.Row, e.Action));
+					TP_KRowDeleted(this, new TP_KRowChangeEvent((TP_KRow)e.Row, e.Action));
 				}
 			}
 
@@ -367,13 +367,13 @@ namespace ZenleRex.TaxEngine2018
 				base.OnRowDeleting(e);
 				if (TP_KRowDeleting != null)
 				{
-					TP_KRowDeleting(this, new DUK((YOK)e.Row, e.Action));
+					TP_KRowDeleting(this, new TP_KRowChangeEvent((TP_KRow)e.Row, e.Action));
 				}
 			}
 
 			[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			[DebuggerNonUserCode]
-			public void RemoveTP_KRow(YOK row)
+			public void RemoveTP_KRow(TP_KRow row)
 			{
 				Rows.Remove(row);
 			}

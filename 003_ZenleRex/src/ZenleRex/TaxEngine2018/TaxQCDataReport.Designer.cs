@@ -2,7 +2,7 @@ namespace ZenleRex.TaxEngine2018 {
     /// Represents a strongly typed in-memory cache of data.
     public partial class TaxQCDataRep : global::System.Data.DataSet {
         /// Represents the strongly named DataTable class.
-        public partial class TP128DataTable : global::System.Data.TypedTableBase<TP128Row> {
+        public partial class TP128DataTable : TypedTable<TP128Row> {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             private void InitClass() {
