@@ -166,7 +166,7 @@ namespace ZenleRex.TaxEngine2018 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
-                // This override is what makes every row created by this table an T2042P5Row. Without it
+                // This override is what makes every row created by this table a T2042P5Row. Without it
                 // NewRow would produce a plain DataRow and the casts elsewhere would fail.
                 return new T2042P5Row(builder);
             }
@@ -529,7 +529,7 @@ namespace ZenleRex.TaxEngine2018 {
             
             /// <summary>
             /// This constructor is used when the table is deserialized from binary serialization.
-            /// The base restores the data before K runs.
+            /// The base restores the data before InitVars runs.
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

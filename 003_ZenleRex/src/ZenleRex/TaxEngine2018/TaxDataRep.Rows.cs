@@ -17,6 +17,7 @@ namespace ZenleRex.TaxEngine2018
         public partial class DependantRow : TypedRow
         {
             internal DependantRow(DataRowBuilder builder) : base(builder) { }
+            public const string DependantDTName = "Dependant";
             public string addr { get => Get<string>(); set => Set(value); }
             public double Adp { get => Get<double>(); set => Set(value); }
             public double Adp_p { get => Get<double>(); set => Set(value); }
@@ -119,7 +120,7 @@ namespace ZenleRex.TaxEngine2018
         public partial class FilingsValuesRow : TypedRow
         {
             internal FilingsValuesRow(DataRowBuilder builder) : base(builder) { }
-            public double Flid { get => Get<double>(); set => Set(value); }
+            public int Flid { get => Get<int>(); set => Set(value); }
             public int Fn { get => Get<int>(); set => Set(value); }
             public int Seq { get => Get<int>(); set => Set(value); }
             public int Tid { get => Get<int>(); set => Set(value); }
@@ -560,8 +561,8 @@ namespace ZenleRex.TaxEngine2018
             internal SequenceNumbRow(DataRowBuilder builder) : base(builder) { }
             public int Fillings { get => Get<int>(); set => Set(value); }
             public int FillingsHistory { get => Get<int>(); set => Set(value); }
-            public double FillingsTab { get => Get<double>(); set => Set(value); }
-            public double FillingsVal { get => Get<double>(); set => Set(value); }
+            public int FillingsTab { get => Get<int>(); set => Set(value); }
+            public int FillingsVal { get => Get<int>(); set => Set(value); }
         }
 
         public partial class SK479ARow : TypedRow { internal SK479ARow(DataRowBuilder builder) : base(builder) { } }
@@ -692,8 +693,8 @@ namespace ZenleRex.TaxEngine2018
             internal T1135_AT1Row(DataRowBuilder builder) : base(builder) { }
             public string Code { get => Get<string>(); set => Set(value); }
             public double Col1 { get => Get<double>(); set => Set(value); }
-            public double Col2 { get => Get<double>(); set => Set(value); }
-            public double Col3 { get => Get<double>(); set => Set(value); }
+            public int Col2 { get => Get<int>(); set => Set(value); }
+            public int Col3 { get => Get<int>(); set => Set(value); }
             public string Desc { get => Get<string>(); set => Set(value); }
             public bool IsCodeNull() => Null("Code");
             public bool IsCol1Null() => Null("Col1");
@@ -707,9 +708,9 @@ namespace ZenleRex.TaxEngine2018
             internal T1135_AT2Row(DataRowBuilder builder) : base(builder) { }
             public string Code { get => Get<string>(); set => Set(value); }
             public double Col1 { get => Get<double>(); set => Set(value); }
-            public double Col2 { get => Get<double>(); set => Set(value); }
-            public double Col3 { get => Get<double>(); set => Set(value); }
-            public double Col4 { get => Get<double>(); set => Set(value); }
+            public int Col2 { get => Get<int>(); set => Set(value); }
+            public int Col3 { get => Get<int>(); set => Set(value); }
+            public int Col4 { get => Get<int>(); set => Set(value); }
             public string Desc { get => Get<string>(); set => Set(value); }
             public bool IsCodeNull() => Null("Code");
             public bool IsCol1Null() => Null("Col1");
@@ -724,9 +725,9 @@ namespace ZenleRex.TaxEngine2018
             internal T1135_AT3Row(DataRowBuilder builder) : base(builder) { }
             public string Code { get => Get<string>(); set => Set(value); }
             public double Col1 { get => Get<double>(); set => Set(value); }
-            public double Col2 { get => Get<double>(); set => Set(value); }
-            public double Col3 { get => Get<double>(); set => Set(value); }
-            public double Col4 { get => Get<double>(); set => Set(value); }
+            public int Col2 { get => Get<int>(); set => Set(value); }
+            public int Col3 { get => Get<int>(); set => Set(value); }
+            public int Col4 { get => Get<int>(); set => Set(value); }
             public string Desc { get => Get<string>(); set => Set(value); }
             public bool IsCodeNull() => Null("Code");
             public bool IsCol1Null() => Null("Col1");
@@ -741,10 +742,10 @@ namespace ZenleRex.TaxEngine2018
             internal T1135_AT4Row(DataRowBuilder builder) : base(builder) { }
             public string Code { get => Get<string>(); set => Set(value); }
             public double Col1 { get => Get<double>(); set => Set(value); }
-            public double Col2 { get => Get<double>(); set => Set(value); }
-            public double Col3 { get => Get<double>(); set => Set(value); }
-            public double Col4 { get => Get<double>(); set => Set(value); }
-            public double Col5 { get => Get<double>(); set => Set(value); }
+            public int Col2 { get => Get<int>(); set => Set(value); }
+            public int Col3 { get => Get<int>(); set => Set(value); }
+            public int Col4 { get => Get<int>(); set => Set(value); }
+            public int Col5 { get => Get<int>(); set => Set(value); }
             public string Desc { get => Get<string>(); set => Set(value); }
             public bool IsCodeNull() => Null("Code");
             public bool IsCol1Null() => Null("Col1");
@@ -760,9 +761,9 @@ namespace ZenleRex.TaxEngine2018
             internal T1135_AT5Row(DataRowBuilder builder) : base(builder) { }
             public string Code { get => Get<string>(); set => Set(value); }
             public double Col1 { get => Get<double>(); set => Set(value); }
-            public double Col2 { get => Get<double>(); set => Set(value); }
-            public double Col3 { get => Get<double>(); set => Set(value); }
-            public double Col4 { get => Get<double>(); set => Set(value); }
+            public int Col2 { get => Get<int>(); set => Set(value); }
+            public int Col3 { get => Get<int>(); set => Set(value); }
+            public int Col4 { get => Get<int>(); set => Set(value); }
             public string Desc { get => Get<string>(); set => Set(value); }
             public bool IsCodeNull() => Null("Code");
             public bool IsCol1Null() => Null("Col1");
@@ -777,9 +778,9 @@ namespace ZenleRex.TaxEngine2018
             internal T1135_AT6Row(DataRowBuilder builder) : base(builder) { }
             public string Code { get => Get<string>(); set => Set(value); }
             public double Col1 { get => Get<double>(); set => Set(value); }
-            public double Col2 { get => Get<double>(); set => Set(value); }
-            public double Col3 { get => Get<double>(); set => Set(value); }
-            public double Col4 { get => Get<double>(); set => Set(value); }
+            public int Col2 { get => Get<int>(); set => Set(value); }
+            public int Col3 { get => Get<int>(); set => Set(value); }
+            public int Col4 { get => Get<int>(); set => Set(value); }
             public string Desc { get => Get<string>(); set => Set(value); }
             public bool IsCodeNull() => Null("Code");
             public bool IsCol1Null() => Null("Col1");
@@ -794,9 +795,9 @@ namespace ZenleRex.TaxEngine2018
             internal T1135_AT7Row(DataRowBuilder builder) : base(builder) { }
             public string Code { get => Get<string>(); set => Set(value); }
             public double Col1 { get => Get<double>(); set => Set(value); }
-            public double Col2 { get => Get<double>(); set => Set(value); }
-            public double Col3 { get => Get<double>(); set => Set(value); }
-            public double Col4 { get => Get<double>(); set => Set(value); }
+            public int Col2 { get => Get<int>(); set => Set(value); }
+            public int Col3 { get => Get<int>(); set => Set(value); }
+            public int Col4 { get => Get<int>(); set => Set(value); }
             public string Desc { get => Get<string>(); set => Set(value); }
             public bool IsCodeNull() => Null("Code");
             public bool IsCol1Null() => Null("Col1");
@@ -834,19 +835,19 @@ namespace ZenleRex.TaxEngine2018
             public double L9942_tot { get => Get<double>(); set => Set(value); }
             public double L9944 { get => Get<double>(); set => Set(value); }
             public double L9946 { get => Get<double>(); set => Set(value); }
-            public double L9946_1 { get => Get<double>(); set => Set(value); }
+            public int L9946_1 { get => Get<int>(); set => Set(value); }
             public double L9946_2 { get => Get<double>(); set => Set(value); }
             public double L9946N { get => Get<double>(); set => Set(value); }
             public double L9959 { get => Get<double>(); set => Set(value); }
             public double L9959N { get => Get<double>(); set => Set(value); }
-            public double L9968 { get => Get<double>(); set => Set(value); }
+            public int L9968 { get => Get<int>(); set => Set(value); }
             public double L9969 { get => Get<double>(); set => Set(value); }
             public double L9969_sub { get => Get<double>(); set => Set(value); }
             public double L9969N { get => Get<double>(); set => Set(value); }
             public double L9974 { get => Get<double>(); set => Set(value); }
             public double L99Tot { get => Get<double>(); set => Set(value); }
             public double La { get => Get<double>(); set => Set(value); }
-            public double Lb { get => Get<double>(); set => Set(value); }
+            public int Lb { get => Get<int>(); set => Set(value); }
             public string MyName { get => Get<string>(); set => Set(value); }
             public string Nisa { get => Get<string>(); set => Set(value); }
             public string PartId { get => Get<string>(); set => Set(value); }
@@ -1500,7 +1501,7 @@ namespace ZenleRex.TaxEngine2018
             public double L431 { get => Get<double>(); set => Set(value); }
             public double L433 { get => Get<double>(); set => Set(value); }
             public double L434 { get => Get<double>(); set => Set(value); }
-            public double L439 { get => Get<double>(); set => Set(value); }
+            public int L439 { get => Get<int>(); set => Set(value); }
             public double Line1 { get => Get<double>(); set => Set(value); }
             public double Line2_1 { get => Get<double>(); set => Set(value); }
             public double Line3 { get => Get<double>(); set => Set(value); }
@@ -1512,7 +1513,7 @@ namespace ZenleRex.TaxEngine2018
             public string FDate1 { get => Get<string>(); set => Set(value); }
             public double Line10_1 { get => Get<double>(); set => Set(value); }
             public double Line11_1 { get => Get<double>(); set => Set(value); }
-            public double Line5_1 { get => Get<double>(); set => Set(value); }
+            public int Line5_1 { get => Get<int>(); set => Set(value); }
             public double Line6_1 { get => Get<double>(); set => Set(value); }
             public string TDate1 { get => Get<string>(); set => Set(value); }
             public bool IsFDate1Null() => Null("FDate1");
@@ -1628,7 +1629,7 @@ namespace ZenleRex.TaxEngine2018
             internal T936Row(DataRowBuilder builder) : base(builder) { }
             public double L5334 { get => Get<double>(); set => Set(value); }
             public double L5365 { get => Get<double>(); set => Set(value); }
-            public double L6813 { get => Get<double>(); set => Set(value); }
+            public int L6813 { get => Get<int>(); set => Set(value); }
             public double Line11 { get => Get<double>(); set => Set(value); }
             public double Line12 { get => Get<double>(); set => Set(value); }
             public double Line6 { get => Get<double>(); set => Set(value); }
@@ -1989,7 +1990,7 @@ namespace ZenleRex.TaxEngine2018
             public double Line232_2_1 { get => Get<double>(); set => Set(value); }
             public double Line232_3 { get => Get<double>(); set => Set(value); }
             public double Line232_4 { get => Get<double>(); set => Set(value); }
-            public double Line232_5 { get => Get<double>(); set => Set(value); }
+            public int Line232_5 { get => Get<int>(); set => Set(value); }
             public double Line232_7 { get => Get<double>(); set => Set(value); }
             public double Line232_8 { get => Get<double>(); set => Set(value); }
             public double Line232_9 { get => Get<double>(); set => Set(value); }

@@ -23,7 +23,7 @@ namespace ZenleRex.TaxEngine2018
             public TaxDataRep.T657P3Row AddT657P3Row(int SIN, double A1, double A2, double A3, double A4, double A5, double A6, double A7, double A8, double A9, double A10, double A11, double A12, double A13, double A14, double A15, double A16, double A17, double A18, double B1, double B2, double B3, double B4, double B5, double B6, double B7, double C1, double C2, double C3, double C4, double C5, double C6, double C7, double C8, double C9, double C10, double C11, double D1, double D2, double E1, double E2, double E3, double E4, double E5, double E6, double E7, double E8, double E9, double E10, double E11, double F1, double F2, double F3, double F4, double F5, double F6, double F7, double F8, double F9, double F10, double F11, double F12, double F13, double F14, double F15, double F16, double F17, double F18, double G1, double G2, double G3, double G4, double G5, double G6, double G7, double G8, double G9, double G10, double G11, double G12, double G13, double G14, double G15, double G16, double G17, double G18, double La, double Lb, double Lc, double Ld, double Le, double Lf, double Lg, double Lh, double Li, double Lj, double Lk) {
                 TaxDataRep.T657P3Row rowZYM0 = ((TaxDataRep.T657P3Row)(this.NewRow()));
                 // These values are matched to columns by position, not by name, so this order must
-                // stay the same as the order in which Z adds the columns. If the two orders drift
+                // stay the same as the order in which InitClass adds the columns. If the two orders drift
                 // apart, amounts land in the wrong column with no error raised, because every
                 // column after SIN has the same type. SIN must stay first, since only that column
                 // is an int.
@@ -142,7 +142,7 @@ namespace ZenleRex.TaxEngine2018
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             public TaxDataRep.T657P3Row FindBySIN(int SIN) {
                 // Rows.Find needs a primary key on the table. The key comes from the unique
-                // constraint in Z, which is created with its primary-key flag set to true. Without
+                // constraint in InitClass, which is created with its primary-key flag set to true. Without
                 // that flag this call throws instead of searching.
                 return ((TaxDataRep.T657P3Row)(this.Rows.Find(new object[] {
                             SIN})));
@@ -156,7 +156,7 @@ namespace ZenleRex.TaxEngine2018
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             public override DataTable Clone() {
                 // base.Clone builds a new instance through CreateInstance and copies the columns
-                // into it. The clone's own typed column fields are still unset at that point. D is
+                // into it. The clone's own typed column fields are still unset at that point. InitVars is
                 // called next so that they point at the clone's columns; without it they would
                 // stay null.
                 TaxDataRep.T657P3DataTable cln = ((TaxDataRep.T657P3DataTable)(base.Clone()));
@@ -177,13 +177,13 @@ namespace ZenleRex.TaxEngine2018
             /// <summary>
             /// Rebinds every typed column field to the column of the same name already in this
             /// table. It is used after the columns exist but the fields have not been assigned, as
-            /// in Clone. The names looked up here must be exactly the names Z created. When a name
+            /// in Clone. The names looked up here must be exactly the names InitClass created. When a name
             /// is not found, the indexer returns null and the matching field stays null.
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
             internal void InitVars() {
-                // SIN is looked up by the same name Z gives it; the two must stay in step.
+                // SIN is looked up by the same name InitClass gives it; the two must stay in step.
                 this.columnSIN = base.Columns[global::A.GMD.N(7575)];
                 this.columnA1 = base.Columns[global::A.GMD.N(22201)];
                 this.columnA2 = base.Columns[global::A.GMD.N(22206)];
@@ -286,7 +286,7 @@ namespace ZenleRex.TaxEngine2018
             /// <summary>
             /// Builds the schema: one int column for SIN, then one double column for each amount,
             /// in a fixed order. It then makes SIN the primary key. Each column is added as soon as
-            /// it is made, so the order of the Add calls defines the positions that M relies on.
+            /// it is made, so the order of the Add calls defines the positions that AddT657P3Row relies on.
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
@@ -486,11 +486,11 @@ namespace ZenleRex.TaxEngine2018
                 base.Columns.Add(this.columnLj);
                 this.columnLk = new global::System.Data.DataColumn(global::A.GMD.N(1428199), typeof(double), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLk);
-                // The final true makes this constraint the table's primary key, which K depends
+                // The final true makes this constraint the table's primary key, which FindBySIN depends
                 // on. It also means any add or edit that would repeat a SIN is rejected.
                 this.Constraints.Add(new global::System.Data.UniqueConstraint(global::A.GMD.N(1414269), new global::System.Data.DataColumn[] {
                                 this.columnSIN}, true));
-                // A row with no SIN cannot be added, so every stored row can be found by K.
+                // A row with no SIN cannot be added, so every stored row can be found by FindBySIN.
                 this.columnSIN.AllowDBNull = false;
                 // Marks the column as unique, which matches the constraint created above.
                 this.columnSIN.Unique = true;
@@ -509,7 +509,7 @@ namespace ZenleRex.TaxEngine2018
             
             /// <summary>
             /// The table calls this whenever it makes a row, so every row it holds is a T657P3Row. The
-            /// casts in M, K, R and the event handlers depend on that.
+            /// casts in AddT657P3Row, FindBySIN, NewT657P3Row and the event handlers depend on that.
             /// </summary>
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -41,7 +41,7 @@ namespace ZenleRex.TaxEngine2018
             }
 
             /// <summary>
-            /// Columns are looked up by the same names Z uses to create them. A name changed in
+            /// Columns are looked up by the same names InitClass uses to create them. A name changed in
             /// only one place leaves a field null here.
             /// </summary>
             internal void InitVars()
@@ -83,7 +83,7 @@ namespace ZenleRex.TaxEngine2018
             }
 
             /// <summary>
-            /// The column order here is the positional order the row-creating overload of M relies
+            /// The column order here is the positional order the row-creating overload of AddFS8QRow relies
             /// on through ItemArray. Adding or moving a column means updating that array too.
             /// </summary>
             private void InitClass()
@@ -301,7 +301,7 @@ namespace ZenleRex.TaxEngine2018
             {
                 TaxDataRep.FS8QRow wum = (TaxDataRep.FS8QRow) this.NewRow();
                 // Values are assigned by position, so this array must list the columns in exactly
-                // the order Z adds them. A value that cannot be converted to its column's type
+                // the order InitClass adds them. A value that cannot be converted to its column's type
                 // throws before the row is added.
                 wum.ItemArray = new object[] { SIN, LineA, L371, L373, Line2_1, Line2_2, Line2_3, Line2_4, Line2_5, Line2_6, Line2_7, Line2_8, Line3_3, Line3_4, Line3_5, Line3_7, Line3_8, Line4_3, Line4_4, Line4_7, Line4_8, Line4_9, Line4_12, Line4_13, Line4_14, Line4_15, Line4_16, Line4_17, Line4_18, Line4_19, Line4_20, Line4_21, Line4_22, Line4_23 };
                 // A duplicate identifier throws a ConstraintException here, and the row is not
@@ -320,7 +320,7 @@ namespace ZenleRex.TaxEngine2018
             public TaxDataRep.FS8QRow NewFS8QRow()
             {
                 // The new row is detached and has the table's schema. It is not part of the table
-                // until it is passed to M.
+                // until it is passed to AddFS8QRow.
                 return (TaxDataRep.FS8QRow) this.NewRow();
             }
 

@@ -195,7 +195,7 @@ namespace ZenleRex.TaxEngine2018
 
 			/// <summary>
 			/// Used by the base table so that every row it creates, including rows loaded from XML,
-			/// has the typed row class and the cast in Z succeeds.
+			/// has the typed row class and the cast in NewTP1086_23_12A_pRow succeeds.
 			/// </summary>
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
@@ -525,7 +525,7 @@ namespace ZenleRex.TaxEngine2018
 			private TaxQCDataRep.TP128RowChangeEventHandler TP128RowDeleting;
 			private TaxQCDataRep.TP128RowChangeEventHandler TP128RowDeleted;
 			/// <summary>
-			/// Sets the table name before the columns are built. BeginInit and EndInit bracket D,
+			/// Sets the table name before the columns are built. BeginInit and EndInit bracket InitClass,
 			/// so initialization of the new columns completes together in EndInit.
 			/// </summary>
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]
@@ -569,7 +569,7 @@ namespace ZenleRex.TaxEngine2018
 			}
 
 			/// <summary>
-			/// Runs on deserialization. The base restores the columns from the stream and K runs
+			/// Runs on deserialization. The base restores the columns from the stream and InitVars runs
 			/// afterwards, so the typed column fields refer to those restored columns.
 			/// </summary>
 			[global::System.Diagnostics.DebuggerNonUserCode, global::System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "15.0.0.0")]

@@ -417,18 +417,18 @@ namespace ZenleRex.TaxEngine2018
             public double L39 { get => Get<double>(); set => Set(value); }
             public double L40 { get => Get<double>(); set => Set(value); }
             public double L41 { get => Get<double>(); set => Set(value); }
-            public double L42 { get => Get<double>(); set => Set(value); }
+            public int L42 { get => Get<int>(); set => Set(value); }
             public double L43 { get => Get<double>(); set => Set(value); }
-            public double L44 { get => Get<double>(); set => Set(value); }
+            public int L44 { get => Get<int>(); set => Set(value); }
             public double L45 { get => Get<double>(); set => Set(value); }
-            public double L46 { get => Get<double>(); set => Set(value); }
+            public int L46 { get => Get<int>(); set => Set(value); }
             public double L47 { get => Get<double>(); set => Set(value); }
             public double L50 { get => Get<double>(); set => Set(value); }
             public double L76 { get => Get<double>(); set => Set(value); }
             public double L78 { get => Get<double>(); set => Set(value); }
             public double L80 { get => Get<double>(); set => Set(value); }
             public double L85 { get => Get<double>(); set => Set(value); }
-            public double L92 { get => Get<double>(); set => Set(value); }
+            public int L92 { get => Get<int>(); set => Set(value); }
             public double L94 { get => Get<double>(); set => Set(value); }
             public double L96 { get => Get<double>(); set => Set(value); }
             public double L96_1 { get => Get<double>(); set => Set(value); }
@@ -457,7 +457,7 @@ namespace ZenleRex.TaxEngine2018
             public double Line102_1 { get => Get<double>(); set => Set(value); }
             public double Line102_2 { get => Get<double>(); set => Set(value); }
             public double Line105 { get => Get<double>(); set => Set(value); }
-            public double Line106 { get => Get<double>(); set => Set(value); }
+            public int Line106 { get => Get<int>(); set => Set(value); }
             public double Line107 { get => Get<double>(); set => Set(value); }
             public double Line107_1 { get => Get<double>(); set => Set(value); }
             public double Line107_2 { get => Get<double>(); set => Set(value); }
@@ -490,8 +490,8 @@ namespace ZenleRex.TaxEngine2018
             public double Line142 { get => Get<double>(); set => Set(value); }
             public double Line147 { get => Get<double>(); set => Set(value); }
             public double Line148 { get => Get<double>(); set => Set(value); }
-            public double Line149 { get => Get<double>(); set => Set(value); }
-            public double Line153 { get => Get<double>(); set => Set(value); }
+            public int Line149 { get => Get<int>(); set => Set(value); }
+            public int Line153 { get => Get<int>(); set => Set(value); }
             public double Line154 { get => Get<double>(); set => Set(value); }
             public double Line164 { get => Get<double>(); set => Set(value); }
             public double Line166 { get => Get<double>(); set => Set(value); }
@@ -505,11 +505,11 @@ namespace ZenleRex.TaxEngine2018
             public double Line205 { get => Get<double>(); set => Set(value); }
             public double Line205_1 { get => Get<double>(); set => Set(value); }
             public double Line205_2 { get => Get<double>(); set => Set(value); }
-            public double Line206 { get => Get<double>(); set => Set(value); }
+            public int Line206 { get => Get<int>(); set => Set(value); }
             public double Line207 { get => Get<double>(); set => Set(value); }
             public double Line212 { get => Get<double>(); set => Set(value); }
             public double Line214 { get => Get<double>(); set => Set(value); }
-            public double Line224 { get => Get<double>(); set => Set(value); }
+            public int Line224 { get => Get<int>(); set => Set(value); }
             public double Line225 { get => Get<double>(); set => Set(value); }
             public double Line228 { get => Get<double>(); set => Set(value); }
             public double Line231 { get => Get<double>(); set => Set(value); }
@@ -533,10 +533,10 @@ namespace ZenleRex.TaxEngine2018
             public double Line260 { get => Get<double>(); set => Set(value); }
             public double Line275 { get => Get<double>(); set => Set(value); }
             public double Line276 { get => Get<double>(); set => Set(value); }
-            public double Line277 { get => Get<double>(); set => Set(value); }
+            public int Line277 { get => Get<int>(); set => Set(value); }
             public double Line278 { get => Get<double>(); set => Set(value); }
             public double Line279 { get => Get<double>(); set => Set(value); }
-            public double Line286 { get => Get<double>(); set => Set(value); }
+            public int Line286 { get => Get<int>(); set => Set(value); }
             public double Line287 { get => Get<double>(); set => Set(value); }
             public double Line287_1 { get => Get<double>(); set => Set(value); }
             public double Line287_2 { get => Get<double>(); set => Set(value); }
@@ -553,7 +553,7 @@ namespace ZenleRex.TaxEngine2018
             public double Line295_3 { get => Get<double>(); set => Set(value); }
             public double Line295_4 { get => Get<double>(); set => Set(value); }
             public double Line295_5 { get => Get<double>(); set => Set(value); }
-            public double Line296 { get => Get<double>(); set => Set(value); }
+            public int Line296 { get => Get<int>(); set => Set(value); }
             public double Line297 { get => Get<double>(); set => Set(value); }
             public double Line298 { get => Get<double>(); set => Set(value); }
             public double Line299 { get => Get<double>(); set => Set(value); }
@@ -615,7 +615,7 @@ namespace ZenleRex.TaxEngine2018
             public double Line446 { get => Get<double>(); set => Set(value); }
             public double Line447 { get => Get<double>(); set => Set(value); }
             public int Line449 { get => Get<int>(); set => Set(value); }
-            public double Line449N { get => Get<double>(); set => Set(value); }
+            public int Line449N { get => Get<int>(); set => Set(value); }
             public double Line450 { get => Get<double>(); set => Set(value); }
             public double Line451 { get => Get<double>(); set => Set(value); }
             public double Line451_1 { get => Get<double>(); set => Set(value); }
@@ -630,7 +630,7 @@ namespace ZenleRex.TaxEngine2018
             public double Line458 { get => Get<double>(); set => Set(value); }
             public double Line459 { get => Get<double>(); set => Set(value); }
             public double Line460 { get => Get<double>(); set => Set(value); }
-            public double Line461 { get => Get<double>(); set => Set(value); }
+            public int Line461 { get => Get<int>(); set => Set(value); }
             public double Line462 { get => Get<double>(); set => Set(value); }
             public double Line465 { get => Get<double>(); set => Set(value); }
             public double Line466 { get => Get<double>(); set => Set(value); }
@@ -1910,7 +1910,7 @@ namespace ZenleRex.TaxEngine2018
             public string Line14_3 { get => Get<string>(); set => Set(value); }
             public double Line14a { get => Get<double>(); set => Set(value); }
             public string Line14b { get => Get<string>(); set => Set(value); }
-            public double Line16 { get => Get<double>(); set => Set(value); }
+            public int Line16 { get => Get<int>(); set => Set(value); }
             public double Line16_1 { get => Get<double>(); set => Set(value); }
             public double Line16_2 { get => Get<double>(); set => Set(value); }
             public double Line16_3 { get => Get<double>(); set => Set(value); }
@@ -2088,7 +2088,7 @@ namespace ZenleRex.TaxEngine2018
             public double Line18 { get => Get<double>(); set => Set(value); }
             public double Line20 { get => Get<double>(); set => Set(value); }
             public double Line22 { get => Get<double>(); set => Set(value); }
-            public double Line4 { get => Get<double>(); set => Set(value); }
+            public int Line4 { get => Get<int>(); set => Set(value); }
             public double Line50 { get => Get<double>(); set => Set(value); }
             public double Line50_1 { get => Get<double>(); set => Set(value); }
             public double Line50_2 { get => Get<double>(); set => Set(value); }
@@ -2179,7 +2179,7 @@ namespace ZenleRex.TaxEngine2018
         {
             internal TP_SDRow(DataRowBuilder builder) : base(builder) { }
             public string Line1 { get => Get<string>(); set => Set(value); }
-            public double Line11 { get => Get<double>(); set => Set(value); }
+            public int Line11 { get => Get<int>(); set => Set(value); }
             public string Line12 { get => Get<string>(); set => Set(value); }
             public string Line13 { get => Get<string>(); set => Set(value); }
             public string Line14_1 { get => Get<string>(); set => Set(value); }
@@ -2343,7 +2343,7 @@ namespace ZenleRex.TaxEngine2018
         {
             internal TP1029_8_66_2Row(DataRowBuilder builder) : base(builder) { }
             public double Line12 { get => Get<double>(); set => Set(value); }
-            public double Line15 { get => Get<double>(); set => Set(value); }
+            public int Line15 { get => Get<int>(); set => Set(value); }
             public double Line16 { get => Get<double>(); set => Set(value); }
             public double Line19 { get => Get<double>(); set => Set(value); }
             public string Line19_1 { get => Get<string>(); set => Set(value); }
@@ -3114,8 +3114,8 @@ namespace ZenleRex.TaxEngine2018
             public string LG3_1 { get => Get<string>(); set => Set(value); }
             public double LG4 { get => Get<double>(); set => Set(value); }
             public string LG4_1 { get => Get<string>(); set => Set(value); }
-            public double Line1 { get => Get<double>(); set => Set(value); }
-            public double Line1_1 { get => Get<double>(); set => Set(value); }
+            public int Line1 { get => Get<int>(); set => Set(value); }
+            public int Line1_1 { get => Get<int>(); set => Set(value); }
             public double Line10 { get => Get<double>(); set => Set(value); }
             public double Line11 { get => Get<double>(); set => Set(value); }
             public double Line14 { get => Get<double>(); set => Set(value); }
