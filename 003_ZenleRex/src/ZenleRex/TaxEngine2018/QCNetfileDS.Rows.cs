@@ -5,7 +5,6 @@ namespace ZenleRex.TaxEngine2018
 {
     public partial class QCNetfileDS
     {
-
         public partial class AnnexeARow : TypedRow { internal AnnexeARow(DataRowBuilder builder) : base(builder) { } }
 
         public partial class AnnexeBRow : TypedRow { internal AnnexeBRow(DataRowBuilder builder) : base(builder) { } }

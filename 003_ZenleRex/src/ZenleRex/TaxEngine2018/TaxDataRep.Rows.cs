@@ -5,7 +5,6 @@ namespace ZenleRex.TaxEngine2018
 {
     public partial class TaxDataRep
     {
-
         public partial class AlimonyRow : TypedRow { internal AlimonyRow(DataRowBuilder builder) : base(builder) { } }
 
         public partial class BusLossRow : TypedRow { internal BusLossRow(DataRowBuilder builder) : base(builder) { } }

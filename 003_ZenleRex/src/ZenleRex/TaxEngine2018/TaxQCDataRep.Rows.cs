@@ -5,7 +5,6 @@ namespace ZenleRex.TaxEngine2018
 {
     public partial class TaxQCDataRep
     {
-
         public partial class KEY80Row : TypedRow
         {
             internal KEY80Row(DataRowBuilder builder) : base(builder) { }
