@@ -724,12 +724,20 @@ namespace TaxEngine
         PS14_L6014_Promt, /// 669
         FIRE_FIGHTER_CREDIT, /// 670
         /// <summary>
-        /// This is the last real code, with value 671. A new code added after it takes 672 and
+        /// This code has value 671. A new code added after the last one takes the next value and
         /// pushes LAST_DO_NOT_USE up by one.
         /// </summary>
         Linked_F398_Sanity, /// 671
+        // codes that the engine's callers use under the name MSGID (672 to 711)
+        ERROR_BUSINESSINCOME, ERROR_BUSINESSLINE48, ERROR_LINK, ERROR_MESSAGE_AGE651, ERROR_MESSAGE_AGE651_ENG,
+        ERROR_MESSAGE_AGE652, ERROR_MESSAGE_AGE652_ENG, ERROR_MESSAGE_AT1, ERROR_MESSAGE_AT1_ENG, ERROR_MESSAGE_AT2,
+        ERROR_MESSAGE_AT2_ENG, ERROR_MESSAGE_SCODI1, ERROR_MESSAGE_SCODI1_ENG, ERROR_MESSAGE_SCODI2, ERROR_MESSAGE_SCODI2_ENG,
+        ERROR_NL9817NCAP1, ERROR_NL9817NCAP1_ENG, ERROR_NL9817NCAP2, ERROR_NL9817NCAP2_ENG, ERROR_PENSION, ERROR_PENSION_ENG,
+        ERROR_PRIMARYOPTIMIZER, ERROR_PROFESSIONALINCOME, ERROR_PSPOUSENOOPTIMIZER, ERROR_PSPOUSEOPTIMIZER, ERROR_T1_010,
+        ERROR__LINE47, G1068, IDD_FIELD_RANGE, IDD_MESSAGE307, MS000019, MS000091, MS000535, MSGID_INVALIDCHARACTERS,
+        MSGID_MISSING_SPOUSE_PERIOD, MSGID_MOD10, MSGID_SIN_EXISTS, MSGID_SIN_NUM1, ReturnAlreadyOpened, SORRY,
         /// <summary>
-        /// This member marks the end and is not a message. Being last, its value (672) equals the
+        /// This member marks the end and is not a message. Being last, its value (712) equals the
         /// number of real codes before it, so it can serve as an exclusive upper bound when looping
         /// over or range-checking codes. It must stay last for that to hold.
         /// </summary>

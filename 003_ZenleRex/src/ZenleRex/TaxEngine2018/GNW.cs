@@ -1,10 +1,10 @@
 namespace ZenleRex.TaxEngine2018
 {
-    public interface GNW
+    public interface NetfileProgress
     {
         /// <summary>
         /// This is the only member of the interface.
         /// </summary>
-        void K();
+        void NewStep();
     }
 }

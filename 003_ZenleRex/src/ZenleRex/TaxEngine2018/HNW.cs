@@ -1,36 +1,36 @@
 namespace ZenleRex.TaxEngine2018
 {
-	public interface JFW
+	public interface NetfileEfileHandlerInterface
 	{
-        string RC(GNW gnw);
-        string TC(GNW gnw);
-        System.Collections.Specialized.StringCollection NO();
+        string GenNetFile(NetfileProgress gnw);
+        string GenRefile(NetfileProgress gnw);
+        System.Collections.Specialized.StringCollection ValidateT1135();
 
-        string RO();
-        System.Xml.XmlDocument UO(GNW gnw, bool DL, bool aG);
-        void IO();
-        System.Collections.Specialized.StringCollection BO(bool bTM);
+        string GenT1135XMLNetFile();
+        System.Xml.XmlDocument GenQCNetFile(NetfileProgress gnw, bool DL, bool aG);
+        void PostProcessNetfile();
+        System.Collections.Specialized.StringCollection EligibleForNetfile(bool bTM);
 
-        System.Collections.Specialized.StringCollection TO();
+        System.Collections.Specialized.StringCollection ValidateForNetfile();
         /// <summary>
         /// This overload takes a flag in addition to the parameterless form.
         /// </summary>
-        System.Collections.Specialized.StringCollection TO(bool bTM);
+        System.Collections.Specialized.StringCollection ValidateForNetfile(bool bTM);
 
-        System.Collections.ArrayList GO();
-        System.Collections.Specialized.StringCollection HO();
+        System.Collections.ArrayList GetNetfilePrompts();
+        System.Collections.Specialized.StringCollection GetNetfileWarnings();
 
-        void EO();
-        bool JO();
+        void ProcessNetfileOnlyLines();
+        bool IsEligibleForWITB();
 
-        void SC();
-        void UC(string sT, string sRRTM);
+        void ClearSnapShot();
+        void SaveSnapShot(string sT, string sRRTM);
 
-        void JC(string sT, string sRRTM);
-        void EC();
+        void SaveFilingMessage(string sT, string sRRTM);
+        void RecordIfModified();
 
-        ZenleRex.TaxEngine2018.TaxDataRep.FilingsTabDataTable GC { get; }
-        ZenleRex.TaxEngine2018.TaxDataRep.FilingsValuesDataTable WC { get; }
+        ZenleRex.TaxEngine2018.TaxDataRep.FilingsTabDataTable FilingsTab { get; }
+        ZenleRex.TaxEngine2018.TaxDataRep.FilingsValuesDataTable FilingsValues { get; }
 	}
 
 	/// <summary>
@@ -38,8 +38,8 @@ namespace ZenleRex.TaxEngine2018
 	/// </summary>
 	public interface HNW
 	{
-		event WNW K;
-		event JNW N;
+		event global::TaxEngine.MessageEventHandler K;
+		event global::TaxEngine.StatusEventHandler N;
 
 		bool R();
 	}
