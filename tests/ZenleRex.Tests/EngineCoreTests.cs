@@ -10,7 +10,8 @@ namespace ZenleRex.Tests
 {
     // The engine core (issue 3): returns kept in SQLite return files, opened the way
     // 005 TaxReturnsMgr.OpenFile does it. The values go into a text and a number column of
-    // UserInfo and a number column of the T4 slips, whatever those columns are called.
+    // UserInfo and, as slip rows, into a number column of another table, whatever those tables
+    // and columns are called.
     [Collection("TaxApplication")]
     public class EngineCoreTests : IDisposable
     {
@@ -24,14 +25,45 @@ namespace ZenleRex.Tests
                 File.Delete(file);
         }
 
-        static string Column(TaxEngineManager engine, string table, Type type)
+        static string Info(TaxEngineManager engine)
         {
-            return engine.FindTable(table).Columns.Cast<DataColumn>().First(c => c.DataType == type && c.ColumnName != "Seq" && c.ColumnName != "SIN").ColumnName;
+            return engine.DataCache.UserInfo.TableName;
+        }
+
+        static DataColumn Find(DataTable table, Type type)
+        {
+            return table.Columns.Cast<DataColumn>().FirstOrDefault(c => c.DataType == type && c.ColumnName != "Seq" && c.ColumnName != "SIN");
+        }
+
+        static string Column(DataTable table, Type type)
+        {
+            return Find(table, type).ColumnName;
+        }
+
+        // The first table other than UserInfo with a number column holds the slip rows.
+        static DataTable SlipTable(TaxEngineManager engine)
+        {
+            return engine.DataCache.Tables.Cast<DataTable>().First(t => t != engine.DataCache.UserInfo && Find(t, typeof(double)) != null);
+        }
+
+        static string Slips(TaxEngineManager engine)
+        {
+            return SlipTable(engine).TableName;
+        }
+
+        static string Text(TaxEngineManager engine)
+        {
+            return Column(engine.DataCache.UserInfo, typeof(string));
+        }
+
+        static string Amount(TaxEngineManager engine)
+        {
+            return Column(SlipTable(engine), typeof(double));
         }
 
         static string Name(TaxEngineManager engine)
         {
-            return engine.GetString("UserInfo", Column(engine, "UserInfo", typeof(string)));
+            return engine.GetString(Info(engine), Text(engine));
         }
 
         // A new return as the interview leaves it in TaxApplication.CurrentEngineManager.
@@ -40,7 +72,7 @@ namespace ZenleRex.Tests
             TaxEngineManager engine = TaxApplication.CurrentEngineManager;
             opened.Add(engine);
             engine.SIN = sin;
-            engine.SetData("UserInfo", Column(engine, "UserInfo", typeof(string)), name);
+            engine.SetData(Info(engine), Text(engine), name);
             return engine;
         }
 
@@ -69,9 +101,9 @@ namespace ZenleRex.Tests
         public void ReturnSavedToFileReadsBackAfterReopening()
         {
             TaxEngineManager engine = NewReturn(046454286, "Ann");
-            string amount = Column(engine, "T4", typeof(double));
-            engine.SetData("T4", amount, 2, 51234.5);
-            engine.SetData("UserInfo", Column(engine, "UserInfo", typeof(double)), 0, "17.25");
+            string amount = Amount(engine);
+            engine.SetData(Slips(engine), amount, 2, 51234.5);
+            engine.SetData(Info(engine), Column(engine.DataCache.UserInfo, typeof(double)), 0, "17.25");
             engine.AddFedForm("T2125");
             engine.Save(new SQLiteDbDriver(file));
             CloseAll();
@@ -80,11 +112,11 @@ namespace ZenleRex.Tests
             Assert.Equal(reopened.ReturnId, TaxApplication.Activate(046454286));
             Assert.Same(reopened, TaxApplication.CurrentEngineManager);
             Assert.Equal("Ann", Name(reopened));
-            Assert.Equal(17.25, reopened.GetValue("UserInfo", Column(reopened, "UserInfo", typeof(double))));
-            Assert.Equal(3, reopened.RowCount("T4"));
-            Assert.Equal(51234.5, reopened.GetValue("T4", amount, 2));
-            Assert.Equal(51234.5, reopened.GetMultiValue("T4", amount));
-            Assert.Equal(2, reopened.GetSeq(reopened.FindTable("T4"), 2));
+            Assert.Equal(17.25, reopened.GetValue(Info(reopened), Column(reopened.DataCache.UserInfo, typeof(double))));
+            Assert.Equal(3, reopened.RowCount(Slips(reopened)));
+            Assert.Equal(51234.5, reopened.GetValue(Slips(reopened), amount, 2));
+            Assert.Equal(51234.5, reopened.GetMultiValue(Slips(reopened), amount));
+            Assert.Equal(2, reopened.GetSeq(reopened.FindTable(Slips(reopened)), 2));
             Assert.Equal(new[] { "T2125" }, reopened.GetFedForms());
         }
 
@@ -92,13 +124,13 @@ namespace ZenleRex.Tests
         public void ChangesAfterReopeningAreSaved()
         {
             TaxEngineManager engine = NewReturn(046454286, "Ann");
-            engine.SetData("T4", Column(engine, "T4", typeof(double)), 1, 100.0);
+            engine.SetData(Slips(engine), Amount(engine), 1, 100.0);
             engine.Save(new SQLiteDbDriver(file));
             CloseAll();
 
             TaxEngineManager reopened = Open(null)[0];
-            reopened.SetData("UserInfo", Column(reopened, "UserInfo", typeof(string)), "Anne");
-            reopened.FindTable("T4").Rows.RemoveAt(1);
+            reopened.SetData(Info(reopened), Text(reopened), "Anne");
+            reopened.FindTable(Slips(reopened)).Rows.RemoveAt(1);
             reopened.SIN = 193456787;
             reopened.Save();
             CloseAll();
@@ -107,7 +139,7 @@ namespace ZenleRex.Tests
             Assert.Single(again);
             Assert.Equal(193456787, again[0].SIN);
             Assert.Equal("Anne", Name(again[0]));
-            Assert.Equal(1, again[0].RowCount("T4"));
+            Assert.Equal(1, again[0].RowCount(Slips(again[0])));
         }
 
         [Fact]
@@ -134,7 +166,7 @@ namespace ZenleRex.Tests
             Assert.Same(spouse, taxpayer.SpouseEngineMgr);
             Assert.Same(taxpayer, spouse.SpouseEngineMgr);
             spouse.SIN = 193456787;
-            taxpayer.SetData(taxpayer.SpouseReturnId, "UserInfo", Column(taxpayer, "UserInfo", typeof(string)), "Bob");
+            taxpayer.SetData(taxpayer.SpouseReturnId, Info(taxpayer), Text(taxpayer), "Bob");
             taxpayer.Save(new SQLiteDbDriver(file));
             spouse.Save(taxpayer.DBDriver);
             CloseAll();
@@ -144,7 +176,7 @@ namespace ZenleRex.Tests
             engines[0].LinkReturns(193456787);
             engines[1].LinkReturns(046454286);
             Assert.True(engines[0].SinExists(193456787));
-            Assert.Equal("Bob", engines[0].GetString(engines[0].SpouseReturnId, "UserInfo", Column(engines[0], "UserInfo", typeof(string))));
+            Assert.Equal("Bob", engines[0].GetString(engines[0].SpouseReturnId, Info(engines[0]), Text(engines[0])));
             engines[0].UnlinkReturns();
             Assert.Equal(-1, engines[1].SpouseReturnId);
         }

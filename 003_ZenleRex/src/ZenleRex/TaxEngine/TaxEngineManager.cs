@@ -386,10 +386,11 @@ namespace ZenleRex.TaxEngine
         public double GetT5Value(string column)
         {
             string percentColumn = global::A.GS.C(5579);
+            bool hasPercent = DataCache.T5.Columns.Contains(percentColumn);
             double sum = 0;
             for (int row = 0; row < DataCache.T5.Rows.Count; row++)
             {
-                double percent = DataCache.T5.Rows[row].IsNull(percentColumn) ? 1 : ToDouble(GetData(DataCache.T5, percentColumn, row)) / 100;
+                double percent = !hasPercent || DataCache.T5.Rows[row].IsNull(percentColumn) ? 1 : ToDouble(GetData(DataCache.T5, percentColumn, row)) / 100;
                 if (percent < 0)
                     percent = 0;
                 else if (Math.Abs(percent) < 0.00001 || percent > 1)
