@@ -17,9 +17,10 @@ namespace ZenleRex.TaxEngine
     {
         public const int TAX_YEAR = 2018;
         public const string TAX_YEARST = "2018";
-        public const string USER_FED_tableName = "UserIncome";
-        public const string USER_INCOMETableName = "UserIncome";
-        public const string T1032TN = "USER_T1032";
+        // the names the engine's twin in namespace A reads at the same places (BIS.7 / TaxFormProcessor.9)
+        public static readonly string USER_FED_tableName = global::A.GMD.N(1185);
+        public static readonly string USER_INCOMETableName = global::A.GMD.N(4739);
+        public static readonly string T1032TN = global::A.GMD.N(4177);
         public const string DATE_FORMAT = "yyyyMMdd";
         public const string NETFILE_SUBMIT_SECTION = "NetfileSubmit";
         public const string T1135_SECTION = "T1135";
