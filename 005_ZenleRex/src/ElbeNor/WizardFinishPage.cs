@@ -200,7 +200,7 @@ namespace ElbeNor
 		{
 			try {
 				Ping myPing = new Ping();
-				String host = "google.com";
+				String host = UtilityCtrl.ConnectivityHost;
 				byte[] buffer = new byte[32];
 				int timeout = 5000;
 				PingOptions pingOptions = new PingOptions();

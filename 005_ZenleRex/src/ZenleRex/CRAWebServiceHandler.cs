@@ -5,6 +5,7 @@ using System.Xml;
 using System.Security;
 using ZenleRex;
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
 
 namespace ZenleRex
 {
@@ -68,10 +69,16 @@ namespace ZenleRex
 
         #region ActionSubmit ac=Submit
 
+        // Settings (ApplicationStorage) that point the NETFILE and T1135 services elsewhere.
+        public const string NetfileServerSetting = "NetfileServer";
+        public const string T1135ServerSetting = "T1135Server";
+
         public String Server
         {
             get
             {
+                string server = ApplicationStorage.GetProperty(NetfileServerSetting);
+                if (!String.IsNullOrEmpty(server)) return server;
                 if (IsForCRAEnabled) return "https://www.netfile.gc.ca/cgi-bin/netfile";
                 return "https://netfiletest.cra-arc.gc.ca/cgi-bin/netfile";
             }
@@ -84,7 +91,7 @@ namespace ZenleRex
         {
             get
             {
-                return ElbeNor.Utilities.IsForCRA;
+                return ApplicationStorage.IsForCRAEnabled;
             }
         }
         #endregion ActionTaxReceipt ac=TaxReceipt
@@ -93,7 +100,7 @@ namespace ZenleRex
         {
             try
             {
-                if (!TaxEngine.TaxFormProcessor.IsMAC){
+                if (!TaxFormProcessor.IsMAC){
                     if (TaxEngine.TaxApplication.IsWinVista()){ 
                         ServicePointManager.SecurityProtocol =  SecurityProtocolType.Tls;
                     }else{
@@ -677,7 +684,7 @@ namespace ZenleRex
 
 
                 String requestContent = FileReturnRequest.Replace("</return_data>", "</t1135_return_data>");
-                requestContent = requestContent.Replace("<return_data>", "");
+                requestContent = requestContent.Replace("<return_data>", "<t1135_return_data>");
                 requestContent = string.Format(requestContent,
                     formid, ssn, TaxEngine.TaxEngineManager.TAX_YEARST, status_code, 
                     T1135ContentAdjusted);
@@ -685,6 +692,8 @@ namespace ZenleRex
                 String t1135Server = "https://t1135test.example/cgi-bin/netfile";
                 if (IsForCRAEnabled)
                     t1135Server = "https://t1135.example/cgi-bin/netfile";
+                if (!String.IsNullOrEmpty(ApplicationStorage.GetProperty(T1135ServerSetting)))
+                    t1135Server = ApplicationStorage.GetProperty(T1135ServerSetting);
 
                 return ProcessReturnReply(SendSOAPContent(t1135Server, requestContent), true);
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+using ZenleRex.TaxEngine2018;
 using tec = ZenleRex.TaxEngine;
 
 namespace ZenleRex
@@ -12,7 +13,7 @@ namespace ZenleRex
     {
         tec.TaxEngineManager etm = null;
         int priorIndividualReturnNum = 0;
-        tec.NetfileEfileHandlerInterface efileHnd = null;
+        NetfileEfileHandlerInterface efileHnd = null;
         bool bPensionSplitOriginal = false;
         int iSeq;
         string LastFieldName;
@@ -155,7 +156,7 @@ h2   {
             etm.DisableNotification = true;
             efileHnd.ProcessNetfileOnlyLines();
             // Create a list of all current fields.
-            String newNetfile = efileHnd.GenNetFile((tec.NetfileProgress)null);
+            String newNetfile = efileHnd.GenNetFile((NetfileProgress)null);
             efileHnd.PostProcessNetfile();
             etm.DisableNotification = false;
             // Runs last because the diff needs the regenerated current values and the prior filing
@@ -178,7 +179,7 @@ h2   {
             iSeq = Tid;
             String tableName = "";
             int tableIndex = -1;
-            foreach (tec.TaxDataRep.FilingsTabRow oRow in efileHnd.FilingsTab.Rows)
+            foreach (TaxDataRep.FilingsTabRow oRow in efileHnd.FilingsTab.Rows)
             {
                 if (oRow.Seq == iSeq)
                 {
@@ -232,11 +233,11 @@ h2   {
         /// <returns>The in tds.</returns>
         /// <param name="rw">Rw.</param>
         /// <param name="tds">Tds.</param>
-        private tec.TaxDataRep.FilingsValuesRow FindInTDS(tec.TaxDataRep.FilingsValuesRow rw, tec.TaxDataRep.FilingsValuesDataTable tds, int myFilingId)
+        private TaxDataRep.FilingsValuesRow FindInTDS(TaxDataRep.FilingsValuesRow rw, TaxDataRep.FilingsValuesDataTable tds, int myFilingId)
         {
             // Matches on filing id too, because the data cache holds rows from more than one
             // filing.
-            foreach (tec.TaxDataRep.FilingsValuesRow theRw in tds.Rows)
+            foreach (TaxDataRep.FilingsValuesRow theRw in tds.Rows)
             {
                 if (myFilingId == theRw.Flid &&
                     rw.Tid == theRw.Tid &&
@@ -254,11 +255,11 @@ h2   {
         /// <returns>The in tds.</returns>
         /// <param name="rw">Rw.</param>
         /// <param name="tds">Tds.</param>
-        private tec.TaxDataRep.FilingsValuesRow FindInTDS(tec.TaxDataRep.FilingsValuesRow rw, tec.TaxDataRep.FilingsValuesDataTable tds)
+        private TaxDataRep.FilingsValuesRow FindInTDS(TaxDataRep.FilingsValuesRow rw, TaxDataRep.FilingsValuesDataTable tds)
         {
             // No filing-id check: the current value table is searched only by table id and field
             // number.
-            foreach (tec.TaxDataRep.FilingsValuesRow theRw in tds.Rows)
+            foreach (TaxDataRep.FilingsValuesRow theRw in tds.Rows)
             {
                 if (rw.Tid == theRw.Tid
                     && rw.Fn == theRw.Fn)
@@ -325,18 +326,18 @@ h2   {
                 "<td class=\"rcol4 curval\">{3}</td>" +
                 "<td class=\"rcol5 diffval\">{4}</td></tr>";
             // Schema Name, intFldnum, last value, current value, change.
-            tec.TaxDataRep.FilingsValuesDataTable newfv = efileHnd.FilingsValues;
+            TaxDataRep.FilingsValuesDataTable newfv = efileHnd.FilingsValues;
             // Keyed by field number so rows come out in ascending line order; a second row with
             // the same field number makes Add throw and is silently dropped by the catch.
             var MissingAndChanged = new SortedDictionary<int, String>();
             // Look for differences
-            foreach (tec.TaxDataRep.FilingsValuesRow rw in newfv.Rows)
+            foreach (TaxDataRep.FilingsValuesRow rw in newfv.Rows)
             {
                 try
                 {
                     // Each current row is looked up in the prior filing; the try keeps one bad row
                     // from aborting the report.
-                    tec.TaxDataRep.FilingsValuesRow oldRw = FindInTDS(rw, etm.DataCache.FilingsValues, 
+                    TaxDataRep.FilingsValuesRow oldRw = FindInTDS(rw, etm.DataCache.FilingsValues, 
                                                                       priorIndividualReturnNum);
                     String toAdd = "";
                     // Find if specific field is missing..
@@ -359,17 +360,17 @@ h2   {
                 {
                 }
             }
-            foreach (tec.TaxDataRep.FilingsValuesRow oldRw in etm.DataCache.FilingsValues.Rows)
+            foreach (TaxDataRep.FilingsValuesRow oldRw in etm.DataCache.FilingsValues.Rows)
             {
                 try
                 {
-                    tec.TaxDataRep.FilingsValuesRow rw = (tec.TaxDataRep.FilingsValuesRow)oldRw;
+                    TaxDataRep.FilingsValuesRow rw = (TaxDataRep.FilingsValuesRow)oldRw;
                     String toAdd = "";
                     // Only rows of the prior filing are checked for removal; rows from other
                     // filings in the cache are skipped.
                     if (priorIndividualReturnNum != rw.Flid)
                         continue;
-                    if (FindInTDS((tec.TaxDataRep.FilingsValuesRow)rw, newfv) == null)
+                    if (FindInTDS((TaxDataRep.FilingsValuesRow)rw, newfv) == null)
                     {
                         toAdd = GenFieldName(rw.Tid, rw.Fn);
                         if (toAdd.Length > 0)

@@ -13,6 +13,15 @@ namespace ZenleRex
         public static String AFR_TokenURL = "";
 
         /// <summary>
+        /// The host pinged to see whether the Internet can be reached: the setting ConnectivityHost,
+        /// else google.com.
+        /// </summary>
+        public static String ConnectivityHost
+        {
+            get { return ApplicationStorage.GetProperty("ConnectivityHost") ?? "google.com"; }
+        }
+
+        /// <summary>
         /// Accepts a keystroke only if it is a digit, a control key, or a first '.' that follows at
         /// least one character; val is the text before the key, so ".5" cannot be started with a
         /// dot.

@@ -24,6 +24,13 @@ namespace ZenleRex.TDD
 			_listener.Prefixes.Add(prefix);
 			_listener.Start();
 		}
+		/// <summary>
+		/// Listens on this port of the loopback address.
+		/// </summary>
+		public LocalHTTPServer(int port, bool isTDD) : this("http://127.0.0.1:" + port + "/", isTDD)
+		{
+		}
+
 		public static bool IsForCRAEnabled
 		{ get { return false;} }
         
