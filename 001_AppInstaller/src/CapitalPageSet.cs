@@ -1,8 +1,9 @@
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
 using System.Collections.Specialized;
 using System.IO;
 
-namespace App.Installer
+namespace ZenleRex.Forms
 {
     /// <summary>
     /// A form page set.
@@ -27,20 +28,20 @@ namespace App.Installer
         /// <summary>
         /// The page definitions.
         /// </summary>
-        private PageDefinition[] pageDefinitions = new PageDefinition[]  {
-			new PageDefinition ( 20, StringLookup.N(4653), -1, firstPageFiles, StringLookup.N(47599), StringLookup.N(47644), false ),
-			new PageDefinition ( 21, StringLookup.N(4664), basePath + StringLookup.N(47713), PageSetBase.KN,PageSetBase.DN, true ),
-			new PageDefinition ( 22, StringLookup.N(4682), basePath + StringLookup.N(47736), basePath + StringLookup.N(47767), PageSetBase.ZN,PageSetBase.RN, true ),
-			new PageDefinition ( 24, StringLookup.N(47547), basePath + StringLookup.N(47798), StringLookup.N(47815), StringLookup.N(47904) , true ),
-			new PageDefinition ( 25, StringLookup.N(47573), basePath + StringLookup.N(48042), StringLookup.N(48059), StringLookup.N(48152) , true ),
-			new PageDefinition ( 26, StringLookup.N(47532), basePath + StringLookup.N(48322), StringLookup.N(48341), StringLookup.N(48414) , true ),
-			new PageDefinition ( 27, StringLookup.N(4993), -1, lastPageFiles, PageSetBase.FN, PageSetBase.TN, true ), 
+        private ZenleRexForm[] pageDefinitions = new ZenleRexForm[]  {
+			new ZenleRexForm ( 20, StringLookup.N(4653), -1, firstPageFiles, StringLookup.N(47599), StringLookup.N(47644), false ),
+			new ZenleRexForm ( 21, StringLookup.N(4664), basePath + StringLookup.N(47713), PageSetBase.KN,PageSetBase.DN, true ),
+			new ZenleRexForm ( 22, StringLookup.N(4682), basePath + StringLookup.N(47736), basePath + StringLookup.N(47767), PageSetBase.ZN,PageSetBase.RN, true ),
+			new ZenleRexForm ( 24, StringLookup.N(47547), basePath + StringLookup.N(47798), StringLookup.N(47815), StringLookup.N(47904) , true ),
+			new ZenleRexForm ( 25, StringLookup.N(47573), basePath + StringLookup.N(48042), StringLookup.N(48059), StringLookup.N(48152) , true ),
+			new ZenleRexForm ( 26, StringLookup.N(47532), basePath + StringLookup.N(48322), StringLookup.N(48341), StringLookup.N(48414) , true ),
+			new ZenleRexForm ( 27, StringLookup.N(4993), -1, lastPageFiles, PageSetBase.FN, PageSetBase.TN, true ), 
 		 };
 
         /// <summary>
         /// Default constructor.
         /// </summary>
-        public CapitalPageSet(TaxDataSource dataSource, DocumentHost host, int pageWidth, int pageHeight)
+        public CapitalPageSet(TaxEngineManager dataSource, TabPageColInterface host, int pageWidth, int pageHeight)
             : base(dataSource, host, pageWidth, pageHeight)
         {
         }
@@ -48,7 +49,7 @@ namespace App.Installer
         /// <summary>
         /// Gets the page definitions.
         /// </summary>
-        public override PageDefinition[] Pages
+        public override ZenleRexForm[] AllForms
         {
             get
             {
@@ -59,44 +60,44 @@ namespace App.Installer
         /// <summary>
         /// Sets the first file name of the matching page of the given page set.
         /// </summary>
-        public override void SetOutputPath(PageLayoutBase pageSet)
+        public override void SetOutputPath(ZenleRexForms pageSet)
         {
-            PageDefinition page = pageSet.FindPage(StringLookup.N(42106));
+            ZenleRexForm page = pageSet.FindForm(StringLookup.N(42106));
             if (page != null)
             {
                 // Only the first file name of the matching page is replaced.
-                page.TI[0] = PageLayoutBase.DataFolder + StringLookup.N(47503);
+                page.formFiles[0] = ZenleRexForms.fedFrmPath + StringLookup.N(47503);
             }
         }
 
         /// <summary>
         /// Returns the names of the pages to include.
         /// </summary>
-        public override StringCollection ItemNames
+        public override StringCollection PrintForms
         {
             get
             {
                 StringCollection names = new StringCollection();
                 names.Add(StringLookup.N(4653));
-                if (AN || ReadNumber(StringLookup.N(4664), StringLookup.N(4671)) != 0)
+                if (AN || GetValue(StringLookup.N(4664), StringLookup.N(4671)) != 0)
                 {
                     names.Add(StringLookup.N(4664));
                 }
-                if (AN || IsNotNearZero(ReadNumber(StringLookup.N(4682), StringLookup.N(4691))) || IsNotNearZero(ReadNumber(StringLookup.N(4682), StringLookup.N(4704))) || ReadNumber(StringLookup.N(4682), StringLookup.N(4715)) != 0 || ReadNumber(StringLookup.N(4682), StringLookup.N(4726)) != 0 || ReadNumber(StringLookup.N(4682), StringLookup.N(4737)) != 0)
+                if (AN || Nzero(GetValue(StringLookup.N(4682), StringLookup.N(4691))) || Nzero(GetValue(StringLookup.N(4682), StringLookup.N(4704))) || GetValue(StringLookup.N(4682), StringLookup.N(4715)) != 0 || GetValue(StringLookup.N(4682), StringLookup.N(4726)) != 0 || GetValue(StringLookup.N(4682), StringLookup.N(4737)) != 0)
                 {
                     names.Add(StringLookup.N(4682));
                 }
-                // Here only positive amounts add these pages, while GetSummaryItems uses any
+                // Here only positive amounts add these pages, while GetNonCondensedPrintForms uses any
                 // non-zero amount, so negative entries show up only in the summary list.
-                if (ReadNumber(StringLookup.N(47532), StringLookup.N(5368)) > 0 || ReadNumber(StringLookup.N(47532), StringLookup.N(8798)) > 0 || ReadNumber(StringLookup.N(47532), StringLookup.N(4704)) > 0 || ReadNumber(StringLookup.N(47532), StringLookup.N(10054)) > 0 || ReadNumber(StringLookup.N(47532), StringLookup.N(9676)) > 0 || ReadNumber(StringLookup.N(47532), StringLookup.N(9368)) > 0)
+                if (GetValue(StringLookup.N(47532), StringLookup.N(5368)) > 0 || GetValue(StringLookup.N(47532), StringLookup.N(8798)) > 0 || GetValue(StringLookup.N(47532), StringLookup.N(4704)) > 0 || GetValue(StringLookup.N(47532), StringLookup.N(10054)) > 0 || GetValue(StringLookup.N(47532), StringLookup.N(9676)) > 0 || GetValue(StringLookup.N(47532), StringLookup.N(9368)) > 0)
                 {
                     names.Add(StringLookup.N(47532));
                 }
-                if (ReadNumber(StringLookup.N(47547), StringLookup.N(47560)) > 0)
+                if (GetValue(StringLookup.N(47547), StringLookup.N(47560)) > 0)
                 {
                     names.Add(StringLookup.N(47547));
                 }
-                if (ReadNumber(StringLookup.N(47573), StringLookup.N(47586)) > 0)
+                if (GetValue(StringLookup.N(47573), StringLookup.N(47586)) > 0)
                 {
                     names.Add(StringLookup.N(47573));
                 }
@@ -116,15 +117,15 @@ namespace App.Installer
         /// <summary>
         /// Returns the names of the pages to include that depend on the entered data.
         /// </summary>
-        public override StringCollection GetSummaryItems(ReportOptions options)
+        public override StringCollection GetNonCondensedPrintForms(TaxProcessor options)
         {
             StringCollection names = new StringCollection();
-            if (ReadNumber(StringLookup.N(47532), StringLookup.N(5368)) != 0
-                || ReadNumber(StringLookup.N(47532), StringLookup.N(8798)) != 0
-                || ReadNumber(StringLookup.N(47532), StringLookup.N(4704)) != 0
-                || ReadNumber(StringLookup.N(47532), StringLookup.N(10054)) != 0
-                || ReadNumber(StringLookup.N(47532), StringLookup.N(9676)) != 0
-                || ReadNumber(StringLookup.N(47532), StringLookup.N(9368)) != 0)
+            if (GetValue(StringLookup.N(47532), StringLookup.N(5368)) != 0
+                || GetValue(StringLookup.N(47532), StringLookup.N(8798)) != 0
+                || GetValue(StringLookup.N(47532), StringLookup.N(4704)) != 0
+                || GetValue(StringLookup.N(47532), StringLookup.N(10054)) != 0
+                || GetValue(StringLookup.N(47532), StringLookup.N(9676)) != 0
+                || GetValue(StringLookup.N(47532), StringLookup.N(9368)) != 0)
             {
                 names.Add(StringLookup.N(47532));
             }

@@ -2,8 +2,9 @@ using System.Data;
 using System.IO;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
 
-namespace App.Installer
+namespace ZenleRex.Forms
 {
     /// <summary>
     /// A form page set.
@@ -28,20 +29,20 @@ namespace App.Installer
         /// <summary>
         /// The page definitions.
         /// </summary>
-        private PageDefinition[] pageDefinitions = new PageDefinition[]  {
-			new PageDefinition ( 20, StringLookup.N(4653), -1 , firstPageFiles, StringLookup.N(44580), StringLookup.N(44653), false ),
-			new PageDefinition ( 21, StringLookup.N(4664), basePath + StringLookup.N(44742), PageSetBase.KN,PageSetBase.DN, true ),
-			new PageDefinition ( 22, StringLookup.N(4682), basePath + StringLookup.N(44765), basePath + StringLookup.N(44796), PageSetBase.ZN,PageSetBase.RN, true ),
-			new PageDefinition ( 23, StringLookup.N(5266), basePath + StringLookup.N(44827), StringLookup.N(44852), StringLookup.N(44975), true ),
-			new ExecutableEntry ( 24, true, true ),
-			new PageDefinition ( 25, StringLookup.N(45181), basePath + StringLookup.N(45194), StringLookup.N(45213) , StringLookup.N(45324) , true ),
-			new PageDefinition ( 26, StringLookup.N(4993), -1, lastPageFiles, PageSetBase.FN ,PageSetBase.TN, true ), 
+        private ZenleRexForm[] pageDefinitions = new ZenleRexForm[]  {
+			new ZenleRexForm ( 20, StringLookup.N(4653), -1 , firstPageFiles, StringLookup.N(44580), StringLookup.N(44653), false ),
+			new ZenleRexForm ( 21, StringLookup.N(4664), basePath + StringLookup.N(44742), PageSetBase.KN,PageSetBase.DN, true ),
+			new ZenleRexForm ( 22, StringLookup.N(4682), basePath + StringLookup.N(44765), basePath + StringLookup.N(44796), PageSetBase.ZN,PageSetBase.RN, true ),
+			new ZenleRexForm ( 23, StringLookup.N(5266), basePath + StringLookup.N(44827), StringLookup.N(44852), StringLookup.N(44975), true ),
+			new ZenleRexS12AttachForm ( 24, true, true ),
+			new ZenleRexForm ( 25, StringLookup.N(45181), basePath + StringLookup.N(45194), StringLookup.N(45213) , StringLookup.N(45324) , true ),
+			new ZenleRexForm ( 26, StringLookup.N(4993), -1, lastPageFiles, PageSetBase.FN ,PageSetBase.TN, true ), 
 		 };
 
         /// <summary>
         /// Default constructor.
         /// </summary>
-        public DependentPageSet(TaxDataSource dataSource, DocumentHost host, int pageWidth, int pageHeight)
+        public DependentPageSet(TaxEngineManager dataSource, TabPageColInterface host, int pageWidth, int pageHeight)
             : base(dataSource, host, pageWidth, pageHeight)
         {
         }
@@ -49,12 +50,12 @@ namespace App.Installer
         /// <summary>
         /// Does nothing for this page set.
         /// </summary>
-        public override void SetOutputPath(PageLayoutBase pageSet){ }
+        public override void SetOutputPath(ZenleRexForms pageSet){ }
 
         /// <summary>
         /// Gets the page definitions.
         /// </summary>
-        public override PageDefinition[] Pages
+        public override ZenleRexForm[] AllForms
         {
             get
             {
@@ -73,24 +74,24 @@ namespace App.Installer
         /// <summary>
         /// Returns the names of the pages to include.
         /// </summary>
-        public override StringCollection ItemNames
+        public override StringCollection PrintForms
         {
             get
             {
                 StringCollection names = new StringCollection();
                 names.Add(StringLookup.N(4653));
-                if (AN || ReadNumber(StringLookup.N(4664), StringLookup.N(4671)) != 0)
+                if (AN || GetValue(StringLookup.N(4664), StringLookup.N(4671)) != 0)
                 {
                     names.Add(StringLookup.N(4664));
                 }
                 // The page 5284 can be listed only together with 5266, and then only when its
                 // second field is also non-zero.
-                if (IsNotNearZero(ReadNumber(StringLookup.N(5246), StringLookup.N(5255))))
+                if (Nzero(GetValue(StringLookup.N(5246), StringLookup.N(5255))))
                 {
                     names.Add(StringLookup.N(5266));
                     // This value is read straight from the data without the zero rounding that
-                    // ReadNumber applies.
-                    if (IsNotNearZero(Document.GM(StringLookup.N(5246), StringLookup.N(5273))))
+                    // GetValue applies.
+                    if (Nzero(taxEngine.GetValue(StringLookup.N(5246), StringLookup.N(5273))))
                     {
                         names.Add(StringLookup.N(5284));
                     }
@@ -99,11 +100,11 @@ namespace App.Installer
                 {
                     return names;
                 }
-                if (ReadNumber(StringLookup.N(4682), StringLookup.N(4704)) != 0 || IsNotNearZero(ReadNumber(StringLookup.N(4682), StringLookup.N(4691))) || ReadNumber(StringLookup.N(4682), StringLookup.N(5255)) != 0)
+                if (GetValue(StringLookup.N(4682), StringLookup.N(4704)) != 0 || Nzero(GetValue(StringLookup.N(4682), StringLookup.N(4691))) || GetValue(StringLookup.N(4682), StringLookup.N(5255)) != 0)
                 {
                     names.Add(StringLookup.N(4682));
                 }
-                if (ReadNumber(StringLookup.N(44477), StringLookup.N(5368)) != 0 || ReadNumber(StringLookup.N(44477), StringLookup.N(9368)) != 0 || ReadNumber(StringLookup.N(44477), StringLookup.N(4691)) != 0)
+                if (GetValue(StringLookup.N(44477), StringLookup.N(5368)) != 0 || GetValue(StringLookup.N(44477), StringLookup.N(9368)) != 0 || GetValue(StringLookup.N(44477), StringLookup.N(4691)) != 0)
                 {
                     names.Add(StringLookup.N(44477));
                 }
@@ -114,12 +115,12 @@ namespace App.Installer
         /// <summary>
         /// Returns the names of the pages to include that depend on the entered data.
         /// </summary>
-        public override StringCollection GetSummaryItems(ReportOptions options)
+        public override StringCollection GetNonCondensedPrintForms(TaxProcessor options)
         {
             StringCollection names = new StringCollection();
-            if (ReadNumber(StringLookup.N(44477), StringLookup.N(5368)) != 0
-                || ReadNumber(StringLookup.N(44477), StringLookup.N(9368)) != 0
-                || ReadNumber(StringLookup.N(44477), StringLookup.N(4691)) != 0)
+            if (GetValue(StringLookup.N(44477), StringLookup.N(5368)) != 0
+                || GetValue(StringLookup.N(44477), StringLookup.N(9368)) != 0
+                || GetValue(StringLookup.N(44477), StringLookup.N(4691)) != 0)
             {
                 names.Add(StringLookup.N(44477));
             }
@@ -138,7 +139,7 @@ namespace App.Installer
         /// <param name="sectionName">
         /// The name of the section.
         /// </param>
-        protected override void FillFromTable(FormBuilder builder, DataTable table, string sectionName)
+        protected override void FillFromTable(ZenleRexDynamicFormMgr builder, DataTable table, string sectionName)
         {
             // Only the rows matched by the filter are taken, in the given sort order; a section is
             // added only when TD accepts them.
@@ -147,7 +148,7 @@ namespace App.Installer
             {
                 DataTable result = builder.CreateEmptyTable(StringLookup.N(5246));
                 AD(result, rows, builder);
-                builder.QI(result, sectionName, StringLookup.N(44557));
+                builder.AddTable(result, sectionName, StringLookup.N(44557));
             }
         }
     }

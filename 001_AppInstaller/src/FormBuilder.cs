@@ -6,14 +6,14 @@ using System.Data;
 using ZenleRex.TaxEngine;
 using System.Windows.Forms;
 
-namespace App.Installer
+namespace ZenleRex.Forms
 {
-	public partial class FormBuilder
+	public partial class ZenleRexDynamicFormMgr
 	{
 		private IFormContainer m_CurrentGraphicDrawing;
 		private System.Collections.ArrayList m_CurrentGraphicsDrawingList;
 
-		private ConfigContext m_DataConnectionSettings;
+		private TaxEngineManager m_DataConnectionSettings;
 
 		private int m_CurrentY;
 
@@ -47,12 +47,12 @@ namespace App.Installer
 
 		private IFormContainer m_ReportQuickViewBottomBlock;
 
-		public FormBuilder(ConfigContext connectionSettings , bool isReportQuickView)
+		public ZenleRexDynamicFormMgr(TaxEngineManager connectionSettings , bool isReportQuickView)
 		{
 			InitializeFormsManager(connectionSettings , isReportQuickView);
 		}
 
-		public FormBuilder(ConfigContext connectionSettings)
+		public ZenleRexDynamicFormMgr(TaxEngineManager connectionSettings)
 		{
 			InitializeFormsManager(connectionSettings , false);
 		}
@@ -80,7 +80,7 @@ namespace App.Installer
 		/// <summary>
 		/// Returns a copy so callers can change it without touching the cached schema. It returns
 		/// null if the table name is not in the schema, and callers such as CreateEmptyTable and
-		/// AddSection do not check for that.
+		/// AddFormFromDS do not check for that.
 		/// </summary>
 		private static System.Data.DataTable GetTableSchema(string table) 
 		{
@@ -98,7 +98,7 @@ namespace App.Installer
 			 catch (System.Exception) {throw;}
 		}
 
-		private void InitializeFormsManager(ConfigContext connectionSettings , bool isReportQuickView)
+		private void InitializeFormsManager(TaxEngineManager connectionSettings , bool isReportQuickView)
 		{
 			m_DataConnectionSettings = connectionSettings;
 
@@ -113,26 +113,26 @@ namespace App.Installer
 			char separator = System.IO.Path.DirectorySeparatorChar;
 			string formLocationPath = ApplicationStorage.InstallDir + StringTable.N(312) + separator
 											+ StringTable.N(327) + separator
-											+ PageLayoutBase.DataFolder;
+											+ ZenleRexForms.fedFrmPath;
 			if(isReportQuickView)
 			{
-				m_ReportQuickViewTemplate.ZE(formLocationPath + StringTable.N(338) , 
+				m_ReportQuickViewTemplate.Load(formLocationPath + StringTable.N(338) , 
 					m_DataConnectionSettings , 0);
 				m_ReportQuickViewBottomBlock = new FormContainer();
 			}
 			else
 			{
-				m_ReportQuickViewTemplate.ZE(formLocationPath + StringTable.N(357) , 
+				m_ReportQuickViewTemplate.Load(formLocationPath + StringTable.N(357) , 
 					m_DataConnectionSettings , 0);
 				// In the normal mode the bottom block gets the template's size and kind but no
 				// contents, because the texts are added only in quick-view mode. The other
 				// elements within (0,0)-(1300,130) are added in both modes.
-				m_ReportQuickViewBottomBlock = new FormContainer(m_ReportQuickViewTemplate.UI,
-					m_ReportQuickViewTemplate.JI,
-					m_ReportQuickViewTemplate.GI);
+				m_ReportQuickViewBottomBlock = new FormContainer(m_ReportQuickViewTemplate.Portrait,
+					m_ReportQuickViewTemplate.PageWidth,
+					m_ReportQuickViewTemplate.PageHeight);
 				
-				m_ReportQuickViewBottomBlock.CE = m_ReportQuickViewTemplate.CE;
-				m_ReportQuickViewBottomBlock.IE = m_ReportQuickViewTemplate.IE;
+				m_ReportQuickViewBottomBlock.Width = m_ReportQuickViewTemplate.Width;
+				m_ReportQuickViewBottomBlock.Height = m_ReportQuickViewTemplate.Height;
 			}
 			// Picks out the named groups and the heading texts from the template by key. Texts in
 			// the English mode fill the first-language slots; all other texts fill the
@@ -143,7 +143,7 @@ namespace App.Installer
 				if (drawing is IFormGroup)
 				{
 					IFormGroup border = drawing as IFormGroup;
-					string borderKey = ((FormGroup)border).SF;
+					string borderKey = ((FormGroup)border).Form;
 					if (borderKey == StringTable.N(376))
 					{
 						m_LogoData = border;
@@ -208,37 +208,37 @@ namespace App.Installer
 				else if (drawing is IFormText)
 				{
 					IFormText sd = drawing as IFormText;
-					if (((FormElement)sd).XH == InstallMode.English)
+					if (((FormElement)sd).FormLanguage == TaxFormLanguage.English)
 					{
-						if (sd.GF.Equals(StringTable.N(591)))
+						if (sd.Text.Equals(StringTable.N(591)))
 						{
 							m_TableP6LineDescriptionsRow = sd;
 						}
-						else if (sd.GF.Equals(StringTable.N(604)))
+						else if (sd.Text.Equals(StringTable.N(604)))
 						{
 							m_TableP7LineDescriptionsRow = sd;
 						}
-						else if (isReportQuickView && sd.IT < 124f)
+						else if (isReportQuickView && sd.Y < 124f)
 						{
 							m_ReportQuickViewBottomBlock.Add(sd);
 						}
 					}
-					else if (sd.GF.Equals(StringTable.N(591)))
+					else if (sd.Text.Equals(StringTable.N(591)))
 					{
 						m_TableP3LineDescription = sd;
 					}
-					else if (sd.GF.Equals(StringTable.N(604)))
+					else if (sd.Text.Equals(StringTable.N(604)))
 					{
 						m_TableP4LineDescription = sd;
 					}
-					else if (isReportQuickView && sd.IT < 124f)
+					else if (isReportQuickView && sd.Y < 124f)
 					{
 						m_ReportQuickViewBottomBlock.Add(sd);
 					}
 				}
 				else
 				{
-					if(drawing.DZ(new Coordinate(0, 0),
+					if(drawing.Within(new Coordinate(0, 0),
 						new Coordinate(1300, 130)))
 					{
 						m_ReportQuickViewBottomBlock.Add(drawing);
@@ -260,15 +260,15 @@ namespace App.Installer
 			return false;
 		}
 
-		public void Paginate(string strPath)
+		public void AddForm(string strPath)
 		{
 			IFormContainer drawingComposition = new FormContainer();
-			drawingComposition.ZE(strPath , m_DataConnectionSettings , 0);
+			drawingComposition.Load(strPath , m_DataConnectionSettings , 0);
 
-			IFormContainer newDrawing = new FormContainer(drawingComposition.UI ,
-				drawingComposition.JI , drawingComposition.GI);
-			newDrawing.CE = drawingComposition.CE;
-			newDrawing.IE = drawingComposition.IE;
+			IFormContainer newDrawing = new FormContainer(drawingComposition.Portrait ,
+				drawingComposition.PageWidth , drawingComposition.PageHeight);
+			newDrawing.Width = drawingComposition.Width;
+			newDrawing.Height = drawingComposition.Height;
 
 			Coordinate minP;
 			Coordinate maxP;
@@ -312,10 +312,10 @@ namespace App.Installer
 					{
 						IFormGroup bkd = dd as IFormGroup;
 						finished = true;
-						((FormElement)bkd).KZ(ref minP, ref maxP);
-						if (findMinimum > minP.E)
+						((FormElement)bkd).Bbox(ref minP, ref maxP);
+						if (findMinimum > minP.Y)
 						{
-							findMinimum = minP.E;
+							findMinimum = minP.Y;
 							borderKeyData = bkd;
 						}
 					}
@@ -324,8 +324,8 @@ namespace App.Installer
 				if (!finished)
 					break;
 
-				IFormGroup tableHeading = ((FormElement)borderKeyData).FZ() as IFormGroup;
-				foreach (FormElement dt in ((FormGroup)tableHeading).FA)
+				IFormGroup tableHeading = ((FormElement)borderKeyData).Clone() as IFormGroup;
+				foreach (FormElement dt in ((FormGroup)tableHeading).Elements)
 					newDrawing.Add(dt);
 				newDrawing.Add(tableHeading);
 				drawingComposition.Remove(borderKeyData);
@@ -333,10 +333,10 @@ namespace App.Installer
 
 			if(m_CurrentGraphicDrawing == null)
 			{
-				m_CurrentGraphicDrawing = new FormContainer(drawingComposition.UI ,
-					drawingComposition.JI , drawingComposition.GI);
-				m_CurrentGraphicDrawing.CE = drawingComposition.CE;
-				m_CurrentGraphicDrawing.IE = drawingComposition.IE;
+				m_CurrentGraphicDrawing = new FormContainer(drawingComposition.Portrait ,
+					drawingComposition.PageWidth , drawingComposition.PageHeight);
+				m_CurrentGraphicDrawing.Width = drawingComposition.Width;
+				m_CurrentGraphicDrawing.Height = drawingComposition.Height;
 
 				m_CurrentGraphicsDrawingList.Add(m_CurrentGraphicDrawing);
 			}
@@ -352,10 +352,10 @@ namespace App.Installer
 					// A group with no key or no category is fixed layout, not an amount row. It is
 					// copied only if none of its children is an IFormField. m_CurrentY is then set
 					// to 70 below the group's top in the template, ignoring the running position.
-					if (String.IsNullOrEmpty(((FormGroup)bkd).SF) || String.IsNullOrEmpty(((FormGroup)bkd).TA))
+					if (String.IsNullOrEmpty(((FormGroup)bkd).Form) || String.IsNullOrEmpty(((FormGroup)bkd).Field))
 					{
 						bool includeSchedule = true;
-						foreach (FormElement d in ((FormGroup)bkd).FA)
+						foreach (FormElement d in ((FormGroup)bkd).Elements)
 						{
 							if (d is IFormField)
 							{
@@ -366,39 +366,39 @@ namespace App.Installer
 
 						if (includeSchedule)
 						{
-							foreach (FormElement d in ((FormGroup)bkd).FA)
+							foreach (FormElement d in ((FormGroup)bkd).Elements)
 							{
 								m_CurrentGraphicDrawing.Add(d);
 							}
 
 							m_CurrentGraphicDrawing.Add(bkd);
-							((FormElement)bkd).KZ(ref minP, ref maxP);
-							m_CurrentY = minP.E + 70;
+							((FormElement)bkd).Bbox(ref minP, ref maxP);
+							m_CurrentY = minP.Y + 70;
 						}
 					}
-					else if (!IsZero(m_DataConnectionSettings.GM(((FormGroup)bkd).SF, ((FormGroup)bkd).TA)) ||  IsHeadingCategory(((FormGroup)bkd).TA))
+					else if (!IsZero(m_DataConnectionSettings.GetValue(((FormGroup)bkd).Form, ((FormGroup)bkd).Field)) ||  IsHeadingCategory(((FormGroup)bkd).Field))
 					{
-						((FormElement)bkd).KZ(ref minP, ref maxP);
+						((FormElement)bkd).Bbox(ref minP, ref maxP);
 						if (m_CurrentY == -1)
-							m_CurrentY = minP.E;
+							m_CurrentY = minP.Y;
 
-						IFormGroup bkdClone = ((FormElement)bkd).FZ() as IFormGroup;
+						IFormGroup bkdClone = ((FormElement)bkd).Clone() as IFormGroup;
 						bool hasChildCellKeyData = false;
-						foreach (FormElement d in ((FormGroup)bkdClone).FA)
+						foreach (FormElement d in ((FormGroup)bkdClone).Elements)
 						{
 							// Children are shifted by the difference between the template top and
 							// m_CurrentY. ER is used when the template is lower and IR when it is
 							// higher. For example, a top of 400 with m_CurrentY at 250 calls
 							// ER(150).
-							if (minP.E > m_CurrentY)
-								d.ER(minP.E - m_CurrentY);
+							if (minP.Y > m_CurrentY)
+								d.MinusY(minP.Y - m_CurrentY);
 							else
-								d.IR(m_CurrentY - minP.E);
+								d.PlusY(m_CurrentY - minP.Y);
 
 							m_CurrentGraphicDrawing.Add(d);
 							if (d is IFormField)
 							{
-								(d as IFormField).SW = true;
+								(d as IFormField).ReadOnly = true;
 								hasChildCellKeyData = true;
 							}
 
@@ -409,7 +409,7 @@ namespace App.Installer
 						// field child advances by a fixed 27.
 						if (!hasChildCellKeyData)
 						{
-							m_CurrentY += Math.Abs(maxP.E - minP.E) + 20;
+							m_CurrentY += Math.Abs(maxP.Y - minP.Y) + 20;
 						}
 						else
 						{
@@ -431,12 +431,12 @@ namespace App.Installer
 		{
 			if (currentY >= 1500)
 			{
-				int canvasWidth = m_CurrentGraphicDrawing.CE;
-				int canvasHeight = m_CurrentGraphicDrawing.IE;
-				m_CurrentGraphicDrawing = new FormContainer(m_CurrentGraphicDrawing.UI,
-					m_CurrentGraphicDrawing.JI, m_CurrentGraphicDrawing.GI);
-				m_CurrentGraphicDrawing.CE = canvasWidth;
-				m_CurrentGraphicDrawing.IE = canvasHeight;
+				int canvasWidth = m_CurrentGraphicDrawing.Width;
+				int canvasHeight = m_CurrentGraphicDrawing.Height;
+				m_CurrentGraphicDrawing = new FormContainer(m_CurrentGraphicDrawing.Portrait,
+					m_CurrentGraphicDrawing.PageWidth, m_CurrentGraphicDrawing.PageHeight);
+				m_CurrentGraphicDrawing.Width = canvasWidth;
+				m_CurrentGraphicDrawing.Height = canvasHeight;
 				m_CurrentGraphicsDrawingList.Add(m_CurrentGraphicDrawing);
 				m_CurrentY = 50;
 				return true;
@@ -480,7 +480,7 @@ namespace App.Installer
 			table.Rows.Add(row);
 		}
 
-		public void AddSection(string tableName , string lineNumber , string category)
+		public void AddFormFromDS(string tableName , string lineNumber , string category)
 		{
 			AddTable(GetTableSchema(tableName) , lineNumber , category);
 		}
@@ -510,7 +510,7 @@ namespace App.Installer
 		private int GetPropertyId(string category)
 		{
 			int propertyId = 0;
-			System.Data.DataTable table = m_DataConnectionSettings.OS(category);
+			System.Data.DataTable table = m_DataConnectionSettings.FindTable(category);
 			if (null == table)
 				return propertyId;
 			foreach(System.Data.DataRow row in table.Rows)
@@ -535,52 +535,52 @@ namespace App.Installer
 			// For category N(1166), the description also gets the N(1208) column wrapped in
 			// N(1213) and N(1218).
 			bool addAdress = category.Equals(StringTable.N(1166));
-			foreach(System.Data.DataRow row in m_DataConnectionSettings.OS(category).Rows)
+			foreach(System.Data.DataRow row in m_DataConnectionSettings.FindTable(category).Rows)
 			{
 				if (!row.IsNull(StringTable.N(1153)))
 				{
 					if (!IsZero((double)row[StringTable.N(1153)]))
 					{
-						IFormGroup theDrawing = ((FormElement)m_TableP30Data).FZ() as IFormGroup;
-						foreach(FormElement dd in ((FormGroup)theDrawing).FA)
+						IFormGroup theDrawing = ((FormElement)m_TableP30Data).Clone() as IFormGroup;
+						foreach(FormElement dd in ((FormGroup)theDrawing).Elements)
 						{
 							if (dd is IFormField)
 							{
 								IFormValueField field = (IFormValueField)dd;
-								field.SF = category;
-								field.MF = StringTable.N(1153);
+								field.Form = category;
+								field.Field = StringTable.N(1153);
 								// Each field is bound to its row by the N(1183) column, which must
 								// be an int. Likewise, the amount column must hold a double, or
 								// the casts throw.
-								field.UW = (int)row[StringTable.N(1183)];
+								field.Row = (int)row[StringTable.N(1183)];
 							}
 							else if (dd is IFormText)
 							{
 								IFormText sd = dd as IFormText;
-								if (sd.GF.StartsWith(StringTable.N(1190)))
+								if (sd.Text.StartsWith(StringTable.N(1190)))
 								{
-									sd.GF = !row.IsNull(StringTable.N(1199)) ? row[StringTable.N(1199)].ToString() : "";
+									sd.Text = !row.IsNull(StringTable.N(1199)) ? row[StringTable.N(1199)].ToString() : "";
 									if (addAdress)
 									{
 										if (!row.IsNull(StringTable.N(1208)))
 										{
-											sd.GF = string.Concat(sd.GF, StringTable.N(1213), row[StringTable.N(1208)].ToString(), StringTable.N(1218));
+											sd.Text = string.Concat(sd.Text, StringTable.N(1213), row[StringTable.N(1208)].ToString(), StringTable.N(1218));
 										}
 									}
 								}
 							}
 						}
 
-						((FormElement)theDrawing).KZ(ref minP, ref maxP);
+						((FormElement)theDrawing).Bbox(ref minP, ref maxP);
 						if (m_CurrentY == -1)
-							m_CurrentY = minP.E;
+							m_CurrentY = minP.Y;
 
-						foreach(FormElement d in ((FormGroup)theDrawing).FA)
+						foreach(FormElement d in ((FormGroup)theDrawing).Elements)
 						{
-							if (minP.E > m_CurrentY)
-								d.ER(minP.E - m_CurrentY);
+							if (minP.Y > m_CurrentY)
+								d.MinusY(minP.Y - m_CurrentY);
 							else
-								d.IR(m_CurrentY - minP.E);
+								d.PlusY(m_CurrentY - minP.Y);
 
 							m_CurrentGraphicDrawing.Add(d);
 						}
@@ -608,22 +608,22 @@ namespace App.Installer
 			// The first title goes in the English heading template and the second in the
 			// other-language one. Both are placed on the same y, so the two languages sit side by
 			// side.
-			IFormText theData = ((FormElement)m_TableP6LineDescriptionsRow).FZ() as IFormText;
-			theData.GF = title;
-			((FormElement)theData).KZ(ref minP, ref maxP);
-			if (minP.E > m_CurrentY)
-				((FormElement)theData).ER(minP.E - m_CurrentY);
+			IFormText theData = ((FormElement)m_TableP6LineDescriptionsRow).Clone() as IFormText;
+			theData.Text = title;
+			((FormElement)theData).Bbox(ref minP, ref maxP);
+			if (minP.Y > m_CurrentY)
+				((FormElement)theData).MinusY(minP.Y - m_CurrentY);
 			else
-				((FormElement)theData).IR(m_CurrentY - minP.E);
+				((FormElement)theData).PlusY(m_CurrentY - minP.Y);
 			m_CurrentGraphicDrawing.Add(theData);
 
-			IFormText secondData = ((FormElement)m_TableP3LineDescription).FZ() as IFormText;
-			secondData.GF = secondTitle;
-			((FormElement)secondData).KZ(ref minP, ref maxP);
-			if (minP.E > m_CurrentY)
-				((FormElement)secondData).ER(minP.E - m_CurrentY);
+			IFormText secondData = ((FormElement)m_TableP3LineDescription).Clone() as IFormText;
+			secondData.Text = secondTitle;
+			((FormElement)secondData).Bbox(ref minP, ref maxP);
+			if (minP.Y > m_CurrentY)
+				((FormElement)secondData).MinusY(minP.Y - m_CurrentY);
 			else
-				((FormElement)secondData).IR(m_CurrentY - minP.E);
+				((FormElement)secondData).PlusY(m_CurrentY - minP.Y);
 			m_CurrentGraphicDrawing.Add(secondData);
 
 			m_CurrentY += 25;
@@ -641,22 +641,22 @@ namespace App.Installer
 					m_CurrentY += 25;
 				}
 
-				IFormText theData = ((FormElement)m_TableP7LineDescriptionsRow).FZ() as IFormText;
-				theData.GF = heading;
-				((FormElement)theData).KZ(ref minP, ref maxP);
-				if (minP.E > m_CurrentY)
-					((FormElement)theData).ER(minP.E - m_CurrentY);
+				IFormText theData = ((FormElement)m_TableP7LineDescriptionsRow).Clone() as IFormText;
+				theData.Text = heading;
+				((FormElement)theData).Bbox(ref minP, ref maxP);
+				if (minP.Y > m_CurrentY)
+					((FormElement)theData).MinusY(minP.Y - m_CurrentY);
 				else
-					((FormElement)theData).IR(m_CurrentY - minP.E);
+					((FormElement)theData).PlusY(m_CurrentY - minP.Y);
 				m_CurrentGraphicDrawing.Add(theData);
 
-				IFormText secondData = ((FormElement)m_TableP4LineDescription).FZ() as IFormText;
-				secondData.GF = heading;
-				((FormElement)secondData).KZ(ref minP, ref maxP);
-				if (minP.E > m_CurrentY)
-					((FormElement)secondData).ER(minP.E - m_CurrentY);
+				IFormText secondData = ((FormElement)m_TableP4LineDescription).Clone() as IFormText;
+				secondData.Text = heading;
+				((FormElement)secondData).Bbox(ref minP, ref maxP);
+				if (minP.Y > m_CurrentY)
+					((FormElement)secondData).MinusY(minP.Y - m_CurrentY);
 				else
-					((FormElement)secondData).IR(m_CurrentY - minP.E);
+					((FormElement)secondData).PlusY(m_CurrentY - minP.Y);
 				m_CurrentGraphicDrawing.Add(secondData);
 
 				m_CurrentY += 25;
@@ -671,11 +671,11 @@ namespace App.Installer
 				// not on copies from FZ, and places them at their template position without moving
 				// them. A second call changes the text of items already added.
 				IFormText theData = m_TableP7LineDescriptionsRow;
-				theData.GF = caption;
+				theData.Text = caption;
 				m_CurrentGraphicDrawing.Add(theData);
 
 				IFormText secondData = m_TableP4LineDescription;
-				secondData.GF = caption;
+				secondData.Text = caption;
 				m_CurrentGraphicDrawing.Add(secondData);
 			}
 		}
@@ -685,17 +685,17 @@ namespace App.Installer
 			ItemList sections = new ItemList();
 			if (!summaryOnly)
 			{
-				sections.C(new LineItem(StringTable.N(1221), StringTable.N(1240), StringTable.N(1317), ""));
-				sections.C(new LineItem(StringTable.N(1402), StringTable.N(1421), StringTable.N(1506), ""));
+				sections.Add(new LineItem(StringTable.N(1221), StringTable.N(1240), StringTable.N(1317), ""));
+				sections.Add(new LineItem(StringTable.N(1402), StringTable.N(1421), StringTable.N(1506), ""));
 			}
-			sections.C(new LineItem(StringTable.N(1166), StringTable.N(1597), StringTable.N(1630), StringTable.N(1659)));
+			sections.Add(new LineItem(StringTable.N(1166), StringTable.N(1597), StringTable.N(1630), StringTable.N(1659)));
 			if (!summaryOnly)
 			{
-				sections.C(new LineItem(StringTable.N(1666), StringTable.N(1685), StringTable.N(1732), ""));
+				sections.Add(new LineItem(StringTable.N(1666), StringTable.N(1685), StringTable.N(1732), ""));
 			}
-			sections.C(new LineItem(StringTable.N(1807), StringTable.N(1828) + ConfigContext.N, StringTable.N(1945) + ConfigContext.N, ""));
-			sections.C(new LineItem(StringTable.N(2046), StringTable.N(2067) + System.Convert.ToString(ConfigContext.E + 1), StringTable.N(2188) + System.Convert.ToString(ConfigContext.E + 1), ""));
-			sections.C(new LineItem(StringTable.N(2297), StringTable.N(2312), StringTable.N(2476), ""));
+			sections.Add(new LineItem(StringTable.N(1807), StringTable.N(1828) + TaxEngineManager.TAX_YEARST, StringTable.N(1945) + TaxEngineManager.TAX_YEARST, ""));
+			sections.Add(new LineItem(StringTable.N(2046), StringTable.N(2067) + System.Convert.ToString(TaxEngineManager.TAX_YEAR + 1), StringTable.N(2188) + System.Convert.ToString(TaxEngineManager.TAX_YEAR + 1), ""));
+			sections.Add(new LineItem(StringTable.N(2297), StringTable.N(2312), StringTable.N(2476), ""));
 			return sections;
 		}
 
@@ -704,7 +704,7 @@ namespace App.Installer
 			bool hasData = false;
 			// The title follows the current language. The same string is passed for both heading
 			// slots.
-			string title = (AppState.Z == InstallMode.French)
+			string title = (global::ZenleRex.TaxEngine.TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				? StringTable.N(2729) : StringTable.N(2684);
 
 			if (m_CurrentGraphicDrawing == null)
@@ -712,14 +712,14 @@ namespace App.Installer
 				// A page is 1275 by 1650. The 1500 page-full limit leaves the space below it for
 				// the footer added in Pages.
 				m_CurrentGraphicDrawing = new FormContainer(true, 1275, 1650);
-				m_CurrentGraphicDrawing.CE = 1275;
-				m_CurrentGraphicDrawing.IE = 1650;
+				m_CurrentGraphicDrawing.Width = 1275;
+				m_CurrentGraphicDrawing.Height = 1650;
 				m_CurrentGraphicsDrawingList.Add(m_CurrentGraphicDrawing);
 			}
 
 			foreach (LineItem section in GetSections(summaryOnly))
 			{
-				if (GetPropertyId(section.C) != 0)
+				if (GetPropertyId(section.Table) != 0)
 				{
 					// The table heading is written once, before the first section that has data.
 					// If no section has data, the page gets nothing.
@@ -728,13 +728,13 @@ namespace App.Installer
 						AddTableHeading(title, title);
 					}
 					hasData = true;
-					AddSubHeading(section.b);
-					AddTableData(section.C);
+					AddSubHeading(section.Heading);
+					AddTableData(section.Table);
 				}
 			}
 		}
 
-		public void WriteSection(string title , string secondTitle , string heading , LineItemList lines)
+		public void AddTslipInfo(string title , string secondTitle , string heading , TslipInfoCollection lines)
 		{
 			Coordinate minP = default(Coordinate);
 			Coordinate maxP = default(Coordinate);
@@ -745,63 +745,63 @@ namespace App.Installer
 			}
 			AddSubHeading(heading);
 
-			foreach (LineEntry line in lines)
+			foreach (TslipInfo line in lines)
 			{
 				IFormGroup theRow = null;
-				string lineType = line.K;
+				string lineType = line.Type;
 				if (lineType == StringTable.N(2780))
 				{
-					theRow = ((FormElement)m_TableP1PropertyHeadings).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP1PropertyHeadings).Clone() as IFormGroup;
 				}
 				else if (lineType == StringTable.N(2783))
 				{
-					theRow = ((FormElement)m_TableP1PropertyHeadings).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP1PropertyHeadings).Clone() as IFormGroup;
 				}
 				else if (lineType == StringTable.N(2786))
 				{
-					theRow = ((FormElement)m_TableP18Data).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP18Data).Clone() as IFormGroup;
 				}
 				else if (lineType == StringTable.N(2789))
 				{
-					theRow = ((FormElement)m_TableP2PropertyHeadings).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP2PropertyHeadings).Clone() as IFormGroup;
 				}
 				else if (lineType == StringTable.N(2792))
 				{
-					theRow = ((FormElement)m_TableP28Data).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP28Data).Clone() as IFormGroup;
 				}
 
 				if (theRow != null)
 				{
-					foreach (FormElement dd in ((FormGroup)theRow).FA)
+					foreach (FormElement dd in ((FormGroup)theRow).Elements)
 					{
 						if (dd is IFormValueField)
 						{
 							IFormValueField field = dd as IFormValueField;
-							field.SF = line.c;
-							field.MF = line.M;
-							field.UW = line.D;
+							field.Form = line.Table;
+							field.Field = line.Column;
+							field.Row = line.Row;
 						}
 						else if (dd is IFormText)
 						{
 							IFormText sd = dd as IFormText;
-							if (sd.GF.StartsWith(StringTable.N(1190)))
+							if (sd.Text.StartsWith(StringTable.N(1190)))
 							{
-								sd.GF = ((FormElement)sd).XH == InstallMode.English ? line.C : line.E;
+								sd.Text = ((FormElement)sd).FormLanguage == TaxFormLanguage.English ? line.English : line.French;
 							}
-							else if (sd.GF.StartsWith(StringTable.N(2795)))
+							else if (sd.Text.StartsWith(StringTable.N(2795)))
 							{
-								sd.GF = line.N;
+								sd.Text = line.Number;
 							}
 						}
 					}
 
-					((FormElement)theRow).KZ(ref minP, ref maxP);
-					foreach (FormElement d in ((FormGroup)theRow).FA)
+					((FormElement)theRow).Bbox(ref minP, ref maxP);
+					foreach (FormElement d in ((FormGroup)theRow).Elements)
 					{
-						if (minP.E > m_CurrentY)
-							d.ER(minP.E - m_CurrentY);
+						if (minP.Y > m_CurrentY)
+							d.MinusY(minP.Y - m_CurrentY);
 						else
-							d.IR(m_CurrentY - minP.E);
+							d.PlusY(m_CurrentY - minP.Y);
 
 						m_CurrentGraphicDrawing.Add(d);
 					}
@@ -813,7 +813,7 @@ namespace App.Installer
 			}
 		}
 
-		public void WriteSchedule(string title , string secondTitle , string caption , LineItemList lines)
+		public void AddTslipInfoForDisplay(string title , string secondTitle , string caption , TslipInfoCollection lines)
 		{
 			Coordinate minP = default(Coordinate);
 			Coordinate maxP = default(Coordinate);
@@ -824,8 +824,8 @@ namespace App.Installer
 			if (m_CurrentGraphicDrawing == null)
 			{
 				m_CurrentGraphicDrawing = new FormContainer(true, 1275, 1650);
-				m_CurrentGraphicDrawing.CE = 1275;
-				m_CurrentGraphicDrawing.IE = 1650;
+				m_CurrentGraphicDrawing.Width = 1275;
+				m_CurrentGraphicDrawing.Height = 1650;
 				m_CurrentGraphicsDrawingList.Add(m_CurrentGraphicDrawing);
 			}
 
@@ -844,52 +844,52 @@ namespace App.Installer
 			AddCaption(caption);
 			m_CurrentY += 55;
 
-			foreach (LineEntry line in lines)
+			foreach (TslipInfo line in lines)
 			{
 				IFormGroup theRow = null;
-				string lineType = line.K;
+				string lineType = line.Type;
 				if (lineType == StringTable.N(2780))
 				{
-					theRow = ((FormElement)m_TableP1PropertyHeadings).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP1PropertyHeadings).Clone() as IFormGroup;
 				}
 				else if (lineType == StringTable.N(2792))
 				{
-					theRow = ((FormElement)m_TableP28Data).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP28Data).Clone() as IFormGroup;
 				}
 				else if (lineType == StringTable.N(2783) || lineType == StringTable.N(2804) || lineType == StringTable.N(2789))
 				{
-					theRow = ((FormElement)m_TableP2PropertyHeadings).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP2PropertyHeadings).Clone() as IFormGroup;
 				}
 				else if (lineType == StringTable.N(2807))
 				{
-					theRow = ((FormElement)m_TableP29Data).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP29Data).Clone() as IFormGroup;
 				}
 				else if (lineType == StringTable.N(2812) || lineType == StringTable.N(2817) || lineType == StringTable.N(2822)
 					|| lineType == StringTable.N(2786) || lineType == StringTable.N(2827))
 				{
-					theRow = ((FormElement)m_TableP27Data).FZ() as IFormGroup;
+					theRow = ((FormElement)m_TableP27Data).Clone() as IFormGroup;
 				}
 
 				// An unknown line type ends the whole schedule, so lines after it are dropped as
-				// well. WriteSection skips only that one line.
+				// well. AddTslipInfo skips only that one line.
 				if (theRow == null)
 					return;
 
-				foreach (FormElement dd in ((FormGroup)theRow).FA)
+				foreach (FormElement dd in ((FormGroup)theRow).Elements)
 				{
 					if (dd is IFormValueField)
 					{
 						IFormValueField field = dd as IFormValueField;
-						field.SF = line.c;
-						field.MF = line.M;
-						field.UW = line.D;
+						field.Form = line.Table;
+						field.Field = line.Column;
+						field.Row = line.Row;
 						// Only the concrete FormValueField gets a format. It is N(2866) followed
 						// by a suffix chosen from the line type, or an empty suffix for types with
 						// no entry.
 						if (dd is FormValueField)
 						{
 							string suffix = "";
-							lineType = line.K;
+							lineType = line.Type;
 							if (lineType == StringTable.N(2812))
 							{
 								suffix = StringTable.N(2832);
@@ -910,30 +910,30 @@ namespace App.Installer
 							{
 								suffix = StringTable.N(2855);
 							}
-							field.DF = string.Concat(StringTable.N(2866), suffix);
+							field.Format = string.Concat(StringTable.N(2866), suffix);
 						}
 					}
 					else if (dd is IFormText)
 					{
 						IFormText sd = dd as IFormText;
-						if (sd.GF.StartsWith(StringTable.N(1190)))
+						if (sd.Text.StartsWith(StringTable.N(1190)))
 						{
-							sd.GF = ((FormElement)sd).XH == InstallMode.English ? line.C : line.E;
+							sd.Text = ((FormElement)sd).FormLanguage == TaxFormLanguage.English ? line.English : line.French;
 						}
-						else if (sd.GF.StartsWith(StringTable.N(2795)))
+						else if (sd.Text.StartsWith(StringTable.N(2795)))
 						{
-							sd.GF = string.Concat(StringTable.N(2875), line.N);
+							sd.Text = string.Concat(StringTable.N(2875), line.Number);
 						}
 					}
 				}
 
-				((FormElement)theRow).KZ(ref minP, ref maxP);
-				foreach (FormElement d in ((FormGroup)theRow).FA)
+				((FormElement)theRow).Bbox(ref minP, ref maxP);
+				foreach (FormElement d in ((FormGroup)theRow).Elements)
 				{
-					if (minP.E > m_CurrentY)
-						d.ER(minP.E - m_CurrentY);
+					if (minP.Y > m_CurrentY)
+						d.MinusY(minP.Y - m_CurrentY);
 					else
-						d.IR(m_CurrentY - minP.E);
+						d.PlusY(m_CurrentY - minP.Y);
 
 					m_CurrentGraphicDrawing.Add(d);
 				}
@@ -970,8 +970,8 @@ namespace App.Installer
 						char separator = System.IO.Path.DirectorySeparatorChar;
 						string formLocationPath = ApplicationStorage.InstallDir + StringTable.N(312) + separator
 											+ StringTable.N(327) + separator
-											+ PageLayoutBase.DataFolder;
-						footer.ZE(formLocationPath + StringTable.N(2878), m_DataConnectionSettings, 0);
+											+ ZenleRexForms.fedFrmPath;
+						footer.Load(formLocationPath + StringTable.N(2878), m_DataConnectionSettings, 0);
 						foreach (FormElement dd in footer)
 						{
 							lastPage.Add(dd);

@@ -1,6 +1,8 @@
+using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
 using System.IO;
 
-namespace App.Installer
+namespace ZenleRex.Forms
 {
     /// <summary>
     /// A form page set.
@@ -30,23 +32,23 @@ namespace App.Installer
         /// <summary>
         /// The page definitions, shared by all instances.
         /// </summary>
-        private static PageDefinition[] pageDefinitions = new PageDefinition[]  {
-			new PageDefinition ( 20, StringLookup.N(4653), -1 , firstPageFiles, StringLookup.N(42832), StringLookup.N(42871), false ),
-			new PageDefinition ( 21, StringLookup.N(5235), -1, secondPageFiles, StringLookup.N(42920), StringLookup.N(42967), false ),
-			new PageDefinition ( 22, StringLookup.N(42422), basePath + StringLookup.N(43020), StringLookup.N(43041), StringLookup.N(43114) , false ),
-			new PageDefinition ( 23, StringLookup.N(4664), basePath + StringLookup.N(43229), PageSetBase.KN,PageSetBase.DN, true ),
-			new PageDefinition ( 24, StringLookup.N(4682), basePath + StringLookup.N(43252), basePath + StringLookup.N(43283), PageSetBase.ZN,PageSetBase.RN, true ),
-			new PageDefinition ( 26, StringLookup.N(42435), basePath + StringLookup.N(43314), StringLookup.N(43333), StringLookup.N(43426) ,true ),
-			new PageDefinition ( 27, StringLookup.N(42450), basePath + StringLookup.N(43543), StringLookup.N(43562), StringLookup.N(43681) ,true ),
-			new PageDefinition ( 28, StringLookup.N(42465), basePath + StringLookup.N(43861), StringLookup.N(43884), StringLookup.N(44005) ,true ),
-			new PageDefinition ( 28, StringLookup.N(42495), basePath + StringLookup.N(44175), StringLookup.N(44198), StringLookup.N(44303) ,true ),
-			new PageDefinition ( 30, StringLookup.N(4993), -1, lastPageFiles, PageSetBase.FN, PageSetBase.TN, false ),
+        private static ZenleRexForm[] pageDefinitions = new ZenleRexForm[]  {
+			new ZenleRexForm ( 20, StringLookup.N(4653), -1 , firstPageFiles, StringLookup.N(42832), StringLookup.N(42871), false ),
+			new ZenleRexForm ( 21, StringLookup.N(5235), -1, secondPageFiles, StringLookup.N(42920), StringLookup.N(42967), false ),
+			new ZenleRexForm ( 22, StringLookup.N(42422), basePath + StringLookup.N(43020), StringLookup.N(43041), StringLookup.N(43114) , false ),
+			new ZenleRexForm ( 23, StringLookup.N(4664), basePath + StringLookup.N(43229), PageSetBase.KN,PageSetBase.DN, true ),
+			new ZenleRexForm ( 24, StringLookup.N(4682), basePath + StringLookup.N(43252), basePath + StringLookup.N(43283), PageSetBase.ZN,PageSetBase.RN, true ),
+			new ZenleRexForm ( 26, StringLookup.N(42435), basePath + StringLookup.N(43314), StringLookup.N(43333), StringLookup.N(43426) ,true ),
+			new ZenleRexForm ( 27, StringLookup.N(42450), basePath + StringLookup.N(43543), StringLookup.N(43562), StringLookup.N(43681) ,true ),
+			new ZenleRexForm ( 28, StringLookup.N(42465), basePath + StringLookup.N(43861), StringLookup.N(43884), StringLookup.N(44005) ,true ),
+			new ZenleRexForm ( 28, StringLookup.N(42495), basePath + StringLookup.N(44175), StringLookup.N(44198), StringLookup.N(44303) ,true ),
+			new ZenleRexForm ( 30, StringLookup.N(4993), -1, lastPageFiles, PageSetBase.FN, PageSetBase.TN, false ),
 		 };
 
         /// <summary>
         /// Default constructor.
         /// </summary>
-        public IncomePageSet(TaxDataSource dataSource, DocumentHost host, int pageWidth, int pageHeight)
+        public IncomePageSet(TaxEngineManager dataSource, TabPageColInterface host, int pageWidth, int pageHeight)
             : base(dataSource, host, pageWidth, pageHeight)
         {
             // The constructor overwrites shared settings in ConfigStore, so the page set created
@@ -59,7 +61,7 @@ namespace App.Installer
         /// <summary>
         /// Returns the page definitions.
         /// </summary>
-        public override PageDefinition[] Pages
+        public override ZenleRexForm[] AllForms
         {
             get { return pageDefinitions; }
         }
@@ -67,21 +69,21 @@ namespace App.Installer
         /// <summary>
         /// Sets a file name of the matching page of the given page set.
         /// </summary>
-        public override void SetOutputPath(PageLayoutBase pageSet)
+        public override void SetOutputPath(ZenleRexForms pageSet)
         {
-            PageDefinition page = pageSet.FindPage(StringLookup.N(4615));
+            ZenleRexForm page = pageSet.FindForm(StringLookup.N(4615));
             if (page != null)
             {
                 // Only the file at index 7 of the matching page is replaced, so that page must
                 // have at least 8 file names.
-                page.TI[7] = StringLookup.N(4477) + Path.DirectorySeparatorChar.ToString() + StringLookup.N(4626);
+                page.formFiles[7] = StringLookup.N(4477) + Path.DirectorySeparatorChar.ToString() + StringLookup.N(4626);
             }
         }
 
         /// <summary>
         /// Returns the names of the pages to include.
         /// </summary>
-        public override System.Collections.Specialized.StringCollection ItemNames
+        public override System.Collections.Specialized.StringCollection PrintForms
         {
             get
             {
@@ -90,44 +92,44 @@ namespace App.Installer
                 names.Add(StringLookup.N(5235));
                 // With AN set these pages are always listed and the method returns before the
                 // pages that depend on data only.
-                if (AN || ReadNumber(StringLookup.N(42402), StringLookup.N(42411)) != 0)
+                if (AN || GetValue(StringLookup.N(42402), StringLookup.N(42411)) != 0)
                 {
                     names.Add(StringLookup.N(42422));
                 }
-                if (AN || ReadNumber(StringLookup.N(4664), StringLookup.N(4671)) != 0)
+                if (AN || GetValue(StringLookup.N(4664), StringLookup.N(4671)) != 0)
                 {
                     names.Add(StringLookup.N(4664));
                 }
-                if (AN || ReadNumber(StringLookup.N(4682), StringLookup.N(4691)) != 0
-                    || IsNotNearZero(ReadNumber(StringLookup.N(4682), StringLookup.N(4704)))
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4715)) != 0
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4726)) != 0
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4737)) != 0
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4748)) != 0
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4761)) != 0)
+                if (AN || GetValue(StringLookup.N(4682), StringLookup.N(4691)) != 0
+                    || Nzero(GetValue(StringLookup.N(4682), StringLookup.N(4704)))
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4715)) != 0
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4726)) != 0
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4737)) != 0
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4748)) != 0
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4761)) != 0)
                 {
                     names.Add(StringLookup.N(4682));
                 }
-                // Pages after this point are listed only when AN is not set.
+                // AllForms after this point are listed only when AN is not set.
                 if (AN)
                 {
                     return names;
                 }
-                // These checks use fewer fields than GetSummaryItems does for the same pages, so
+                // These checks use fewer fields than GetNonCondensedPrintForms does for the same pages, so
                 // the two lists can differ.
-                if (ReadNumber(StringLookup.N(42435), StringLookup.N(8787)) != 0)
+                if (GetValue(StringLookup.N(42435), StringLookup.N(8787)) != 0)
                 {
                     names.Add(StringLookup.N(42435));
                 }
-                if (ReadNumber(StringLookup.N(42450), StringLookup.N(5368)) != 0)
+                if (GetValue(StringLookup.N(42450), StringLookup.N(5368)) != 0)
                 {
                     names.Add(StringLookup.N(42450));
                 }
-                if (ReadNumber(StringLookup.N(42465), StringLookup.N(42484)) != 0 || ReadNumber(StringLookup.N(42465), StringLookup.N(4726)) != 0)
+                if (GetValue(StringLookup.N(42465), StringLookup.N(42484)) != 0 || GetValue(StringLookup.N(42465), StringLookup.N(4726)) != 0)
                 {
                     names.Add(StringLookup.N(42465));
                 }
-                if (ReadNumber(StringLookup.N(42495), StringLookup.N(42514)) != 0)
+                if (GetValue(StringLookup.N(42495), StringLookup.N(42514)) != 0)
                 {
                     names.Add(StringLookup.N(42495));
                 }
@@ -138,25 +140,25 @@ namespace App.Installer
         /// <summary>
         /// Returns the names of the pages to include that depend on the entered data.
         /// </summary>
-        public override System.Collections.Specialized.StringCollection GetSummaryItems(ReportOptions options)
+        public override System.Collections.Specialized.StringCollection GetNonCondensedPrintForms(TaxProcessor options)
         {
             System.Collections.Specialized.StringCollection names = new System.Collections.Specialized.StringCollection();
-            if (ReadNumber(StringLookup.N(42435), StringLookup.N(8787)) != 0
-                || ReadNumber(StringLookup.N(42435), StringLookup.N(8811)) != 0)
+            if (GetValue(StringLookup.N(42435), StringLookup.N(8787)) != 0
+                || GetValue(StringLookup.N(42435), StringLookup.N(8811)) != 0)
             {
                 names.Add(StringLookup.N(42435));
             }
-            if (ReadNumber(StringLookup.N(42450), StringLookup.N(5368)) != 0
-                || ReadNumber(StringLookup.N(42450), StringLookup.N(8798)) != 0
-                || ReadNumber(StringLookup.N(42450), StringLookup.N(4715)) != 0)
+            if (GetValue(StringLookup.N(42450), StringLookup.N(5368)) != 0
+                || GetValue(StringLookup.N(42450), StringLookup.N(8798)) != 0
+                || GetValue(StringLookup.N(42450), StringLookup.N(4715)) != 0)
             {
                 names.Add(StringLookup.N(42450));
             }
-            if (ReadNumber(StringLookup.N(42465), StringLookup.N(42484)) != 0 || ReadNumber(StringLookup.N(42465), StringLookup.N(4726)) != 0)
+            if (GetValue(StringLookup.N(42465), StringLookup.N(42484)) != 0 || GetValue(StringLookup.N(42465), StringLookup.N(4726)) != 0)
             {
                 names.Add(StringLookup.N(42465));
             }
-            if (ReadNumber(StringLookup.N(42495), StringLookup.N(42514)) != 0)
+            if (GetValue(StringLookup.N(42495), StringLookup.N(42514)) != 0)
             {
                 names.Add(StringLookup.N(42495));
             }

@@ -3,23 +3,25 @@ using System;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
+using ZenleRex.Graphics;
 
-namespace App.Installer
+namespace ZenleRex.Forms
 {
     /// <summary>
     /// Base class for form page classes.
     /// </summary>
-    public abstract class PageLayoutBase : PageProvider
+    public abstract class ZenleRexForms : TabPageCallbackInterface
     {
         /// <summary>
         /// A folder prefix followed by the directory separator.
         /// </summary>
-        public static string DataFolder;
+        public static string fedFrmPath;
 
         /// <summary>
         /// The host that displays the pages of this return.
         /// </summary>
-        protected DocumentHost Host;
+        protected TabPageColInterface pageCol;
 
         /// <summary>
         /// The width of a page.
@@ -49,17 +51,17 @@ namespace App.Installer
         /// <summary>
         /// Called after a page has been opened in the host.
         /// </summary>
-        public abstract void OnPageOpened(string pageName);
+        public abstract void FormAdded(string pageName);
 
         /// <summary>
         /// Called after a page has been removed from the host.
         /// </summary>
-        public abstract void OnPageReset(string pageName);
+        public abstract void FormRemoved(string pageName);
 
         /// <summary>
         /// Returns the page definitions of this page set.
         /// </summary>
-        public abstract PageDefinition[] Pages { get; }
+        public abstract ZenleRexForm[] AllForms { get; }
 
         /// <summary>
         /// Creates the page set and subscribes to the application events.
@@ -76,9 +78,9 @@ namespace App.Installer
         /// <param name="pageHeight">
         /// The height of a page.
         /// </param>
-        public PageLayoutBase(TaxDataSource dataSource, DocumentHost host, int pageWidth, int pageHeight)
+        public ZenleRexForms(TaxEngineManager dataSource, TabPageColInterface host, int pageWidth, int pageHeight)
         {
-            Host = host;
+            pageCol = host;
             PageWidth = pageWidth;
             PageHeight = pageHeight;
             isBusy = false;
@@ -87,15 +89,15 @@ namespace App.Installer
             OutputFolder = ApplicationStorage.InstallDir + StringLookup.N(312) + separator.ToString() + StringLookup.N(327) + separator.ToString();
             // These subscriptions are made only by this constructor; instances made without a host
             // never react to data changes or busy events.
-            AppContext.II += new AppContext.ChangedHandler(OnDataChanged);
-            AppContext.MI += new AppContext.BusyStartHandler(OnBusyStart);
-            AppContext.KI += new AppContext.BusyEndHandler(OnBusyEnd);
+            global::ZenleRex.TaxEngine.TaxApplication.Changed += new global::ZenleRex.TaxEngine.TaxApplication.ChangedHandler(OnDataChanged);
+            global::ZenleRex.TaxEngine.TaxApplication.BusyStart += new global::ZenleRex.TaxEngine.TaxApplication.BusyStartHandler(OnBusyStart);
+            global::ZenleRex.TaxEngine.TaxApplication.BusyEnd += new global::ZenleRex.TaxEngine.TaxApplication.BusyEndHandler(OnBusyEnd);
         }
 
         /// <summary>
         /// Creates the page set without a host.
         /// </summary>
-        public PageLayoutBase()
+        public ZenleRexForms()
         {
             isBusy = false;
             OutputFolder = ApplicationStorage.InstallDir + StringLookup.N(312) + separator.ToString() + StringLookup.N(327) + separator.ToString();
@@ -104,30 +106,30 @@ namespace App.Installer
         /// <summary>
         /// Sets the folder prefix and the separator character.
         /// </summary>
-        static PageLayoutBase()
+        static ZenleRexForms()
         {
             // The separator must be set here as well, because both instance constructors build the
             // output folder from it.
-            DataFolder = StringLookup.N(4477) + Path.DirectorySeparatorChar.ToString();
+            fedFrmPath = StringLookup.N(4477) + Path.DirectorySeparatorChar.ToString();
             separator = Path.DirectorySeparatorChar;
         }
 
         /// <summary>
         /// Returns the current data of the return.
         /// </summary>
-        protected TaxDataSource Document { get { return AppContext.AE; } }
+        protected TaxEngineManager taxEngine { get { return global::ZenleRex.TaxEngine.TaxApplication.CurrentEngineManager; } }
 
         /// <summary>
         /// Marks every page of this set as not shown.
         /// </summary>
         public void InvalidatePages()
         {
-            PageDefinition[] pages = Pages;
+            ZenleRexForm[] pages = AllForms;
             for (int h = 0; h < pages.Length; h++)
             {
                 if (pages[h] != null)
                 {
-                    pages[h].HI = false;
+                    pages[h].added = false;
                 }
             }
         }
@@ -141,48 +143,48 @@ namespace App.Installer
         /// Shows a single-file page in the host.
         /// </summary>
         /// <param name="index">
-        /// The index of the page in Pages.
+        /// The index of the page in AllForms.
         /// </param>
         private void ShowSinglePage(int index)
         {
-            PageDefinition page = Pages[index];
+            ZenleRexForm page = AllForms[index];
             // A page already shown is left alone, so calling this twice does not add a second
             // render job.
-            if (page.HI) return;
-            PageControl control = new PageControl(Document, page.II, PageWidth, PageHeight, 0f, OutputFolder + page.CI[0], true);
-            RenderJob job = Host.E(page.OI, control);
-            job.Z = page.e;
-            Host.N(job);
-            job.T = true;
-            OnPageOpened(job.Z);
+            if (page.added) return;
+            TaxFormPage control = new TaxFormPage(taxEngine, page.dataRow, PageWidth, PageHeight, 0f, OutputFolder + page.formFiles[0], true);
+            TabPageInterface job = pageCol.CreatePage(page.Title, control);
+            job.Name = page.name;
+            pageCol.Add(job);
+            job.Selected = true;
+            FormAdded(job.Name);
             // The control is stored and the page marked as shown only after the host has opened
             // it, so a failure while opening leaves the page marked as not shown.
-            page.EI[0] = control;
-            page.HI = true;
-            job.K = page;
+            page.formPages[0] = control;
+            page.added = true;
+            job.Tag = page;
             control.Tag = page;
-            job.M(this);
+            job.InitCallBack(this);
         }
 
         /// <summary>
         /// Shows a page made of several files in the host.
         /// </summary>
         /// <param name="index">
-        /// The index of the page in Pages.
+        /// The index of the page in AllForms.
         /// </param>
         private void ShowMultiPage(int index)
         {
-            PageDefinition page = Pages[index];
-            if (page.HI) return;
+            ZenleRexForm page = AllForms[index];
+            if (page.added) return;
             // Each file of the page gets its own control, stacked one below another by a running
             // offset in page-height units.
-            int count = page.CI.GetLength(0);
+            int count = page.formFiles.GetLength(0);
             float offset = 0f;
-            RenderJob job;
+            TabPageInterface job;
             for (int k = 0; k < count; k++)
             {
-                page.EI[k] = new PageControl(Document, page.II, PageWidth, PageHeight, offset, OutputFolder + page.CI[k], true);
-                if (page.EI[k].RI)
+                page.formPages[k] = new TaxFormPage(taxEngine, page.dataRow, PageWidth, PageHeight, offset, OutputFolder + page.formFiles[k], true);
+                if (page.formPages[k].Landscape)
                 {
                     // A control flagged RI takes the width to height ratio of the page instead of
                     // one full height, e.g. 850 by 1100 gives about 0.77.
@@ -193,39 +195,39 @@ namespace App.Installer
                     offset++;
                 }
             }
-            job = Host.E(page.OI, page.EI);
-            job.Z = page.e;
-            Host.N(job);
+            job = pageCol.CreatePage(page.Title, page.formPages);
+            job.Name = page.name;
+            pageCol.Add(job);
             // The controls are drawn only after the host holds the job, so they are drawn inside
             // their final container.
             for (int l = 0; l < count; l++)
             {
-                page.EI[l].IE();
+                page.formPages[l].Redraw();
             }
-            job.T = true;
-            OnPageOpened(job.Z);
-            page.HI = true;
-            job.K = page;
-            job.M(this);
+            job.Selected = true;
+            FormAdded(job.Name);
+            page.added = true;
+            job.Tag = page;
+            job.InitCallBack(this);
         }
 
         /// <summary>
         /// Shows every page of this set that is not hidden and not yet shown.
         /// </summary>
-        public virtual void RefreshPages()
+        public virtual void AddForms()
         {
-            PageDefinition[] pages = Pages;
+            ZenleRexForm[] pages = AllForms;
             for (int h = 0; h < pages.Length; h++)
             {
                 if (pages[h] != null)
                 {
-                    // Pages flagged U are skipped; L chooses between the single-file and the
+                    // Forms flagged optional are skipped; SinglePage chooses between the single-file and the
                     // multi-file way of showing.
-                    if (!pages[h].U)
+                    if (!pages[h].optional)
                     {
-                        if (!pages[h].HI)
+                        if (!pages[h].added)
                         {
-                            if (pages[h].L)
+                            if (pages[h].SinglePage)
                             {
                                 ShowSinglePage(h);
                             }
@@ -245,18 +247,18 @@ namespace App.Installer
         /// <param name="pageName">
         /// The name of the page to show.
         /// </param>
-        public void RefreshPage(string pageName)
+        public void AddForm(string pageName)
         {
-            PageDefinition[] pages = Pages;
+            ZenleRexForm[] pages = AllForms;
             for (int h = 0; h < pages.Length; h++)
             {
                 if (pages[h] != null)
                 {
-                    if (pageName.Equals(pages[h].e))
+                    if (pageName.Equals(pages[h].name))
                     {
-                        if (!pages[h].HI)
+                        if (!pages[h].added)
                         {
-                            if (pages[h].L) ShowSinglePage(h);
+                            if (pages[h].SinglePage) ShowSinglePage(h);
                             else ShowMultiPage(h);
                             // Only the first matching page that is not yet shown is shown; if the
                             // matching page is already shown the loop goes on to later pages.
@@ -271,21 +273,21 @@ namespace App.Installer
         /// Removes the page from the host and marks it as not shown.
         /// </summary>
         /// <param name="pageName"></param>
-        public void ResetPage(string pageName)
+        public void RemoveForm(string pageName)
         {
-            // Pages are marked as not shown and the reset is reported only if the host removed a
+            // Forms are marked as not shown and the removal is reported only if the host removed a
             // page of that name.
-            if (Host.K(pageName))
+            if (pageCol.Remove(pageName))
             {
-                PageDefinition[] pages = Pages;
+                ZenleRexForm[] pages = AllForms;
                 for (int h = 0; h < pages.Length; h++)
                 {
                     if (pages[h] != null)
                     {
-                        if (pages[h].e.Equals(pageName)) pages[h].HI = false;
+                        if (pages[h].name.Equals(pageName)) pages[h].added = false;
                     }
                 }
-                OnPageReset(pageName);
+                FormRemoved(pageName);
             }
         }
 
@@ -298,14 +300,14 @@ namespace App.Installer
         /// <returns>
         /// The page with the given name or null if none is found.
         /// </returns>
-        public PageDefinition FindPage(string pageName)
+        public ZenleRexForm FindForm(string pageName)
         {
-            PageDefinition[] pages = Pages;
+            ZenleRexForm[] pages = AllForms;
             for (int h = 0; h < pages.Length; h++)
             {
                 if (pages[h] != null)
                 {
-                    if (pages[h].e.Equals(pageName))
+                    if (pages[h].name.Equals(pageName))
                     {
                         return pages[h];
                     }
@@ -326,32 +328,32 @@ namespace App.Installer
         /// <returns>
         /// True if the page was found.
         /// </returns>
-        public virtual bool TryActivatePage(string pageName, out bool shown)
+        public virtual bool ActivateForm(string pageName, out bool shown)
         {
             shown = false;
             // A page already in the host is just activated; shown stays false because nothing new
             // was opened.
-            RenderJob existing = Host.S(pageName);
+            TabPageInterface existing = pageCol.Get(pageName);
             if (existing != null)
             {
-                existing.T = true;
+                existing.Selected = true;
                 return true;
             }
-            PageDefinition[] pages = Pages;
+            ZenleRexForm[] pages = AllForms;
             for (int i = 0; i < pages.Length; i++)
             {
                 if (pages[i] != null)
                 {
-                    if (pages[i].e.Equals(pageName))
+                    if (pages[i].name.Equals(pageName))
                     {
-                        RefreshPage(pageName);
+                        AddForm(pageName);
                         shown = true;
-                        // The job is looked up again because RefreshPage may have done nothing if
+                        // The job is looked up again because AddForm may have done nothing if
                         // the page was already marked as shown.
-                        RenderJob job = Host.S(pageName);
+                        TabPageInterface job = pageCol.Get(pageName);
                         if (job != null)
                         {
-                            job.T = true;
+                            job.Selected = true;
                         }
                         return true;
                     }
@@ -361,22 +363,22 @@ namespace App.Installer
         }
 
         /// <summary>
-        /// Passes the refresh flag to the host if it holds any pages.
+        /// Passes the language to the host if it holds any pages.
         /// </summary>
-        /// <param name="refresh">
-        /// The flag passed to the host.
+        /// <param name="isFrench">
+        /// True for French.
         /// </param>
-        public virtual void SetHostRefresh(bool refresh)
+        public virtual void UpdateLanguage(bool isFrench)
         {
             // Nothing is passed on when there is no host or the host holds no pages.
-            if (Host == null || (Host != null && Host.D == 0)) return;
-            Host.M(refresh);
+            if (pageCol == null || (pageCol != null && pageCol.Count == 0)) return;
+            pageCol.UpdateLanguage(isFrench);
         }
 
         /// <summary>
         /// The names of the pages of this set.
         /// </summary>
-        public virtual StringCollection ItemNames
+        public virtual StringCollection PrintForms
         {
             get { return new StringCollection(); }
         }
@@ -390,9 +392,9 @@ namespace App.Installer
         /// <returns>
         /// The names of the pages.
         /// </returns>
-        public virtual StringCollection GetItemsFor(ReportOptions options)
+        public virtual StringCollection GetPrintForms(TaxProcessor options)
         {
-            return ItemNames;
+            return PrintForms;
         }
 
         /// <summary>
@@ -404,7 +406,7 @@ namespace App.Installer
         /// <returns>
         /// The names of the pages.
         /// </returns>
-        public virtual StringCollection GetSummaryItems(ReportOptions options)
+        public virtual StringCollection GetNonCondensedPrintForms(TaxProcessor options)
         {
             // Page sets that are used for summaries must override this; the base version always
             // throws.
@@ -420,7 +422,7 @@ namespace App.Installer
         /// <returns>
         /// The names of the detail pages.
         /// </returns>
-        public virtual StringCollection GetDetailItems(ReportOptions options)
+        public virtual StringCollection GetDetailItems(TaxProcessor options)
         {
             return new StringCollection();
         }
@@ -434,7 +436,7 @@ namespace App.Installer
         /// <param name="builder">
         /// The builder receiving the pages.
         /// </param>
-        public virtual void ApplyItems(ReportOptions options, FormBuilder builder)
+        public virtual void BuildCondensedPrintForms(TaxProcessor options, ZenleRexDynamicFormMgr builder)
         {
             throw new ApplicationException(StringLookup.N(42339));
         }
@@ -449,28 +451,28 @@ namespace App.Installer
         {
             // Changes are ignored while busy, so pages are not redrawn over and over during long
             // operations.
-            if (isBusy || AppContext.DI) return;
-            TaxDataSource source = sender as TaxDataSource;
+            if (isBusy || global::ZenleRex.TaxEngine.TaxApplication.CurrentEngineManager.Loading) return;
+            TaxEngineManager source = sender as TaxEngineManager;
             if (source != null)
             {
                 // A change from a data source other than the current return is ignored; a sender
                 // that is not a data source still triggers a redraw.
-                if (source != AppContext.AE) return;
+                if (source != global::ZenleRex.TaxEngine.TaxApplication.CurrentEngineManager) return;
             }
-            PageDefinition[] pages = Pages;
+            ZenleRexForm[] pages = AllForms;
             for (int i = 0; i < pages.Length; i++)
             {
                 if (pages[i] != null)
                 {
                     // Only pages whose AI matches the shared current value W are redrawn, so pages
                     // using another zoom group keep their drawing.
-                    if (PageDefinition.W == pages[i].AI)
+                    if (ZenleRexForm.currentFormID == pages[i].ID)
                     {
-                        if (pages[i].HI && pages[i].EI != null)
+                        if (pages[i].added && pages[i].formPages != null)
                         {
-                            for (int j = 0; j < pages[i].EI.Length; j++)
+                            for (int j = 0; j < pages[i].formPages.Length; j++)
                             {
-                                pages[i].EI[j].IE();
+                                pages[i].formPages[j].Redraw();
                             }
                         }
                     }
@@ -495,31 +497,31 @@ namespace App.Installer
         }
 
         /// <summary>
-        /// If the sender is a <see cref="RenderJob"/> holding a page of this set, redraws its
+        /// If the sender is a <see cref="TabPageInterface"/> holding a page of this set, redraws its
         /// controls and applies the current zoom.
         /// </summary>
-        public void ApplyScale(object sender)
+        public void OnEnter(object sender)
         {
-            RenderJob job = sender as RenderJob;
+            TabPageInterface job = sender as TabPageInterface;
             if (job == null) return;
-            PageDefinition page = job.K as PageDefinition;
+            ZenleRexForm page = job.Tag as ZenleRexForm;
             if (page == null) return;
             // The shared W is set to this page's group first, so later data changes redraw this
             // page's controls.
-            PageDefinition.W = page.AI;
-            for (int i = 0; i < page.EI.Length; i++)
+            ZenleRexForm.currentFormID = page.ID;
+            for (int i = 0; i < page.formPages.Length; i++)
             {
-                page.EI[i].IE();
+                page.formPages[i].Redraw();
             }
             UpdateZoom(page, job);
         }
 
         /// <summary>
-        /// Called when the zoom changes; see <see cref="ApplyScale"/>.
+        /// Called when the zoom changes; see <see cref="OnEnter"/>.
         /// </summary>
-        public void OnScaleChanged(object sender)
+        public void OnGotFocus(object sender)
         {
-            ApplyScale(sender);
+            OnEnter(sender);
         }
 
         /// <summary>
@@ -527,20 +529,20 @@ namespace App.Installer
         /// </summary>
         public void DisposeControls()
         {
-            PageDefinition[] pages = Pages;
+            ZenleRexForm[] pages = AllForms;
             for (int h = 0; h < pages.Length; h++)
             {
                 if (pages[h] != null)
                 {
-                    if (pages[h].HI)
+                    if (pages[h].added)
                     {
-                        if (pages[h].EI != null)
+                        if (pages[h].formPages != null)
                         {
-                            for (int i = 0; i < pages[h].EI.Length; i++)
+                            for (int i = 0; i < pages[h].formPages.Length; i++)
                             {
-                                if (pages[h].EI[i] != null)
+                                if (pages[h].formPages[i] != null)
                                 {
-                                    pages[h].EI[i].Dispose();
+                                    pages[h].formPages[i].Dispose();
                                 }
                             }
                         }
@@ -558,26 +560,26 @@ namespace App.Installer
         /// <param name="job">
         /// The render job holding the page.
         /// </param>
-        private void UpdateZoom(PageDefinition page, RenderJob job)
+        private void UpdateZoom(ZenleRexForm page, TabPageInterface job)
         {
-            float scale = FormElement.TK / 100f;
+            float scale = FormElement.ScaleFactor / 100f;
             // Layout is skipped when the page already has this scale, so repeated calls at the
             // same zoom do nothing.
-            if (page.PI == scale) return;
-            page.PI = scale;
+            if (page.scale == scale) return;
+            page.scale = scale;
             // Layout changes are made between A and W on the job, so the job is not redrawn for
             // each control moved.
-            job.A();
+            job.PreReset();
             int height = (int)(PageHeight * scale);
             int width = (int)(PageWidth * scale);
             float offset = 0f;
-            for (int k = 0; k < page.EI.Length; k++)
+            for (int k = 0; k < page.formPages.Length; k++)
             {
                 // Each control starts one page height plus 20 pixels down per unit of offset; at
                 // scale 1.5 with height 1100 the second full page starts at 1670.
-                page.EI[k].Location = new System.Drawing.Point(0, (int)((float)(height + 20) * offset));
-                page.EI[k].Size = new System.Drawing.Size(width + 20, height + 20);
-                if (page.EI[k].RI)
+                page.formPages[k].Location = new System.Drawing.Point(0, (int)((float)(height + 20) * offset));
+                page.formPages[k].Size = new System.Drawing.Size(width + 20, height + 20);
+                if (page.formPages[k].Landscape)
                 {
                     offset += (float)PageWidth / (float)PageHeight;
                 }
@@ -586,25 +588,25 @@ namespace App.Installer
                     offset++;
                 }
             }
-            job.W();
+            job.Reset();
         }
 
         /// <summary>
         /// Applies the current zoom to the page held by the sender.
         /// </summary>
-        public void OnLayoutRequested(object sender)
+        public void OnRepaint(object sender)
         {
-            RenderJob job = sender as RenderJob;
+            TabPageInterface job = sender as TabPageInterface;
             if (job == null)
             {
                 return;
             }
-            PageDefinition page = job.K as PageDefinition;
+            ZenleRexForm page = job.Tag as ZenleRexForm;
             if (page == null)
             {
                 return;
             }
-            PageDefinition.W = page.AI;
+            ZenleRexForm.currentFormID = page.ID;
 
             UpdateZoom(page, job);
         }
@@ -651,11 +653,11 @@ namespace App.Installer
         /// <returns>
         /// The value, or 0 if it cannot be parsed or is near zero.
         /// </returns>
-        protected double ReadNumber(string section, string field)
+        protected double GetValue(string section, string field)
         {
             double value = 0d;
             // A value that is null here throws from ToString rather than returning 0.
-            if (!double.TryParse(Document.NK(section, field).ToString(), out value))
+            if (!double.TryParse(taxEngine.GetData(section, field).ToString(), out value))
             {
                 return 0d;
             }
@@ -679,10 +681,10 @@ namespace App.Installer
         /// <returns>
         /// The value, or 0 if it cannot be parsed or is near zero.
         /// </returns>
-        protected double ReadNumber(string section, string field, int index)
+        protected double GetValue(string section, string field, int index)
         {
             double value = 0d;
-            if (!double.TryParse(Document.NK(section, field, index).ToString(), out value))
+            if (!double.TryParse(taxEngine.GetData(section, field, index).ToString(), out value))
             {
                 return 0d;
             }
@@ -707,7 +709,7 @@ namespace App.Installer
         /// <param name="value">
         /// The value to check.
         /// </param>
-        protected bool IsNotNearZero(double value)
+        protected bool Nzero(double value)
         {
             // Exact inverse of IsNearZero; NaN counts as not near zero because both comparisons
             // are false.
@@ -726,11 +728,11 @@ namespace App.Installer
         /// <returns>
         /// The text, or an empty string if it cannot be read.
         /// </returns>
-        protected string ReadText(string section, string field)
+        protected string GetString(string section, string field)
         {
             try
             {
-                return Document.NK(section, field).ToString();
+                return taxEngine.GetData(section, field).ToString();
             }
             catch (Exception)
             {
@@ -750,7 +752,7 @@ namespace App.Installer
         /// <returns>
         /// The text, or an empty string if it cannot be read.
         /// </returns>
-        protected string ReadText(System.Data.DataRow row, string column)
+        protected string GetString(System.Data.DataRow row, string column)
         {
             try
             {

@@ -1,8 +1,9 @@
 using System.IO;
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
 using System.Collections.Specialized;
 
-namespace App.Installer
+namespace ZenleRex.Forms
 {
     /// <summary>
     /// A form page set.
@@ -27,20 +28,20 @@ namespace App.Installer
         /// <summary>
         /// The page definitions.
         /// </summary>
-        private PageDefinition[] pageDefinitions = new PageDefinition[]  {
-			new PageDefinition ( 20, StringLookup.N(4653),-1,firstPageFiles, StringLookup.N(45860), StringLookup.N(45957), false ),
-			new PageDefinition ( 21, StringLookup.N(4664), basePath + StringLookup.N(46058), PageSetBase.KN,PageSetBase.DN, true ),
-			new PageDefinition ( 22, StringLookup.N(4682), basePath + StringLookup.N(46081), basePath + StringLookup.N(46112), PageSetBase.ZN,PageSetBase.RN, true ),
-			new PageDefinition ( 23, StringLookup.N(45818), basePath + StringLookup.N(46143), StringLookup.N(46162), StringLookup.N(46328) , true ),
-			new PageDefinition ( 24, StringLookup.N(45755), basePath + StringLookup.N(46532), StringLookup.N(46551), StringLookup.N(46666) , true ),
-			new PageDefinition ( 25, StringLookup.N(45770), basePath + StringLookup.N(46854), StringLookup.N(46873), StringLookup.N(47015) , true ),
-			new PageDefinition ( 26, StringLookup.N(4993), -1, lastPageFiles, PageSetBase.FN, PageSetBase.TN,true ), 
+        private ZenleRexForm[] pageDefinitions = new ZenleRexForm[]  {
+			new ZenleRexForm ( 20, StringLookup.N(4653),-1,firstPageFiles, StringLookup.N(45860), StringLookup.N(45957), false ),
+			new ZenleRexForm ( 21, StringLookup.N(4664), basePath + StringLookup.N(46058), PageSetBase.KN,PageSetBase.DN, true ),
+			new ZenleRexForm ( 22, StringLookup.N(4682), basePath + StringLookup.N(46081), basePath + StringLookup.N(46112), PageSetBase.ZN,PageSetBase.RN, true ),
+			new ZenleRexForm ( 23, StringLookup.N(45818), basePath + StringLookup.N(46143), StringLookup.N(46162), StringLookup.N(46328) , true ),
+			new ZenleRexForm ( 24, StringLookup.N(45755), basePath + StringLookup.N(46532), StringLookup.N(46551), StringLookup.N(46666) , true ),
+			new ZenleRexForm ( 25, StringLookup.N(45770), basePath + StringLookup.N(46854), StringLookup.N(46873), StringLookup.N(47015) , true ),
+			new ZenleRexForm ( 26, StringLookup.N(4993), -1, lastPageFiles, PageSetBase.FN, PageSetBase.TN,true ), 
 		};
 
         /// <summary>
         /// Default constructor.
         /// </summary>
-        public PropertyPageSet(TaxDataSource dataSource, DocumentHost host, int pageWidth, int pageHeight)
+        public PropertyPageSet(TaxEngineManager dataSource, TabPageColInterface host, int pageWidth, int pageHeight)
             : base(dataSource, host, pageWidth, pageHeight)
         {
             // These shared settings are overwritten by whichever page set was created last.
@@ -52,7 +53,7 @@ namespace App.Installer
         /// <summary>
         /// Gets the page definitions.
         /// </summary>
-        public override PageDefinition[] Pages
+        public override ZenleRexForm[] AllForms
         {
             get
             {
@@ -63,13 +64,13 @@ namespace App.Installer
         /// <summary>
         /// Sets the first file name of the matching page of the given page set.
         /// </summary>
-        public override void SetOutputPath(PageLayoutBase pageSet)
+        public override void SetOutputPath(ZenleRexForms pageSet)
         {
-            PageDefinition page = pageSet.FindPage(StringLookup.N(4615));
+            ZenleRexForm page = pageSet.FindForm(StringLookup.N(4615));
             if (page != null)
             {
                 // Replaces only the first file name of the matching page in the other set.
-                page.TI[0] = StringLookup.N(4477) + Path.DirectorySeparatorChar.ToString() + StringLookup.N(45728);
+                page.formFiles[0] = StringLookup.N(4477) + Path.DirectorySeparatorChar.ToString() + StringLookup.N(45728);
             }
         }
 
@@ -96,23 +97,23 @@ namespace App.Installer
         /// <summary>
         /// Returns the names of the pages to include.
         /// </summary>
-        public override StringCollection ItemNames
+        public override StringCollection PrintForms
         {
             get
             {
                 StringCollection names = new StringCollection();
                 names.Add(StringLookup.N(4653));
-                if (AN || ReadNumber(StringLookup.N(4664), StringLookup.N(4671)) != 0)
+                if (AN || GetValue(StringLookup.N(4664), StringLookup.N(4671)) != 0)
                 {
                     names.Add(StringLookup.N(4664));
                 }
-                if (AN || IsNotNearZero(ReadNumber(StringLookup.N(4682), StringLookup.N(4691)))
-                    || IsNotNearZero(ReadNumber(StringLookup.N(4682), StringLookup.N(4704)))
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4715)) != 0
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4726)) != 0
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4737)) != 0
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4748)) != 0
-                    || ReadNumber(StringLookup.N(4682), StringLookup.N(4761)) != 0)
+                if (AN || Nzero(GetValue(StringLookup.N(4682), StringLookup.N(4691)))
+                    || Nzero(GetValue(StringLookup.N(4682), StringLookup.N(4704)))
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4715)) != 0
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4726)) != 0
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4737)) != 0
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4748)) != 0
+                    || GetValue(StringLookup.N(4682), StringLookup.N(4761)) != 0)
                 {
                     names.Add(StringLookup.N(4682));
                 }
@@ -120,25 +121,25 @@ namespace App.Installer
                 {
                     return names;
                 }
-                if (ReadNumber(StringLookup.N(45755), StringLookup.N(5368)) != 0
-                    || ReadNumber(StringLookup.N(45755), StringLookup.N(8798)) != 0
-                    || ReadNumber(StringLookup.N(45755), StringLookup.N(4704)) != 0
-                    || ReadNumber(StringLookup.N(45755), StringLookup.N(10054)) != 0
-                    || ReadNumber(StringLookup.N(45755), StringLookup.N(9676)) != 0
-                    || ReadNumber(StringLookup.N(45755), StringLookup.N(9368)) != 0)
+                if (GetValue(StringLookup.N(45755), StringLookup.N(5368)) != 0
+                    || GetValue(StringLookup.N(45755), StringLookup.N(8798)) != 0
+                    || GetValue(StringLookup.N(45755), StringLookup.N(4704)) != 0
+                    || GetValue(StringLookup.N(45755), StringLookup.N(10054)) != 0
+                    || GetValue(StringLookup.N(45755), StringLookup.N(9676)) != 0
+                    || GetValue(StringLookup.N(45755), StringLookup.N(9368)) != 0)
                 {
                     names.Add(StringLookup.N(45755));
                 }
-                if (ReadNumber(StringLookup.N(45770), StringLookup.N(45785)) != 0
-                    || ReadNumber(StringLookup.N(45770), StringLookup.N(4715)) != 0
-                    || ReadNumber(StringLookup.N(45770), StringLookup.N(45796)) != 0
-                    || ReadNumber(StringLookup.N(45770), StringLookup.N(45807)) != 0)
+                if (GetValue(StringLookup.N(45770), StringLookup.N(45785)) != 0
+                    || GetValue(StringLookup.N(45770), StringLookup.N(4715)) != 0
+                    || GetValue(StringLookup.N(45770), StringLookup.N(45796)) != 0
+                    || GetValue(StringLookup.N(45770), StringLookup.N(45807)) != 0)
                 {
                     names.Add(StringLookup.N(45770));
                 }
-                if (ReadNumber(StringLookup.N(45818), StringLookup.N(4704)) != 0
-                    || ReadNumber(StringLookup.N(45818), StringLookup.N(4726)) != 0
-                    || ReadNumber(StringLookup.N(45818), StringLookup.N(4737)) != 0)
+                if (GetValue(StringLookup.N(45818), StringLookup.N(4704)) != 0
+                    || GetValue(StringLookup.N(45818), StringLookup.N(4726)) != 0
+                    || GetValue(StringLookup.N(45818), StringLookup.N(4737)) != 0)
                 {
                     names.Add(StringLookup.N(45818));
                 }
@@ -149,7 +150,7 @@ namespace App.Installer
         /// <summary>
         /// Returns no data-dependent pages for this page set.
         /// </summary>
-        public override StringCollection GetSummaryItems(ReportOptions options)
+        public override StringCollection GetNonCondensedPrintForms(TaxProcessor options)
         {
             return new StringCollection();
         }

@@ -1,5 +1,5 @@
 // Hidden-string accessor: returns the placeholder of ZenleRex.HiddenString (see README).
-namespace App.Installer
+namespace ZenleRex.Forms
 {
     internal static class StringTable
     {

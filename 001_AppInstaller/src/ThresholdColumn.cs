@@ -1,26 +1,27 @@
+using ZenleRex.TaxEngine;
 using System.Collections.Specialized;
 
-namespace App.Installer
+namespace ZenleRex.Forms
 {
 
     /// <summary>
     /// A page definition whose files are a fixed first file plus two more files that are added only
     /// when certain entered amounts are non-zero.
     /// </summary>
-    public class ThresholdColumn : PageDefinition
+    public class ZenleRexS5Form : ZenleRexForm
     {
-        public ThresholdColumn(int index, string key, int page, string title, string caption)
+        public ZenleRexS5Form(int index, string key, int page, string title, string caption)
             : base(index, key, page, title, caption, true)
         {
             string[] files = new string[3];
             files[0] = pdfFiles[0];
             files[1] = pdfFiles[1];
             files[2] = pdfFiles[2];
-            FI = files;
+            formFiles = files;
         }
 
         private static string[] pdfFiles = new string[] { 
-		PageLayoutBase.DataFolder + StringLookup.N(12370), PageLayoutBase.DataFolder + StringLookup.N(12399), PageLayoutBase.DataFolder + StringLookup.N(42310)
+		ZenleRexForms.fedFrmPath + StringLookup.N(12370), ZenleRexForms.fedFrmPath + StringLookup.N(12399), ZenleRexForms.fedFrmPath + StringLookup.N(42310)
 	 };
 
         private bool IsNonZero(double value)
@@ -33,14 +34,14 @@ namespace App.Installer
         /// <summary>
         /// Adds the files of this page set to the list and returns the page index of each added file.
         /// </summary>
-        public override int[] GetPageIndexes(StringCollection files)
+        public override int[] AddPrintForms(StringCollection files)
         {
-            TaxDataSource source = AppContext.AE;
+            TaxEngineManager source = global::ZenleRex.TaxEngine.TaxApplication.CurrentEngineManager;
             files.Add(pdfFiles[0]);
             int count = 1;
             // The same field is read at entry 0 and at repeated entries 1 to 4; any one of them
             // being non-zero adds both extra files together, so the count is either 1 or 3.
-            if (this.IsNonZero(source.GM(StringLookup.N(42282), StringLookup.N(42297))) || (this.IsNonZero(source.GM(StringLookup.N(42282), StringLookup.N(42297), 1)) || (this.IsNonZero(source.GM(StringLookup.N(42282), StringLookup.N(42297), 2)) || (this.IsNonZero(source.GM(StringLookup.N(42282), StringLookup.N(42297), 3)) || this.IsNonZero(source.GM(StringLookup.N(42282), StringLookup.N(42297), 4))))))
+            if (this.IsNonZero(source.GetValue(StringLookup.N(42282), StringLookup.N(42297))) || (this.IsNonZero(source.GetValue(StringLookup.N(42282), StringLookup.N(42297), 1)) || (this.IsNonZero(source.GetValue(StringLookup.N(42282), StringLookup.N(42297), 2)) || (this.IsNonZero(source.GetValue(StringLookup.N(42282), StringLookup.N(42297), 3)) || this.IsNonZero(source.GetValue(StringLookup.N(42282), StringLookup.N(42297), 4))))))
             {
                 count += 2;
                 files.Add(pdfFiles[1]);
@@ -51,7 +52,7 @@ namespace App.Installer
             int[] indexes = new int[count];
             for (int j = 0; j < count; j++)
             {
-                indexes[j] = this.II;
+                indexes[j] = this.dataRow;
             }
             return indexes;
         }

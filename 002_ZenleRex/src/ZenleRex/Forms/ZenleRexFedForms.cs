@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
 using System.Data;
 using System.IO;
 
@@ -451,7 +452,7 @@ namespace ZenleRex.Forms
 		/// </summary>
 		public override void AddForms()
 		{
-			string curFormName = TaxApplication.CurrentEngineManager.CurrentForm;
+			string curFormName = global::ZenleRex.TaxEngine.TaxApplication.CurrentEngineManager.CurrentForm;
 
 			base.AddForms();
 
@@ -468,7 +469,7 @@ namespace ZenleRex.Forms
 			// would fail.
 			if ( pageCol.Count != 0 ) pageCol.Get(0).Selected = true;
 
-			TaxApplication.CurrentEngineManager.CurrentForm = curFormName;
+			global::ZenleRex.TaxEngine.TaxApplication.CurrentEngineManager.CurrentForm = curFormName;
 		}
 
 
@@ -1096,7 +1097,7 @@ namespace ZenleRex.Forms
 			// trailing separator lets file names be appended directly.
 			string path = ApplicationStorage.InstallDir + StringResources.C(4603) + Path.DirectorySeparatorChar + StringResources.C(4618) + Path.DirectorySeparatorChar + StringResources.C(4629) + Path.DirectorySeparatorChar;
 
-			bool isFrench = TaxApplication.taxFormLanguage == TaxFormLanguage.French;
+			bool isFrench = global::ZenleRex.TaxEngine.TaxApplication.taxFormLanguage == TaxFormLanguage.French;
 
 			frm.AddForm(path + StringResources.C(4644));
 			frm.AddForm(path + StringResources.C(4663));

@@ -26,6 +26,22 @@ namespace ZenleRex.TaxEngine
         /// </summary>
         public static event TaxEngineErrorHandler ErrorReported;
 
+        public delegate void ChangedHandler(object sender);
+        public delegate void BusyStartHandler(object sender, string message);
+        public delegate void BusyEndHandler(object sender);
+
+        /// <summary>
+        /// Raised with the return after a value entered in it (SetData) and what it recalculated.
+        /// </summary>
+        public static event ChangedHandler Changed;
+
+        /// <summary>
+        /// Raised around a long operation on a return (RefreshReturn), in which Changed is not
+        /// raised for each value.
+        /// </summary>
+        public static event BusyStartHandler BusyStart;
+        public static event BusyEndHandler BusyEnd;
+
         /// <summary>
         /// NETFILE products are all but the EFILE (preparer) ones.
         /// </summary>
@@ -155,6 +171,21 @@ namespace ZenleRex.TaxEngine
             engines.Remove(engine);
             if (current == engine)
                 current = engines.FirstOrDefault();
+        }
+
+        internal static void RaiseChanged(TaxEngineManager engine)
+        {
+            ChangedHandler handler = Changed;
+            if (handler != null)
+                handler(engine);
+        }
+
+        internal static void RaiseBusy(TaxEngineManager engine, bool start)
+        {
+            if (start && BusyStart != null)
+                BusyStart(engine, "");
+            else if (!start && BusyEnd != null)
+                BusyEnd(engine);
         }
 
         internal static void ReportError(TaxEngineManager engine, string message, TaxEngineSeverity severity)

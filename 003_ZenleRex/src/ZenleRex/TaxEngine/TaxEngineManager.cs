@@ -223,8 +223,17 @@ namespace ZenleRex.TaxEngine
 
         public void RefreshReturn()
         {
-            foreach (DataTable table in AllTables().Where(t => !excluded.Contains(t.TableName)).ToList())
-                ProcessTable(table.TableName);
+            TaxApplication.RaiseBusy(this, true);
+            try
+            {
+                foreach (DataTable table in AllTables().Where(t => !excluded.Contains(t.TableName)).ToList())
+                    ProcessTable(table.TableName);
+            }
+            finally
+            {
+                TaxApplication.RaiseBusy(this, false);
+            }
+            TaxApplication.RaiseChanged(this);
         }
 
         partial void ProcessTable(string table);
@@ -471,6 +480,8 @@ namespace ZenleRex.TaxEngine
             {
                 setDepth--;
             }
+            if (setDepth == 0)
+                TaxApplication.RaiseChanged(this);
         }
 
         public string GetProperty(PROPERTIES property)

@@ -1,0 +1,7 @@
+namespace ZenleRex.Forms
+{
+    public interface IFormField
+    {
+        bool ReadOnly { get; set; }
+    }
+}

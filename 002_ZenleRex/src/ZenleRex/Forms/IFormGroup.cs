@@ -1,0 +1,9 @@
+namespace ZenleRex.Forms
+{
+    /// <summary>
+    /// A group of form elements (FormGroup).
+    /// </summary>
+    public interface IFormGroup
+    {
+    }
+}

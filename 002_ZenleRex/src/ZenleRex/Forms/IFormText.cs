@@ -1,0 +1,8 @@
+namespace ZenleRex.Forms
+{
+    public interface IFormText
+    {
+        string Text { get; set; }
+        float Y { get; }
+    }
+}

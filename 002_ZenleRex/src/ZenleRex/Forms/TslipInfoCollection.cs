@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace ZenleRex.Forms
+{
+    public class TslipInfoCollection : List<TslipInfo>
+    {
+    }
+}
