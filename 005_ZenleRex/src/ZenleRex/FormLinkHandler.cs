@@ -3,7 +3,8 @@ using System.Data;
 using System.Xml;
 using ZenleRex.Graphics;
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxEngine.TaxDataRep;
+using ZenleRex.TaxEngine2018;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 
 
@@ -1142,12 +1143,12 @@ namespace ZenleRex
 			if ( TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH )
 			{
 				msg1 = TaxEngineNLS.ErrorMessage( MSGID.ERROR_PENSION);
-				msg2 = TaxEngineNLS.ErrorMessage1( MSGID.ERROR_LINK, ApplicationAssistant.InstalledPath + @"html\F\T1\lqvpmr2015_f.html");
+				msg2 = TaxEngineNLS.ErrorMessage1( MSGID.ERROR_LINK, ApplicationStorage.InstallDir + @"html\F\T1\lqvpmr2015_f.html");
 			}
 			else
 			{
 				msg1 = TaxEngineNLS.ErrorMessage( MSGID.ERROR_PENSION_ENG);
-				msg2 = TaxEngineNLS.ErrorMessage1( MSGID.ERROR_LINK, ApplicationAssistant.InstalledPath + @"html\E\T1\lqvpmr2015_e.html");
+				msg2 = TaxEngineNLS.ErrorMessage1( MSGID.ERROR_LINK, ApplicationStorage.InstallDir + @"html\E\T1\lqvpmr2015_e.html");
 			}
 
             driver.ShowHelpMessage(msg1, msg2);

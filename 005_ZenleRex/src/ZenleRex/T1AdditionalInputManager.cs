@@ -1,4 +1,3 @@
-using Foundation;
 using System.Runtime.CompilerServices;
 
 #pragma warning disable

@@ -20,6 +20,9 @@ namespace ZenleRex.TaxEngine
         public static ProductVersionType ProductVersion = ProductVersionType.FED;
         public static EfileSettings EfileSettings = new EfileSettings();
         public static int GS_ControlNumber, ST_Count;
+        // The Quebec tax forms import page (005 FormLinkHandler), in English and French: hidden
+        // strings, the ones the Windows program (006 XW) shows there.
+        public static readonly string HTTPImportText_ENG = HiddenString.Placeholder(680860), HTTPImportText_FRE = HiddenString.Placeholder(681306);
 
         /// <summary>
         /// Raised for every message a return reports (TaxEngineManager.ReportError).
