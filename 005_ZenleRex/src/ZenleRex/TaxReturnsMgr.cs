@@ -6,6 +6,7 @@ using System.IO;
 using ZenleRex.Forms;
 using ZenleRex.TaxEngine;
 using ZenleRex.Graphics;
+using ZenleRex.TaxEngine2018;
 
 namespace ZenleRex
 {
@@ -16,7 +17,7 @@ namespace ZenleRex
     {
         public int CurrentReturnId = 0;
         public string FileName;
-        public TaxEngine.TaxProcessor taxProcessor;
+        public TaxProcessor taxProcessor;
 
         public System.Collections.Specialized.StringCollection LoadedFiles;
 
@@ -27,6 +28,11 @@ namespace ZenleRex
         }
 
         TaxEngineManager CurrentEngineManager { get { return TaxApplication.CurrentEngineManager; } }
+
+        // The engine keeps what is read here in UserInfo: the SIN and names of the return, the SIN of
+        // the partner of a linked return, and the province's return code (ResDec31).
+        static readonly string T1 = TaxEngineManager.USER_INFO_tableName, SIN = TaxEngineManager.USER_INFO_SIN, FName = TaxEngineManager.USER_INFO_FirstName,
+            LName = TaxEngineManager.USER_INFO_LastName, RetTab = TaxEngineManager.USER_INFO_ResDec31, SpouseSIN = TaxEngineManager.USER_INFO_SpouseSIN;
         /// <summary>
         /// Copies the open file to FileName + ".bak", replacing any earlier copy. When normalBackup
         /// is true the file is first opened and closed with the current password, and copy failures
@@ -84,7 +90,7 @@ namespace ZenleRex
         /// </summary>
         internal TaxProcessor MakeTaxProcessor (bool fromSaveOrDelete, int currentReturnId, bool clearInputFields)
         {
-            String returnCode = CurrentEngineManager.GetData (currentReturnId, "TaxForm", "RetTab").ToString();
+            String returnCode = CurrentEngineManager.GetData (currentReturnId, T1, RetTab).ToString();
             CurrentEngineManager.Loading = true;
 
             TaxProcessor tp = null;
@@ -353,8 +359,8 @@ namespace ZenleRex
                         // The first user is a placeholder for a linked pair: T1.FName holds
                         // "~Link~" and T1.LName holds the spouse's SIN. The spouse is then loaded
                         // from the same file and both engines are linked to each other.
-                        if (CurrentEngineManager.GetString("T1", "FName").Equals("~Link~")) {
-                            int spouseSin = Convert.ToInt32(CurrentEngineManager.GetData("T1", "LName"));
+                        if (CurrentEngineManager.GetString(T1, FName).Equals("~Link~")) {
+                            int spouseSin = Convert.ToInt32(CurrentEngineManager.GetData(T1, LName));
                             UserId toLoad = null;
                             foreach (UserId uid in users) {
                                 if (uid.SIN == spouseSin) {
@@ -370,18 +376,18 @@ namespace ZenleRex
                             } else {
                                 // The referenced spouse is not in the file, so the link marker is
                                 // cleared and the return is kept unlinked.
-                                CurrentEngineManager.SetData("T1", "FName", "");
+                                CurrentEngineManager.SetData(T1, FName, "");
                                 CurrentEngineManager.IsLinkedReturns = false;
-                                TaxReturnsManager.ReportError("Main return SIN number is missing", "Numéro de NAS pour le numéro de déclaration principal est manquant.", TaxEngineSeverity.Error);
+                                TaxReturnsManager.ReportError("Numéro de NAS pour le numéro de déclaration principal est manquant.", "Main return SIN number is missing", TaxEngineSeverity.Error);
                             }
                         }
                     }
 
-                    int fSIN = Convert.ToInt32(CurrentEngineManager.GetData("T1", "SIN"));
+                    int fSIN = Convert.ToInt32(CurrentEngineManager.GetData(T1, SIN));
                     int spSIN = -1;
                     if (CurrentEngineManager.IsLinkedReturns) {
                         // For a linked return, T1.FName holds the spouse's SIN rather than a name.
-                        spSIN = Convert.ToInt32(CurrentEngineManager.GetData("T1", "FName"));
+                        spSIN = Convert.ToInt32(CurrentEngineManager.GetData(T1, SpouseSIN));
                     }
 
                     // Check if the spouse is already opened (should never happen since we caught the case earlier, but if we try to save or activate it th app would crash)
@@ -428,24 +434,24 @@ namespace ZenleRex
 
                     // The title and the explorer entry use the first and last name. A null part
                     // becomes empty, leaving only the separating space.
-                    string rname = CurrentEngineManager.GetData("T1", "FName")?.ToString() + " " + CurrentEngineManager.GetData("T1", "LName")?.ToString();
+                    string rname = CurrentEngineManager.GetData(T1, FName)?.ToString() + " " + CurrentEngineManager.GetData(T1, LName)?.ToString();
                     TaxReturnsManager.SetTitle("ZenleRex " + TaxEngineManager.TAX_YEARST + "  :  " + rname + "  :  " + FileName);
 
                     CurrentEngineManager.AddFileToHistory(FileName);
 
-                    int currentSIN = Convert.ToInt32(CurrentEngineManager.GetData("T1", "SIN"));
+                    int currentSIN = Convert.ToInt32(CurrentEngineManager.GetData(T1, SIN));
         
 
                     // Create new tabs and load differents xmls
                     if (CurrentEngineManager.IsLinkedReturns) {
                         int RetId = CurrentEngineManager.SpouseReturnId;
-                        string spouseRetName = CurrentEngineManager.GetData(RetId, "T1", "FName")?.ToString() + " " + CurrentEngineManager.GetData(RetId, "T1", "LName")?.ToString();
-                        int spouseSin = Convert.ToInt32(CurrentEngineManager.GetData(RetId, "T1", "SIN"));
+                        string spouseRetName = CurrentEngineManager.GetData(RetId, T1, FName)?.ToString() + " " + CurrentEngineManager.GetData(RetId, T1, LName)?.ToString();
+                        int spouseSin = Convert.ToInt32(CurrentEngineManager.GetData(RetId, T1, SIN));
 
                         CurrentReturnId = CurrentEngineManager.Activate(spouseSin);
 
-                        if (Convert.ToInt32(CurrentEngineManager.GetData("T1", "FName")) != currentSIN)
-                            CurrentEngineManager.SetData("T1", "FName", currentSIN);
+                        if (Convert.ToInt32(CurrentEngineManager.GetData(T1, SpouseSIN)) != currentSIN)
+                            CurrentEngineManager.SetData(T1, SpouseSIN, currentSIN);
                         MakeTaxProcessor(false);
 
                         if (TaxReturnsManager.TaxFileExplorer != null) {
@@ -463,7 +469,7 @@ namespace ZenleRex
                         }
                         // Activating the spouse and then the primary leaves the primary return as
                         // the active one.
-                        int ret1 = TaxApplication.Activate(Convert.ToInt32(CurrentEngineManager.GetData("T1", "FName")));
+                        int ret1 = TaxApplication.Activate(Convert.ToInt32(CurrentEngineManager.GetData(T1, SpouseSIN)));
                         int ret2 = TaxApplication.Activate(currentSIN);
                     } else {
                         if (TaxReturnsManager.TaxFileExplorer != null) {
@@ -509,8 +515,8 @@ namespace ZenleRex
         {
             // Builds the UI for a new return. Does nothing unless the active return has a first
             // name, a last name and a nonzero SIN.
-            int currentSIN = Convert.ToInt32(CurrentEngineManager.GetData("T1", "SIN"));
-            if ((CurrentEngineManager.GetData("T1", "FName")).ToString().Length == 0 || ((CurrentEngineManager.GetData("T1", "LName")).ToString().Length == 0) || currentSIN == 0) {
+            int currentSIN = Convert.ToInt32(CurrentEngineManager.GetData(T1, SIN));
+            if ((CurrentEngineManager.GetData(T1, FName)).ToString().Length == 0 || ((CurrentEngineManager.GetData(T1, LName)).ToString().Length == 0) || currentSIN == 0) {
                 return;
             }
 
@@ -530,13 +536,13 @@ namespace ZenleRex
                     // A SpouseReturnId of -1 means the link has no spouse return, so the returns
                     // are unlinked instead.
                     if (RetId != -1) {
-                        string spouseRetName = CurrentEngineManager.GetData(RetId, "T1", "FName")?.ToString() + " " + CurrentEngineManager.GetData(RetId, "T1", "LName")?.ToString();
-                        int spouseSin = Convert.ToInt32(CurrentEngineManager.GetData(RetId, "T1", "SIN"));
+                        string spouseRetName = CurrentEngineManager.GetData(RetId, T1, FName)?.ToString() + " " + CurrentEngineManager.GetData(RetId, T1, LName)?.ToString();
+                        int spouseSin = Convert.ToInt32(CurrentEngineManager.GetData(RetId, T1, SIN));
                         int spouseReturnId = CurrentEngineManager.Activate(spouseSin);
 
                         // Create a dummy spouse if needed (will be a remove action)
-                        if (Convert.ToInt32(CurrentEngineManager.GetData("T1", "FName")) == 0)
-                            CurrentEngineManager.SetData("T1", "FName", currentSIN);
+                        if (Convert.ToInt32(CurrentEngineManager.GetData(T1, SpouseSIN)) == 0)
+                            CurrentEngineManager.SetData(T1, SpouseSIN, currentSIN);
 
                         taxProcessor = MakeTaxProcessor(true, RetId, false);
                         TaxReturnsManager.TaxFileExplorer.AddReturn(spouseRetName, spouseSin, taxProcessor);
@@ -555,7 +561,7 @@ namespace ZenleRex
                 }
                 MakeTaxProcessor(true);
 
-                string rname = CurrentEngineManager.GetData("T1", "FName")?.ToString() + " " + CurrentEngineManager.GetData("T1", "LName")?.ToString();
+                string rname = CurrentEngineManager.GetData(T1, FName)?.ToString() + " " + CurrentEngineManager.GetData(T1, LName)?.ToString();
                 TaxReturnsManager.SetTitle(TaxReturnsManager.Enterprise?
                                      ("ZenleRex " + TaxEngineManager.TAX_YEARST + "  :  "): 
                                      ("ZenleRex " + TaxEngineManager.TAX_YEARST + "  :  " + rname));

@@ -21,6 +21,9 @@ namespace ZenleRex.TaxEngine
         public static readonly string USER_FED_tableName = global::A.GMD.N(1185);
         public static readonly string USER_INCOMETableName = global::A.GMD.N(4739);
         public static readonly string T1032TN = global::A.GMD.N(4177);
+        // UserInfo and the columns of it that 005 TaxReturnsMgr reads (the twin's choice of processor, A.SSD.GE, reads ResDec31)
+        public static readonly string USER_INFO_tableName = global::A.GMD.N(913), USER_INFO_SIN = global::A.GMD.N(7575), USER_INFO_FirstName = global::A.GMD.N(395574),
+            USER_INFO_LastName = global::A.GMD.N(395593), USER_INFO_ResDec31 = global::A.GMD.N(6879), USER_INFO_SpouseSIN = global::A.GMD.N(395701);
         public const string DATE_FORMAT = "yyyyMMdd";
         public const string NETFILE_SUBMIT_SECTION = "NetfileSubmit";
         public const string T1135_SECTION = "T1135";
