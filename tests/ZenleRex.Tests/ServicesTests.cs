@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Data;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Xunit;
@@ -14,15 +16,24 @@ namespace ZenleRex.Tests
     [Collection("TaxApplication")]
     public class ServicesTests : IDisposable
     {
+        readonly string file = Path.Combine(Path.GetTempPath(), "zenlerex-" + Guid.NewGuid().ToString("N") + ".tax");
         readonly List<TaxEngineManager> opened = new List<TaxEngineManager>();
 
         public void Dispose()
+        {
+            CloseAll();
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(file), Path.GetFileName(file) + "*"))
+                File.Delete(f);
+        }
+
+        void CloseAll()
         {
             foreach (TaxEngineManager engine in opened)
             {
                 engine.CloseDb();
                 engine.Close();
             }
+            opened.Clear();
         }
 
         TaxEngineManager NewReturn(int sin)
@@ -169,6 +180,88 @@ namespace ZenleRex.Tests
 
             Assert.Contains("No Line Differences found", diff.DiffHTMLContent);
             Assert.False(diff.HasPensionSplit);
+        }
+
+        // The dependants' tables ChildInfo keeps (not in the engine's DataSet), with the columns it writes.
+        static void AddDependantTables(TaxEngineManager engine)
+        {
+            DataTable dependants = engine.DataCache.Tables.Add("Dependants");
+            foreach (string c in "001 002 015 029 031 033 046 048 049 050 051 052 054 058 059 060 061 062 063 064 065 066 067 068 069 070 071 072 073 074 075 076 077 078 080 081".Split(' '))
+                dependants.Columns.Add(c, typeof(string));
+            foreach (string c in "030 034 036 038 042 044 045 047 312".Split(' '))
+                dependants.Columns.Add(c, typeof(double));
+            DataTable care = engine.DataCache.Tables.Add("GarderieEcoleCampEte");
+            foreach (string c in "001 002 011 015".Split(' '))
+                care.Columns.Add(c, typeof(string));
+            foreach (string c in "007 009 010 018".Split(' '))
+                care.Columns.Add(c, typeof(double));
+            care.Columns.Add("012", typeof(int));
+            DataTable handicaped = engine.DataCache.Tables.Add("HandicapedInfo");
+            handicaped.Columns.Add("002", typeof(string));
+            handicaped.Columns.Add("003", typeof(string));
+            DataTable spouse = engine.DataCache.Tables.Add("SpouseInfo");
+            spouse.Columns.Add("003", typeof(string));
+            spouse.Columns.Add("004", typeof(string));
+            spouse.Rows.Add("Old", "Claim");
+        }
+
+        [Fact]
+        public void DependantsAreCommittedToBothLinkedReturns()
+        {
+            TaxEngineManager taxpayer = NewReturn(046454286);
+            TaxEngineManager spouse = TaxApplication.EngineForId(taxpayer.NewSpouseReturn());
+            opened.Add(spouse);
+            AddDependantTables(taxpayer);
+            AddDependantTables(spouse);
+            List<string> messages = new List<string>();
+            TaxEngineErrorHandler report = (sender, message, severity) => messages.Add(severity + " " + message);
+            int notified = 0;
+            EventHandler changed = (sender, e) => notified++;
+            TaxApplication.ErrorReported += report;
+            DependantsChangeNotifier.DependantsChanged += changed;
+            try
+            {
+                ChildInfoCollection children = new ChildInfoCollection();
+                ChildInfo ann = new ChildInfo("Ann", "Lee") { caregiver_claim = true, tuitionTrsf_claim = false, netIncome = 1200 };
+                ann.transfer.canClaimIt = true;
+                ann.transfer.fedLine2 = 500;
+                for (int i = 0; i < 31; i++)
+                    ann.Expenses.Add(new ChildCareExp("Camp " + i, 0, 10 + i, 0, 5));
+                children.Add(ann);
+                children.Add(new ChildInfo("Nobody", ""));
+                children.Add(new ChildInfo("Bob", "Lee") { eligible_dep_claim = true });
+                ChildInfo.Modified = true;
+
+                ChildInfo.CommitChanges(children);
+
+                Assert.Equal("Ann Lee", taxpayer.GetString("Dependants", "033", 0));
+                Assert.Equal("Bob", taxpayer.GetString("Dependants", "001", 1));
+                Assert.Equal("Bob", spouse.GetString("Dependants", "001", 1));
+                Assert.Equal(1200, spouse.GetValue("Dependants", "030", 0));
+                // Claims go to one return only.
+                Assert.Equal("0", taxpayer.GetString("Dependants", "061", 0));
+                Assert.Equal("1", spouse.GetString("Dependants", "061", 0));
+                Assert.Equal("1", taxpayer.GetString("Dependants", "029", 0));
+                Assert.Equal("0", spouse.GetString("Dependants", "029", 0));
+                Assert.Equal("1", taxpayer.GetString("Dependants", "074", 0));
+                Assert.Equal("0", spouse.GetString("Dependants", "074", 0));
+                Assert.Equal(500, taxpayer.GetValue("Dependants", "034", 0));
+                Assert.Equal("0", taxpayer.GetString("Dependants", "074", 1));
+                Assert.Equal("Ann", taxpayer.GetString("HandicapedInfo", "002", 0));
+                Assert.Equal(5, taxpayer.RowCount("HandicapedInfo"));
+                Assert.Equal("", taxpayer.GetString("HandicapedInfo", "002", 1));
+                Assert.Equal("Bob", taxpayer.GetString("SpouseInfo", "003"));
+                // Thirty child-care rows at most, with one warning for the rest.
+                Assert.Equal(30, taxpayer.RowCount("GarderieEcoleCampEte"));
+                Assert.Equal("Camp 29", spouse.GetString("GarderieEcoleCampEte", "011", 29));
+                Assert.Equal(new[] { TaxEngineSeverity.Warning + " " + global::TaxEngine.MessageCode.SORRY }, messages);
+                Assert.Equal(1, notified);
+            }
+            finally
+            {
+                TaxApplication.ErrorReported -= report;
+                DependantsChangeNotifier.DependantsChanged -= changed;
+            }
         }
     }
 }
