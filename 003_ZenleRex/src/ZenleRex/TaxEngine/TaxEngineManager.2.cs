@@ -17,9 +17,24 @@ namespace ZenleRex.TaxEngine
         /// </summary>
         public static readonly Dictionary<string, Func<TaxEngineManager, int, TaxFormProcessor>> ProcessorMakers = new Dictionary<string, Func<TaxEngineManager, int, TaxFormProcessor>>
         {
-            // business statement T2125; for a Quebec return its TP-80 processor
-            { global::A.GS.C(40), (m, row) => !HasSeq(m.DataCache.T2124P1, row) ? null : m.RepDB is TaxQCDataRep ? new TP80Processor(m, row) : new TaxFormT2124Processor(m, row) },
+            // farm statement T2042
+            { global::A.GS.C(55), (m, row) => row >= m.DataCache.T2042P1.Rows.Count ? null : new TaxFormT2042Processor(m, row) },
+            // rental statement T776, employment expenses T777, capital gains schedule 3
+            { global::A.GS.C(70), (m, row) => row >= TaxFormT776Processor.T776COUNT || row >= m.DataCache.T776P1.Rows.Count ? null : new TaxFormT776Processor(m, row) },
+            { global::A.GS.C(83), (m, row) => row >= TaxFormT777Processor.T777COUNT ? null : new TaxFormT777Processor(m, row) },
+            { global::A.GS.C(1263), (m, row) => row != 0 ? null : new TaxFormS3Processor(m) },
         };
+
+        static TaxEngineManager()
+        {
+            AddQuebecMakers(ProcessorMakers);
+        }
+
+        /// <summary>
+        /// The Quebec statements' makers (TaxEngineManager.Quebec.cs, built with the Quebec
+        /// processors).
+        /// </summary>
+        static partial void AddQuebecMakers(Dictionary<string, Func<TaxEngineManager, int, TaxFormProcessor>> makers);
 
         readonly Dictionary<string, TaxFormProcessor> processors = new Dictionary<string, TaxFormProcessor>();
         TaxProcessor processor;
@@ -71,7 +86,17 @@ namespace ZenleRex.TaxEngine
                 processor.ProcessForm(table, "");
         }
 
-        static bool HasSeq(DataTable table, int seq)
+        public double GetValue(DataTable table, string column)
+        {
+            return ToDouble(GetData(table, column, 0));
+        }
+
+        public string GetString(DataTable table, string column)
+        {
+            return GetData(table, column, 0).ToString();
+        }
+
+        internal static bool HasSeq(DataTable table, int seq)
         {
             foreach (DataRow row in table.Rows)
                 if (!row.IsNull("Seq") && Convert.ToInt32(row["Seq"]) == seq)

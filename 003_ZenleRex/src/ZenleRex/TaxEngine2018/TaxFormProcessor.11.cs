@@ -511,17 +511,17 @@ namespace ZenleRex.TaxEngine2018
 		///</summary>
 		public static DataTable GetNAICStable (string tabName)
 		{
-			// The NAICS data set is loaded once into the static E and reused by every later call.
+			// The NAICS data set is loaded once into the static sharedDataSet and reused by every later call.
 			// An unknown table name returns null.
-			if (E == null)
+			if (sharedDataSet == null)
 			{
 				Stream streamReader = Assembly.GetExecutingAssembly()
 					.GetManifestResourceStream(assemblyName + Constants.XMLName18);
-				E = new DataSet();
-				E.ReadXml (streamReader);
+				sharedDataSet = new DataSet();
+				sharedDataSet.ReadXml (streamReader);
 			}
-			if (E != null)
-				return E.Tables[tabName];
+			if (sharedDataSet != null)
+				return sharedDataSet.Tables[tabName];
 			else
 				return null;
 		}
@@ -717,7 +717,7 @@ namespace ZenleRex.TaxEngine2018
 		}
 		public string MakeValidName(string val)
 		{
-			if (S)
+			if (isMac)
 			{
 				string tmp = val.Replace (Constants.STR_AtSign, Constants.STR_And);
 				// Leading dots are removed before the pattern is applied.
@@ -737,7 +737,7 @@ namespace ZenleRex.TaxEngine2018
 		}
 		public string MakeValidAddress(string val)
 		{
-			if (S)
+			if (isMac)
 			{
 				string tmp = val.Replace (Constants.STR_AtSign, Constants.STR_And);
 				string pattern = Constants.STR_Pattern3;
@@ -758,7 +758,7 @@ namespace ZenleRex.TaxEngine2018
 		}
 		public string MakeQCValidName(string val)
 		{
-			if (S)
+			if (isMac)
 			{
 				string pattern = Constants.QC_Pattern1;
 				return System.Text.RegularExpressions.Regex.Replace (val, pattern, string.Empty);
@@ -838,7 +838,7 @@ namespace ZenleRex.TaxEngine2018
 		}
 		private bool IsValidRefund(string val)
 		{
-			foreach (string str in T)
+			foreach (string str in NUM)
 			{
 				if (str.Equals (val))
 					return true;

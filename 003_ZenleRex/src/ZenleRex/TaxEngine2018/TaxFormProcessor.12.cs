@@ -56,9 +56,9 @@ namespace ZenleRex.TaxEngine2018 {
                             }
                             val = Math.Round(val, 2);
                             // A value is written only if Nzero accepts it and it is above 0.02, or
-                            // TI returns true for the field. Without TI, negative amounts never
+                            // CanBeNegative returns true for the field. Without CanBeNegative, negative amounts never
                             // get past this test.
-                            if (Nzero(val) && ((val > 0.02) || TI(row["xmlName"].ToString())) && GenIfSupportField(int.Parse(row["xmlName"].ToString()))) {
+                            if (Nzero(val) && ((val > 0.02) || CanBeNegative(row["xmlName"].ToString())) && GenIfSupportField(int.Parse(row["xmlName"].ToString()))) {
                                 // The value becomes cents with no decimal point. 1234.5 gives
                                 // "1234.5", padded to "1234.50", then "123450"; 12 gives "1200";
                                 // 0.05 gives "0.05", then "005".
@@ -166,11 +166,11 @@ namespace ZenleRex.TaxEngine2018 {
             return outerpart;
         }
         /// <summary>
-        /// Exact, case-sensitive match against each entry of M; returns false when none match or M
+        /// Exact, case-sensitive match against each entry of BCNUM; returns false when none match or BCNUM
         /// is empty.
         /// </summary>
         protected bool CanBeNegative(string field) {
-            foreach (string str in M) {
+            foreach (string str in BCNUM) {
                 if (field.Equals(str)) {
                     return true;
                 }
@@ -179,11 +179,11 @@ namespace ZenleRex.TaxEngine2018 {
         }
 
         public TaxDataRep.FilingsTabDataTable FilingsTab {
-            get { return FJ; }
+            get { return myFilingsTab; }
         }
 
         public TaxDataRep.FilingsValuesDataTable FilingsValues {
-            get { return JJ; }
+            get { return myFilingsValues; }
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace ZenleRex.TaxEngine2018 {
             TaxDataRep.FedRetStatusRow row = ((TaxDataRep.FedRetStatusRow)((TaxDataRep.FedRetStatusDataTable)engMgr.DataCache.FedRetStatus).Rows[0]);
             string status = TaxApplication.CurrentEngineManager.GetString("Status", "FederalTaxStatus");
             // Non-free products read the status from PStatus instead of Status.
-            if (TaxApplication.ProductVersion != TaxEngineManager.VERSION.FREE) {
+            if (TaxApplication.ProductVersion != ProductVersionType.FREE) {
                 status = TaxApplication.CurrentEngineManager.GetString("PStatus", "FederalTaxStatus");
             }
             // A status shorter than four characters means nothing is recorded.
@@ -367,24 +367,24 @@ namespace ZenleRex.TaxEngine2018 {
         }
 
         /// <summary>
-        /// Stores the current tabs and values as filing number WJ.Fillings + 1, with its
+        /// Stores the current tabs and values as filing number seqRow.Fillings + 1, with its
         /// confirmation and transmission time.
         /// </summary>
         public void SaveSnapShot(string confirmation,string trsmtime) {
             try {
                 IDbConnection conn = Database;
 
-                int newFillingSeq = WJ.Fillings + 1;
+                int newFillingSeq = seqRow.Fillings + 1;
 
                 AssignUserFileInfo();
                 engMgr.SetData(engMgr.DataCache.History, "Time", newFillingSeq, trsmtime);
                 engMgr.SetData(engMgr.DataCache.History, "Confirmation", newFillingSeq, confirmation);
 
                 engMgr.DBDriver.CreateTable(engMgr.DataCache.HistoryValues);
-                foreach (System.Data.DataRow ft in FJ.Rows) {
+                foreach (System.Data.DataRow ft in myFilingsTab.Rows) {
                     // Only tab rows numbered from the saved FillingsTab counter upward are copied.
                     // These are the rows added since the counter was last stored.
-                    if (((TaxDataRep.FilingsTabRow)ft).Seq >= WJ.FillingsTab) {
+                    if (((TaxDataRep.FilingsTabRow)ft).Seq >= seqRow.FillingsTab) {
                         
                         engMgr.SetData(engMgr.DataCache.HistoryTabs, "Idx", ((TaxDataRep.FilingsTabRow)ft).Seq, ((TaxDataRep.FilingsTabRow)ft).Idx);
                         engMgr.SetData(engMgr.DataCache.HistoryTabs, "Tname", ((TaxDataRep.FilingsTabRow)ft).Seq, ((TaxDataRep.FilingsTabRow)ft).Tname);
@@ -437,7 +437,7 @@ namespace ZenleRex.TaxEngine2018 {
                 command.Parameters.Add(tvParameter);
 
                 // copy the tab values to history values
-                foreach (System.Data.DataRow fltv in JJ.Rows) {
+                foreach (System.Data.DataRow fltv in myFilingsValues.Rows) {
                     // One command is reused for every row; only the parameter values change per
                     // row.
                     seqParameter.Value = ((TaxDataRep.FilingsValuesRow)fltv).Seq;
@@ -453,10 +453,10 @@ namespace ZenleRex.TaxEngine2018 {
                     }
                 }
 
-                // The counters are saved after the copy, as the next unused numbers CJ and SJ.
+                // The counters are saved after the copy, as the next unused numbers lastAssignedTslipNumb and nTslips.
                 engMgr.SetData(engMgr.DataCache.SequenceNumb, "Fillings", newFillingSeq);
-                engMgr.SetData(engMgr.DataCache.SequenceNumb, "FillingsTab", CJ);
-                engMgr.SetData(engMgr.DataCache.SequenceNumb, "FillingsVal", SJ);
+                engMgr.SetData(engMgr.DataCache.SequenceNumb, "FillingsTab", lastAssignedTslipNumb);
+                engMgr.SetData(engMgr.DataCache.SequenceNumb, "FillingsVal", nTslips);
                 engMgr.Save();
             }
             catch (Exception e) {
@@ -465,13 +465,13 @@ namespace ZenleRex.TaxEngine2018 {
         }
 
         /// <summary>
-        /// An empty HJ can never match, because InitSnapShotInsert returns early on an empty tab
-        /// name. The next insert therefore always searches FJ.
+        /// An empty tslipNumbSuffix can never match, because InitSnapShotInsert returns early on an empty tab
+        /// name. The next insert therefore always searches myFilingsTab.
         /// </summary>
         public void DiscardSnapShot() {
-            HJ = "";
-            BJ = -1;
-            YJ = -1;
+            tslipNumbSuffix = "";
+            releaseNumber = -1;
+            buildNumber = -1;
         }
 
         /// <summary>
@@ -482,19 +482,19 @@ namespace ZenleRex.TaxEngine2018 {
             try {
                 IDbConnection conn = Database; 
 
-                WJ = (TaxDataRep.SequenceNumbRow)((TaxDataRep.SequenceNumbDataTable)engMgr.DataCache.SequenceNumb).Rows[0];
+                seqRow = (TaxDataRep.SequenceNumbRow)((TaxDataRep.SequenceNumbDataTable)engMgr.DataCache.SequenceNumb).Rows[0];
 
                 // New tab and value numbers continue from the stored counters, so they do not
                 // collide with rows already saved.
-                CJ = WJ.FillingsTab;
-                SJ = WJ.FillingsVal;
+                lastAssignedTslipNumb = seqRow.FillingsTab;
+                nTslips = seqRow.FillingsVal;
 
-                FJ = new TaxDataRep.FilingsTabDataTable();
-                JJ = new TaxDataRep.FilingsValuesDataTable();
+                myFilingsTab = new TaxDataRep.FilingsTabDataTable();
+                myFilingsValues = new TaxDataRep.FilingsValuesDataTable();
 
                 foreach (System.Data.DataRow row in engMgr.DataCache.HistoryTabs.Rows) {
                     TaxDataRep.HistoryTabsRow htr = row as TaxDataRep.HistoryTabsRow;
-                    TaxDataRep.FilingsTabRow ftr = FJ.NewFilingsTabRow();
+                    TaxDataRep.FilingsTabRow ftr = myFilingsTab.NewFilingsTabRow();
 
                     // Rows with a null or empty Tname are not carried over.
                     if (!htr.IsTnameNull()) {
@@ -502,13 +502,13 @@ namespace ZenleRex.TaxEngine2018 {
                             ftr.Seq = htr.Seq;
                             ftr.Idx = htr.Idx;
                             ftr.Tname = htr.Tname;
-                            (FJ as System.Data.DataTable).Rows.Add(ftr);
+                            (myFilingsTab as System.Data.DataTable).Rows.Add(ftr);
                         }
                     }
                 }
-                FJ.AcceptChanges();
+                myFilingsTab.AcceptChanges();
 
-                if (WJ.Fillings != 0) {
+                if (seqRow.Fillings != 0) {
                     string commandStr = "SELECT Seq,FilingSeq,Tid,Fn,Value FROM HistoryValues WHERE SIN = ?";
                     IDbCommand command = conn.CreateCommand();
                     command.CommandText = commandStr;
@@ -562,11 +562,11 @@ namespace ZenleRex.TaxEngine2018 {
 
                 // Repeated calls for the same tab and index reuse the last number found and skip
                 // the scan.
-                if (HJ.Equals(tabname) && BJ == idx) {
-                    tabNameSeq = YJ;
+                if (tslipNumbSuffix.Equals(tabname) && releaseNumber == idx) {
+                    tabNameSeq = buildNumber;
                 }
                 else {
-                    foreach (System.Data.DataRow r in (FJ as System.Data.DataTable).Rows) {
+                    foreach (System.Data.DataRow r in (myFilingsTab as System.Data.DataTable).Rows) {
                         TaxDataRep.FilingsTabRow fr = r as TaxDataRep.FilingsTabRow;
                         if (fr.Tname.Equals(tabname)) {
                             if (fr.Idx == idx) {
@@ -578,32 +578,32 @@ namespace ZenleRex.TaxEngine2018 {
                 }
 
 
-                // An unknown pair gets the next tab number, CJ, and CJ then moves up by one.
+                // An unknown pair gets the next tab number, lastAssignedTslipNumb, and lastAssignedTslipNumb then moves up by one.
                 if (tabNameSeq == -1) {// then needs to be added
-                    TaxDataRep.FilingsTabRow row = FJ.NewFilingsTabRow();
+                    TaxDataRep.FilingsTabRow row = myFilingsTab.NewFilingsTabRow();
                     row.Idx = (int)idx;
-                    row.Seq = CJ++;
+                    row.Seq = lastAssignedTslipNumb++;
                     tabNameSeq = row.Seq;
                     row.Tname = tabname;
 
-                    (FJ as System.Data.DataTable).Rows.Add(row);
-                    (FJ as System.Data.DataTable).AcceptChanges();
+                    (myFilingsTab as System.Data.DataTable).Rows.Add(row);
+                    (myFilingsTab as System.Data.DataTable).AcceptChanges();
                 }
 
-                TaxDataRep.FilingsValuesRow valueRow = JJ.NewFilingsValuesRow();
-                // Every recorded value gets its own number from SJ.
-                valueRow.Seq = SJ++;
+                TaxDataRep.FilingsValuesRow valueRow = myFilingsValues.NewFilingsValuesRow();
+                // Every recorded value gets its own number from nTslips.
+                valueRow.Seq = nTslips++;
 
                 valueRow.Tid = tabNameSeq;
                 valueRow.Fn = fieldInt;
                 valueRow.Tv = val;
 
-                (JJ as System.Data.DataTable).Rows.Add(valueRow);
-                (JJ as System.Data.DataTable).AcceptChanges();
+                (myFilingsValues as System.Data.DataTable).Rows.Add(valueRow);
+                (myFilingsValues as System.Data.DataTable).AcceptChanges();
 
-                YJ = tabNameSeq;
-                HJ = tabname;
-                BJ = idx;
+                buildNumber = tabNameSeq;
+                tslipNumbSuffix = tabname;
+                releaseNumber = idx;
             }
             catch (Exception) {}
         }

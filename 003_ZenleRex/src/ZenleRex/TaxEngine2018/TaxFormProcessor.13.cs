@@ -222,7 +222,7 @@ namespace ZenleRex.TaxEngine2018
 
                 // Corporate returns use the T1Corp schema and also declare T129. Individual
                 // returns use T1Slp instead.
-                if (TaxApplication.ProductVersion == ZenleRex.ProductVersionType.Corporate)
+                if (TaxApplication.ProductVersion == ProductVersionType.Corporate)
                 {
                     nameSpace.Add("T1", "http://www.cra-arc.gc.ca/xmlns/T1-Efile-Specs/2017/T1Corp_xsd");
                     nameSpace.Add("T129", "http://www.cra-arc.gc.ca/xmlns/T1-Efile-Specs/2017/T1GI_xsd");
@@ -251,7 +251,7 @@ namespace ZenleRex.TaxEngine2018
                 // characters survive.
                 XsdDefinationString = encode.GetString(st.ToArray());
 
-                if (TaxApplication.ProductVersion != ZenleRex.ProductVersionType.Corporate)
+                if (TaxApplication.ProductVersion != ProductVersionType.Corporate)
                 {  
                     // Any 2015 T1Slp namespace URI that reaches the output is moved to the 2017
                     // URI, so the file matches the declared schema year.

@@ -29,8 +29,8 @@ namespace ZenleRex.TaxEngine2018
                 string fileTime = currTime.ToString(_A.GS.C(330));
                 string province = ProvicialSymbol(GetString(userInfo, _A.GS.C(1))).Trim();
                 string discounternumber = _A.GS.C(134);
-                // A set S replaces the default sequence value chosen just above.
-                if (S)
+                // A set isMac replaces the default sequence value chosen just above.
+                if (isMac)
                 {
                     sfdSeq = _A.GS.C(339);
                 }
@@ -244,7 +244,7 @@ namespace ZenleRex.TaxEngine2018
                 barData += userInfo.Language.Equals(_A.GS.C(534)) ? _A.GS.C(369) : _A.GS.C(372);
 
                 // Support fields are reset and then set from both tables before any later call
-                // that depends on them, including GenIfSupportField below and the FZ output.
+                // that depends on them, including GenIfSupportField below and the GenNetFile output.
                 ResetSupportFieldSet();
                 DataTable fedNetfileTab = GetFedNetFileTable();
                 DataTable provNetfileTab = GetProvNetFileTable();
@@ -255,9 +255,9 @@ namespace ZenleRex.TaxEngine2018
                 string ucccb = "";
                 string uccr = "";
 
-                // Spouse amounts are filled only when AI is set. Net income is also skipped when
+                // Spouse amounts are filled only when IsSpouseInfoRequired is set. Net income is also skipped when
                 // the flag on the line below matches.
-                if (AI)
+                if (IsSpouseInfoRequired)
                 {
                     if (!GetString(userInfo, _A.GS.C(549)).Equals(_A.GS.C(393)))
                     {
@@ -340,14 +340,14 @@ namespace ZenleRex.TaxEngine2018
                 }
                 int i1 = SFDBarCodeCount;
                 string barseq = _A.GS.C(577);
-                // A two-digit sequence from OI is used only when SFDBarCodeCount is 2 or less and
-                // the filer is not bankrupt. Example: OI 3 gives "03". All other cases keep the
+                // A two-digit sequence from GetNumberOfSFDs() is used only when SFDBarCodeCount is 2 or less and
+                // the filer is not bankrupt. Example: GetNumberOfSFDs() 3 gives "03". All other cases keep the
                 // default.
                 if (i1 <= 2)
                 {
                     if (!engMgr.IsBankrupt)
                     {
-                        barseq = System.Convert.ToString(OI);
+                        barseq = System.Convert.ToString(GetNumberOfSFDs());
                         barseq = barseq.PadLeft(2, '0');
                     }
                 }
@@ -372,7 +372,7 @@ namespace ZenleRex.TaxEngine2018
                 {
                     barData += FixStrSize(_A.GS.C(118), 37);
                 }
-                barData += L;
+                barData += ss;
 
                 if (!userInfo.IsNull(userInfo.Table.Columns[_A.GS.C(618)]))
                 {
@@ -605,9 +605,9 @@ namespace ZenleRex.TaxEngine2018
                 }
 
                 barData += _A.GS.C(221);
-                // FZ output of the federal table follows its section marker. The provincial table
+                // GenNetFile output of the federal table follows its section marker. The provincial table
                 // gets a marker only when its output is non-empty.
-                barData += FZ(fedNetfileTab);
+                barData += GenNetFile(fedNetfileTab);
 
                 double b1 = GetMultiValue(_A.GS.C(1079), _A.GS.C(1084));
                 // The first code is used when the multi-value is non-zero and L371 is zero.
@@ -665,7 +665,7 @@ namespace ZenleRex.TaxEngine2018
                         barData += _A.GS.C(1305);
                     }
                 }
-                if (ZI())
+                if (HasDirectDeposit())
                 {
                     hst_gst = GetString(_A.GS.C(1326), _A.GS.C(1335));
 
@@ -706,7 +706,7 @@ namespace ZenleRex.TaxEngine2018
                     }
                 }
 
-                string empLine = FZ(provNetfileTab);
+                string empLine = GenNetFile(provNetfileTab);
 
                 if (empLine.Length != 0)
                 {

@@ -19,13 +19,13 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
         // The row at rowId is cast with "as", so a row of another type yields null and the first
         // member access below throws.
         TaxDataRep.T1135Row t1135 = ((DataTable)(engMgr.DataCache.T1135)).Rows[rowId] as TaxDataRep.T1135Row;
-        String formLanguage = TaxApplication.taxFormLanguage;
+        String formLanguage = TaxApplication.taxFormLanguage.ToString();
         String softwareId = global::A.GS.C(1935);
-        // The software ID is chosen in order: a default, a replacement when S is true, then a
+        // The software ID is chosen in order: a default, a replacement when isMac is true, then a
         // third value for any product other than the professional edition. The product check comes
-        // last, so it overrides the S choice.
-        if (S == true) softwareId = global::A.GS.C(1944);
-        if (TaxApplication.ProductVersion!=WhichProduct.ProfessionalCanadaTax) softwareId = global::A.GS.C(1953);
+        // last, so it overrides the isMac choice.
+        if (isMac == true) softwareId = global::A.GS.C(1944);
+        if (TaxApplication.ProductVersion!=ProductVersionType.ProfessionalCanadaTax) softwareId = global::A.GS.C(1953);
 
         DateTime now = DateTime.Now;
         String sin;
@@ -98,7 +98,7 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
         taxpayer.IndividualSelfEmploymentCodeSpecified = true;
         statement.TaxpayerAddress = new T1135XML.TaxpayerAddressType();
         statement.TaxpayerAddress.AddressStreetText = new T1135XML.AddressStreetText();
-        statement.TaxpayerAddress.AddressStreetText.Value = DI;
+        statement.TaxpayerAddress.AddressStreetText.Value = AddressLines;
         statement.TaxpayerAddress.GlobalPostalZipCode = userInfo.PostalCode;
         statement.TaxpayerAddress.GlobalProvinceTerritoryStateCode = userInfo.ProvTerr;
         statement.TaxpayerAddress.AddressMunicipalityName = new T1135XML.AddressMunicipalityName();
@@ -233,7 +233,7 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
         // Each category's record array is sized from the main-form count plus the attachment
         // count. The fill steps below must add exactly that many records: more would overflow the
         // array and fewer would leave null entries in the serialized list.
-        int t1135_count = GI(t1135, global::A.GS.C(1801)) + GI(t1135.L1Att,(DataTable )engMgr.DataCache.T1135_AT1);
+        int t1135_count = CalcCompassT1135OtherPropertyReportCount(t1135, global::A.GS.C(1801)) + CalcCompassT1135OtherPropertyReportCount(t1135.L1Att,(DataTable )engMgr.DataCache.T1135_AT1);
         if (t1135_count != 0)
         {
             detailedData.ForeignFunds = new T1135XML.ForeignFundsType();
@@ -255,19 +255,19 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
             // four lines the helper reads.
             if ((int) t1135.L1_3_1 != 0)
             {
-                detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++] = XI(t1135, global::A.GS.C(369));
+                detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++] = GenerateCompassT1135ForeignFundsRecord(t1135, global::A.GS.C(369));
             }
             if ((int) t1135.L1_3_2 != 0)
             {
-                detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++] = XI(t1135, global::A.GS.C(372));
+                detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++] = GenerateCompassT1135ForeignFundsRecord(t1135, global::A.GS.C(372));
             }
             if ((int) t1135.L1_3_3 != 0)
             {
-                detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++] = XI(t1135, global::A.GS.C(375));
+                detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++] = GenerateCompassT1135ForeignFundsRecord(t1135, global::A.GS.C(375));
             }
             if ((int) t1135.L1_3_4 != 0)
             {
-                detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++] = XI(t1135, global::A.GS.C(1821));
+                detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++] = GenerateCompassT1135ForeignFundsRecord(t1135, global::A.GS.C(1821));
             }
             // Attachment rows are added only when the attachment flag is exactly 1 and the row's
             // Col1 is non-null and passes NzeroDol. These are the same flag and row tests that the
@@ -276,7 +276,7 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
                 foreach (TaxDataRep.T1135_AT1Row attachmentRow in ((DataTable)(engMgr.DataCache.T1135_AT1)).Rows) {
                     if (!attachmentRow.IsCol1Null()) {
                         if (NzeroDol(attachmentRow.Col1)) {
-                            detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++]  = XI(attachmentRow);
+                            detailedData.ForeignFunds.ForeignFundsRecord[fundsIndex++]  = GenerateCompassT1135ForeignFundsRecord(attachmentRow);
                         }
                     }
                 }
@@ -286,7 +286,7 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
         // The same count, total and fill pattern is repeated for corporation shares, indebtedness,
         // trusts, real property, other property and Canadian-held property. Each category uses its
         // own record builder and attachment table.
-        t1135_count = GI(t1135, global::A.GS.C(1806))+ GI(t1135.L2Att,(DataTable )engMgr.DataCache.T1135_AT2);
+        t1135_count = CalcCompassT1135OtherPropertyReportCount(t1135, global::A.GS.C(1806))+ CalcCompassT1135OtherPropertyReportCount(t1135.L2Att,(DataTable )engMgr.DataCache.T1135_AT2);
         if (t1135_count != 0)
         {
             T1135XML.NonResidentCorporationShareType corporationShare = new T1135XML.NonResidentCorporationShareType();
@@ -307,32 +307,32 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
             int shareIndex = 0;
             if ((int) t1135.L2_3_1 != 0)
             {
-                corporationShare.NonResidentCorporationShareRecord[shareIndex++] = QI(t1135, global::A.GS.C(369));
+                corporationShare.NonResidentCorporationShareRecord[shareIndex++] = GenerateCompassT1135NonResidentCorporationShareRecord(t1135, global::A.GS.C(369));
             }
             if ((int) t1135.L2_3_2 != 0)
             {
-                corporationShare.NonResidentCorporationShareRecord[shareIndex++] = QI(t1135, global::A.GS.C(372));
+                corporationShare.NonResidentCorporationShareRecord[shareIndex++] = GenerateCompassT1135NonResidentCorporationShareRecord(t1135, global::A.GS.C(372));
             }
             if ((int) t1135.L2_3_3 != 0)
             {
-                corporationShare.NonResidentCorporationShareRecord[shareIndex++] = QI(t1135, global::A.GS.C(375));
+                corporationShare.NonResidentCorporationShareRecord[shareIndex++] = GenerateCompassT1135NonResidentCorporationShareRecord(t1135, global::A.GS.C(375));
             }
             if ((int) t1135.L2_3_4 != 0)
             {
-                corporationShare.NonResidentCorporationShareRecord[shareIndex++] = QI(t1135, global::A.GS.C(1821));
+                corporationShare.NonResidentCorporationShareRecord[shareIndex++] = GenerateCompassT1135NonResidentCorporationShareRecord(t1135, global::A.GS.C(1821));
             }
             if (t1135.L2Att == 1){
                 foreach (TaxDataRep.T1135_AT2Row attachmentRow in ((DataTable)(engMgr.DataCache.T1135_AT2)).Rows ) {
                     if (!attachmentRow.IsCol1Null()) {
                         if (NzeroDol(attachmentRow.Col1)) {
-                            corporationShare.NonResidentCorporationShareRecord[shareIndex++]  = QI(attachmentRow);
+                            corporationShare.NonResidentCorporationShareRecord[shareIndex++]  = GenerateCompassT1135NonResidentCorporationShareRecord(attachmentRow);
                         }
                     }
                 }
             }
 
         }
-        t1135_count = GI(t1135, global::A.GS.C(1811)) + GI(t1135.L3Att,(DataTable )engMgr.DataCache.T1135_AT3);
+        t1135_count = CalcCompassT1135OtherPropertyReportCount(t1135, global::A.GS.C(1811)) + CalcCompassT1135OtherPropertyReportCount(t1135.L3Att,(DataTable )engMgr.DataCache.T1135_AT3);
         if (t1135_count != 0)
         {
             T1135XML.NonResidentIndebtednessType indebtedness = new T1135XML.NonResidentIndebtednessType();
@@ -353,32 +353,32 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
             int debtIndex = 0;
             if ((int) t1135.L3_3_1 != 0)
             {
-                indebtedness.NonResidentIndebtednessRecord[debtIndex++] = YI(t1135, global::A.GS.C(369));
+                indebtedness.NonResidentIndebtednessRecord[debtIndex++] = GenerateCompassT1135NonResidentIndebtednessRecord(t1135, global::A.GS.C(369));
             }
             if ((int) t1135.L3_3_2 != 0)
             {
-                indebtedness.NonResidentIndebtednessRecord[debtIndex++] = YI(t1135, global::A.GS.C(372));
+                indebtedness.NonResidentIndebtednessRecord[debtIndex++] = GenerateCompassT1135NonResidentIndebtednessRecord(t1135, global::A.GS.C(372));
             }
             if ((int) t1135.L3_3_3 != 0)
             {
-                indebtedness.NonResidentIndebtednessRecord[debtIndex++] = YI(t1135, global::A.GS.C(375));
+                indebtedness.NonResidentIndebtednessRecord[debtIndex++] = GenerateCompassT1135NonResidentIndebtednessRecord(t1135, global::A.GS.C(375));
             }
             if ((int) t1135.L3_3_4 != 0)
             {
-                indebtedness.NonResidentIndebtednessRecord[debtIndex++] = YI(t1135, global::A.GS.C(1821));
+                indebtedness.NonResidentIndebtednessRecord[debtIndex++] = GenerateCompassT1135NonResidentIndebtednessRecord(t1135, global::A.GS.C(1821));
             }
             if (t1135.L3Att == 1){
                 foreach (TaxDataRep.T1135_AT3Row attachmentRow in ((DataTable)(engMgr.DataCache.T1135_AT3)).Rows) {
                     if (!attachmentRow.IsCol1Null()) {
                         if (NzeroDol(attachmentRow.Col1)) {
-                            indebtedness.NonResidentIndebtednessRecord[debtIndex++]  = YI(attachmentRow);
+                            indebtedness.NonResidentIndebtednessRecord[debtIndex++]  = GenerateCompassT1135NonResidentIndebtednessRecord(attachmentRow);
                         }
                     }
                 }
             }
 
         }
-        t1135_count = GI(t1135, global::A.GS.C(1816)) + GI(t1135.L4Att,(DataTable )engMgr.DataCache.T1135_AT4);
+        t1135_count = CalcCompassT1135OtherPropertyReportCount(t1135, global::A.GS.C(1816)) + CalcCompassT1135OtherPropertyReportCount(t1135.L4Att,(DataTable )engMgr.DataCache.T1135_AT4);
         if (t1135_count != 0)
         {
             T1135XML.NonResidentTrustInterestType trustInterest = new T1135XML.NonResidentTrustInterestType();
@@ -405,32 +405,32 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
             int trustIndex = 0;
             if ((int) t1135.L4_3_1 != 0)
             {
-                trustInterest.NonResidentTrustInterestRecord[trustIndex++] = BI(t1135, global::A.GS.C(369));
+                trustInterest.NonResidentTrustInterestRecord[trustIndex++] = GenerateCompassT1135NonResidentTrustInterestRecord(t1135, global::A.GS.C(369));
             }
             if ((int) t1135.L4_3_2 != 0)
             {
-                trustInterest.NonResidentTrustInterestRecord[trustIndex++] = BI(t1135, global::A.GS.C(372));
+                trustInterest.NonResidentTrustInterestRecord[trustIndex++] = GenerateCompassT1135NonResidentTrustInterestRecord(t1135, global::A.GS.C(372));
             }
             if ((int) t1135.L4_3_3 != 0)
             {
-                trustInterest.NonResidentTrustInterestRecord[trustIndex++] = BI(t1135, global::A.GS.C(375));
+                trustInterest.NonResidentTrustInterestRecord[trustIndex++] = GenerateCompassT1135NonResidentTrustInterestRecord(t1135, global::A.GS.C(375));
             }
             if ((int) t1135.L4_3_4 != 0)
             {
-                trustInterest.NonResidentTrustInterestRecord[trustIndex++] = BI(t1135, global::A.GS.C(1821));
+                trustInterest.NonResidentTrustInterestRecord[trustIndex++] = GenerateCompassT1135NonResidentTrustInterestRecord(t1135, global::A.GS.C(1821));
             }
             if (t1135.L4Att == 1){
                 foreach (TaxDataRep.T1135_AT4Row attachmentRow in ((DataTable)(engMgr.DataCache.T1135_AT4)).Rows ) {
                     if (!attachmentRow.IsCol1Null()) {
                         if (NzeroDol(attachmentRow.Col1)) {
-                            trustInterest.NonResidentTrustInterestRecord[trustIndex++]  = BI(attachmentRow);
+                            trustInterest.NonResidentTrustInterestRecord[trustIndex++]  = GenerateCompassT1135NonResidentTrustInterestRecord(attachmentRow);
                         }
                     }
                 }
             }
 
         }
-        t1135_count = GI(t1135, global::A.GS.C(1824)) + GI(t1135.L5Att,(DataTable )engMgr.DataCache.T1135_AT5);
+        t1135_count = CalcCompassT1135OtherPropertyReportCount(t1135, global::A.GS.C(1824)) + CalcCompassT1135OtherPropertyReportCount(t1135.L5Att,(DataTable )engMgr.DataCache.T1135_AT5);
         if (t1135_count != 0)
         {
             T1135XML.ForeignRealPropertyType realProperty = new T1135XML.ForeignRealPropertyType();
@@ -451,32 +451,32 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
             int realIndex = 0;
             if ((int) t1135.L5_3_1 != 0)
             {
-                realProperty.ForeignRealPropertyRecord[realIndex++] = HI(t1135, global::A.GS.C(369));
+                realProperty.ForeignRealPropertyRecord[realIndex++] = GenerateCompassT1135ForeignRealPropertyRecord(t1135, global::A.GS.C(369));
             }
             if ((int) t1135.L5_3_2 != 0)
             {
-                realProperty.ForeignRealPropertyRecord[realIndex++] = HI(t1135, global::A.GS.C(372));
+                realProperty.ForeignRealPropertyRecord[realIndex++] = GenerateCompassT1135ForeignRealPropertyRecord(t1135, global::A.GS.C(372));
             }
             if ((int) t1135.L5_3_3 != 0)
             {
-                realProperty.ForeignRealPropertyRecord[realIndex++] = HI(t1135, global::A.GS.C(375));
+                realProperty.ForeignRealPropertyRecord[realIndex++] = GenerateCompassT1135ForeignRealPropertyRecord(t1135, global::A.GS.C(375));
             }
             if ((int) t1135.L5_3_4 != 0)
             {
-                realProperty.ForeignRealPropertyRecord[realIndex++] = HI(t1135, global::A.GS.C(1821));
+                realProperty.ForeignRealPropertyRecord[realIndex++] = GenerateCompassT1135ForeignRealPropertyRecord(t1135, global::A.GS.C(1821));
             }
             if (t1135.L5Att == 1){
                 foreach (TaxDataRep.T1135_AT5Row attachmentRow in ((DataTable)(engMgr.DataCache.T1135_AT5)).Rows) {
                     if (!attachmentRow.IsCol1Null()) {
                         if (NzeroDol(attachmentRow.Col1)) {
-                            realProperty.ForeignRealPropertyRecord[realIndex++]  = HI(attachmentRow);
+                            realProperty.ForeignRealPropertyRecord[realIndex++]  = GenerateCompassT1135ForeignRealPropertyRecord(attachmentRow);
                         }
                     }
                 }
             }
 
         }
-        t1135_count = GI(t1135, global::A.GS.C(1832))+ GI(t1135.L6Att,(DataTable )engMgr.DataCache.T1135_AT6);
+        t1135_count = CalcCompassT1135OtherPropertyReportCount(t1135, global::A.GS.C(1832))+ CalcCompassT1135OtherPropertyReportCount(t1135.L6Att,(DataTable )engMgr.DataCache.T1135_AT6);
         if (t1135_count != 0)
         {
             T1135XML.OtherForeignPropertyType otherProperty = new T1135XML.OtherForeignPropertyType();
@@ -498,32 +498,32 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
             int otherIndex = 0;
             if ((int) t1135.L6_3_1 != 0)
             {
-                otherProperty.OtherForeignPropertyRecord[otherIndex++] = CI(t1135,global::A.GS.C(369));
+                otherProperty.OtherForeignPropertyRecord[otherIndex++] = GenerateCompassT1135OtherForeignPropertyRecord(t1135,global::A.GS.C(369));
             }
             if ((int) t1135.L6_3_2 != 0)
             {
-                otherProperty.OtherForeignPropertyRecord[otherIndex++] = CI(t1135, global::A.GS.C(372));
+                otherProperty.OtherForeignPropertyRecord[otherIndex++] = GenerateCompassT1135OtherForeignPropertyRecord(t1135, global::A.GS.C(372));
             }
             if ((int) t1135.L6_3_3 != 0)
             {
-                otherProperty.OtherForeignPropertyRecord[otherIndex++] = CI(t1135, global::A.GS.C(375));
+                otherProperty.OtherForeignPropertyRecord[otherIndex++] = GenerateCompassT1135OtherForeignPropertyRecord(t1135, global::A.GS.C(375));
             }
             if ((int) t1135.L6_3_4 != 0)
             {
-                otherProperty.OtherForeignPropertyRecord[otherIndex++] = CI(t1135, global::A.GS.C(1821));
+                otherProperty.OtherForeignPropertyRecord[otherIndex++] = GenerateCompassT1135OtherForeignPropertyRecord(t1135, global::A.GS.C(1821));
             }
             if (t1135.L6Att == 1){
                 foreach (TaxDataRep.T1135_AT6Row attachmentRow in ((DataTable)(engMgr.DataCache.T1135_AT6)).Rows) {
                     if (!attachmentRow.IsCol1Null()) {
                         if (NzeroDol(attachmentRow.Col1)) {
-                            otherProperty.OtherForeignPropertyRecord[otherIndex++]  = CI(attachmentRow);
+                            otherProperty.OtherForeignPropertyRecord[otherIndex++]  = GenerateCompassT1135OtherForeignPropertyRecord(attachmentRow);
                         }
                     }
                 }
             }
 
         }
-        t1135_count = GI(t1135, global::A.GS.C(1840))+ GI(t1135.L7Att,(DataTable )engMgr.DataCache.T1135_AT7);
+        t1135_count = CalcCompassT1135OtherPropertyReportCount(t1135, global::A.GS.C(1840))+ CalcCompassT1135OtherPropertyReportCount(t1135.L7Att,(DataTable )engMgr.DataCache.T1135_AT7);
         if (t1135_count != 0)
         {
             T1135XML.CanadianHeldForeignPropertyType canadianHeld = new T1135XML.CanadianHeldForeignPropertyType();
@@ -545,25 +545,25 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface {
             int heldIndex = 0;
             if ((int) t1135.L7_3_1 != 0)
             {
-                canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++] = WI(t1135, global::A.GS.C(369));
+                canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++] = GenerateCompassT1135CanadianHeldForeignPropertyRecord(t1135, global::A.GS.C(369));
             }
             if ((int) t1135.L7_3_2 != 0)
             {
-                canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++] = WI(t1135, global::A.GS.C(372));
+                canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++] = GenerateCompassT1135CanadianHeldForeignPropertyRecord(t1135, global::A.GS.C(372));
             }
             if ((int) t1135.L7_3_3 != 0)
             {
-                canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++] = WI(t1135, global::A.GS.C(375));
+                canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++] = GenerateCompassT1135CanadianHeldForeignPropertyRecord(t1135, global::A.GS.C(375));
             }
             if ((int) t1135.L7_3_4 != 0)
             {
-                canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++] = WI(t1135, global::A.GS.C(1821));
+                canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++] = GenerateCompassT1135CanadianHeldForeignPropertyRecord(t1135, global::A.GS.C(1821));
             }
             if (t1135.L7Att == 1){
                 foreach (TaxDataRep.T1135_AT7Row attachmentRow in ((DataTable)(engMgr.DataCache.T1135_AT7)).Rows) {
                     if (!attachmentRow.IsCol1Null()) {
                         if (NzeroDol(attachmentRow.Col1)) {
-                            canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++]  = WI(attachmentRow);
+                            canadianHeld.CanadianHeldForeignPropertyRecord[heldIndex++]  = GenerateCompassT1135CanadianHeldForeignPropertyRecord(attachmentRow);
                         }
                     }
                 }

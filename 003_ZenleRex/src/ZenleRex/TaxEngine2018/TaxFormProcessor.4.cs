@@ -756,14 +756,14 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface
     }
 
     /// <summary>
-    /// Validates a document against the stored schema. The shared C and W values are reset first,
+    /// Validates a document against the stored schema. The shared validationMessages and validationErrors values are reset first,
     /// so that ValidationHandler can collect messages and a count for this call. Because this state
     /// is static, two validations running at the same time would mix their results.
     /// </summary>
     public static void ValidateT1135(XmlDocument xdoc)
     {
-        C = "";
-        W = 0;
+        validationMessages = "";
+        validationErrors = 0;
         try
         {
             xdoc.Schemas.Add(TaxFormProcessor.T1135_XSD);
@@ -774,9 +774,9 @@ public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface
         }
         // Throws once, with all the collected text, when any issue was recorded. It returns
         // normally when none was.
-        if (W > 0)
+        if (validationErrors > 0)
         {
-            throw new Exception(C);
+            throw new Exception(validationMessages);
         }
     }
 }

@@ -424,8 +424,8 @@ namespace ZenleRex.TaxEngine2018
                                   NetfilePrompt.NetfilePromptFixId, FixType.Prompt, 0, "")); // CR3960
                     }
                 }
-                // This Saskatchewan check is skipped when S is set.
-                if (!S)
+                // This Saskatchewan check is skipped when isMac is set.
+                if (!isMac)
                 {
                     if (Nzero(userIncome.Line145))
                     {

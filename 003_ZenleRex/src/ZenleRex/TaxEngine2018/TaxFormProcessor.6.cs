@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine;
 using ZenleRex.TaxEngine2018;
-using static ZenleRex.TaxEngine.TaxDataRepEx;
 
 namespace ZenleRex.TaxEngine2018
 {
@@ -603,20 +602,20 @@ namespace ZenleRex.TaxEngine2018
         public static bool IsMAC
         {
             // The property is static, so the value is shared by every processor.
-            get { return S; }
-            set { S = value; }
+            get { return isMac; }
+            set { isMac = value; }
         }
 
 
         public string GenXMLRefile(NetfileProgress progress)
         {
-            // Refile and netfile output share RI, and only the flag passed differs.
-            return RI(true, progress);
+            // Refile and netfile output share FEDStateNetfileXML, and only the flag passed differs.
+            return FEDStateNetfileXML(true, progress);
         }
 
         public string GenXMLNetFile(NetfileProgress progress)
         {
-            return RI(false, progress);
+            return FEDStateNetfileXML(false, progress);
         }
 
         #endregion

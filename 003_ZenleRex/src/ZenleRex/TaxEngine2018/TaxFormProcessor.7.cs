@@ -25,7 +25,7 @@ namespace ZenleRex.TaxEngine2018 {
 
             TaxDataRep.EfileInfoRow eRow = null;
             // The snapshot and the support-field reset come before either netfile table is read.
-            // That way GenIfSupportField and AddTableReturnLines later see only the fields marked
+            // That way GenIfSupportField and LoadNetfileLines later see only the fields marked
             // for this run.
             InitSnapShot();
 
@@ -65,7 +65,7 @@ namespace ZenleRex.TaxEngine2018 {
             // The later checks override the earlier ones. The Z-form package replaces the default
             // ID, and EFILE/EFILE_PLUS replace both, whatever the package.
             string taxSoftwareID = isAmendReturn ? GS.C(6582) : GS.C(6573);
-            if (this.isZFormPackage) {
+            if (isMac) {
                 taxSoftwareID = isAmendReturn ? GS.C(6600) : GS.C(6591);
             }
 
@@ -211,7 +211,7 @@ namespace ZenleRex.TaxEngine2018 {
 
             taxpayerObj.TaxpayerBasicData = new CRAXML.IndividualBasicDataType();
             taxpayerObj.TaxpayerBasicData.TaxpayerBirthDate = ToXmlDate(userInfo.DateOfBirth);
-            taxpayerObj.TaxpayerBasicData.TaxpayerMaritalStatusCode = XML_MaritalStatusCode;
+            taxpayerObj.TaxpayerBasicData.TaxpayerMaritalStatusCode = MaritalStatusCode;
             taxpayerObj.TaxpayerBasicData.TaxpayerSocialInsuranceNumber = szSIN;
 
             // The deadline indicator is 1 only when spouse data is required and the spouse
@@ -263,27 +263,27 @@ namespace ZenleRex.TaxEngine2018 {
                     t1ReturnType.SurveyData = new CRAXML.SurveyType[iSelected];
 
                     if (strSurveyQuestion1.Length != 0) {
-                        // PopulateSurveyData writes at j and advances it through ref. The call
+                        // SetSurveyCodeOrYear writes at j and advances it through ref. The call
                         // order here fixes the order of the entries in the array.
-                        PopulateSurveyData(strSurveyQuestion1, t1ReturnType.SurveyData, ref j, GS.C(369));
+                        SetSurveyCodeOrYear(strSurveyQuestion1, t1ReturnType.SurveyData, ref j, GS.C(369));
                     }
 
                     if (strSurveyQuestion2.Length != 0) {
-                        PopulateSurveyData(strSurveyQuestion2, t1ReturnType.SurveyData, ref j, GS.C(372));
+                        SetSurveyCodeOrYear(strSurveyQuestion2, t1ReturnType.SurveyData, ref j, GS.C(372));
                     }
 
                     if (strSurveyQuestion3.Length != 0) {
-                        PopulateSurveyData(strSurveyQuestion3, t1ReturnType.SurveyData, ref j, GS.C(375));
+                        SetSurveyCodeOrYear(strSurveyQuestion3, t1ReturnType.SurveyData, ref j, GS.C(375));
                     }
 
                     // User Survey Comments
                     if (strSurveyComments.Length != 0) {
-                        PopulateSurveyData(strSurveyComments, t1ReturnType.SurveyData, ref j, GS.C(1821));
+                        SetSurveyCodeOrYear(strSurveyComments, t1ReturnType.SurveyData, ref j, GS.C(1821));
                     }
 
                     // User Survey Mobile Apps
                     if (strSurveyMobileApps.Length != 0) {
-                        PopulateSurveyData(strSurveyMobileApps, t1ReturnType.SurveyData, ref j, GS.C(1829));
+                        SetSurveyCodeOrYear(strSurveyMobileApps, t1ReturnType.SurveyData, ref j, GS.C(1829));
                     }
                 }
             }
@@ -316,7 +316,7 @@ namespace ZenleRex.TaxEngine2018 {
             taxpayerObj.TaxpayerContactData.TaxpayerMailingAddress.CanadianMailingAddress.AddressPostalCode = userInfo.PostalCode;
             taxpayerObj.TaxpayerContactData.TaxpayerMailingAddress.CanadianMailingAddress.AddressStreetText = new CRAXML.AddressStreetText();
             taxpayerObj.TaxpayerContactData.TaxpayerMailingAddress.CanadianMailingAddress.AddressProvinceCode = XmlProvCode(userInfo.ProvTerr);
-            taxpayerObj.TaxpayerContactData.TaxpayerMailingAddress.CanadianMailingAddress.AddressStreetText.Value = AdrStreet;
+            taxpayerObj.TaxpayerContactData.TaxpayerMailingAddress.CanadianMailingAddress.AddressStreetText.Value = AddressLines;
             taxpayerObj.TaxpayerContactData.TaxpayerName = new CRAXML.CompleteIndividualNameType();
             taxpayerObj.TaxpayerContactData.TaxpayerName.FamilyName = new CRAXML.FamilyName1();
             taxpayerObj.TaxpayerContactData.TaxpayerName.GivenName = new CRAXML.GivenName1();
@@ -359,13 +359,13 @@ namespace ZenleRex.TaxEngine2018 {
             // Nothing below runs unless the residence question was answered one way or the other.
             if (!aborigIndicator.Equals(GS.C(102))) {
                 if (ProvSymbol.Equals(GS.C(864))) {
-                    taxpayerObj.TaxpayerResidenceData.AboriginalLandResidenceIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.AboriginalLandResidenceIndicator.Item1 : CRAXML.AboriginalLandResidenceIndicator.Item0);
+                    taxpayerObj.TaxpayerResidenceData.AboriginalLandResidenceIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.AboriginalLandResidenceIndicator.Item1 : CRAXML.AboriginalLandResidenceIndicator.Item2);
                     taxpayerObj.TaxpayerResidenceData.AboriginalLandResidenceIndicatorSpecified = true;
                 }
 
                 else if (ProvSymbol.Equals(GS.C(797)) ||
                          ProvSymbol.Equals(GS.C(802))) {
-                    taxpayerObj.TaxpayerResidenceData.AboriginalLandResidenceIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.AboriginalLandResidenceIndicator.Item1 : CRAXML.AboriginalLandResidenceIndicator.Item0);
+                    taxpayerObj.TaxpayerResidenceData.AboriginalLandResidenceIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.AboriginalLandResidenceIndicator.Item1 : CRAXML.AboriginalLandResidenceIndicator.Item2);
                     taxpayerObj.TaxpayerResidenceData.AboriginalLandResidenceIndicatorSpecified = true;
 
 
@@ -382,11 +382,11 @@ namespace ZenleRex.TaxEngine2018 {
                     }
 
                     if (!aborigIndicator.Equals(GS.C(102))) {
-                        taxpayerObj.TaxpayerResidenceData.FirstNationIdentificationIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.FirstNationIdentificationIndicator.Item1 : CRAXML.FirstNationIdentificationIndicator.Item0);
+                        taxpayerObj.TaxpayerResidenceData.FirstNationIdentificationIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.FirstNationIdentificationIndicator.Item1 : CRAXML.FirstNationIdentificationIndicator.Item2);
                         taxpayerObj.TaxpayerResidenceData.FirstNationIdentificationIndicatorSpecified = true;
                     }
                 } else if (ProvSymbol.Equals(GS.C(869))) {
-                    taxpayerObj.TaxpayerResidenceData.TlichoLandResidenceIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.TlichoLandResidenceIndicator.Item1 : CRAXML.TlichoLandResidenceIndicator.Item0);
+                    taxpayerObj.TaxpayerResidenceData.TlichoLandResidenceIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.TlichoLandResidenceIndicator.Item1 : CRAXML.TlichoLandResidenceIndicator.Item2);
                     taxpayerObj.TaxpayerResidenceData.TlichoLandResidenceIndicatorSpecified = true;
 
                     string deline;
@@ -400,7 +400,7 @@ namespace ZenleRex.TaxEngine2018 {
                     }
 
                     if (!aborigIndicator.Equals(GS.C(102))) {
-                        taxpayerObj.TaxpayerResidenceData.DelineLandResidenceIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.DelineLandResidenceIndicator.Item1 : CRAXML.DelineLandResidenceIndicator.Item0);
+                        taxpayerObj.TaxpayerResidenceData.DelineLandResidenceIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.DelineLandResidenceIndicator.Item1 : CRAXML.DelineLandResidenceIndicator.Item2);
                         taxpayerObj.TaxpayerResidenceData.DelineLandResidenceIndicatorSpecified = true;
                     }
 
@@ -416,7 +416,7 @@ namespace ZenleRex.TaxEngine2018 {
                     }
 
                     if (!aborigIndicator.Equals(GS.C(102))) {
-                        taxpayerObj.TaxpayerResidenceData.FirstNationIdentificationIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.FirstNationIdentificationIndicator.Item1 : CRAXML.FirstNationIdentificationIndicator.Item0);
+                        taxpayerObj.TaxpayerResidenceData.FirstNationIdentificationIndicator = (aborigIndicator.Equals(GS.C(369)) ? CRAXML.FirstNationIdentificationIndicator.Item1 : CRAXML.FirstNationIdentificationIndicator.Item2);
                         taxpayerObj.TaxpayerResidenceData.FirstNationIdentificationIndicatorSpecified = true;
                     }
                 }
@@ -701,7 +701,7 @@ namespace ZenleRex.TaxEngine2018 {
                     // This line is added only when the spouse income is zero and either line 303
                     // has dollars or the victim-loss condition holds.
                     if (Zero((int)userInfo.SpouceNetIncome)) {
-                        if (NzeroDol(userFederalTax.Line303) || ShouldNOTMinusVictimLost) {
+                        if (NzeroDol(userFederalTax.Line303) || IsMariedNo5522) {
                             returnLines.Add(RTLineN(GS.C(6963), 7));
                         }
                     }
@@ -709,7 +709,7 @@ namespace ZenleRex.TaxEngine2018 {
             }
 
             //# 16) FEDERAL TABLE 
-            AddTableReturnLines(returnLines, fedNetfileTable);
+            LoadNetfileLines(returnLines, fedNetfileTable);
 
             //# 17) OTHER PROVINCES MINUS AMOUNTS
             int totalminusAmount = (int)GetMultiValue(GS.C(1079), GS.C(1084));
@@ -759,7 +759,7 @@ namespace ZenleRex.TaxEngine2018 {
 
             // Provincial table lines are appended after all federal and special lines, so they
             // follow them in ReturnLine.
-            AddTableReturnLines(returnLines, provNetfileTable);
+            LoadNetfileLines(returnLines, provNetfileTable);
             
             if (progress != null) {
                 progress.NewStep();
@@ -804,7 +804,7 @@ namespace ZenleRex.TaxEngine2018 {
                     }
                 }
 
-                if (this.HasSupplementaryLines()) {
+                if (this.HasDirectDeposit()) {
                     string qc484PV;
                     qc484PV = GetString(GS.C(1326), GS.C(1335));
                     if (qc484PV.Length != 0) {
@@ -826,7 +826,7 @@ namespace ZenleRex.TaxEngine2018 {
             // SelectedFinancialData is sized once from this count. supTabRowIndex is then shared
             // by the profile records, the three processors, TL2 and T2091 in that order, so the
             // count must cover every record those steps write.
-            int supTabColSize = SelectedFinancialDataCount;
+            int supTabColSize = GetNumberOfSFDs();
             if (supTabColSize != 0) {
                 // A bankrupt return sends no selected financial data even when the count is
                 // nonzero.

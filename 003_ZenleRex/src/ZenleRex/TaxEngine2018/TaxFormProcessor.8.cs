@@ -19,16 +19,16 @@ namespace ZenleRex.TaxEngine2018
 		{
 			// Every event is counted whatever its severity, so schema warnings also make Validate
 			// throw.
-			C += args.Message + GS.C(7106);
-			W++;
+			validationMessages += args.Message + GS.C(7106);
+			validationErrors++;
 		}
 
 		public static void Validate(XmlDocument xdoc)
 		{
-			// C and W are static and reset on each call, so messages from an earlier document are
+			// validationMessages and validationErrors are static and reset on each call, so messages from an earlier document are
 			// dropped.
-			C = "";
-			W = 0;
+			validationMessages = "";
+			validationErrors = 0;
 			try
 			{
 				xdoc.Schemas.Add (TED_XSD);
@@ -40,9 +40,9 @@ namespace ZenleRex.TaxEngine2018
 
 			// Only problems reported through ValidationHandler lead to the exception; it carries
 			// every message joined together.
-			if (W > 0)
+			if (validationErrors > 0)
 			{
-				throw new Exception(C);
+				throw new Exception(validationMessages);
 			}
 		}
 
@@ -60,7 +60,7 @@ namespace ZenleRex.TaxEngine2018
 				{
 					switch (row[GS.C(4343)].ToString())
 					{
-						case GS.C(4352):
+						case string fieldType when fieldType == GS.C(4352):
 							if (row[GS.C(4362)].Equals(GS.C(4383)))
 								val100 = GetMultiValue(row[GS.C(4392)].ToString(), row[GS.C(4336)].ToString());
 							else
@@ -72,20 +72,20 @@ namespace ZenleRex.TaxEngine2018
 								continue;
 							list.Add(RTLineTR(row[GS.C(4403)].ToString(),val100,row[GS.C(4392)].ToString(),-1));
 							break;
-						case GS.C(4355):
+						case string fieldType when fieldType == GS.C(4355):
 							if (row[GS.C(4362)].Equals(GS.C(4383)))
 								val100 = GetMultiValue(row[GS.C(4392)].ToString(), row[GS.C(4336)].ToString());
 							else
 								val100 = GetValue(row[GS.C(4392)].ToString(), row[GS.C(4336)].ToString());
 							val100 = Math.Round(val100, 2);
 							// Amounts up to 0.02, including every negative one, are written only
-							// when TI accepts the field.
-							if (!Nzero(val100) || ((val100 <= 0.02) && !TI(row[GS.C(4403)].ToString())) || !GenIfSupportField(int.Parse(row[GS.C(4403)].ToString())))
+							// when CanBeNegative accepts the field.
+							if (!Nzero(val100) || ((val100 <= 0.02) && !CanBeNegative(row[GS.C(4403)].ToString())) || !GenIfSupportField(int.Parse(row[GS.C(4403)].ToString())))
 								continue;
 							// Sent in hundredths: 12.34 becomes 1234.
 							list.Add(RTLine100(row[GS.C(4403)].ToString(), val100 * 100, row[GS.C(4392)].ToString(), -1));
 							break;
-						case GS.C(7111):
+						case string fieldType when fieldType == GS.C(7111):
 							if (row[GS.C(4362)].Equals(GS.C(4383)))
 								ival = (int)GetMultiValue(row[GS.C(4392)].ToString(), row[GS.C(4336)].ToString());
 							else
@@ -114,14 +114,14 @@ namespace ZenleRex.TaxEngine2018
 							else
 								list.Add(RTLineN(cell, ival));
 							break;
-						case GS.C(7114):
+						case string fieldType when fieldType == GS.C(7114):
 							// Text lines do not consult the support field flags.
 							cell = GetString(row[GS.C(4392)].ToString(), row[GS.C(4336)].ToString());
 							if (cell.Length == 0)
 								continue; 
 							list.Add(RTLine(row[GS.C(4403)].ToString(), cell.Replace(GS.C(7117), "")));
 							break;
-						case GS.C(1798):
+						case string fieldType when fieldType == GS.C(1798):
 							if (GenIfSupportField(int.Parse(row[GS.C(4403)].ToString())))
 							{
 								string vcode = GetString(row[GS.C(4392)].ToString(), row[GS.C(4336)].ToString()).ToUpper();
@@ -315,8 +315,8 @@ namespace ZenleRex.TaxEngine2018
 			get
 			{
 				if (TaxApplication.IsProductVersionNetfile)
-					return string.Format(GS.C(7150), B, Q, GS.C(7177));
-				return string.Format(GS.C(7192), B, R, GS.C(7219));
+					return string.Format(GS.C(7150), RELEASE_NUMBER_COL, BUILD_NUMBER_COL, GS.C(7177));
+				return string.Format(GS.C(7192), RELEASE_NUMBER_COL, SEQUENCE_CONTROL_FIELD_COL, GS.C(7219));
 			}
 		}
 
@@ -325,8 +325,8 @@ namespace ZenleRex.TaxEngine2018
 			get
 			{
 				if (TaxApplication.IsProductVersionNetfile)
-					return string.Format(GS.C(7230), B, Q, U);
-				return string.Format(GS.C(7253), B, R, K);
+					return string.Format(GS.C(7230), RELEASE_NUMBER_COL, BUILD_NUMBER_COL, RECORD_IDENTIFICATION_COL);
+				return string.Format(GS.C(7253), RELEASE_NUMBER_COL, SEQUENCE_CONTROL_FIELD_COL, FILINGS_TAB_RECIPIENT_ID_COL);
 			}
 		}
 
@@ -370,15 +370,15 @@ namespace ZenleRex.TaxEngine2018
 					}
 				}
 
-				P = new short[dt.Rows.Count];
-				D = new short[dt.Rows.Count];
-				V = new short[dt.Rows.Count];
-				N = new bool[dt.Rows.Count];
+				firstShortTable = new short[dt.Rows.Count];
+				secondShortTable = new short[dt.Rows.Count];
+				thirdShortTable = new short[dt.Rows.Count];
+				boolTable = new bool[dt.Rows.Count];
 
-				for (int i = 0; i < V.Length; i++)
+				for (int i = 0; i < thirdShortTable.Length; i++)
 				{
-					V[i] = -1;
-					N[i] = false;
+					thirdShortTable[i] = -1;
+					boolTable[i] = false;
 				}
 
 				int dtc = 0;
@@ -387,21 +387,21 @@ namespace ZenleRex.TaxEngine2018
 					int k1 = 0;
 					short sfi = short.Parse(dr[GS.C(4403)].ToString());
 					short pri = short.Parse(dr[GS.C(7418)].ToString());
-					// V has one slot per row, so a free slot always exists: when row n is read, at
+					// thirdShortTable has one slot per row, so a free slot always exists: when row n is read, at
 					// most n distinct values are stored. The scan stops at the first match or the
 					// first -1.
-					for (k1 = 0; k1 < V.Length && V[k1] != -1; k1++)
+					for (k1 = 0; k1 < thirdShortTable.Length && thirdShortTable[k1] != -1; k1++)
 					{
-						if (V[k1] == pri)
+						if (thirdShortTable[k1] == pri)
 							break;
 					}
-					if (V[k1] == -1)
-						V[k1] = pri;
+					if (thirdShortTable[k1] == -1)
+						thirdShortTable[k1] = pri;
 
-					P[dtc] = sfi;
-					// D maps each row to the slot of its 7418 value, so rows sharing that value
-					// share one N flag.
-					D[dtc] = (short)k1;
+					firstShortTable[dtc] = sfi;
+					// secondShortTable maps each row to the slot of its 7418 value, so rows sharing that value
+					// share one boolTable flag.
+					secondShortTable[dtc] = (short)k1;
 					dtc++;
 				}
 				Netfile.ForPrt = GS.C(369);
@@ -413,11 +413,11 @@ namespace ZenleRex.TaxEngine2018
 		// reset support fields to 0
 		protected void ResetSupportFieldSet()
 		{
-			// Only the flags are cleared; P, D and V keep the relations built once in
+			// Only the flags are cleared; firstShortTable, secondShortTable and thirdShortTable keep the relations built once in
 			// InitFieldsRelations.
-			for (int i = 0; i < V.Length; i++)
+			for (int i = 0; i < thirdShortTable.Length; i++)
 			{
-				N[i] = false;
+				boolTable[i] = false;
 			}
 		}
 
@@ -454,7 +454,7 @@ namespace ZenleRex.TaxEngine2018
 						// LoadNetfileLines.
 						if (Nzero(val100))
 						{
-							if ((val100 > 0.02) || TI(row[GS.C(4403)].ToString()))
+							if ((val100 > 0.02) || CanBeNegative(row[GS.C(4403)].ToString()))
 								SetSupportFieldAvailable(int.Parse(row[GS.C(4403)].ToString()));
 						}
 					}
@@ -499,16 +499,16 @@ namespace ZenleRex.TaxEngine2018
 		}
 
 		/// <summary>
-		/// Returns false only when the field is among the V values and its N flag is unset. Fields
+		/// Returns false only when the field is among the thirdShortTable values and its boolTable flag is unset. Fields
 		/// that are not support fields always pass.
 		/// </summary>
 		protected bool GenIfSupportField(int field)
 		{
-			for (int k = 0; k < V.Length && V[k] != -1; k++)
+			for (int k = 0; k < thirdShortTable.Length && thirdShortTable[k] != -1; k++)
 			{
-				if (V[k] == field)
+				if (thirdShortTable[k] == field)
 				{
-					if (N[k])
+					if (boolTable[k])
 					{
 						break;
 					}
@@ -523,12 +523,12 @@ namespace ZenleRex.TaxEngine2018
 
 		private void SetSupportFieldAvailable(int fld)
 		{
-			for (int i = 0; i < P.Length; i++)
+			for (int i = 0; i < firstShortTable.Length; i++)
 			{
 				// One data field can be listed on several rows, so a single value can enable
 				// several support fields.
-				if (P[i] == fld)
-					N[D[i]] = true;
+				if (firstShortTable[i] == fld)
+					boolTable[secondShortTable[i]] = true;
 			}
 		}
 

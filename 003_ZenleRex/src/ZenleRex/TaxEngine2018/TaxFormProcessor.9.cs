@@ -197,9 +197,9 @@ namespace ZenleRex.TaxEngine2018
 		{
 			get
 			{
-				if(TaxFormProcessor.O == 0)
-					TaxFormProcessor.O = DateTime.IsLeapYear(TaxEngineManager.TAX_YEAR) ? 366: 365;
-				return TaxFormProcessor.O;
+				if(TaxFormProcessor.year == 0)
+					TaxFormProcessor.year = DateTime.IsLeapYear(TaxEngineManager.TAX_YEAR) ? 366: 365;
+				return TaxFormProcessor.year;
 			}
 		}
 		protected bool CheckMod10(int pin)
@@ -543,14 +543,14 @@ namespace ZenleRex.TaxEngine2018
 		{
 			get
 			{
-				return Z;
+				return firstFlag;
 			}
 		}
 		public bool IsMariedNo5522
 		{
 			get
 			{
-				return A;
+				return secondFlag;
 			}
 		}
 		/// <summary>
@@ -559,20 +559,20 @@ namespace ZenleRex.TaxEngine2018
 		/// </summary>
 		protected void InitMarriedStatus()
 		{
-			this.A = userInfo.MaritalStatus.Equals("S") || 
+			this.secondFlag = userInfo.MaritalStatus.Equals("S") || 
 					userInfo.MaritalStatus.Equals("W");
 				
-			this.Z = ((this.A || GetString(Netfile, "SPOUSE").Equals("YES")) ? true : false);
+			this.firstFlag = ((this.secondFlag || GetString(Netfile, "SPOUSE").Equals("YES")) ? true : false);
 		}
 		/// <summary>
-		/// The order of checks decides the result. The A flag forces 0 first, then a non-zero
+		/// The order of checks decides the result. The secondFlag flag forces 0 first, then a non-zero
 		/// Line305 gives 0 before a non-zero Line303 can give 1.
 		/// </summary>
 		protected int F5522
 		{
 			get
 			{
-				if (this.A)
+				if (this.secondFlag)
 					return 0;
 				else if (!Zero(this.userFederalTax.Line305))
 					return 0;
@@ -590,7 +590,7 @@ namespace ZenleRex.TaxEngine2018
 		{
 			get
 			{
-				return !this.A && GetString(Netfile, "SPOUSE").Equals("YES") && !engMgr.IsChecked("NETFILE", "MARRIEDSEP");
+				return !this.secondFlag && GetString(Netfile, "SPOUSE").Equals("YES") && !engMgr.IsChecked("NETFILE", "MARRIEDSEP");
 			}
 		}
 		protected bool IsChecked(string valstr)

@@ -555,7 +555,7 @@ namespace ZenleRex.TaxEngine2018
             }
             // These S121 checks skip the ZenleRex product. A two-character CfmAltMeth_S other than
             // "11" is not allowed on bankrupt or deceased returns.
-            if (TaxApplication.ProductVersion != TaxProducts.ZenleRex)
+            if (TaxApplication.ProductVersion != ProductVersionType.ZenleRex)
             {
                 bool alternativeLine36100 = Nzero(GetValue("S121", "Line361"));
                 string A = GetString("S121", "CfmAltMeth_S");
@@ -1632,7 +1632,7 @@ namespace ZenleRex.TaxEngine2018
                 Nzero(userIncome.Line139) || Nzero(userIncome.Line141) || Nzero(userIncome.Line143);
             if (ProvSymbol.Equals("MB"))
             {
-                if (IsSBoxSet)
+                if (isMac)
                 {
                     if (Nzero(userIncome.Line145))
                     {
@@ -1848,7 +1848,7 @@ namespace ZenleRex.TaxEngine2018
             {
                 return outErrors;
             }
-            int numPagesT2203 = AdditionalT2203Pages;
+            int numPagesT2203 = GetNumberOfSFDs();
             bool alertResCourEE = false;
             bool alertRes = false;
             if (numPagesT2203 > 6)

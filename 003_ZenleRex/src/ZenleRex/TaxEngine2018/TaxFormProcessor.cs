@@ -39,7 +39,6 @@ namespace ZenleRex.TaxEngine2018
         private static System.Data.DataSet sharedDataSet;
         protected string T2209_TslipInError = "";
 
-        public abstract string ProcessForm ();
 
         public TaxFormProcessor (TaxEngineManager currentEngineMgr) 
         {
@@ -114,10 +113,10 @@ namespace ZenleRex.TaxEngine2018
 
         public int SFDBarCodeCount {
             get {
-                // The count starts from OI and drops by one when the T5013SUPP processor has SFD
-                // records. Only 1 or 2 are reported. For example, OI = 3 with SUPP records gives
-                // 2, and OI = 3 without them gives 0.
-                int nBarCodes = OI;
+                // The count starts from GetNumberOfSFDs() and drops by one when the T5013SUPP processor has SFD
+                // records. Only 1 or 2 are reported. For example, GetNumberOfSFDs() = 3 with SUPP records gives
+                // 2, and GetNumberOfSFDs() = 3 without them gives 0.
+                int nBarCodes = GetNumberOfSFDs();
                 if (nBarCodes == 0) {
                     return 0;
                 }

@@ -32,7 +32,7 @@ namespace ZenleRex.TaxEngine2018
 
             // The part-year factor applies only to a new immigrant. When the return is bankrupt,
             // prorateBanuptRatio stays 1.0, so this amount is not prorated.
-            row.Line318_1 = DolMultiply(NW, IsNewImmigrant ? prorateBanuptRatio : 1.0);
+            row.Line318_1 = DolMultiply(DisabilityAmount, IsNewImmigrant ? prorateBanuptRatio : 1.0);
 
             foreach (var row1 in engMgr.DataCache.Dependant.Rows)
             {
@@ -199,14 +199,14 @@ var x2 = true;
                     // factor is applied once, to the final Line301_6, in ComputeLine301Amount.
                     _bankRuptcyProrateFactor = ProrateBankRuptFactor;
 
-                    row.Line301_1 = YW;
-                    row.Line301_3 = QW;
+                    row.Line301_1 = AgeAmountMax;
+                    row.Line301_3 = AgeAmountThreshold;
                 }
                 else
                 {
                     _partYearProrateFactor = ProrateFactor;
-                    row.Line301_1 = DolMultiply(YW, IsNewImmigrant ? _partYearProrateFactor : 1);
-                    row.Line301_3 = DolMultiply(QW, IsNewImmigrant ? _partYearProrateFactor : 1);
+                    row.Line301_1 = DolMultiply(AgeAmountMax, IsNewImmigrant ? _partYearProrateFactor : 1);
+                    row.Line301_3 = DolMultiply(AgeAmountThreshold, IsNewImmigrant ? _partYearProrateFactor : 1);
                 }
 
                 ComputeLine301Amount(row, MIN, _bankRuptcyProrateFactor);
@@ -442,7 +442,7 @@ var x2 = true;
                 income += userIncome.Line143;
 
             hasNetfileC = !Netfile.IsL9905Null() && IsChecked(Netfile.L9905);
-            if ((userNetIncome.Line215 + userFederalTax.Line332 > 0 || userNetIncome.Line215 > 0) && UserAge() >= 18 && income >= ZW &&
+            if ((userNetIncome.Line215 + userFederalTax.Line332 > 0 || userNetIncome.Line215 > 0) && UserAge() >= 18 && income >= MedicalSupplementMinEarnings &&
                 (!hasNetfileC))                
             {
                 row.Line452_1 = Sub(userNetIncome.Line236TOSI , S3Line124Offset);
@@ -473,12 +473,12 @@ var x2 = true;
                 row.Line452_10 = row.Line452_8 + row.Line452_9;
                 row.Line452_11 = row.Line452_7 + row.Line452_10;
                 row.Line452_13 = Sub(row.Line452_11, row.Line452_12);
-                // This is 25% of Line215 + Line332, capped at IW. It is then reduced by 5% of
+                // This is 25% of Line215 + Line332, capped at MedicalSupplementMax. It is then reduced by 5% of
                 // Line452_13. Example: 4000 gives 1000, and 8000 at 5% gives 400, so Line452_16 =
                 // 600.
                 row.Line452_14 = DolMultiply((userNetIncome.Line215 + userFederalTax.Line332), 0.25);
-                if (row.Line452_14 > IW)
-                    row.Line452_14 = IW;
+                if (row.Line452_14 > MedicalSupplementMax)
+                    row.Line452_14 = MedicalSupplementMax;
                 row.Line452_15 = DolMultiply(row.Line452_13, 0.05);
                 row.Line452_16 = Sub(row.Line452_14,row.Line452_15);
             }
@@ -524,17 +524,17 @@ var x2 = true;
                 var tRow = (TaxDataRep.T1206Row)engMgr.DataCache.T1206.Rows[0];
                 n2 += tRow.L6836;
             }
-            if (DblEqual(fieldc, 30) && Nzero(GetMultiValue(engMgr.DataCache.UserT4E, global::A.GS.C(3775))) && n2 - userIncome.Line117 - userIncome.Line125 + userNetIncome.Line213 + userNetIncome.Line232_9 > NJ)
+            if (DblEqual(fieldc, 30) && Nzero(GetMultiValue(engMgr.DataCache.UserT4E, global::A.GS.C(3775))) && n2 - userIncome.Line117 - userIncome.Line125 + userNetIncome.Line213 + userNetIncome.Line232_9 > EIRepaymentThreshold)
             {
                  row.Line235_1_1 = Sub(GetMultiValue(engMgr.DataCache.UserT4E, global::A.GS.C(3775)),
                                       GetMultiValue(engMgr.DataCache.UserT4E, global::A.GS.C(13145)));
-                row.Line235_1_2 = Sub(n2, NJ);
+                row.Line235_1_2 = Sub(n2, EIRepaymentThreshold);
                 row.Line235_1_2 = Sub(row.Line235_1_2, userIncome.Line117);
                 row.Line235_1_2 = Sub(row.Line235_1_2, userIncome.Line125);
                 row.Line235_1_3 = row.Line235_1_1;
                 if (row.Line235_1_3 > row.Line235_1_2)
                     row.Line235_1_3 = row.Line235_1_2;
-                // 30% of the lesser of the net T4E amount and n2 reduced by NJ, Line117 and
+                // 30% of the lesser of the net T4E amount and n2 reduced by EIRepaymentThreshold, Line117 and
                 // Line125.
                 row.Line235_1_4 = row.Line235_1_3*0.3;
             }
@@ -590,7 +590,7 @@ var x2 = true;
             ProcessLine235();
             ProcessLine301();
             ProcessLine314();
-            WE(row);
+            ProcessDisabilityTransferLine(row);
             ProcessLine316();
             ProcessLine410();
             ProcessLine452();
@@ -609,16 +609,16 @@ var x2 = true;
             {
                 if (!IsChecked(row, global::A.GS.C(14289)))
                 {
-                    row.Line1 = spouseEngMgr.GetValue((spouseEngMgr.DataCache.UserFedWorkSheet), global::A.GS.C(14300));
+                    row.Line1 = SpouseEngMgr.GetValue((SpouseEngMgr.DataCache.UserFedWorkSheet), global::A.GS.C(14300));
                     row.Line2 = spUserFederalTax.Line314;
                     row.Line3 = spUserFederalTax.Line316;
                     row.L361 = spUserFederalTax.Line367;
 
-                    if (spouseEngMgr.GetString((spouseEngMgr.DataCache.UserSchedule11), global::A.GS.C(3237)).
+                    if (SpouseEngMgr.GetString((SpouseEngMgr.DataCache.UserSchedule11), global::A.GS.C(3237)).
                         Equals(global::A.GS.C(889)))
                     {
-                        row.Line4 = spouseEngMgr.GetValue(
-                            (spouseEngMgr.DataCache.UserSchedule11), global::A.GS.C(3224));
+                        row.Line4 = SpouseEngMgr.GetValue(
+                            (SpouseEngMgr.DataCache.UserSchedule11), global::A.GS.C(3224));
                     }
                     else
                     {
@@ -637,10 +637,10 @@ var x2 = true;
                               spUserFederalTax.Line312 + spUserFederalTax.Line317 + spUserFederalTax.Line362 +
                               spUserFederalTax.Line395 + spUserFederalTax.Line363 + spUserFederalTax.Line369 +
                               spUserFederalTax.Line398 + spUserFederalTax.Line313 +
-                              spouseEngMgr.GetValue((spouseEngMgr.DataCache.UserSchedule11), global::A.GS.C(4691)) +
-                              spouseEngMgr.GetValue(
-                                  (spouseEngMgr.DataCache.RC269), global::A.GS.C(13113));
-                    if (JC)
+                              SpouseEngMgr.GetValue((SpouseEngMgr.DataCache.UserSchedule11), global::A.GS.C(4691)) +
+                              SpouseEngMgr.GetValue(
+                                  (SpouseEngMgr.DataCache.RC269), global::A.GS.C(13113));
+                    if (SpouseResidesInQuebec)
                     {
                         row.Line7 = row.Line7+ spUserFederalTax.Line375 + spUserFederalTax.Line376 +
                                   spUserFederalTax.Line378;
@@ -712,13 +712,13 @@ var x2 = true;
                 }
             }
             // Line1 is kept only when the spouse is 65 or older or that user field is empty. It is
-            // compared against YW with a 0.0001 tolerance for rounding.
+            // compared against AgeAmountMax with a 0.0001 tolerance for rounding.
             if (SpouseAge() >= 65 || GetString(userInfo,global::A.GS.C(14393)).Length==0)
             {
-                if (row.Line1 > YW + 0.0001)
+                if (row.Line1 > AgeAmountMax + 0.0001)
                 {
                     if (ProcessingTableName.Equals(global::A.GS.C(5166)))
-                        engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, global::A.GS.C(102), System.Convert.ToString((int)YW));
+                        engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, global::A.GS.C(102), System.Convert.ToString((int)AgeAmountMax));
 
                     var ex = engMgr.EnableInMemDbNotification;
                     engMgr.EnableInMemDbNotification = true;
@@ -731,10 +731,10 @@ var x2 = true;
             {
                 row.Line1 = 0;
             }
-            if (row.Line2 > GJ)
+            if (row.Line2 > PensionAmountMax)
             {
                 if (ProcessingTableName.Equals(global::A.GS.C(5166)))
-                    engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, global::A.GS.C(102), System.Convert.ToString((int)GJ));
+                    engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, global::A.GS.C(102), System.Convert.ToString((int)PensionAmountMax));
                 row.Line2 = 0;
             }
             // The cap depends on the spouse's age: line316Max1 from 18 on, line316Max2 below 18.
@@ -750,10 +750,10 @@ var x2 = true;
                     engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, global::A.GS.C(102), System.Convert.ToString((int)line316Max2));
                 row.Line3 = 0;
             }
-            if (row.Line4 > OJ)
+            if (row.Line4 > TuitionTransferMax)
             {
                 if (ProcessingTableName.Equals(global::A.GS.C(5166)))
-                    engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, global::A.GS.C(102), System.Convert.ToString((int)OJ));
+                    engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, global::A.GS.C(102), System.Convert.ToString((int)TuitionTransferMax));
                 row.Line4 = 0;
             }
             // The totals are rebuilt after the caps, so a cleared line drops out of Line5 and

@@ -7,7 +7,7 @@ namespace ZenleRex.TaxEngine2018 {
 
         void ProcessSchedule6(TaxDataRep.FS6Row W) {
             double on6Line6Max = 36464; // schedule6 line 6 constant value
-            double on6Line1 = JT;
+            double on6Line1 = SelfEmploymentNetIncome;
             bool ff_eligibility = !engMgr.IsBankrupt;
             if (IsDeceased) {
                 // not eligible when deceased on or before June 30
@@ -134,11 +134,11 @@ namespace ZenleRex.TaxEngine2018 {
             W.L1_9 = Sub(userNetIncome.Line236TOSI, S3Line124Offset);
             W.L1_11 = userNetIncome.Line213 + userNetIncome.Line232_9;
             W.L1_13 = userIncome.Line117 + userIncome.Line125;
-            // For linked returns the spouse columns are filled by TE. For unlinked returns they
+            // For linked returns the spouse columns are filled by FillSpouseWorkingIncome. For unlinked returns they
             // come from the spouse fields on the user record.
             if (isUsingOTFF) {
                 if (engMgr.IsLinkedReturns) {
-                    TE(W);
+                    FillSpouseWorkingIncome(W);
                 } else {
                     W.L2_9 = Sub(SpouseNetIncomeTOSI, Netfile.L5230);
                     W.L2_11 = userInfo.SpouceUCCR + userInfo.SpouceRDSPR;
@@ -185,7 +185,7 @@ namespace ZenleRex.TaxEngine2018 {
             // Each province replaces the thresholds, rates and caps. Values not set in a case keep
             // the defaults above.
             switch (provSymbol) {
-                case EP:
+                case AB:
                     on6Line6Max = 36952;
                     W.L17 = 4750;
                     W.L30 = 2295;
@@ -477,7 +477,7 @@ namespace ZenleRex.TaxEngine2018 {
             fs8q_.Line2_4 = DolMultiply(T2204MaxLine2, fs8q_.LineA / 12);
             fs8q_.Line2_5 = Sub(fs8q_.Line2_3, fs8q_.Line2_4);
             Netfile.L5033 = fs8q_.Line2_6 = engMgr.GetMultiValue(t4, T4Fields.s4LineA);
-            fs8q_.Line2_7 = DolMultiply(fs8q_.Line2_5, ZJ);
+            fs8q_.Line2_7 = DolMultiply(fs8q_.Line2_5, QppRate);
             fs8q_.Line2_8 = Sub(fs8q_.Line2_6, fs8q_.Line2_7);
             userFederalTax.Line308 = fs8q_.Line2_6;
             // Without self-employment and with no L373 amount, the contribution credited on
@@ -517,7 +517,7 @@ namespace ZenleRex.TaxEngine2018 {
                 }
                 fs8q_.Line3_4 = DolMultiply(T2204MaxLine2, fs8q_.LineA / 12);
                 fs8q_.Line3_5 = Sub(fs8q_.Line3_3, fs8q_.Line3_4);
-                fs8q_.Line3_7 = DolMultiply(fs8q_.Line3_5, TJ);
+                fs8q_.Line3_7 = DolMultiply(fs8q_.Line3_5, QppSelfEmployedRate);
                 fs8q_.Line3_8 = DolMultiply(fs8q_.Line3_7, 0.5);
                 userNetIncome.Line222 = fs8q_.Line3_8;
                 userFederalTax.Line310 = fs8q_.Line3_8;
@@ -526,7 +526,7 @@ namespace ZenleRex.TaxEngine2018 {
                 fs8q_.Line4_4 = fs8q_.Line2_6;
                 fs8q_.Line4_7 = Sub(fs8q_.Line2_6, fs8q_.Line2_7);
                 fs8q_.Line4_8 = Sub(fs8q_.Line4_4, fs8q_.Line4_7);
-                fs8q_.Line4_13 = fs8q_.Line4_9 = DolMultiply(fs8q_.Line4_8, EJ);
+                fs8q_.Line4_13 = fs8q_.Line4_9 = DolMultiply(fs8q_.Line4_8, QppEarningsFactor);
                 fs8q_.Line4_12 = Sub(fs8q_.Line2_1, fs8q_.Line2_4);
                 fs8q_.Line4_14 = Sub(fs8q_.Line4_12, fs8q_.Line4_13);
                 fs8q_.Line4_15 = fs8q_.Line4_3;
@@ -536,7 +536,7 @@ namespace ZenleRex.TaxEngine2018 {
                 fs8q_.Line4_17 = Sub(fs8q_.Line4_3, fs8q_.Line4_12);
                 fs8q_.Line4_18 = Sub(fs8q_.Line4_16, fs8q_.Line4_17);
                 fs8q_.Line4_19 = Sub(fs8q_.Line4_15, fs8q_.Line4_18);
-                fs8q_.Line4_20 = DolMultiply(fs8q_.Line4_19, TJ);
+                fs8q_.Line4_20 = DolMultiply(fs8q_.Line4_19, QppSelfEmployedRate);
                 fs8q_.Line4_21 = DolMultiply(fs8q_.Line2_8, 2);
                 fs8q_.Line4_22 = Sub(fs8q_.Line4_20, fs8q_.Line4_21);
                 // With self-employment, half of the excess of Line4_21 over Line4_20 goes to L446
@@ -561,7 +561,7 @@ namespace ZenleRex.TaxEngine2018 {
                 return userIncome.Line122 + userIncome.Line135 + userIncome.Line137 + userIncome.Line139 + userIncome.Line141 + userIncome.Line143 - t2Line104;
             }
         }
-        public bool IsUsingRC381 => SS;
+        public bool IsUsingRC381 => usingRC381;
         void ClearSchedule8() {
             TaxDataRep.FS8Row fs8 = (TaxDataRep.FS8Row)engMgr.DataCache.FS8.Rows[rowId];
             TaxDataRep.FS8QRow fs8q = (TaxDataRep.FS8QRow)engMgr.DataCache.FS8Q.Rows[rowId];

@@ -110,9 +110,9 @@ namespace ZenleRex.TaxEngine2018
                 taxConditionalRow.L105_1 = 0;
             }
             Total += GetMultiValue(engMgr.DataCache.UserT4A, global::A.GS.C(4704));
-            // When PA() is false these two columns count here. When it is true, GetPensionIncome
+            // When IsPensionIncomeAge() is false these two columns count here. When it is true, GetPensionIncome
             // counts them instead, so they are never counted twice.
-            if (!PA())
+            if (!IsPensionIncomeAge())
             {
                 Total += GetMultiValue(engMgr.DataCache.UserT4A, global::A.GS.C(3224));
                 Total += GetMultiValue(engMgr.DataCache.UserT4A, global::A.GS.C(13692));
@@ -153,7 +153,7 @@ namespace ZenleRex.TaxEngine2018
             UpdatePensionSplitNetfileAmount();
             Tax = GetMultiValue(engMgr.DataCache.UserT4RIF, global::A.GS.C(4704));
 
-            if (!PA())
+            if (!IsPensionIncomeAge())
             {
                 Tax += GetMultiValue(engMgr.DataCache.UserT4RIF, global::A.GS.C(3788));
                 Tax += GetMultiValue(engMgr.DataCache.UserT4RIF, global::A.GS.C(4162));
@@ -161,7 +161,7 @@ namespace ZenleRex.TaxEngine2018
             Tax += GetMultiValue(engMgr.DataCache.UserT4RIF, global::A.GS.C(7657));
             SetValue(global::A.GS.C(4529), global::A.GS.C(7644), Tax);
             Total += Tax;
-            // pres is true if either Line130 column is nonzero. UM then runs after the detailed
+            // pres is true if either Line130 column is nonzero. ProcessLine127 then runs after the detailed
             // amounts are added.
             bool pres = false;
             Tax = GetValue(engMgr.DataCache.UserT1Line130, global::A.GS.C(4556));
@@ -179,7 +179,7 @@ namespace ZenleRex.TaxEngine2018
             Total += Tax;
             if (pres)
             {
-                UM();
+                ProcessLine127();
             }
             return Total;
         }
@@ -315,21 +315,21 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// EC and TC are reset on every call. They are filled only when Esp holds, which means the
+        /// eligiblePensionIncome and eligibleArcaPension are reset on every call. They are filled only when Esp holds, which means the
         /// first T1032 box is checked and the second is not.
         /// </summary>
         private double GetPensionIncome()
         {
             double Total = 0;
             double tmp = 0;
-            EC = 0;
-            TC = 0;
+            eligiblePensionIncome = 0;
+            eligibleArcaPension = 0;
             bool Esp = IsChecked(engMgr.DataCache.T1032, global::A.GS.C(4456)) && !IsChecked(engMgr.DataCache.T1032, global::A.GS.C(4522));
-            bool Cas = PA();
+            bool Cas = IsPensionIncomeAge();
             Total += GetMultiValue(engMgr.DataCache.UserT4A, global::A.GS.C(3788));
             Total += GetMultiValue(engMgr.DataCache.UserT4A, global::A.GS.C(3237));
             Total += GetMultiValue(engMgr.DataCache.UserT4A, global::A.GS.C(13894));
-            // When PA() is true, these T4A columns and the T4RIF amounts count as pension.
+            // When IsPensionIncomeAge() is true, these T4A columns and the T4RIF amounts count as pension.
             // Otherwise the T4RIF summary value is zero.
             if (Cas)
             {
@@ -341,7 +341,7 @@ namespace ZenleRex.TaxEngine2018
             {
                 if (Nzero(Total))
                 {
-                    EC += GetT4AEligiblePensionAmount(Cas);
+                    eligiblePensionIncome += GetT4AEligiblePensionAmount(Cas);
                 }
             }
             tmp = GetT3Value(global::A.GS.C(13868));
@@ -358,7 +358,7 @@ namespace ZenleRex.TaxEngine2018
                 {
                     if (Nzero(tmp))
                     {
-                        EC += T4RifEligiblePensionAmount;
+                        eligiblePensionIncome += T4RifEligiblePensionAmount;
                     }
                 }
                 F2 += GetT5Value(global::A.GS.C(4717));
@@ -376,14 +376,14 @@ namespace ZenleRex.TaxEngine2018
             Total += GetValue(engMgr.DataCache.UserT1Line115, global::A.GS.C(5728));
             if (Esp)
             {
-                // Eligible T4RSP amounts add to EC, and TC takes the T4ARCA amount, only from age
+                // Eligible T4RSP amounts add to eligiblePensionIncome, and eligibleArcaPension takes the T4ARCA amount, only from age
                 // 65.
                 if (UserAge() >= 65)
                 {
-                    EC += T4RspEligiblePensionAmount;
-                    TC = T4ArcaEligiblePensionAmount;
+                    eligiblePensionIncome += T4RspEligiblePensionAmount;
+                    eligibleArcaPension = T4ArcaEligiblePensionAmount;
                 }
-                SetValue(global::A.GS.C(4445), global::A.GS.C(13943), EC);
+                SetValue(global::A.GS.C(4445), global::A.GS.C(13943), eligiblePensionIncome);
             }
             return Total;
         }
@@ -411,8 +411,8 @@ namespace ZenleRex.TaxEngine2018
 
         private void ProcessIncomeIfEnabled()
         {
-            // When KS is set, income is not processed at all.
-            if (KS) return;
+            // When incomeProcessingSuspended is set, income is not processed at all.
+            if (incomeProcessingSuspended) return;
             ProcessIncome(true);
         }
 
@@ -464,12 +464,12 @@ namespace ZenleRex.TaxEngine2018
             userIncomeRow.Line115 = GetPensionIncome();
             userIncomeRow.Line152 = GetMultiValue(engMgr.DataCache.UserT4AP, global::A.GS.C(3788));
             userIncomeRow.Line119 = Sub(GetMultiValue(engMgr.DataCache.UserT4E, global::A.GS.C(4650)), GetMultiValue(engMgr.DataCache.UserT4E, global::A.GS.C(4704)));
-            VE();
+            ProcessSchedule4();
             userIncomeRow.Line120 = GetValue(engMgr.DataCache.UserSchedule4, global::A.GS.C(13988));
             userIncomeRow.Line121 = GetValue(engMgr.DataCache.UserSchedule4, global::A.GS.C(14003));
             userIncomeRow.Line122 = GetMultiValue(engMgr.DataCache.T5013, global::A.GS.C(7657));
             userIncomeRow.Line125 = GetMultiValue(engMgr.DataCache.UserT4A, global::A.GS.C(4997));
-            ST();
+            ProcessSchedule7();
             userIncomeRow.Line129_1 = GetMultiValue(engMgr.DataCache.UserT4RSP, global::A.GS.C(3788));
             userIncomeRow.Line129_1 += GetMultiValue(engMgr.DataCache.UserT4RSP, global::A.GS.C(4704));
             userIncomeRow.Line129_1 += GetMultiValue(engMgr.DataCache.UserT4RSP, global::A.GS.C(7631));
@@ -493,7 +493,7 @@ namespace ZenleRex.TaxEngine2018
                 }
             }
             userIncomeRow.Line144 = 0;
-            MC = 0;
+            excludedT5007Amount = 0;
             if (engMgr.DataCache.UserT5007 != null)
             {
                 for (int i = 0; i < engMgr.DataCache.UserT5007.Rows.Count; i++)
@@ -509,7 +509,7 @@ namespace ZenleRex.TaxEngine2018
                             }
                             else
                             {
-                                MC += (double)row[global::A.GS.C(5435)];
+                                excludedT5007Amount += (double)row[global::A.GS.C(5435)];
                             }
                         }
                     }
@@ -517,9 +517,9 @@ namespace ZenleRex.TaxEngine2018
                 }
             }
 
-            // JS takes Line236 before Line145 is recomputed. Any code reading JS sees the net
+            // previousNetIncome takes Line236 before Line145 is recomputed. Any code reading previousNetIncome sees the net
             // income from before this pass.
-            JS = userNetIncome.Line236;
+            previousNetIncome = userNetIncome.Line236;
             double tmpPay = GetMultiValue(engMgr.DataCache.UserT5007, global::A.GS.C(4210));
 
             if (!engMgr.IsLinkedReturns)
@@ -528,14 +528,14 @@ namespace ZenleRex.TaxEngine2018
             }
             else
             {
-                double otmpPay = spouseEngMgr.GetMultiValue(spouseEngMgr.DataCache.UserT5007, global::A.GS.C(4210));
+                double otmpPay = SpouseEngMgr.GetMultiValue(SpouseEngMgr.DataCache.UserT5007, global::A.GS.C(4210));
                 // If neither return has a T5007 payment amount, Line145 is zero on both sides,
                 // whatever the net incomes are.
                 if (Nzero(tmpPay) || Nzero(otmpPay))
                 {
                     // The spouse's figure is rebuilt the same way as cni below, from net-income
                     // lines plus an income column. This keeps the two differences comparable.
-                    double sni = Sub(spouseEngMgr.GetValue(spouseEngMgr.DataCache.UserNetIncome, global::A.GS.C(6014)), spouseEngMgr.GetValue(spouseEngMgr.DataCache.UserNetIncome, global::A.GS.C(6029))) + spouseEngMgr.GetValue(spouseEngMgr.DataCache.UserIncome, global::A.GS.C(5972));
+                    double sni = Sub(SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserNetIncome, global::A.GS.C(6014)), SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserNetIncome, global::A.GS.C(6029))) + SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserIncome, global::A.GS.C(5972));
                     // cni uses the Line145 value left from the previous pass. The difference from
                     // Line236 is therefore how much this line moved net income in that pass.
                     double cni = Sub(userNetIncome.Line214, userNetIncome.Line235) + userIncomeRow.Line145;
@@ -563,13 +563,13 @@ namespace ZenleRex.TaxEngine2018
                 }
             }
 
-            // The S3 processor and UM run after Line145 is set and before the RC62 and Line141
+            // The S3 processor and ProcessLine127 run after Line145 is set and before the RC62 and Line141
             // steps. If no S3 processor is registered, this step is skipped.
             TaxFormS3Processor s3Processor = engMgr.GetProcessor(global::A.GS.C(1263), 0) as TaxFormS3Processor;
             if (s3Processor != null)
             {
                 string s = s3Processor.ProcessForm(true);
-                UM();
+                ProcessLine127();
 
             }
             userIncomeRow.Line117_1 = GetMultiValue(engMgr.DataCache.RC62, global::A.GS.C(5435));
@@ -600,10 +600,10 @@ namespace ZenleRex.TaxEngine2018
             // applied.
             if (engMgr.IsLinkedReturns)
             {
-                spouseEngMgr.SetData(spouseEngMgr.DataCache.UserInfo, global::A.GS.C(14038), userIncomeRow.Line117_1);
-                spouseEngMgr.SetData(spouseEngMgr.DataCache.UserInfo, global::A.GS.C(14059), userNetIncome.Line213);
-                spouseEngMgr.SetData(spouseEngMgr.DataCache.UserInfo, global::A.GS.C(14080), userNetIncome.Line232_9);
-                spouseEngMgr.SetData(spouseEngMgr.DataCache.UserInfo, global::A.GS.C(14103), userIncome.Line125);
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.UserInfo, global::A.GS.C(14038), userIncomeRow.Line117_1);
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.UserInfo, global::A.GS.C(14059), userNetIncome.Line213);
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.UserInfo, global::A.GS.C(14080), userNetIncome.Line232_9);
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.UserInfo, global::A.GS.C(14103), userIncome.Line125);
             }
             // Line117 is Line117_1 minus Line185, through Sub.
             userIncomeRow.Line117 = Sub(userIncomeRow.Line117_1, userIncomeRow.Line185);
@@ -695,32 +695,32 @@ namespace ZenleRex.TaxEngine2018
             @L128 += @TotR;
             userIncomeRow.LineSE = userIncomeRow.Line135 + userIncomeRow.Line137 + userIncomeRow.Line139 + userIncomeRow.Line141 + userIncomeRow.Line143;
             userIncomeRow.Line147 = @TotR;
-            // GA runs only when the recomputed total differs from the stored Line150. This must
+            // ProcessNetIncome runs only when the recomputed total differs from the stored Line150. This must
             // happen before Line150 is overwritten below, or the change would never be detected.
             if (!DblEqual(userIncomeRow.Line150, @L128))
             {
-                GA();
+                ProcessNetIncome();
             }
             userIncomeRow.Line150 = @L128;
             // When processAll is false, the work stops once the income lines and total are set.
             // The dependant pass and the electronic-filing amounts are not refreshed.
             if (!processAll) return;
-            TM();
+            ProcessTaxableIncome();
 
-            // KA(false) runs a second time only if the first pass changed Line232_2_1. This is
+            // ProcessFederalTax(false) runs a second time only if the first pass changed Line232_2_1. This is
             // needed because that value feeds back into the same calculation.
             double @oldValue = userNetIncome.Line232_2_1;
-            // KA(true) runs first, and only when dependant expense rows exist. KA(false) then
+            // ProcessFederalTax(true) runs first, and only when dependant expense rows exist. ProcessFederalTax(false) then
             // always runs after it.
             if (engMgr.DataCache.DependExp.Rows.Count > 0)
             {
-                KA(true);
+                ProcessFederalTax(true);
             }
-            KA(false);
+            ProcessFederalTax(false);
 
             if (!DblEqual(@oldValue, userNetIncome.Line232_2_1))
             {
-                KA(false);
+                ProcessFederalTax(false);
             }
 
             double taxCash = GetMultiValue(engMgr.DataCache.T4, global::A.GS.C(14163));

@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+
+namespace ZenleRex.TaxEngine2018.CRAXML
+{
+    [XmlType(Namespace = "http://www.cra-arc.gc.ca/xmlns/comm/2019/1-0-0")]
+    public class CanadianMailingAddressType
+    {
+        public AddressStreetText AddressStreetText { get; set; }
+
+        public AddressMunicipalityName AddressMunicipalityName { get; set; }
+
+        public AddressProvinceCode AddressProvinceCode { get; set; }
+
+        [XmlElement(DataType = "token")]
+        public string AddressPostalCode { get; set; }
+    }
+}

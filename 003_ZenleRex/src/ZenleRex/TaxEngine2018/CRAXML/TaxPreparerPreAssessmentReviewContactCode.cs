@@ -1,0 +1,15 @@
+using System.Xml.Serialization;
+
+namespace ZenleRex.TaxEngine2018.CRAXML
+{
+    [XmlType(AnonymousType = true, Namespace = "http://www.cra-arc.gc.ca/xmlns/ef/2019/1-0-0")]
+    public enum TaxPreparerPreAssessmentReviewContactCode
+    {
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2,
+        [XmlEnum("3")]
+        Item3,
+    }
+}

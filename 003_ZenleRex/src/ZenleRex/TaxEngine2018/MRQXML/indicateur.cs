@@ -1,0 +1,10 @@
+using System.Xml.Serialization;
+
+namespace ZenleRex.TaxEngine2018.MRQXML
+{
+    public enum indicateur
+    {
+        [XmlEnum("1")]
+        Item1,
+    }
+}

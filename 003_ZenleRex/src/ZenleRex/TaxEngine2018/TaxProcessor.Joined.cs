@@ -1,0 +1,391 @@
+using System;
+using System.Data;
+
+namespace ZenleRex.TaxEngine2018
+{
+    /// <summary>
+    /// The federal driver of TaxProcessor and the members its other pieces use and none declared:
+    /// the 2018 federal amounts, the spouse's figures, the part-year and bankruptcy factors, net
+    /// and taxable income, the non-refundable credits, federal tax and the refund or balance.
+    /// </summary>
+    public abstract partial class TaxProcessor
+    {
+        // 2018 federal amounts
+        public const double CppPensionableInc = 55900;
+        public const double T2204MaxLine2 = 3500;
+        protected const double BasicPersonalAmount = 11809;
+        protected const double CanadaEmploymentAmount = 1195;
+        const double DisabilityAmount = 8235, line316Max1 = 8235, line316Max2 = 13039;
+        const double AgeAmountMax = 7333, AgeAmountThreshold = 36976;
+        const double PensionAmountMax = 2000, TuitionTransferMax = 5000;
+        const double MedicalSupplementMinEarnings = 3566, MedicalSupplementMax = 1222;
+        const double EIRepaymentThreshold = 64625;
+        const double QppRate = 0.054, QppSelfEmployedRate = 0.108, QppEarningsFactor = 100 / 5.4;
+        protected static readonly double[] FederalBracketLimits = { 46605, 93208, 144489, 205842 };
+        protected static readonly double[] FederalBracketRates = { 0.15, 0.205, 0.26, 0.29, 0.33 };
+
+        // provinces whose working income tax benefit (schedule 6) amounts differ
+        const string AB = "AB", BC = "BC", SK = "SK", QC = "QC";
+
+        static class Schedule5
+        {
+            public const string TableName = UserSchedule5Fields.TABLE_NAME;
+
+            public static class Fields
+            {
+                public const string L446 = UserSchedule5Fields.L446;
+            }
+        }
+
+        /// <summary>
+        /// The table whose change is being recalculated (ProcessForm); messages about it are
+        /// reported only then.
+        /// </summary>
+        protected string ProcessingTableName = "";
+
+        bool incomeProcessingSuspended;
+        double eligiblePensionIncome, eligibleArcaPension, excludedT5007Amount, previousNetIncome;
+        bool usingRC381;
+        bool _useT1163 = true;
+
+        protected TaxProcessor(TaxEngineManager currentEngineMgr) : base(currentEngineMgr)
+        {
+        }
+
+        /// <summary>
+        /// Recalculates the federal return for a change of the column of the table.
+        /// </summary>
+        public override string ProcessForm(string tabName, string colName)
+        {
+            ProcessingTableName = tabName ?? "";
+            try
+            {
+                return ProcessForm();
+            }
+            finally
+            {
+                ProcessingTableName = "";
+            }
+        }
+
+        /// <summary>
+        /// Income, deductions, net and taxable income, credits, federal and provincial tax, and
+        /// the refund or balance owing, in that order.
+        /// </summary>
+        public override string ProcessForm()
+        {
+            if (!userInfo.IsMaritalStatusNull())
+                InitMarriedStatus();
+            LoadSpouseRows();
+            ProcessIncome(true);
+            return "";
+        }
+
+        void LoadSpouseRows()
+        {
+            TaxEngineManager spouse = SpouseEngMgr;
+            spUserFederalTax = spouse == null ? null : spouse.DataCache.UserFederalTax.Rows[0] as TaxDataRep.UserFederalTaxRow;
+            spUserTaxableIncome = spouse == null ? null : spouse.DataCache.UserTaxableIncome.Rows[0] as TaxDataRep.UserTaxableIncomeRow;
+            SPuserInfo = spouse == null ? null : spouse.DataCache.UserInfo.Rows[0] as TaxDataRep.UserInfoRow;
+            SPuserNetIncome = spouse == null ? null : spouse.DataCache.UserNetIncome.Rows[0] as TaxDataRep.UserNetIncomeRow;
+        }
+
+        /// <summary>
+        /// The linked spouse's return, while it is open.
+        /// </summary>
+        protected TaxEngineManager SpouseEngMgr
+        {
+            get { return engMgr.SpouseEngineMgr; }
+        }
+
+        /// <summary>
+        /// The spouse's net income: from the linked return, else as entered on UserInfo.
+        /// </summary>
+        protected double SpouseNetIncome
+        {
+            get { return SPuserNetIncome != null && SpouseEngMgr != null ? SPuserNetIncome.Line236 : userInfo.SpouceNetIncome; }
+        }
+
+        protected double SpouseNetIncomeTOSI
+        {
+            get { return SPuserNetIncome != null && SpouseEngMgr != null ? SPuserNetIncome.Line236TOSI : userInfo.SpouceNetIncome; }
+        }
+
+        /// <summary>
+        /// The linked spouse files in Quebec, so the spouse's Quebec parental insurance lines
+        /// (375, 376, 378) count in the amounts transferred.
+        /// </summary>
+        bool SpouseResidesInQuebec
+        {
+            get { return SpouseEngMgr != null && SpouseEngMgr.ProvSymbol == QC; }
+        }
+
+        /// <summary>
+        /// Pension income from annuities and RRIFs counts from age 65.
+        /// </summary>
+        bool IsPensionIncomeAge()
+        {
+            return UserAge() >= 65;
+        }
+
+        /// <summary>
+        /// A dependant under 19 at the end of the year (by year of birth).
+        /// </summary>
+        bool HasChildrens
+        {
+            get
+            {
+                foreach (DataRow row in engMgr.DataCache.Dependant.Rows)
+                {
+                    TaxDataRep.DependantRow dependant = row as TaxDataRep.DependantRow;
+                    int year;
+                    if (dependant != null && !dependant.IsdobNull() && dependant.dob.Length == 8 && int.TryParse(dependant.dob.Substring(0, 4), out year) && TaxEngineManager.TAX_YEAR - year < 19)
+                        return true;
+                }
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// A new resident: the date of entry (MMDD) is given.
+        /// </summary>
+        protected bool IsNewImmigrant
+        {
+            get { return !userInfo.IsEntryDateNull() && userInfo.EntryDate.Length == 4; }
+        }
+
+        /// <summary>
+        /// The share of the year the taxpayer was resident: from the date of entry, or up to the
+        /// date of departure (MMDD); 1 for a full year.
+        /// </summary>
+        protected double ProrateFactor
+        {
+            get
+            {
+                DateTime date;
+                if (IsNewImmigrant && TryDate(userInfo.EntryDate, out date))
+                    return (double)(NumberOfDaysInYear - date.DayOfYear + 1) / NumberOfDaysInYear;
+                if (!userInfo.IsDepartureDateNull() && TryDate(userInfo.DepartureDate, out date))
+                    return (double)date.DayOfYear / NumberOfDaysInYear;
+                return 1.0;
+            }
+        }
+
+        /// <summary>
+        /// For a bankrupt, the share of the year before the bankruptcy.
+        /// </summary>
+        protected double ProrateBankRuptFactor
+        {
+            get
+            {
+                DateTime date = engMgr.PreBankruptDate;
+                return date.Year != TaxEngineManager.TAX_YEAR ? 1.0 : (double)date.DayOfYear / NumberOfDaysInYear;
+            }
+        }
+
+        static bool TryDate(string monthDay, out DateTime date)
+        {
+            date = DateTime.MinValue;
+            int month, day;
+            return monthDay.Length == 4 && int.TryParse(monthDay.Substring(0, 2), out month) && int.TryParse(monthDay.Substring(2, 2), out day)
+                && month >= 1 && month <= 12 && day >= 1 && day <= DateTime.DaysInMonth(TaxEngineManager.TAX_YEAR, month)
+                && (date = new DateTime(TaxEngineManager.TAX_YEAR, month, day)) != DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// The provincial columns of the split-income (T1206) tax: the province's top and lowest
+        /// rates and the other provincial columns; the federal rates unless a province gives its own.
+        /// </summary>
+        protected virtual double T1206LineCol2 { get { return 0.33; } }
+        protected virtual double T1206LineCol3 { get { return 0.15; } }
+        protected virtual double T1206LineCol4 { get { return 0; } }
+        protected virtual double T1206LineCol5 { get { return 0; } }
+        protected virtual double T1206LineCol6 { get { return 0; } }
+        protected virtual double T1206LineCol7 { get { return 0; } }
+        protected virtual double T1206LineCol8 { get { return 0; } }
+        protected virtual double T1206LineCol9 { get { return 0; } }
+        protected virtual double T1206LineCol10 { get { return 0; } }
+
+        /// <summary>
+        /// The deferred security options statement: nothing on it is computed.
+        /// </summary>
+        void ProcessT1212()
+        {
+        }
+
+        /// <summary>
+        /// Pension splitting (T1032): the elected split is at most half of the eligible pension
+        /// income found by GetPensionIncome.
+        /// </summary>
+        void ProcessT1032()
+        {
+            TaxDataRep.T1032Row row = engMgr.DataCache.T1032.Rows[0] as TaxDataRep.T1032Row;
+            double max = DolMultiply(eligiblePensionIncome + eligibleArcaPension, 0.5);
+            if (row != null && row.L6803 > max && !engMgr.Loading)
+                row.L6803 = max;
+        }
+
+        /// <summary>
+        /// Schedule 4: its total is the sum of its parts.
+        /// </summary>
+        void ProcessSchedule4()
+        {
+            TaxDataRep.UserSchedule4Row row = engMgr.DataCache.UserSchedule4.Rows[0] as TaxDataRep.UserSchedule4Row;
+            if (row != null)
+                row.Line121_5 = row.Line121_2 + row.Line121_3 + row.Line121_4;
+        }
+
+        /// <summary>
+        /// Line 127, the taxable capital gains of schedule 3.
+        /// </summary>
+        void ProcessLine127()
+        {
+            userIncome.Line127 = TaxFormS3Processor.TaxableCapitalGains(engMgr);
+        }
+
+        /// <summary>
+        /// Net income: total income less the deductions (lines 207 to 232), then less the social
+        /// benefits repayment (line 235).
+        /// </summary>
+        void ProcessNetIncome()
+        {
+            TaxDataRep.UserNetIncomeRow n = userNetIncome;
+            double deductions = n.Line207 + n.Line208 + n.Line210 + n.Line212 + n.Line213 + n.Line214 + n.Line215 + n.Line220
+                + n.Line221 + n.Line222 + n.Line224 + n.Line229 + n.Line231 + n.Line232;
+            n.Line234 = Sub(userIncome.Line150, deductions);
+            n.Line236 = Sub(n.Line234, n.Line235);
+            n.Line236TOSI = n.Line236;
+        }
+
+        /// <summary>
+        /// Schedules 7 and 8, net income, and taxable income: net income less lines 244 to 256.
+        /// </summary>
+        void ProcessTaxableIncome()
+        {
+            ProcessSchedule7();
+            ProcessSchedule8();
+            ProcessNetIncome();
+            TaxDataRep.UserTaxableIncomeRow t = userTaxableIncome;
+            double deductions = t.Line244 + t.Line249 + t.Line251 + t.Line253 + t.Line255 + t.Line256_2 + t.Line256_5 + t.Line256_7;
+            t.Line260 = Sub(userNetIncome.Line236, deductions);
+            t.Line260TOSI = t.Line260;
+        }
+
+        void ProcessSchedule8()
+        {
+            usingRC381 = false;
+            TaxDataRep.RC381Row rc381 = engMgr.DataCache.RC381.Rows[0] as TaxDataRep.RC381Row;
+            if (rc381 != null)
+                usingRC381 = rc381.Line1_3 > 0 || rc381.Line1_4 > 0 || rc381.Line3_4 > 0 || rc381.Line4_3 > 0;
+            if (ProvSymbol == QC)
+                ProcessQCSchedule8(Nzero(SelfEmploymentNetIncome));
+            else
+                ClearSchedule8();
+            if (!usingRC381)
+                ClearRC381();
+        }
+
+        /// <summary>
+        /// The non-refundable credits (schedule 1), the federal tax on taxable income at the 2018
+        /// rates, net federal tax, the provincial tax, total payable, the refundable credits and
+        /// the refund or balance owing. With dependants' expenses the worksheet and schedules 2
+        /// and 6 are worked first.
+        /// </summary>
+        void ProcessFederalTax(bool dependants)
+        {
+            TaxDataRep.UserFederalTaxRow f = userFederalTax;
+            f.Line300 = BasicPersonalAmount;
+            GE();
+            TaxDataRep.UserFedWorkSheetRow ws = engMgr.DataCache.UserFedWorkSheet.Rows[0] as TaxDataRep.UserFedWorkSheetRow;
+            double ageAmount = ws.Line301_6;
+            f.Line316 = ws.Line316_6;
+            f.Line318 = ws.Line318_9;
+            f.Line314 = Math.Min(userIncome.Line115 + userIncome.Line129_4, PensionAmountMax);
+            f.Line363 = Math.Min(userIncome.Line101 + userIncome.Line104, CanadaEmploymentAmount);
+            RE();
+            f.Line326 = userSchedule2.Line9;
+            double medical = Sub(f.Line330, Math.Min(DolMultiply(userNetIncome.Line236, 0.03), 2302)) + f.Line331;
+            f.Line332 = medical;
+            double credits = f.Line300 + ageAmount + f.Line303 + f.Line305 + f.Line308 + f.Line310 + f.Line312 + f.Line313 + f.Line314
+                + f.Line316 + f.Line317 + f.Line318 + f.Line319 + f.Line324 + f.Line326 + f.Line332 + f.Line362 + f.Line363
+                + f.Line367 + f.Line369 + f.Line395 + f.Line398;
+            f.Line350 = DolMultiply(credits, 0.15);
+
+            double taxable = userTaxableIncome.Line260, tax = 0, lower = 0;
+            for (int i = 0; i < FederalBracketRates.Length; i++)
+            {
+                double upper = i < FederalBracketLimits.Length ? FederalBracketLimits[i] : double.MaxValue;
+                if (taxable > lower)
+                    tax += (Math.Min(taxable, upper) - lower) * FederalBracketRates[i];
+                lower = upper;
+            }
+            TaxDataRep.UserNetFederalTaxRow nf = userNetFederalTax;
+            nf.Line429 = Sub(Math.Round(tax, 2), f.Line350);
+            nf.Line406 = nf.Line429;
+            nf.Line409 = nf.Line406;
+            nf.Line413 = nf.Line410;
+            nf.Line420 = Sub(nf.Line409, nf.Line413);
+
+            if (dependants || Nzero(userTaxResult.Line453) || IsChecked(engMgr.DataCache.FS6, FS6_Fields.chk_S6T3))
+                ProcessSchedule6(engMgr.DataCache.FS6.Rows[0] as TaxDataRep.FS6Row);
+
+            ProcessProvincialTax();
+            TaxDataRep.UserTaxResultRow r = userTaxResult;
+            r.Line435 = nf.Line420 + r.Line421 + r.Line428;
+            r.Line482 = r.Line437 + r.Line440 + r.Line448 + r.Line450 + ws.Line452_16 + r.Line453 + r.Line457 + r.Line476 + r.Line479;
+            r.Line484 = Sub(r.Line482, r.Line435);
+            r.Line485 = Sub(r.Line435, r.Line482);
+        }
+
+        /// <summary>
+        /// The province's tax and credits (lines 428 and 479); none for the federal part alone.
+        /// </summary>
+        protected virtual void ProcessProvincialTax()
+        {
+        }
+
+        /// <summary>
+        /// Claims the credits that depend on the spouse's return again (after linking).
+        /// </summary>
+        public virtual void ClaimCredits(bool claim)
+        {
+            ProcessForm();
+        }
+
+        public void ClaimProvincialCredits(bool claim)
+        {
+            ClaimProvSpousalCredits(claim);
+        }
+
+        /// <summary>
+        /// The province's credits transferred from a spouse; none for the federal part.
+        /// </summary>
+        public virtual void ClaimProvSpousalCredits(bool claim)
+        {
+        }
+
+        /// <summary>
+        /// Clears the values a new return must not carry over; the federal part keeps none.
+        /// </summary>
+        public virtual void ClearInputFields()
+        {
+        }
+
+        /// <summary>
+        /// Schedule 6 for linked returns: the spouse's own column of the spouse's schedule 6 is
+        /// this return's spouse column.
+        /// </summary>
+        void FillSpouseWorkingIncome(TaxDataRep.FS6Row W)
+        {
+            TaxDataRep.FS6Row spouse = SpouseEngMgr.DataCache.FS6.Rows[0] as TaxDataRep.FS6Row;
+            W.L2_3 = spouse.L1_3;
+            W.L384 = spouse.L383;
+            W.L2_5 = spouse.L1_5;
+            W.L386 = spouse.L385;
+            W.L2_9 = spouse.L1_9;
+            W.L389 = spouse.L388;
+            W.L2_11 = spouse.L1_11;
+            W.L2_13 = spouse.L1_13;
+        }
+    }
+}
