@@ -22,6 +22,8 @@ namespace ZenleRex.Tests
         public void Dispose()
         {
             CloseAll();
+            ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, null);
+            ApplicationStorage.SetProperty(CRAWebServiceHandler.T1135ServerSetting, null);
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(file), Path.GetFileName(file) + "*"))
                 File.Delete(f);
         }
@@ -261,6 +263,97 @@ namespace ZenleRex.Tests
             {
                 TaxApplication.ErrorReported -= report;
                 DependantsChangeNotifier.DependantsChanged -= changed;
+            }
+        }
+
+        // The tables of the return that CRAWebServiceHandler reads and writes (not in the engine's DataSet).
+        static void AddNetfileTables(TaxEngineManager engine, int netFileId, string sin)
+        {
+            DataTable submit = engine.DataCache.Tables.Add(TaxEngineManager.NETFILE_SUBMIT_SECTION);
+            submit.Columns.Add("NetFileId", typeof(int));
+            submit.Columns.Add("SocialInsuranceNumber", typeof(string));
+            submit.Columns.Add("result", typeof(string));
+            submit.Rows.Add(netFileId, sin, "");
+            DataTable submitted = engine.DataCache.Tables.Add("netfile_submit");
+            submitted.Columns.Add("Confirmation_Number", typeof(string));
+            submitted.Columns.Add("cra_message_date", typeof(string));
+            engine.DataCache.Tables.Add("ReportButton").Columns.Add("InformationReportCreationDateToday", typeof(string));
+        }
+
+        const string Netfile = "<netfile><return_data><document><T1><SIN>046454286</SIN></T1></document></return_data></netfile>";
+
+        TaxEngineManager NetfileReturn(NetfileServer.NetfileServer server, string sin)
+        {
+            ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, server.Url);
+            TaxEngineManager engine = NewReturn(046454286);
+            AddNetfileTables(engine, 12345678, sin);
+            engine.DBDriver = new SQLiteDbDriver(file);
+            return engine;
+        }
+
+        [Fact]
+        public void ReturnTransmittedToTheServiceIsConfirmedOnceThenRefusedAsAlreadyFiled()
+        {
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                TaxEngineManager engine = NetfileReturn(server, "046454286");
+                CRAWebServiceHandler handler = new CRAWebServiceHandler();
+
+                Assert.True(handler.TransmitReturn(Netfile, false, true, "Ann", "", "Lee"), handler.TransmissionException);
+                Assert.Matches("^[0-9A-F]{8}$", handler.Confirmation);
+                Assert.Equal(handler.Confirmation, engine.GetString("netfile_submit", "Confirmation_Number"));
+                Assert.Contains("<a href=\"" + handler.Confirmation + "\">" + handler.Confirmation + "</a>", handler.CraMessage);
+                Assert.False(handler.IsError16);
+
+                CRAWebServiceHandler again = new CRAWebServiceHandler();
+                Assert.False(again.TransmitReturn(Netfile, true, false, "", "", ""));
+                Assert.True(again.IsError16);
+                Assert.Equal("", again.Confirmation);
+                Assert.Contains("A return for 0912345678 and 2018 was already filed.", again.TransmissionException);
+            }
+        }
+
+        [Fact]
+        public void ReturnRefusedByTheServiceGivesItsReasons()
+        {
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                NetfileReturn(server, "0464542");
+                CRAWebServiceHandler handler = new CRAWebServiceHandler();
+
+                Assert.False(handler.TransmitReturn("<netfile><return_data><document></document></return_data></netfile>", false, false, "", "", ""));
+                Assert.False(handler.IsError16);
+                Assert.Contains("postal_code '0464-54-2' does not hold nine digits.<br>The document of the return is empty.", handler.TransmissionException);
+            }
+        }
+
+        [Fact]
+        public void T1135IsTransmittedToItsService()
+        {
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                ApplicationStorage.SetProperty(CRAWebServiceHandler.T1135ServerSetting, server.Url);
+                TaxEngineManager engine = NetfileReturn(server, "046454286");
+                foreach (string column in new[] { "ReferenceNumber", "Confirmation_Number", "FinancialStatement_date" })
+                    engine.DataCache.T1135.Columns.Add(column, typeof(string));
+                CRAWebServiceHandler handler = new CRAWebServiceHandler();
+
+                Assert.True(handler.TransmitT1135("<t1135><t1135_return_data><document><T1135/></document></t1135_return_data></t1135>"), handler.TransmissionException);
+                Assert.Equal(handler.Confirmation, engine.GetString(TaxEngineManager.T1135_SECTION, "Confirmation_Number"));
+            }
+        }
+
+        [Fact]
+        public void TermsAndConditionsComeFromTheService()
+        {
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, server.Url);
+                CRAWebServiceHandler handler = new CRAWebServiceHandler();
+                handler.RequestTermAndCondition();
+                Assert.Equal("Terms and conditions of NETFILE", handler.TermAndConditionLabel);
+                Assert.Equal("Read the terms", handler.TermAndConditionLinkTitle);
+                Assert.StartsWith("http://127.0.0.1:", handler.TermAndConditionLinkHTTP);
             }
         }
     }
