@@ -17,12 +17,28 @@ namespace ZenleRex.TaxEngine
         /// </summary>
         public static readonly Dictionary<string, Func<TaxEngineManager, int, TaxFormProcessor>> ProcessorMakers = new Dictionary<string, Func<TaxEngineManager, int, TaxFormProcessor>>
         {
-            // farm statement T2042
+            // business statement T2125 (for a Quebec return its TP-80 processor: AddQuebecMakers)
+            { global::A.GS.C(40), (m, row) => !HasSeq(m.DataCache.T2124P1, row) ? null : new TaxFormT2124Processor(m, row) },
+            // farm statements: AgriStability T1163 (one) and T2042
+            { global::A.GS.C(14), (m, row) => row != 0 ? null : new TaxFormT1163Processor(m) },
             { global::A.GS.C(55), (m, row) => row >= m.DataCache.T2042P1.Rows.Count ? null : new TaxFormT2042Processor(m, row) },
             // rental statement T776, employment expenses T777, capital gains schedule 3
             { global::A.GS.C(70), (m, row) => row >= TaxFormT776Processor.T776COUNT || row >= m.DataCache.T776P1.Rows.Count ? null : new TaxFormT776Processor(m, row) },
             { global::A.GS.C(83), (m, row) => row >= TaxFormT777Processor.T777COUNT ? null : new TaxFormT777Processor(m, row) },
             { global::A.GS.C(1263), (m, row) => row != 0 ? null : new TaxFormS3Processor(m) },
+        };
+
+        /// <summary>
+        /// The form whose processor recalculates when a value of the table changes; the form's
+        /// row is the changed row's Seq.
+        /// </summary>
+        public static readonly Dictionary<string, string> ProcessorTables = new Dictionary<string, string>
+        {
+            { "T2124P1", global::A.GS.C(40) }, { "T2124P2", global::A.GS.C(40) }, { "T2124P3", global::A.GS.C(40) }, { "T2124P4", global::A.GS.C(40) },
+            { "T1163P1", global::A.GS.C(14) }, { "T1163P2", global::A.GS.C(14) }, { "T1163P3", global::A.GS.C(14) }, { "T1175P1", global::A.GS.C(14) },
+            { "T2042P1", global::A.GS.C(55) }, { "T2042P2", global::A.GS.C(55) }, { "T2042P5", global::A.GS.C(55) },
+            { "T776P1", global::A.GS.C(70) }, { "T776P2", global::A.GS.C(70) },
+            { "UserSchedule3", global::A.GS.C(1263) },
         };
 
         static TaxEngineManager()
@@ -68,22 +84,63 @@ namespace ZenleRex.TaxEngine
             return form;
         }
 
+        bool processing;
+
+        /// <summary>
+        /// A value changed: the processor of the statement the table belongs to recalculates, then
+        /// the return's processor. Values the processors write while recalculating do not start
+        /// another recalculation.
+        /// </summary>
         partial void ProcessChange(string table, string column, int row)
         {
-            TaxFormProcessor form;
-            if (processors.TryGetValue(table + "#" + row, out form))
-                form.ProcessForm(table, column);
-            if (processor != null)
-                processor.ProcessForm(table, column);
+            if (processing)
+                return;
+            processing = true;
+            try
+            {
+                string form;
+                DataTable t = FindTable(table);
+                if (ProcessorTables.TryGetValue(table, out form) && t != null && row < t.Rows.Count)
+                {
+                    TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
+                    if (statement != null)
+                        statement.ProcessForm(table, column);
+                }
+                if (processor != null)
+                    processor.ProcessForm(table, column);
+            }
+            finally
+            {
+                processing = false;
+            }
         }
 
+        /// <summary>
+        /// A whole table changed: every statement in it recalculates, then the return.
+        /// </summary>
         partial void ProcessTable(string table)
         {
-            foreach (KeyValuePair<string, TaxFormProcessor> form in processors)
-                if (form.Key.StartsWith(table + "#", StringComparison.Ordinal))
-                    form.Value.ProcessForm();
-            if (processor != null)
-                processor.ProcessForm(table, "");
+            if (processing)
+                return;
+            processing = true;
+            try
+            {
+                string form;
+                DataTable t = FindTable(table);
+                if (ProcessorTables.TryGetValue(table, out form) && t != null)
+                    for (int row = 0; row < t.Rows.Count; row++)
+                    {
+                        TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
+                        if (statement != null)
+                            statement.ProcessForm();
+                    }
+                if (processor != null)
+                    processor.ProcessForm(table, "");
+            }
+            finally
+            {
+                processing = false;
+            }
         }
 
         public double GetValue(DataTable table, string column)

@@ -131,5 +131,30 @@ namespace ZenleRex.TaxEngine2018
             }
             return true;
         }
+    
+        // industry codes (NAICS): six digits, in one of the classification's sectors
+        static readonly string[] NaicsSectors = { "11", "21", "22", "23", "31", "32", "33", "41", "44", "45", "48", "49", "51", "52", "53", "54", "55", "56", "61", "62", "71", "72", "81", "91" };
+
+        protected static bool ValidBusProfCode(string code)
+        {
+            int value;
+            return code != null && code.Length == 6 && int.TryParse(code, out value) && Array.IndexOf(NaicsSectors, code.Substring(0, 2)) >= 0;
+        }
+
+        /// <summary>
+        /// Fishing codes are in the fishing subsector (1141).
+        /// </summary>
+        protected static bool ValidFishingCode(string code)
+        {
+            return ValidBusProfCode(code) && code.StartsWith("1141", StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// Farming codes are in crop or animal production (111, 112).
+        /// </summary>
+        protected static bool ValidFarmingCode(string code)
+        {
+            return ValidBusProfCode(code) && (code.StartsWith("111", StringComparison.Ordinal) || code.StartsWith("112", StringComparison.Ordinal));
+        }
     }
 }

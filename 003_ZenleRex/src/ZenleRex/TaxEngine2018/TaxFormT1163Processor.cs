@@ -10,7 +10,7 @@ namespace ZenleRex.TaxEngine2018
 	/// cache, all at the same rowId, and also reads and writes the capital cost rows of T1175P1 and
 	/// T1175P2 at that rowId.
 	/// </summary>
-	public class TaxFormT1163Processor : T5013ProcessorBase
+	public partial class TaxFormT1163Processor : T5013ProcessorBase
 	{
 		TaxDataRep.T1163P1Row s1;
 		TaxDataRep.T1163P2Row s2;

@@ -16,7 +16,7 @@ namespace ZenleRex.TaxEngine2018
     /// Processes one T2124 statement. The row number picks the activity: 0–5 are business, 6–11
     /// commission, 12–17 professional and 18–23 fishing, six statements per activity.
     /// </summary>
-    public class TaxFormT2124Processor : T5013ProcessorBase
+    public partial class TaxFormT2124Processor : T5013ProcessorBase
     {
         protected int row;
         /// <summary>

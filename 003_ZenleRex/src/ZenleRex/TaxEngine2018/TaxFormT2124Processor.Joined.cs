@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+
+namespace ZenleRex.TaxEngine2018
+{
+    /// <summary>
+    /// The statement's totals on the return: the gross (line 8299) and net (line 9946) incomes of
+    /// all statements of its kind go on the return's gross and net lines of that kind.
+    /// </summary>
+    public partial class TaxFormT2124Processor
+    {
+        // lines 162/135 business, 166/139 commission, 164/137 professional, 170/143 fishing
+        void SetBusinessFields()
+        {
+            double gross, net;
+            SumStatements(BUSINESS, COMMISSION, out gross, out net);
+            userIncome.Line162 = gross;
+            userIncome.Line135 = net;
+        }
+
+        void SetCommisionFields()
+        {
+            double gross, net;
+            SumStatements(COMMISSION, PROFESSIONAL, out gross, out net);
+            userIncome.Line166 = gross;
+            userIncome.Line139 = net;
+        }
+
+        void SetProfessionalFields()
+        {
+            double gross, net;
+            SumStatements(PROFESSIONAL, FISHING, out gross, out net);
+            userIncome.Line164 = gross;
+            userIncome.Line137 = net;
+        }
+
+        void SetFishingFields()
+        {
+            double gross, net;
+            SumStatements(FISHING, FISHING + 6, out gross, out net);
+            userIncome.Line170 = gross;
+            userIncome.Line143 = net;
+        }
+
+        /// <summary>
+        /// Gross and net income of the statements numbered from first up to (not including) last.
+        /// </summary>
+        void SumStatements(int first, int last, out double gross, out double net)
+        {
+            gross = net = 0;
+            foreach (DataRow row in engMgr.DataCache.T2124P1.Rows)
+            {
+                TaxDataRep.T2124P1Row p1 = row as TaxDataRep.T2124P1Row;
+                if (p1 == null || p1.IsNull("Seq") || p1.Seq < first || p1.Seq >= last)
+                    continue;
+                gross += p1.IsNull("L8299") ? 0 : p1.L8299;
+                foreach (DataRow row2 in engMgr.DataCache.T2124P2.Rows)
+                {
+                    TaxDataRep.T2124P2Row p2 = row2 as TaxDataRep.T2124P2Row;
+                    if (p2 != null && !p2.IsNull("Seq") && p2.Seq == p1.Seq && !p2.IsNull("L9946"))
+                    {
+                        net += p2.L9946;
+                        break;
+                    }
+                }
+            }
+        }
+    }
+}
