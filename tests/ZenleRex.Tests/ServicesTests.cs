@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using Xunit;
 using ZenleRex.TaxEngine;
 using ZenleRex.TaxEngine2018;
+using ZenleRex.Graphics;
 using ZenleRex.TDD;
 
 namespace ZenleRex.Tests
@@ -355,6 +356,93 @@ namespace ZenleRex.Tests
                 Assert.Equal("Read the terms", handler.TermAndConditionLinkTitle);
                 Assert.StartsWith("http://127.0.0.1:", handler.TermAndConditionLinkHTTP);
             }
+        }
+
+        // The window FormLinkHandler routes to: it keeps each call and confirms as told.
+        class Forms : IFormLinkDriver
+        {
+            public readonly List<string> Calls = new List<string>();
+            public bool Confirm = true;
+            void Add(string call) { Calls.Add(call); }
+
+            public void SetCursor(bool wait) { Add("cursor " + wait); }
+            public bool ConfirmCopy(string message) { Add("copy? " + message); return Confirm; }
+            public bool ConfirmClear(string message) { Add("clear? " + message); return Confirm; }
+            public void ShowError(string message) { Add("error " + message); }
+            public void ShowError(string message, string caption, TaxEngineSeverity severity) { Add("error " + message + " " + severity); }
+            public void ShowHelpMessage(string message1, string message2) { Add("help " + message1); }
+            public void ShowHTTPpage(string url) { Add("page " + url); }
+            public void T1Page(int page) { Add("T1 " + page); }
+            public void gotoTSlip(int slip) { Add("slip " + slip); }
+            public void gotoRL(int slip) { Add("RL " + slip); }
+            public void AddTaxForm(string form) { Add("form " + form); }
+            public void ShowTslipForm(string form) { Add("slip form " + form); }
+            public void HandleTSLIPButton(object sender) { Add("slip button"); }
+            public void PrintForm(string table, string column) { Add("print " + table); }
+            public void StartWizard() { Add("wizard"); }
+            public void ShowDetailedAmount(string table, string column, string title) { Add("details " + table); }
+            public void ListSelection(ListSelectionType type, string table, string column, int row) { Add("list " + type + " " + row); }
+            public int PickDependantId() { Add("pick"); return 2; }
+            public void ShowFS12Att() { Add("FS12Att"); }
+            public void ShowPS12Att() { }
+            public void ShowFS3Att() { }
+            public void ShowT1Line104() { }
+            public void ShowT1Line115() { }
+            public void ShowT1Line130() { }
+            public void ShowT1Line6802() { Add("6802"); }
+            public void ShowCPT30() { }
+            public void ShowMedicaExp() { }
+            public void ShowRRSP() { }
+            public void ShowDEPS() { }
+            public void ShowMovingExpenses() { }
+            public void ShowFT777() { }
+            public void ShowFT776() { }
+            public void ShowFT2042() { }
+            public void ShowFT2124(int firstRow) { Add("T2124 " + firstRow); }
+            public void ShowTP128() { }
+            public void ShowTP1Line128() { }
+            public void ShowMBL6130() { }
+            public void ShowDonations() { }
+            public void ShowLogging() { }
+            public void ShowNLInsert() { }
+            public void ShowLRCodes() { }
+            public void ShowOntarioONBENHelp() { }
+            public void ShowT1135_AT(string column) { }
+            public void ShowPensionOptimizer(bool spouse) { Add("optimizer " + spouse); }
+            public void MaritalStatusChange() { }
+            public void FileT1013() { }
+            public void FileT1135() { }
+        }
+
+        [Fact]
+        public void FormLinksGoToThePagesDialogsAndFormsTheyName()
+        {
+            NewReturn(046454286);
+            Forms forms = new Forms();
+            List<string> inputs = new List<string>();
+            ProcessShowInfo2EventHandler show = (rows, row) => inputs.Add(rows[0, 0] + " " + row);
+            T1AdditionalInputManager.ProcessShowInfo2 += show;
+            try
+            {
+                FormLinkHandler.GotoForm(forms, null, TaxForms.T1S1_TAB2);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.ED_SLIP15);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.RL1_OWGUIDE);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.T2124_ANTH);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.LINE6802_HELP);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.PENSION_OPTIMIZER);
+                FormLinkHandler.GotoForm(forms, new TaxFormWinFormComponent { Row = 13 }, TaxForms.T2125_OTHERINCOME);
+                FormLinkHandler.GotoForm(forms, new TaxFormWinFormComponent { Row = 20 }, TaxForms.T2125_OTHERINCOME);
+                FormLinkHandler.GotoForm(forms, new TaxFormWinFormComponent { TableName = "T", ColumnName = "C", RowId = 3 }, TaxForms.TPSPICKERFORT5004ROY);
+                FormLinkHandler.GotoForm(forms, null, "S999");
+            }
+            finally
+            {
+                T1AdditionalInputManager.ProcessShowInfo2 -= show;
+            }
+
+            Assert.Equal(new[] { "T1 2", "slip 15", "RL 97", "T2124 12", "form " + TaxForms.OW_LINE6802,
+                "error ERROR_PRIMARYOPTIMIZER", "error ERROR_BUSINESSINCOME", "list TPS 3", "form S999" }, forms.Calls);
+            Assert.Equal(new[] { "FishingInc 20" }, inputs);
         }
     }
 }
