@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Data;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Xunit;
 using ZenleRex.TaxEngine;
 using ZenleRex.TaxEngine2018;
+using ZenleRex.Graphics;
 using ZenleRex.TDD;
 
 namespace ZenleRex.Tests
@@ -14,15 +17,26 @@ namespace ZenleRex.Tests
     [Collection("TaxApplication")]
     public class ServicesTests : IDisposable
     {
+        readonly string file = Path.Combine(Path.GetTempPath(), "zenlerex-" + Guid.NewGuid().ToString("N") + ".tax");
         readonly List<TaxEngineManager> opened = new List<TaxEngineManager>();
 
         public void Dispose()
+        {
+            CloseAll();
+            ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, null);
+            ApplicationStorage.SetProperty(CRAWebServiceHandler.T1135ServerSetting, null);
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(file), Path.GetFileName(file) + "*"))
+                File.Delete(f);
+        }
+
+        void CloseAll()
         {
             foreach (TaxEngineManager engine in opened)
             {
                 engine.CloseDb();
                 engine.Close();
             }
+            opened.Clear();
         }
 
         TaxEngineManager NewReturn(int sin)
@@ -169,6 +183,266 @@ namespace ZenleRex.Tests
 
             Assert.Contains("No Line Differences found", diff.DiffHTMLContent);
             Assert.False(diff.HasPensionSplit);
+        }
+
+        // The dependants' tables ChildInfo keeps (not in the engine's DataSet), with the columns it writes.
+        static void AddDependantTables(TaxEngineManager engine)
+        {
+            DataTable dependants = engine.DataCache.Tables.Add("Dependants");
+            foreach (string c in "001 002 015 029 031 033 046 048 049 050 051 052 054 058 059 060 061 062 063 064 065 066 067 068 069 070 071 072 073 074 075 076 077 078 080 081".Split(' '))
+                dependants.Columns.Add(c, typeof(string));
+            foreach (string c in "030 034 036 038 042 044 045 047 312".Split(' '))
+                dependants.Columns.Add(c, typeof(double));
+            DataTable care = engine.DataCache.Tables.Add("GarderieEcoleCampEte");
+            foreach (string c in "001 002 011 015".Split(' '))
+                care.Columns.Add(c, typeof(string));
+            foreach (string c in "007 009 010 018".Split(' '))
+                care.Columns.Add(c, typeof(double));
+            care.Columns.Add("012", typeof(int));
+            DataTable handicaped = engine.DataCache.Tables.Add("HandicapedInfo");
+            handicaped.Columns.Add("002", typeof(string));
+            handicaped.Columns.Add("003", typeof(string));
+            DataTable spouse = engine.DataCache.Tables.Add("SpouseInfo");
+            spouse.Columns.Add("003", typeof(string));
+            spouse.Columns.Add("004", typeof(string));
+            spouse.Rows.Add("Old", "Claim");
+        }
+
+        [Fact]
+        public void DependantsAreCommittedToBothLinkedReturns()
+        {
+            TaxEngineManager taxpayer = NewReturn(046454286);
+            TaxEngineManager spouse = TaxApplication.EngineForId(taxpayer.NewSpouseReturn());
+            opened.Add(spouse);
+            AddDependantTables(taxpayer);
+            AddDependantTables(spouse);
+            List<string> messages = new List<string>();
+            TaxEngineErrorHandler report = (sender, message, severity) => messages.Add(severity + " " + message);
+            int notified = 0;
+            EventHandler changed = (sender, e) => notified++;
+            TaxApplication.ErrorReported += report;
+            DependantsChangeNotifier.DependantsChanged += changed;
+            try
+            {
+                ChildInfoCollection children = new ChildInfoCollection();
+                ChildInfo ann = new ChildInfo("Ann", "Lee") { caregiver_claim = true, tuitionTrsf_claim = false, netIncome = 1200 };
+                ann.transfer.canClaimIt = true;
+                ann.transfer.fedLine2 = 500;
+                for (int i = 0; i < 31; i++)
+                    ann.Expenses.Add(new ChildCareExp("Camp " + i, 0, 10 + i, 0, 5));
+                children.Add(ann);
+                children.Add(new ChildInfo("Nobody", ""));
+                children.Add(new ChildInfo("Bob", "Lee") { eligible_dep_claim = true });
+                ChildInfo.Modified = true;
+
+                ChildInfo.CommitChanges(children);
+
+                Assert.Equal("Ann Lee", taxpayer.GetString("Dependants", "033", 0));
+                Assert.Equal("Bob", taxpayer.GetString("Dependants", "001", 1));
+                Assert.Equal("Bob", spouse.GetString("Dependants", "001", 1));
+                Assert.Equal(1200, spouse.GetValue("Dependants", "030", 0));
+                // Claims go to one return only.
+                Assert.Equal("0", taxpayer.GetString("Dependants", "061", 0));
+                Assert.Equal("1", spouse.GetString("Dependants", "061", 0));
+                Assert.Equal("1", taxpayer.GetString("Dependants", "029", 0));
+                Assert.Equal("0", spouse.GetString("Dependants", "029", 0));
+                Assert.Equal("1", taxpayer.GetString("Dependants", "074", 0));
+                Assert.Equal("0", spouse.GetString("Dependants", "074", 0));
+                Assert.Equal(500, taxpayer.GetValue("Dependants", "034", 0));
+                Assert.Equal("0", taxpayer.GetString("Dependants", "074", 1));
+                Assert.Equal("Ann", taxpayer.GetString("HandicapedInfo", "002", 0));
+                Assert.Equal(5, taxpayer.RowCount("HandicapedInfo"));
+                Assert.Equal("", taxpayer.GetString("HandicapedInfo", "002", 1));
+                Assert.Equal("Bob", taxpayer.GetString("SpouseInfo", "003"));
+                // Thirty child-care rows at most, with one warning for the rest.
+                Assert.Equal(30, taxpayer.RowCount("GarderieEcoleCampEte"));
+                Assert.Equal("Camp 29", spouse.GetString("GarderieEcoleCampEte", "011", 29));
+                Assert.Equal(new[] { TaxEngineSeverity.Warning + " " + global::TaxEngine.MessageCode.SORRY }, messages);
+                Assert.Equal(1, notified);
+            }
+            finally
+            {
+                TaxApplication.ErrorReported -= report;
+                DependantsChangeNotifier.DependantsChanged -= changed;
+            }
+        }
+
+        // The tables of the return that CRAWebServiceHandler reads and writes (not in the engine's DataSet).
+        static void AddNetfileTables(TaxEngineManager engine, int netFileId, string sin)
+        {
+            DataTable submit = engine.DataCache.Tables.Add(TaxEngineManager.NETFILE_SUBMIT_SECTION);
+            submit.Columns.Add("NetFileId", typeof(int));
+            submit.Columns.Add("SocialInsuranceNumber", typeof(string));
+            submit.Columns.Add("result", typeof(string));
+            submit.Rows.Add(netFileId, sin, "");
+            DataTable submitted = engine.DataCache.Tables.Add("netfile_submit");
+            submitted.Columns.Add("Confirmation_Number", typeof(string));
+            submitted.Columns.Add("cra_message_date", typeof(string));
+            engine.DataCache.Tables.Add("ReportButton").Columns.Add("InformationReportCreationDateToday", typeof(string));
+        }
+
+        const string Netfile = "<netfile><return_data><document><T1><SIN>046454286</SIN></T1></document></return_data></netfile>";
+
+        TaxEngineManager NetfileReturn(NetfileServer.NetfileServer server, string sin)
+        {
+            ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, server.Url);
+            TaxEngineManager engine = NewReturn(046454286);
+            AddNetfileTables(engine, 12345678, sin);
+            engine.DBDriver = new SQLiteDbDriver(file);
+            return engine;
+        }
+
+        [Fact]
+        public void ReturnTransmittedToTheServiceIsConfirmedOnceThenRefusedAsAlreadyFiled()
+        {
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                TaxEngineManager engine = NetfileReturn(server, "046454286");
+                CRAWebServiceHandler handler = new CRAWebServiceHandler();
+
+                Assert.True(handler.TransmitReturn(Netfile, false, true, "Ann", "", "Lee"), handler.TransmissionException);
+                Assert.Matches("^[0-9A-F]{8}$", handler.Confirmation);
+                Assert.Equal(handler.Confirmation, engine.GetString("netfile_submit", "Confirmation_Number"));
+                Assert.Contains("<a href=\"" + handler.Confirmation + "\">" + handler.Confirmation + "</a>", handler.CraMessage);
+                Assert.False(handler.IsError16);
+
+                CRAWebServiceHandler again = new CRAWebServiceHandler();
+                Assert.False(again.TransmitReturn(Netfile, true, false, "", "", ""));
+                Assert.True(again.IsError16);
+                Assert.Equal("", again.Confirmation);
+                Assert.Contains("A return for 0912345678 and 2018 was already filed.", again.TransmissionException);
+            }
+        }
+
+        [Fact]
+        public void ReturnRefusedByTheServiceGivesItsReasons()
+        {
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                NetfileReturn(server, "0464542");
+                CRAWebServiceHandler handler = new CRAWebServiceHandler();
+
+                Assert.False(handler.TransmitReturn("<netfile><return_data><document></document></return_data></netfile>", false, false, "", "", ""));
+                Assert.False(handler.IsError16);
+                Assert.Contains("postal_code '0464-54-2' does not hold nine digits.<br>The document of the return is empty.", handler.TransmissionException);
+            }
+        }
+
+        [Fact]
+        public void T1135IsTransmittedToItsService()
+        {
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                ApplicationStorage.SetProperty(CRAWebServiceHandler.T1135ServerSetting, server.Url);
+                TaxEngineManager engine = NetfileReturn(server, "046454286");
+                foreach (string column in new[] { "ReferenceNumber", "Confirmation_Number", "FinancialStatement_date" })
+                    engine.DataCache.T1135.Columns.Add(column, typeof(string));
+                CRAWebServiceHandler handler = new CRAWebServiceHandler();
+
+                Assert.True(handler.TransmitT1135("<t1135><t1135_return_data><document><T1135/></document></t1135_return_data></t1135>"), handler.TransmissionException);
+                Assert.Equal(handler.Confirmation, engine.GetString(TaxEngineManager.T1135_SECTION, "Confirmation_Number"));
+            }
+        }
+
+        [Fact]
+        public void TermsAndConditionsComeFromTheService()
+        {
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, server.Url);
+                CRAWebServiceHandler handler = new CRAWebServiceHandler();
+                handler.RequestTermAndCondition();
+                Assert.Equal("Terms and conditions of NETFILE", handler.TermAndConditionLabel);
+                Assert.Equal("Read the terms", handler.TermAndConditionLinkTitle);
+                Assert.StartsWith("http://127.0.0.1:", handler.TermAndConditionLinkHTTP);
+            }
+        }
+
+        // The window FormLinkHandler routes to: it keeps each call and confirms as told.
+        class Forms : IFormLinkDriver
+        {
+            public readonly List<string> Calls = new List<string>();
+            public bool Confirm = true;
+            void Add(string call) { Calls.Add(call); }
+
+            public void SetCursor(bool wait) { Add("cursor " + wait); }
+            public bool ConfirmCopy(string message) { Add("copy? " + message); return Confirm; }
+            public bool ConfirmClear(string message) { Add("clear? " + message); return Confirm; }
+            public void ShowError(string message) { Add("error " + message); }
+            public void ShowError(string message, string caption, TaxEngineSeverity severity) { Add("error " + message + " " + severity); }
+            public void ShowHelpMessage(string message1, string message2) { Add("help " + message1); }
+            public void ShowHTTPpage(string url) { Add("page " + url); }
+            public void T1Page(int page) { Add("T1 " + page); }
+            public void gotoTSlip(int slip) { Add("slip " + slip); }
+            public void gotoRL(int slip) { Add("RL " + slip); }
+            public void AddTaxForm(string form) { Add("form " + form); }
+            public void ShowTslipForm(string form) { Add("slip form " + form); }
+            public void HandleTSLIPButton(object sender) { Add("slip button"); }
+            public void PrintForm(string table, string column) { Add("print " + table); }
+            public void StartWizard() { Add("wizard"); }
+            public void ShowDetailedAmount(string table, string column, string title) { Add("details " + table); }
+            public void ListSelection(ListSelectionType type, string table, string column, int row) { Add("list " + type + " " + row); }
+            public int PickDependantId() { Add("pick"); return 2; }
+            public void ShowFS12Att() { Add("FS12Att"); }
+            public void ShowPS12Att() { }
+            public void ShowFS3Att() { }
+            public void ShowT1Line104() { }
+            public void ShowT1Line115() { }
+            public void ShowT1Line130() { }
+            public void ShowT1Line6802() { Add("6802"); }
+            public void ShowCPT30() { }
+            public void ShowMedicaExp() { }
+            public void ShowRRSP() { }
+            public void ShowDEPS() { }
+            public void ShowMovingExpenses() { }
+            public void ShowFT777() { }
+            public void ShowFT776() { }
+            public void ShowFT2042() { }
+            public void ShowFT2124(int firstRow) { Add("T2124 " + firstRow); }
+            public void ShowTP128() { }
+            public void ShowTP1Line128() { }
+            public void ShowMBL6130() { }
+            public void ShowDonations() { }
+            public void ShowLogging() { }
+            public void ShowNLInsert() { }
+            public void ShowLRCodes() { }
+            public void ShowOntarioONBENHelp() { }
+            public void ShowT1135_AT(string column) { }
+            public void ShowPensionOptimizer(bool spouse) { Add("optimizer " + spouse); }
+            public void MaritalStatusChange() { }
+            public void FileT1013() { }
+            public void FileT1135() { }
+        }
+
+        [Fact]
+        public void FormLinksGoToThePagesDialogsAndFormsTheyName()
+        {
+            NewReturn(046454286);
+            Forms forms = new Forms();
+            List<string> inputs = new List<string>();
+            ProcessShowInfo2EventHandler show = (rows, row) => inputs.Add(rows[0, 0] + " " + row);
+            T1AdditionalInputManager.ProcessShowInfo2 += show;
+            try
+            {
+                FormLinkHandler.GotoForm(forms, null, TaxForms.T1S1_TAB2);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.ED_SLIP15);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.RL1_OWGUIDE);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.T2124_ANTH);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.LINE6802_HELP);
+                FormLinkHandler.GotoForm(forms, null, TaxForms.PENSION_OPTIMIZER);
+                FormLinkHandler.GotoForm(forms, new TaxFormWinFormComponent { Row = 13 }, TaxForms.T2125_OTHERINCOME);
+                FormLinkHandler.GotoForm(forms, new TaxFormWinFormComponent { Row = 20 }, TaxForms.T2125_OTHERINCOME);
+                FormLinkHandler.GotoForm(forms, new TaxFormWinFormComponent { TableName = "T", ColumnName = "C", RowId = 3 }, TaxForms.TPSPICKERFORT5004ROY);
+                FormLinkHandler.GotoForm(forms, null, "S999");
+            }
+            finally
+            {
+                T1AdditionalInputManager.ProcessShowInfo2 -= show;
+            }
+
+            Assert.Equal(new[] { "T1 2", "slip 15", "RL 97", "T2124 12", "form " + TaxForms.OW_LINE6802,
+                "error ERROR_PRIMARYOPTIMIZER", "error ERROR_BUSINESSINCOME", "list TPS 3", "form S999" }, forms.Calls);
+            Assert.Equal(new[] { "FishingInc 20" }, inputs);
         }
     }
 }
