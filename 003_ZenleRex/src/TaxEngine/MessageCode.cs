@@ -736,8 +736,12 @@ namespace TaxEngine
         ERROR_PRIMARYOPTIMIZER, ERROR_PROFESSIONALINCOME, ERROR_PSPOUSENOOPTIMIZER, ERROR_PSPOUSEOPTIMIZER, ERROR_T1_010,
         ERROR__LINE47, G1068, IDD_FIELD_RANGE, IDD_MESSAGE307, MS000019, MS000091, MS000535, MSGID_INVALIDCHARACTERS,
         MSGID_MISSING_SPOUSE_PERIOD, MSGID_MOD10, MSGID_SIN_EXISTS, MSGID_SIN_NUM1, ReturnAlreadyOpened, SORRY,
+        // codes that the Windows program (006 A.a) uses
+        KF, XC, RG, XE, YF, MI___, ZeroBalanceDue, ReturnAlreadyUsed, UsageLimitReached, SavesUsedOfTotal, SaveLimitReached,
+        SavesRemaining, FormLimitReached, FormsRemaining, LinkNoLongerExists, LinkInvalid, LinkNotMutual, LinkedSlipsNotice,
+        FeatureNotAvailable, BK_26U_HUD, BK_6U2_PSY, BK_6U_PSY, BK_OnlyFedAndFL, BK_cannot, BK_push1, BK_st2,
         /// <summary>
-        /// This member marks the end and is not a message. Being last, its value (712) equals the
+        /// This member marks the end and is not a message. Being last, its value (738) equals the
         /// number of real codes before it, so it can serve as an exclusive upper bound when looping
         /// over or range-checking codes. It must stay last for that to hold.
         /// </summary>

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace A
 {
-  public partial class a : Form, BW, EW
+  public partial class a : Form, ITaxReturnsMgr, IFormLinkDriver
   {
     /// <summary>
     /// The date is returned even when the dialog was not confirmed. Callers must check confirmed.
@@ -66,7 +66,7 @@ namespace A
       LS dialog = new LS();
       if (dialog.ShowDialog(this) == DialogResult.OK)
       {
-        if (DW.DR.Equals("USA"))
+        if (DW.Edition.Equals("USA"))
         {
           WL(dialog.D.Replace("Current year", "Last year"));
         }
@@ -101,7 +101,7 @@ namespace A
         }
         else if (!dialog.DN.Equals(""))
         {
-          if (DW.DR.Equals("USA"))
+          if (DW.Edition.Equals("USA"))
           {
             string form = dialog.DN;
             form = form.Replace("W-2 {r} for current year", "W-2 {r} for last year");
@@ -172,7 +172,7 @@ namespace A
         {
           if (kind != 18)
           {
-            if (DW.DR.Equals("USA"))
+            if (DW.Edition.Equals("USA"))
             {
               string form = dialog.PN;
               form = form.Replace("T1-8000C {r} for current year", "T1-8000C {r} for last year");
@@ -209,7 +209,7 @@ namespace A
       DE(null, null);
     }
 
-    public void VL(UW kind, string first, string second, int number)
+    public void VL(string kind, string first, string second, int number)
     {
       if (kind == global::A.UW.N)
       {
@@ -231,7 +231,7 @@ namespace A
     public void KG()
     {
       PH letter = new PH();
-      string question = DW.YG("Settings", "CurrentQuestion").ToString();
+      string question = DW.GetData("Settings", "CurrentQuestion").ToString();
       if (question.Equals("6000") || question.Equals("20000"))
       {
         letter.C = 'M';
@@ -247,12 +247,12 @@ namespace A
       letter.ShowDialog(this);
       if (letter.C == 'S')
       {
-        if (DW.FR("letter_to_client", "1"))
+        if (DW.IsChecked("letter_to_client", "1"))
         {
           global::A.UD.GT();
-          while (PS(DW.HG("Settings", "OldBalDue")) && !DW.YG("Settings", "CurrentQuestion").ToString().StartsWith("6110"))
+          while (PS(DW.GetValue("Settings", "OldBalDue")) && !DW.GetData("Settings", "CurrentQuestion").ToString().StartsWith("6110"))
           {
-            FG(QNR.U(YNR.ZeroBalanceDue));
+            FG(TaxEngineNLS.ErrorMessage(MSGID.ZeroBalanceDue));
             global::A.UD.GT();
           }
         }
@@ -262,7 +262,7 @@ namespace A
 
     public void FG(string message)
     {
-      DialogResult dialogResult = MessageBox.Show(this, message, "ZenleRex " + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      DialogResult dialogResult = MessageBox.Show(this, message, "ZenleRex " + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
 
     public void NG()
@@ -272,7 +272,7 @@ namespace A
       dialog.Dispose();
     }
 
-    public void FG(string english, string french, PNR type)
+    public void FG(string english, string french, TaxEngineSeverity type)
     {
       FW(this, english, french, type);
     }
@@ -282,7 +282,7 @@ namespace A
     /// </summary>
     public void RG()
     {
-      if (((MQ)B).WC.Equals("Export") || ((MQ)B).WC.Equals("USA"))
+      if (DW.Edition.Equals("Export") || DW.Edition.Equals("USA"))
       {
         global::A.UD.LT();
       }
@@ -326,7 +326,7 @@ namespace A
 
     public void EG()
     {
-      if (SOR.U == AAR.U)
+      if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
       {
         Help.ShowHelp(this, "ZenleRexHelp.chm::/HTML/ZenleRex/index-ZenleRex.htm");
         return;
@@ -341,7 +341,7 @@ namespace A
     {
       if (key.Equals("$PublishReturns"))
       {
-        DialogResult dialogResult = MessageBox.Show(SOR.U == AAR.U ? "You do not have an elecronic filing package installed. Display the option to elecronically file a return?" : "This is the French version of ZenleRex. You do not have an elecronic filing package installed. Retour au contenu du site", "ZenleRex", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        DialogResult dialogResult = MessageBox.Show(TaxApplication.taxFormLanguage == TaxFormLanguage.English ? "You do not have an elecronic filing package installed. Display the option to elecronically file a return?" : "This is the French version of ZenleRex. You do not have an elecronic filing package installed. Retour au contenu du site", "ZenleRex", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         return;
       }
       VL view = new VL(key, title, QF);
@@ -355,7 +355,7 @@ namespace A
     public void XG()
     {
       string helpFile = ZenleRex.TaxEngine.ApplicationStorage.InstallDir;
-      if (SOR.U == AAR.U)
+      if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
       {
         helpFile += "ZenleRexHelp.chm";
       }
@@ -376,7 +376,7 @@ namespace A
 
     public void XS(object sender, string name)
     {
-      global::A.XW.S(this, sender, name);
+      FormLinkHandler.GotoForm(this, sender, name);
       Refresh();
     }
 
@@ -397,58 +397,58 @@ namespace A
     }
 
     /// <summary>
-    /// The English text and title are used only under AAR.U; any other language shows the French
+    /// The English text and title are used only under TaxFormLanguage.English; any other language shows the French
     /// pair.
     /// </summary>
-    private void FW(object sender, string english, string french, PNR type)
+    private void FW(object sender, string english, string french, TaxEngineSeverity type)
     {
       Icon icon = SystemIcons.Error;
       string title = " :: Error";
       string frenchTitle = " :: Erreur";
-      if (type == PNR.U)
+      if (type == TaxEngineSeverity.Information)
       {
         icon = SystemIcons.Information;
         title = " :: Information";
         frenchTitle = " :: Information";
       }
-      else if (type == PNR.N)
+      else if (type == TaxEngineSeverity.Warning)
       {
         icon = SystemIcons.Warning;
         title = " :: Warning";
         frenchTitle = " :: Avis";
       }
       MW box;
-      if (SOR.U == AAR.U)
+      if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
       {
-        box = new MW(english, "ZenleRex " + OOR.R + title, icon);
+        box = new MW(english, "ZenleRex " + TaxEngineManager.TAX_YEARST + title, icon);
       }
       else
       {
-        box = new MW(french, "ZenleRex " + OOR.R + frenchTitle, icon);
+        box = new MW(french, "ZenleRex " + TaxEngineManager.TAX_YEARST + frenchTitle, icon);
       }
       DialogResult dialogResult = box.ShowDialog(this);
     }
 
-    private void FW(object sender, string message, PNR type)
+    private void FW(object sender, string message, TaxEngineSeverity type)
     {
       Icon icon = SystemIcons.Error;
       string title = " :: Error";
-      if (SOR.U == AAR.N)
+      if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
       {
         title = " :: Erreur";
       }
       switch (type)
       {
-      case PNR.U:
+      case TaxEngineSeverity.Information:
         icon = SystemIcons.Information;
         title = " :: Information";
         break;
-      case PNR.N:
+      case TaxEngineSeverity.Warning:
         icon = SystemIcons.Warning;
         title = " :: Information";
         break;
       }
-      MW box = new MW(message, "ZenleRex " + OOR.R + title, icon);
+      MW box = new MW(message, "ZenleRex " + TaxEngineManager.TAX_YEARST + title, icon);
       DialogResult dialogResult = box.ShowDialog(this);
     }
 
@@ -472,12 +472,12 @@ namespace A
           {
             if (!item.ZF)
             {
-              QF.JW(item.B);
-              lastAdded = item.B;
+              QF.JW(item.N);
+              lastAdded = item.N;
             }
             else
             {
-              QF.HW(item.B);
+              QF.HW(item.N);
             }
             item.M = false;
             changed = true;
@@ -491,12 +491,12 @@ namespace A
           {
             if (!item.ZF)
             {
-              ((C)BF).JW(item.B);
-              lastAdded = item.B;
+              ((C)BF).JW(item.N);
+              lastAdded = item.N;
             }
             else
             {
-              ((C)BF).HW(item.B);
+              ((C)BF).HW(item.N);
             }
             item.M = false;
             changed = true;
@@ -521,17 +521,17 @@ namespace A
     /// </summary>
     private bool BS(int returnId)
     {
-      if (global::A.GD.VF == null)
+      if (global::A.GD.IntelliTrax == null)
       {
         return false;
       }
-      using (List<YAR>.Enumerator entries = global::A.GD.VF.V(null).GetEnumerator())
+      using (List<UserId>.Enumerator entries = global::A.GD.IntelliTrax.ListUsers(null).GetEnumerator())
       {
         while (entries.MoveNext())
         {
-          if (entries.Current.E == returnId)
+          if (entries.Current.SIN == returnId)
           {
-            DW.SW(PNR.R, YNR.ReturnAlreadyUsed, Convert.ToString(returnId));
+            DW.ReportError1(TaxEngineSeverity.Error, MSGID.ReturnAlreadyUsed, Convert.ToString(returnId));
             return true;
           }
         }
@@ -540,31 +540,31 @@ namespace A
     }
 
     /// <summary>
-    /// Save handler. When GD.RN is set it writes into the shared store GD.VF. Otherwise it
+    /// Save handler. When global::A.GD.IsEmbedded is set it writes into the shared store global::A.GD.IntelliTrax. Otherwise it
     /// refreshes the file at JF, or falls back to Save As when JF is empty. KW(true) is always
     /// undone in finally, even on the early returns.
     /// </summary>
     protected void QS(object sender, EventArgs args)
     {
       bool counted = false;
-      IQ linkedInfo = null;
+      TaxProcessor linkedInfo = null;
       try
       {
         KW(true);
-        if (global::A.GD.RN)
+        if (global::A.GD.IsEmbedded)
         {
           bool storeAttached;
-          // With no store on the return, GD.VF is attached only for this save. storeAttached
-          // records that, so GD.KN() runs at the end.
-          if (DW.CF == null)
+          // With no store on the return, global::A.GD.IntelliTrax is attached only for this save. storeAttached
+          // records that, so global::A.GD.ResetIntelliTrax() runs at the end.
+          if (DW.DBDriver == null)
           {
-            if (global::A.GD.VF == null)
+            if (global::A.GD.IntelliTrax == null)
             {
-              FW(this, "No Tax returns are open.", "No Tax returns are open.", PNR.R);
+              FW(this, "No Tax returns are open.", "No Tax returns are open.", TaxEngineSeverity.Error);
               return;
             }
             storeAttached = true;
-            DW.CF = global::A.GD.VF;
+            DW.DBDriver = global::A.GD.IntelliTrax;
           }
           else
           {
@@ -575,26 +575,26 @@ namespace A
           // writes the new one.
           if (B.RHF || B.LHF)
           {
-            if (DW.NR)
+            if (DW.IsLinkedReturns)
             {
-              linkedInfo = XF.UF(DW.WR.AF);
+              linkedInfo = XF.UF(DW.SpouseEngineMgr.SIN);
             }
             if (linkedInfo == null || !linkedInfo.RHF)
             {
-              if (BS(DW.AF))
+              if (BS(DW.SIN))
               {
                 return;
               }
             }
             if (B.RHF)
             {
-              global::A.GD.VF.DF(B.THF);
+              global::A.GD.IntelliTrax.DeleteUser(B.THF);
               // When the linked spouse return also has RHF, its entry is removed here.
               // linkedDeleted stops the spouse branch below from deleting the same entry a second
               // time.
               if (linkedInfo != null && linkedInfo.RHF)
               {
-                global::A.GD.VF.DF(linkedInfo.THF);
+                global::A.GD.IntelliTrax.DeleteUser(linkedInfo.THF);
                 linkedDeleted = true;
               }
             }
@@ -616,44 +616,44 @@ namespace A
                 // the limit.
                 PF = limit;
                 GD();
-                string english = QNR.E(YNR.UsageLimitReached, Convert.ToString(limit));
+                string english = TaxEngineNLS.ErrorMessage1(MSGID.UsageLimitReached, Convert.ToString(limit));
                 string french = "";
-                // QNR gives a single text. It is moved into the French slot for AAR.N because FW
-                // shows the English text only under AAR.U.
-                if (SOR.U == AAR.N)
+                // QNR gives a single text. It is moved into the French slot for TaxFormLanguage.French because FW
+                // shows the English text only under TaxFormLanguage.English.
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
                 {
                   french = english;
                   english = "";
                 }
-                FW(this, english, french, PNR.R);
+                FW(this, english, french, TaxEngineSeverity.Error);
                 return;
               }
             }
           }
           if (B.RHF)
           {
-            DW.RT(global::A.GD.VF);
+            DW.Save(global::A.GD.IntelliTrax);
           }
           else
           {
-            DW.TT();
+            DW.Save();
           }
-          if (DW.NR)
+          if (DW.IsLinkedReturns)
           {
-            int spouseIndex = DW.GR;
+            int spouseIndex = DW.SpouseReturnId;
             if (spouseIndex != -1)
             {
-              OOR spouse = SOR.CN(spouseIndex);
-              if (spouse.CF == null)
+              TaxEngineManager spouse = TaxApplication.EngineForId(spouseIndex);
+              if (spouse.DBDriver == null)
               {
-                spouse.CF = global::A.GD.VF;
+                spouse.DBDriver = global::A.GD.IntelliTrax;
               }
-              IQ spouseInfo = XF.UF(spouse.AF);
+              TaxProcessor spouseInfo = XF.UF(spouse.SIN);
               if (spouseInfo != null)
               {
                 if (spouseInfo.RHF || spouseInfo.LHF)
                 {
-                  if (BS(spouse.AF))
+                  if (BS(spouse.SIN))
                   {
                     return;
                   }
@@ -663,21 +663,21 @@ namespace A
               {
                 if (!linkedDeleted)
                 {
-                  global::A.GD.VF.DF(spouseInfo.THF);
+                  global::A.GD.IntelliTrax.DeleteUser(spouseInfo.THF);
                 }
-                spouse.RT(global::A.GD.VF);
+                spouse.Save(global::A.GD.IntelliTrax);
               }
               else
               {
-                spouse.TT();
+                spouse.Save();
               }
               if (spouseInfo != null)
               {
                 if (spouseInfo.LHF || spouseInfo.RHF)
                 {
-                  // A save is counted only when GD.FN is off or ApplicationStorage.KF() is true.
+                  // A save is counted only when global::A.GD.IsDesignMode is off or ApplicationStorage.CountSaves() is true.
                   // The same rule applies to the main return below.
-                  if (!global::A.GD.FN || ZenleRex.TaxEngine.ApplicationStorage.KF())
+                  if (!global::A.GD.IsDesignMode || ZenleRex.TaxEngine.ApplicationStorage.CountSaves())
                   {
                     PF++;
                     if (SF != null)
@@ -699,7 +699,7 @@ namespace A
           }
           if (B.RHF || B.LHF)
           {
-            if (!global::A.GD.FN || ZenleRex.TaxEngine.ApplicationStorage.KF())
+            if (!global::A.GD.IsDesignMode || ZenleRex.TaxEngine.ApplicationStorage.CountSaves())
             {
               PF++;
               if (SF != null)
@@ -714,7 +714,7 @@ namespace A
           B.THF = -1;
           if (storeAttached)
           {
-            global::A.GD.KN();
+            global::A.GD.ResetIntelliTrax();
           }
           if ((!UF || SF != null) && counted)
           {
@@ -726,9 +726,9 @@ namespace A
             {
               left = SF.UsageLeft;
             }
-            string english = QNR.D(YNR.SavesUsedOfTotal, Convert.ToString(total), Convert.ToString(left));
+            string english = TaxEngineNLS.ErrorMessage2(MSGID.SavesUsedOfTotal, Convert.ToString(total), Convert.ToString(left));
             string french = "";
-            if (SOR.U == AAR.N)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
             {
               french = english;
               english = "";
@@ -737,7 +737,7 @@ namespace A
             {
               if (left < total)
               {
-                FW(this, english, french, PNR.U);
+                FW(this, english, french, TaxEngineSeverity.Information);
               }
             }
           }
@@ -754,9 +754,9 @@ namespace A
         }
         counted = false;
         linkedInfo = null;
-        if (DW.NR)
+        if (DW.IsLinkedReturns)
         {
-          linkedInfo = XF.UF(DW.WR.AF);
+          linkedInfo = XF.UF(DW.SpouseEngineMgr.SIN);
         }
         if (B.RHF)
         {
@@ -770,18 +770,18 @@ namespace A
               {
                 // JF must contain ".tax". The count is looked up by the path with that suffix and
                 // everything after it removed.
-                saved = ZenleRex.TaxEngine.ApplicationStorage.FN(JF.Substring(0, JF.LastIndexOf(".tax")));
+                saved = ZenleRex.TaxEngine.ApplicationStorage.FileFormCount(JF.Substring(0, JF.LastIndexOf(".tax")));
               }
               if (saved >= limit || PF >= limit || (SF != null && (!SF.IsTrialActive || SF.IsHacked)))
               {
-                string english = QNR.E(YNR.SaveLimitReached, Convert.ToString(limit));
+                string english = TaxEngineNLS.ErrorMessage1(MSGID.SaveLimitReached, Convert.ToString(limit));
                 string french = "";
-                if (SOR.U == AAR.N)
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
                 {
                   french = english;
                   english = "";
                 }
-                FW(this, english, french, PNR.R);
+                FW(this, english, french, TaxEngineSeverity.Error);
                 return;
               }
             }
@@ -811,11 +811,11 @@ namespace A
           }
           else
           {
-            DW.TT();
+            DW.Save();
           }
           if (B.RHF)
           {
-            if (!global::A.GD.FN || ZenleRex.TaxEngine.ApplicationStorage.KF())
+            if (!global::A.GD.IsDesignMode || ZenleRex.TaxEngine.ApplicationStorage.CountSaves())
             {
               PF++;
               if (SF != null)
@@ -828,12 +828,12 @@ namespace A
             B.RHF = false;
             B.THF = -1;
           }
-          if (DW.NR)
+          if (DW.IsLinkedReturns)
           {
-            int spouseIndex = DW.GR;
+            int spouseIndex = DW.SpouseReturnId;
             if (spouseIndex != -1)
             {
-              SOR.CN(spouseIndex).TT();
+              TaxApplication.EngineForId(spouseIndex).Save();
             }
           }
           if (counted)
@@ -845,14 +845,14 @@ namespace A
               {
                 left = SF.UsageLeft;
               }
-              string english = QNR.E(YNR.SavesRemaining, Convert.ToString(left));
+              string english = TaxEngineNLS.ErrorMessage1(MSGID.SavesRemaining, Convert.ToString(left));
               string french = "";
-              if (SOR.U == AAR.N)
+              if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
               {
                 french = english;
                 english = "";
               }
-              FW(this, english, french, PNR.U);
+              FW(this, english, french, TaxEngineSeverity.Information);
             }
           }
         }
@@ -871,18 +871,18 @@ namespace A
     private void MS(string message)
     {
       string text = "An unexpected error has occured: " + message + ".\nPlease make sure the active return has been saved properly to its directory. ZenleRex uses cached instances of opened returns, so loss of data is a possibility, however, it is very unlikely that they have been lost.\nIf your tax documents were saved to a network location, check the network connection and retry the SAVE operation.\nDo you want to browse ZenleRex help for possible solutions?";
-      if (SOR.U == AAR.N)
+      if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
       {
         text = "Une erreur est survenue: " + message + " .\nVeuillez vous assurer que la déclaration d'impôt a été convenablement sauvegardée dans son chermin d'accès d'origine. ZenleRex utilise une instance cachée des documents d'impôt. Il y a peu de chances que des données aient été perdues. Si vos documents se trouvaient sur un emplacement réseaux, assurez-vous que la connexion réseau n'a pas été perdue et sauvegardez-les à nouveau.\nVoulez-vous visulaiser la section d'aide pour d'éventuelles solutions?";
       }
-      if (MessageBox.Show(this, text, "ZenleRex " + OOR.R, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
+      if (MessageBox.Show(this, text, "ZenleRex " + TaxEngineManager.TAX_YEARST, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
       {
-        Help.ShowHelp(this, (SOR.U == AAR.N) ? "/ZenleRexHelp-fr.chm::/WebHelp/remarques_io.htm" : "/ZenleRexHelp.chm::/WebHelp/Support.htm");
+        Help.ShowHelp(this, (TaxApplication.taxFormLanguage == TaxFormLanguage.French) ? "/ZenleRexHelp-fr.chm::/WebHelp/remarques_io.htm" : "/ZenleRexHelp.chm::/WebHelp/Support.htm");
       }
     }
 
     /// <summary>
-    /// Refreshes JF in place. The file is copied to JF.tmp and deleted, then a new ZAR store is
+    /// Refreshes JF in place. The file is copied to JF.tmp and deleted, then a new SQLiteDbDriver store is
     /// written and attached to the return and to its linked spouse. On failure the copy is restored
     /// only if JF is now missing. The temporary copy is removed in every case, and an error while
     /// deleting it is ignored.
@@ -893,21 +893,21 @@ namespace A
       bool result;
       try
       {
-        DW.VR();
+        DW.CloseDb();
         File.Copy(JF, backup, true);
         File.Delete(JF);
-        ZAR store = new ZAR(JF, DW.BR);
-        store.ZF();
+        SQLiteDbDriver store = new SQLiteDbDriver(JF, DW.Password);
+        store.Open();
         // The spouse shares the same store and takes BR from this return.
-        DW.RT(store);
-        if (DW.NR)
+        DW.Save(store);
+        if (DW.IsLinkedReturns)
         {
-          int spouseIndex = DW.GR;
+          int spouseIndex = DW.SpouseReturnId;
           if (spouseIndex != -1)
           {
-            OOR spouse = SOR.CN(spouseIndex);
-            spouse.RT(store);
-            spouse.BR = DW.BR;
+            TaxEngineManager spouse = TaxApplication.EngineForId(spouseIndex);
+            spouse.Save(store);
+            spouse.Password = DW.Password;
           }
         }
         result = true;
@@ -921,7 +921,7 @@ namespace A
             File.Copy(backup, JF, true);
           }
         }
-        FW(this, "Unable to Refresh this Return", "Non en mesure de Rafraichir cette Déclaration  d'Impôt", PNR.R);
+        FW(this, "Unable to Refresh this Return", "Non en mesure de Rafraichir cette Déclaration  d'Impôt", TaxEngineSeverity.Error);
         result = false;
       }
       finally
@@ -949,8 +949,8 @@ namespace A
     protected void AS(object sender, EventArgs args)
     {
       XF.DF();
-      DW.HR();
-      DW.DL("");
+      DW.UnlinkReturns();
+      DW.RefreshTable("");
       JF = "";
     }
 
@@ -961,44 +961,44 @@ namespace A
     /// </summary>
     protected void OS(object sender, EventArgs args)
     {
-      if (!DW.YN)
+      if (!Married(DW))
       {
         return;
       }
-      int linkId = Convert.ToInt32(DW.YG("Settings", "LinkID"));
+      int linkId = Convert.ToInt32(DW.GetData("Settings", "LinkID"));
       if (linkId == 0)
       {
         return;
       }
-      OOR linked = SOR.VN(linkId);
-      if (linked == null || linked.OF == -1)
+      TaxEngineManager linked = TaxApplication.Engine(linkId);
+      if (linked == null || linked.ReturnId == -1)
       {
-        FW(this, QNR.U(YNR.LinkNoLongerExists), PNR.R);
+        FW(this, TaxEngineNLS.ErrorMessage(MSGID.LinkNoLongerExists), TaxEngineSeverity.Error);
         return;
       }
-      if (!DW.DR.Equals(linked.DR))
+      if (!DW.Edition.Equals(linked.Edition))
       {
-        FW(this, QNR.U(YNR.LinkInvalid), PNR.R);
+        FW(this, TaxEngineNLS.ErrorMessage(MSGID.LinkInvalid), TaxEngineSeverity.Error);
         return;
       }
-      int backLink = linked.PG("Settings", "LinkID");
-      if (!linked.YN || backLink != DW.AF)
+      int backLink = linked.GetInt("Settings", "LinkID");
+      if (!Married(linked) || backLink != DW.SIN)
       {
-        FW(this, QNR.U(YNR.LinkNotMutual), PNR.R);
+        FW(this, TaxEngineNLS.ErrorMessage(MSGID.LinkNotMutual), TaxEngineSeverity.Error);
         return;
       }
-      DW.JR(linkId);
-      linked.JR(DW.AF);
-      XF.C(linked.GN, linkId);
+      DW.LinkReturns(linkId);
+      linked.LinkReturns(DW.SIN);
+      XF.LinkReturn(linked.ReturnName, linkId);
       // DL("") on both returns and the cleared JF make the next save ask for a new path.
-      linked.DL("");
-      DW.DL("");
+      linked.RefreshTable("");
+      DW.RefreshTable("");
       JF = "";
-      int linkedSlips = linked.BL("AtLeastOneSlip");
-      int ownSlips = DW.BL("AtLeastOneSlip");
+      int linkedSlips = linked.GetInt("Settings", "AtLeastOneSlip");
+      int ownSlips = DW.GetInt("Settings", "AtLeastOneSlip");
       if (linkedSlips != 0 || ownSlips != 0)
       {
-        DialogResult dialogResult = MessageBox.Show(QNR.U(YNR.LinkedSlipsNotice));
+        DialogResult dialogResult = MessageBox.Show(TaxEngineNLS.ErrorMessage(MSGID.LinkedSlipsNotice));
       }
     }
 
@@ -1024,13 +1024,13 @@ namespace A
     {
       get
       {
-        string lastName = DW.YG("Settings", "LastName").ToString();
-        string firstName = DW.YG("Settings", "FirstName").ToString();
-        if (DW.NR)
+        string lastName = DW.GetData("Settings", "LastName").ToString();
+        string firstName = DW.GetData("Settings", "FirstName").ToString();
+        if (DW.IsLinkedReturns)
         {
-          firstName = DW.XG("Settings", "SpouseFirstName");
+          firstName = DW.GetString("Settings", "SpouseFirstName");
         }
-        string extension = global::A.GD.FN ? string.Format("_{0}_francais.tax2020", OOR.R.Substring(2)) : string.Format("_{0}.tax2020", OOR.R.Substring(2));
+        string extension = global::A.GD.IsDesignMode ? string.Format("_{0}_francais.tax2020", TaxEngineManager.TAX_YEARST.Substring(2)) : string.Format("_{0}.tax2020", TaxEngineManager.TAX_YEARST.Substring(2));
         string name = lastName + firstName + extension;
         name = name.Replace(" ", ".");
         name = name.Replace("..", ".");
@@ -1065,7 +1065,7 @@ namespace A
     protected void FU(object sender, EventArgs args)
     {
       KW(false);
-      if (global::A.GD.RN)
+      if (global::A.GD.IsEmbedded)
       {
         RU();
         return;
@@ -1073,8 +1073,8 @@ namespace A
       string savedPath = "";
       try
       {
-        string extension = global::A.GD.FN ? string.Format("_{0}_francais.tax2020", OOR.R.Substring(2)) : string.Format("_{0}.tax2020", OOR.R.Substring(2));
-        ZN.Filter = (global::A.GD.FN ? string.Format("Fichier de Déclaration ZenleRex (*_{0}_francais.tax2020)|*_2020_francais.tax2020|Tous les fichiers (*.*)|*.*", OOR.R.Substring(2)) : string.Format("ZenleRex Tax Files (*_{0}.tax2020)|*_2020.tax2020|All files (*.*)|*.*", OOR.R.Substring(2)));
+        string extension = global::A.GD.IsDesignMode ? string.Format("_{0}_francais.tax2020", TaxEngineManager.TAX_YEARST.Substring(2)) : string.Format("_{0}.tax2020", TaxEngineManager.TAX_YEARST.Substring(2));
+        ZN.Filter = (global::A.GD.IsDesignMode ? string.Format("Fichier de Déclaration ZenleRex (*_{0}_francais.tax2020)|*_2020_francais.tax2020|Tous les fichiers (*.*)|*.*", TaxEngineManager.TAX_YEARST.Substring(2)) : string.Format("ZenleRex Tax Files (*_{0}.tax2020)|*_2020.tax2020|All files (*.*)|*.*", TaxEngineManager.TAX_YEARST.Substring(2)));
         ZN.FileName = VS;
         DialogResult dialogResult;
         // If the dialog throws, it is shown again with AutoUpgradeEnabled off, which uses the
@@ -1098,13 +1098,13 @@ namespace A
             string suffix = fileName.Substring(fileName.Length - 4).ToUpper();
             if (suffix.Equals(".XML") || suffix.Equals(".TXT"))
             {
-              FW(this, "Tax returns are saved as \"*" + extension + "\" files:\nOpen XML and TXT files using Microsoft Internet Explorer.", "Les déclarations sont sauvegardées en fichiers \"*" + extension + "\" :\nOuvrir les fichiers XML et TXT en utilisant Microsoft Internet Explorer", PNR.R);
+              FW(this, "Tax returns are saved as \"*" + extension + "\" files:\nOpen XML and TXT files using Microsoft Internet Explorer.", "Les déclarations sont sauvegardées en fichiers \"*" + extension + "\" :\nOuvrir les fichiers XML et TXT en utilisant Microsoft Internet Explorer", TaxEngineSeverity.Error);
               ZN.Dispose();
               return;
             }
             DriveType driveType = KU(fileName);
             string driveKind = "";
-            bool english = SOR.U == AAR.U;
+            bool english = TaxApplication.taxFormLanguage == TaxFormLanguage.English;
             if (driveType == DriveType.Network)
             {
               driveKind = (english ? "network" : "le réseau");
@@ -1139,38 +1139,38 @@ namespace A
                 int saved = 0;
                 if (fileName != null)
                 {
-                  saved = ZenleRex.TaxEngine.ApplicationStorage.FN(fileName.Substring(0, fileName.LastIndexOf(".tax")));
+                  saved = ZenleRex.TaxEngine.ApplicationStorage.FileFormCount(fileName.Substring(0, fileName.LastIndexOf(".tax")));
                 }
                 if (saved >= limit || PF >= limit || (SF != null && (!SF.IsTrialActive || SF.IsHacked)))
                 {
                   PF = limit;
                   GD();
-                  string englishText = QNR.E(YNR.SaveLimitReached, Convert.ToString(limit));
+                  string englishText = TaxEngineNLS.ErrorMessage1(MSGID.SaveLimitReached, Convert.ToString(limit));
                   string frenchText = "";
-                  if (SOR.U == AAR.N)
+                  if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
                   {
                     frenchText = englishText;
                     englishText = "";
                   }
-                  FW(this, englishText, frenchText, PNR.R);
+                  FW(this, englishText, frenchText, TaxEngineSeverity.Error);
                   ZN.Dispose();
                   return;
                 }
               }
             }
             savedPath = fileName;
-            // The old file is deleted first so that ZAR starts from an empty file.
+            // The old file is deleted first so that SQLiteDbDriver starts from an empty file.
             if (File.Exists(fileName))
             {
               File.Delete(fileName);
             }
             KW(true);
-            ZAR store = new ZAR(fileName, DW.BR);
-            store.ZF();
-            DW.RT(store);
+            SQLiteDbDriver store = new SQLiteDbDriver(fileName, DW.Password);
+            store.Open();
+            DW.Save(store);
             if (JF == null || B.RHF)
             {
-              if (!global::A.GD.FN || ZenleRex.TaxEngine.ApplicationStorage.KF())
+              if (!global::A.GD.IsDesignMode || ZenleRex.TaxEngine.ApplicationStorage.CountSaves())
               {
                 if (SF != null)
                 {
@@ -1178,7 +1178,7 @@ namespace A
                 }
                 PF++;
                 // A linked couple's joint save counts twice, once for each return.
-                if (DW.NR)
+                if (DW.IsLinkedReturns)
                 {
                   PF++;
                   if (SF != null)
@@ -1193,12 +1193,12 @@ namespace A
               B.THF = -1;
             }
             JF = fileName;
-            if (DW.NR)
+            if (DW.IsLinkedReturns)
             {
-              int spouseIndex = DW.GR;
+              int spouseIndex = DW.SpouseReturnId;
               if (spouseIndex != -1)
               {
-                SOR.CN(spouseIndex).RT(store);
+                TaxApplication.EngineForId(spouseIndex).Save(store);
               }
             }
             if (HT == null)
@@ -1208,10 +1208,10 @@ namespace A
             int position = HT.Add(JF);
             // The save directory is stored without a trailing separator.
             ZenleRex.TaxEngine.ApplicationStorage.TaxFileSaveDir = JF.Substring(0, JF.LastIndexOf(Path.DirectorySeparatorChar));
-            string lastName = DW.YG("Settings", "LastName").ToString();
-            string firstName = DW.YG("Settings", "FirstName").ToString();
-            Text = (global::A.GD.FN ? "ZenleRex " : "ZenleRex ") + OOR.R + " :: " + lastName + " " + firstName + " :: " + JF;
-            DW.RN(JF);
+            string lastName = DW.GetData("Settings", "LastName").ToString();
+            string firstName = DW.GetData("Settings", "FirstName").ToString();
+            Text = (global::A.GD.IsDesignMode ? "ZenleRex " : "ZenleRex ") + TaxEngineManager.TAX_YEARST + " :: " + lastName + " " + firstName + " :: " + JF;
+            DW.AddFileToHistory(JF);
             if (counted)
             {
               int left = ZS() - PF;
@@ -1222,16 +1222,16 @@ namespace A
                   left = SF.UsageLeft;
                 }
               }
-              string englishText = QNR.E(YNR.SavesRemaining, Convert.ToString(left));
+              string englishText = TaxEngineNLS.ErrorMessage1(MSGID.SavesRemaining, Convert.ToString(left));
               string frenchText = "";
-              if (SOR.U == AAR.N)
+              if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
               {
                 frenchText = englishText;
                 englishText = "";
               }
               if (!UF || SF != null)
               {
-                FW(this, englishText, frenchText, PNR.U);
+                FW(this, englishText, frenchText, TaxEngineSeverity.Information);
               }
             }
           }
@@ -1243,11 +1243,11 @@ namespace A
         // Serialization failures use QW.Z(ex) for the detail. Other errors show ex.Message.
         if (ex.Message.Contains("unable to serialize additional files"))
         {
-          FW(this, "An unexpected error has occured while attempting to save " + savedPath + global::A.QW.Z(ex) + ".\nScript Version " + MQ.CRF + "; " + MQ.S + "; .Net Version " + Environment.Version.ToString(), "une erreur inattendue a été identifié alors que vous essayez de sauvegarder" + savedPath + global::A.QW.Z(ex) + ".\nScript Version " + MQ.CRF + "; " + MQ.S + "; .Net Version " + Environment.Version.ToString(), PNR.R);
+          FW(this, "An unexpected error has occured while attempting to save " + savedPath + global::A.QW.Z(ex) + ".\nScript Version " + TaxFormProcessor.CurrentVersion + "; " + TaxFormProcessor.BuildDate + "; .Net Version " + Environment.Version.ToString(), "une erreur inattendue a été identifié alors que vous essayez de sauvegarder" + savedPath + global::A.QW.Z(ex) + ".\nScript Version " + TaxFormProcessor.CurrentVersion + "; " + TaxFormProcessor.BuildDate + "; .Net Version " + Environment.Version.ToString(), TaxEngineSeverity.Error);
         }
         else
         {
-          FW(this, "An unexpected error has occured while attempting to save " + savedPath + ": " + ex.Message + ".\nScript Version " + MQ.CRF + "; " + MQ.S + "; .Net Version " + Environment.Version.ToString(), "une erreur inattendue a été identifié alors que vous essayez de sauvegarder" + savedPath + " " + ex.Message + ".\nScript Version " + MQ.CRF + "; " + MQ.S + "; .Net Version " + Environment.Version.ToString(), PNR.R);
+          FW(this, "An unexpected error has occured while attempting to save " + savedPath + ": " + ex.Message + ".\nScript Version " + TaxFormProcessor.CurrentVersion + "; " + TaxFormProcessor.BuildDate + "; .Net Version " + Environment.Version.ToString(), "une erreur inattendue a été identifié alors que vous essayez de sauvegarder" + savedPath + " " + ex.Message + ".\nScript Version " + TaxFormProcessor.CurrentVersion + "; " + TaxFormProcessor.BuildDate + "; .Net Version " + Environment.Version.ToString(), TaxEngineSeverity.Error);
         }
         return;
       }

@@ -8,11 +8,11 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class a : Form, BW, EW
+	public partial class a : Form, ITaxReturnsMgr, IFormLinkDriver
 	{
 		/// <summary>
 		/// Only one section is highlighted at a time. The previous one goes back to the default
-		/// colours before the new one is styled. DW.P records the section so AE can reopen it on
+		/// colours before the new one is styled. DW.CurrentForm records the section so AE can reopen it on
 		/// the next load.
 		/// </summary>
 		private void ME(object K, EventArgs N)
@@ -36,7 +36,7 @@ namespace A
 				cS.JN = Color.Black;
 				// AE strips this prefix with Substring(2), so it must stay exactly two characters
 				// long.
-				DW.P = BQ.R(97878) + cS.Text;
+				DW.CurrentForm = BQ.R(97878) + cS.Text;
 				IE(cS.Text);
 			}
 		}
@@ -151,22 +151,22 @@ namespace A
 		/// Loads return N as the current view. The title, status bar, tab colour and last section
 		/// all depend on the state set in the first few steps.
 		/// </summary>
-		private void AE(object K, int N, IQ R)
+		private void AE(object K, int N, TaxProcessor R)
 		{
 			Cursor = Cursors.WaitCursor;
 			EH();
 			B = R;
-			FF = DW.ST(N);
+			FF = DW.Activate(N);
 			// When DW.YN is set, VF and KN are toggled oppositely, so exactly one of them is
 			// enabled.
-			if (!DW.YN)
+			if (!Married(DW))
 			{
 				KN.Enabled = false;
 				VF.Enabled = false;
 			}
 			else
 			{
-				bool enabled = DW.NR;
+				bool enabled = DW.IsLinkedReturns;
 				if (VF != null)
 				{
 					VF.Enabled = enabled;
@@ -177,33 +177,33 @@ namespace A
 				}
 			}
 			UH();
-			DW.DL(BQ.R(14631));
-			string firstValue = DW.YG(BQ.R(14631), BQ.R(14648)).ToString();
-			string secondValue = DW.YG(BQ.R(14631), BQ.R(14670)).ToString();
-			string fileName = DW.GN;
-			if (global::A.GD.FN)
+			DW.RefreshTable(BQ.R(14631));
+			string firstValue = DW.GetData(BQ.R(14631), BQ.R(14648)).ToString();
+			string secondValue = DW.GetData(BQ.R(14631), BQ.R(14670)).ToString();
+			string fileName = DW.ReturnName;
+			if (global::A.GD.IsDesignMode)
 			{
-				if (global::A.GD.RN)
+				if (global::A.GD.IsEmbedded)
 				{
-					Text = BQ.R(65963) + OOR.R + BQ.R(66265) + firstValue + BQ.R(14667) + secondValue;
+					Text = BQ.R(65963) + TaxEngineManager.TAX_YEARST + BQ.R(66265) + firstValue + BQ.R(14667) + secondValue;
 				}
 				else
 				{
-					JF = DW.JN(fileName);
-					Text = BQ.R(65963) + OOR.R + BQ.R(66265) + firstValue + BQ.R(14667) + secondValue + BQ.R(66265) + JF;
+					JF = DW.FileName;
+					Text = BQ.R(65963) + TaxEngineManager.TAX_YEARST + BQ.R(66265) + firstValue + BQ.R(14667) + secondValue + BQ.R(66265) + JF;
 				}
 			}
 			else
 			{
-				JF = DW.JN(fileName);
-				Text = BQ.R(30468) + OOR.R + BQ.R(66265) + firstValue + BQ.R(14667) + secondValue + BQ.R(66265) + JF;
+				JF = DW.FileName;
+				Text = BQ.R(30468) + TaxEngineManager.TAX_YEARST + BQ.R(66265) + firstValue + BQ.R(14667) + secondValue + BQ.R(66265) + JF;
 			}
 			Cursor = Cursors.Default;
 			XF.PF(QF, BF);
 			HJ(true);
 			// The colour is stored as an ARGB int, and 0 means none was saved, which falls back to
 			// LightSkyBlue.
-			int themeColor = DW.PG(BQ.R(14631), BQ.R(97883));
+			int themeColor = DW.GetInt(BQ.R(14631), BQ.R(97883));
 			if (themeColor != 0)
 			{
 				Crownwood.Magic.Controls.TabControl.ThemeColor = Color.FromArgb(themeColor);
@@ -221,36 +221,36 @@ namespace A
 				ME(GF, null);
 			}
 			GD();
-			// DW.P holds a two-character prefix plus a value, so a length of 2 or less has nothing
+			// DW.CurrentForm holds a two-character prefix plus a value, so a length of 2 or less has nothing
 			// to restore. An index that fails to parse leaves the view unchanged.
-			if (DW.P.Length > 2)
+			if (DW.CurrentForm.Length > 2)
 			{
-				if (DW.P.StartsWith(BQ.R(78222)))
+				if (DW.CurrentForm.StartsWith(BQ.R(78222)))
 				{
-					WL(DW.P.Substring(2));
+					WL(DW.CurrentForm.Substring(2));
 				}
-				else if (DW.P.StartsWith(BQ.R(76777)))
+				else if (DW.CurrentForm.StartsWith(BQ.R(76777)))
 				{
 					int index = -1;
-					if (int.TryParse(DW.P.Substring(2), out index))
+					if (int.TryParse(DW.CurrentForm.Substring(2), out index))
 					{
 						ST(index);
 					}
 				}
-				else if (DW.P.StartsWith(BQ.R(76782)))
+				else if (DW.CurrentForm.StartsWith(BQ.R(76782)))
 				{
 					int index = -1;
-					if (int.TryParse(DW.P.Substring(2), out index))
+					if (int.TryParse(DW.CurrentForm.Substring(2), out index))
 					{
 						ET(index);
 					}
 				}
-				else if (DW.P.StartsWith(BQ.R(97878)))
+				else if (DW.CurrentForm.StartsWith(BQ.R(97878)))
 				{
-					IE(DW.P.Substring(2));
+					IE(DW.CurrentForm.Substring(2));
 				}
 			}
-			XR.Visible = DW.DR.Equals(BQ.R(9470));
+			XR.Visible = DW.Edition.Equals(BQ.R(9470));
 			try
 			{
 				GC.Collect();
@@ -274,7 +274,7 @@ namespace A
 		{
 			if (RS() != DialogResult.Cancel)
 			{
-				global::A.A.CG();
+				ZenleRex.Forms.ZenleRexFedForms.ClearFormsCache();
 				TS(N);
 			}
 		}
@@ -285,21 +285,21 @@ namespace A
 		/// </summary>
 		private void FD()
 		{
-			IQ b = B;
-			int num = DW.PG(BQ.R(14631), BQ.R(47950));
-			int num2 = DW.PG(BQ.R(14631), BQ.R(66364));
-			IQ iQ = XF.UF(num2);
+			TaxProcessor b = B;
+			int num = DW.GetInt(BQ.R(14631), BQ.R(47950));
+			int num2 = DW.GetInt(BQ.R(14631), BQ.R(66364));
+			TaxProcessor iQ = XF.UF(num2);
 			if ((object)iQ != null)
 			{
 				B = iQ;
-				FF = DW.ST(num2);
-				DW.DL(BQ.R(9482));
+				FF = DW.Activate(num2);
+				DW.RefreshTable(BQ.R(9482));
 			}
 			if ((object)b != null)
 			{
 				B = b;
-				FF = DW.ST(num);
-				DW.DL(BQ.R(9482));
+				FF = DW.Activate(num);
+				DW.RefreshTable(BQ.R(9482));
 			}
 		}
 
@@ -332,22 +332,22 @@ namespace A
 		{
 			try
 			{
-				string text = DW.XG(BQ.R(14631), BQ.R(21939));
-				string text2 = DW.XG(BQ.R(14631), BQ.R(21964));
-				if (global::A.GD.FN)
+				string text = DW.GetString(BQ.R(14631), BQ.R(21939));
+				string text2 = DW.GetString(BQ.R(14631), BQ.R(21964));
+				if (global::A.GD.IsDesignMode)
 				{
-					text = DW.XG(BQ.R(21981), BQ.R(21939));
+					text = DW.GetString(BQ.R(21981), BQ.R(21939));
 					if (text.Length == 8)
 					{
 						text = "";
 					}
-					text2 = DW.XG(BQ.R(21981), BQ.R(22000));
+					text2 = DW.GetString(BQ.R(21981), BQ.R(22000));
 				}
 				if (!UF || (object)SF != null)
 				{
-					if (global::A.GD.FN)
+					if (global::A.GD.IsDesignMode)
 					{
-						if (SOR.U == AAR.French)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 						{
 							FN.Text = BQ.R(97898);
 						}
@@ -367,7 +367,7 @@ namespace A
 					{
 						num = SF.UsageLeft;
 					}
-					if (SOR.U == AAR.French)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 					{
 						FN.Text += BQ.R(97956) + num;
 					}
@@ -384,7 +384,7 @@ namespace A
 				// default text.
 				if (text.Length < 4)
 				{
-					if (SOR.U == AAR.French)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 					{
 						text = BQ.R(98094);
 						text2 = BQ.R(98129);
@@ -395,13 +395,13 @@ namespace A
 						text2 = BQ.R(98161);
 					}
 				}
-				if (DW.DR.Equals(BQ.R(9470)))
+				if (DW.Edition.Equals(BQ.R(9470)))
 				{
-					string text3 = DW.XG(BQ.R(21981), BQ.R(85286));
-					string text4 = DW.XG(BQ.R(21981), BQ.R(93182));
+					string text3 = DW.GetString(BQ.R(21981), BQ.R(85286));
+					string text4 = DW.GetString(BQ.R(21981), BQ.R(93182));
 					if (text3.Length < 4)
 					{
-						if (SOR.U == AAR.French)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 						{
 							text3 = BQ.R(98094);
 							text4 = BQ.R(98129);
@@ -412,7 +412,7 @@ namespace A
 							text4 = BQ.R(98161);
 						}
 					}
-					if (SOR.U == AAR.French)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 					{
 						FN.Text += string.Format(BQ.R(98166), text, text2, text3, text4);
 					}
@@ -421,7 +421,7 @@ namespace A
 						FN.Text += string.Format(BQ.R(98364), text, text2, text3, text4);
 					}
 				}
-				else if (SOR.U == AAR.French)
+				else if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				{
 					FN.Text += string.Format(BQ.R(98558), text, text2);
 				}
@@ -429,12 +429,12 @@ namespace A
 				{
 					FN.Text += string.Format(BQ.R(98675), text, text2);
 				}
-				if (global::A.GD.FN)
+				if (global::A.GD.IsDesignMode)
 				{
-					string text5 = DW.XG(BQ.R(21981), BQ.R(98790));
+					string text5 = DW.GetString(BQ.R(21981), BQ.R(98790));
 					if (text5.Length > 1)
 					{
-						if (SOR.U == AAR.French)
+						if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 						{
 							FN.Text = FN.Text + BQ.R(98801) + text5;
 						}
@@ -478,7 +478,7 @@ namespace A
 			// set.
 			if (C)
 			{
-				ApplicationStorage.RN(PF);
+				ApplicationStorage.SaveFormCount(PF);
 				C = false;
 			}
 		}
@@ -508,7 +508,7 @@ namespace A
 		{
 			if (!global::A.HH.UN)
 			{
-				DialogResult dialogResult = MessageBox.Show(this, QNR.U(YNR.FeatureNotAvailable), BQ.R(30468) + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				DialogResult dialogResult = MessageBox.Show(this, TaxEngineNLS.ErrorMessage(MSGID.FeatureNotAvailable), BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			HH hH = new HH();
@@ -615,7 +615,7 @@ namespace A
 			}
 		}
 
-		public YW MG
+		public ITaxFileExplorer MG
 		{
 			get
 			{
@@ -627,7 +627,7 @@ namespace A
 		{
 			get
 			{
-				return global::A.GD.FN;
+				return global::A.GD.IsDesignMode;
 			}
 		}
 
@@ -635,7 +635,7 @@ namespace A
 		{
 			get
 			{
-				return global::A.GD.RN;
+				return global::A.GD.IsEmbedded;
 			}
 		}
 
@@ -671,7 +671,7 @@ namespace A
 			Cursor = (K ? Cursors.WaitCursor : Cursors.Default);
 		}
 
-		public void FW(string K, string N, PNR R)
+		public void FW(string K, string N, TaxEngineSeverity R)
 		{
 			FW(this, K, N, R);
 		}
@@ -730,24 +730,24 @@ namespace A
 			}
 		}
 
-		public void WW(int K, IQ N)
+		public void WW(int K, TaxProcessor N)
 		{
 			AE(this, K, N);
 		}
 
 		/// <summary>
-		/// Does nothing unless GD.FN is set. M.Tag keeps both language variants of M's text.
+		/// Does nothing unless global::A.GD.IsDesignMode is set. M.Tag keeps both language variants of M's text.
 		/// </summary>
 		public void JW()
 		{
-			if (!global::A.GD.FN)
+			if (!global::A.GD.IsDesignMode)
 			{
 				return;
 			}
-			global::A.GD.BR();
-			if (DW.DR.Equals(BQ.R(9470)))
+			global::A.GD.ResetDesign();
+			if (DW.Edition.Equals(BQ.R(9470)))
 			{
-				if (SOR.U == AAR.French)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				{
 					TF.Text = BQ.R(98986);
 					M.Text = BQ.R(99017);
@@ -761,7 +761,7 @@ namespace A
 			}
 			else
 			{
-				if (SOR.U == AAR.French)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				{
 					TF.Text = BQ.R(96892);
 					M.Text = BQ.R(70377);

@@ -15,7 +15,7 @@ using ZenleRex.TaxEngine;
 
 namespace A
 {
-	public partial class a : Form, BW, EW
+	public partial class a : Form, ITaxReturnsMgr, IFormLinkDriver
 	{
 		private static bool K;
 
@@ -35,7 +35,7 @@ namespace A
 
 		private SolidBrush[] P = new SolidBrush[3];
 
-		private IQ B;
+		private TaxProcessor B;
 
 		private WX WF;
 
@@ -170,15 +170,15 @@ namespace A
 			}
 		}
 
-		public static AAR SW
+		public static TaxFormLanguage SW
 		{
 			get
 			{
-				return SOR.U;
+				return TaxApplication.taxFormLanguage;
 			}
 			set
 			{
-				SOR.U = value;
+				TaxApplication.taxFormLanguage = value;
 			}
 		}
 
@@ -186,11 +186,11 @@ namespace A
 		{
 			get
 			{
-				return DTW.CG;
+				return ZenleRex.Forms.FormElement.ScaleFactor;
 			}
 			set
 			{
-				DTW.CG = value;
+				ZenleRex.Forms.FormElement.ScaleFactor = value;
 			}
 		}
 
@@ -208,11 +208,11 @@ namespace A
 
 		private static bool S;
 
-		private OOR DW
+		private TaxEngineManager DW
 		{
 			get
 			{
-				return SOR.PN;
+				return TaxApplication.CurrentEngineManager;
 			}
 		}
 
@@ -259,17 +259,17 @@ namespace A
 		public a(string[] args)
 		{
 			int seed = 4;
-			SOR.U = BE;
+			TaxApplication.taxFormLanguage = BE;
 			YF = new QX();
 			DU();
 			XW();
-			if (GD.FN)
+			if (global::A.GD.IsDesignMode)
 			{
-				Text = BQ.R(65963) + OOR.R;
+				Text = BQ.R(65963) + TaxEngineManager.TAX_YEARST;
 			}
 			else
 			{
-				Text = BQ.R(30468) + OOR.R;
+				Text = BQ.R(30468) + TaxEngineManager.TAX_YEARST;
 			}
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			string name = executingAssembly.GetName().Name;
@@ -312,20 +312,20 @@ namespace A
 			P[2] = new SolidBrush(Color.Pink);
 			FN.DrawItem += TD;
 			IF = new ToolStripMenuItem[10];
-			if (GD.FN)
+			if (global::A.GD.IsDesignMode)
 			{
-				// Q gets one extra slot when GD.FN is set.
+				// Q gets one extra slot when global::A.GD.IsDesignMode is set.
 				Q = new CS[13];
 			}
 			else
 			{
 				Q = new CS[12];
 			}
-			ApplicationStorage.AF(BQ.R(99266));
+			ApplicationStorage.GetProperty(BQ.R(99266));
 			C = false;
 			GD startPanel = new GD(DW);
 			RN.TabPages.Clear();
-			Control extraControl = GD.CF;
+			Control extraControl = global::A.GD.HostControl;
 			GR.Panel2Collapsed = true;
 			GR.Dock = DockStyle.Fill;
 			if (extraControl != null)
@@ -347,11 +347,11 @@ namespace A
 					IN
 				});
 			}
-			SOR.A += XS;
-			SOR.C += FW;
-			SOR.KF += ND;
-			UD.K += CW;
-			UD.N += VW;
+			TaxApplication.FormLinkRequested += XS;
+			TaxApplication.ErrorReported += FW;
+			TaxApplication.Changed += ND;
+			global::A.UD.K += CW;
+			global::A.UD.N += VW;
 			Graphics graphics = CreateGraphics();
 			// Page size in device pixels: 8.5 by 11 inches times the screen DPI. At 96 DPI this is
 			// 816 by 1056.
@@ -363,32 +363,32 @@ namespace A
 				// Any DPI other than 96 in X triggers a notice through FW.
 				if (96 != (int)graphics.DpiX)
 				{
-					FW(this, BQ.R(99339), BQ.R(99741), PNR.R);
+					FW(this, BQ.R(99339), BQ.R(99741), TaxEngineSeverity.Error);
 				}
 			}
 			V = ApplicationStorage.InstallDir + BQ.R(48110);
 			IN.Controls.Add(startPanel);
-			startPanel.ZF += KD;
-			startPanel.PF += VE;
-			startPanel.YF += CE;
-			startPanel.BF += RD;
-			startPanel.QF += XD;
-			startPanel.MF += FJ;
-			QE.K += TJ;
-			QE.N += RJ;
-			QE.R += NJ;
+			startPanel.OpenRecentFile += KD;
+			startPanel.ImportRequested += VE;
+			startPanel.GuideRequested += CE;
+			startPanel.ModeChanged += RD;
+			startPanel.VideosRequested += XD;
+			startPanel.SectionRequested += FJ;
+			global::A.QE.K += TJ;
+			global::A.QE.N += RJ;
+			global::A.QE.R += NJ;
 			try
 			{
 				// The default is 100, and it is kept when the stored value is missing, empty or
 				// not an integer.
-				DTW.CG = 100;
-				string storedValue = ApplicationStorage.C(BQ.R(85332));
+				ZenleRex.Forms.FormElement.ScaleFactor = 100;
+				string storedValue = ApplicationStorage.GetProperty(BQ.R(85332));
 				if (storedValue != null && storedValue.Length > 0)
 				{
 					int parsed = 100;
 					if (int.TryParse(storedValue, out parsed))
 					{
-						DTW.CG = parsed;
+						ZenleRex.Forms.FormElement.ScaleFactor = parsed;
 					}
 				}
 			}
@@ -402,7 +402,7 @@ namespace A
 			// so reordering serialParts changes the data it receives.
 			foreach (string part in serialParts)
 			{
-				serialData += ApplicationStorage.A(part);
+				serialData += ApplicationStorage.GetProperty(part);
 			}
 			KF = new SerialsManager(BQ.R(100225), serialData);
 			KF.PublicKey = BQ.R(100262);
@@ -439,24 +439,24 @@ namespace A
 			}
 			catch (Exception ex)
 			{
-				FW(this, BQ.R(100430) + ex.Message, BQ.R(100820) + ex.Message, PNR.K);
+				FW(this, BQ.R(100430) + ex.Message, BQ.R(100820) + ex.Message, TaxEngineSeverity.Error);
 			}
 			try
 			{
-				// MQ.S is read at fixed offsets: two digits of day at 0, month at 3, a four-digit
+				// TaxFormProcessor.BuildDate is read at fixed offsets: two digits of day at 0, month at 3, a four-digit
 				// year at 6. A malformed value throws, and the catch below skips the warning.
-				string day = MQ.S.Substring(0, 2);
-				string month = MQ.S.Substring(3, 2);
-				string year = MQ.S.Substring(6, 4);
+				string day = TaxFormProcessor.BuildDate.Substring(0, 2);
+				string month = TaxFormProcessor.BuildDate.Substring(3, 2);
+				string year = TaxFormProcessor.BuildDate.Substring(6, 4);
 				if (DateTime.Now < new DateTime(Convert.ToInt32(year), Convert.ToInt32(month), Convert.ToInt32(day)))
 				{
-					if (SOR.U == AAR.K)
+					if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
 					{
-						MessageBox.Show(BQ.R(101172), BQ.R(30468) + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(BQ.R(101172), BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 					else
 					{
-						MessageBox.Show(BQ.R(101458), BQ.R(30468) + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show(BQ.R(101458), BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 			}
@@ -472,26 +472,26 @@ namespace A
 				U = currentProcess.MainModule.FileName.Substring(0, separator);
 			}
 			U += BQ.R(101794);
-			// Once the clock passes 5 March of the year after OOR.N and K is set, a warning is
+			// Once the clock passes 5 March of the year after TaxEngineManager.TAX_YEAR and K is set, a warning is
 			// shown and KX runs.
-			if (a.K && DateTime.Now > new DateTime(Convert.ToInt32(OOR.N + 1), 3, Convert.ToInt32(5)))
+			if (a.K && DateTime.Now > new DateTime(Convert.ToInt32(TaxEngineManager.TAX_YEAR + 1), 3, Convert.ToInt32(5)))
 			{
-				if (SOR.U == AAR.K)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
 				{
-					MessageBox.Show(BQ.R(101829), BQ.R(30468) + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(BQ.R(101829), BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				else
 				{
-					MessageBox.Show(BQ.R(102349), BQ.R(30468) + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(BQ.R(102349), BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				KX(null, null);
 			}
 			try
 			{
-				string shownFlag = ApplicationStorage.C(BQ.R(102963));
+				string shownFlag = ApplicationStorage.GetProperty(BQ.R(102963));
 				if (shownFlag == null || !shownFlag.Equals(BQ.R(16469)))
 				{
-					if (SOR.IF())
+					if (TaxApplication.IsFreeVersion())
 					{
 						UH dialog = new UH();
 						dialog.ShowDialog(this);
@@ -539,26 +539,26 @@ namespace A
 				{
 					WR.SelectionColor = Color.Blue;
 					WR.SelectionFont = new Font(BQ.R(7819), 9f, FontStyle.Bold);
-					WR.SelectedText += BQ.R(18649) + QNR.U(YNR.KF);
+					WR.SelectedText += BQ.R(18649) + TaxEngineNLS.ErrorMessage(MSGID.KF);
 					return;
 				}
 				WR.SelectionFont = new Font(BQ.R(7819), 9f, FontStyle.Bold);
 				if (hasErrors)
 				{
 					WR.SelectionColor = Color.Red;
-					if (GD.FN)
+					if (global::A.GD.IsDesignMode)
 					{
-						WR.SelectedText += QNR.U(YNR.XC).Replace(BQ.R(22049), BQ.R(63817)).Replace(BQ.R(63828), BQ.R(63845));
+						WR.SelectedText += TaxEngineNLS.ErrorMessage(MSGID.XC).Replace(BQ.R(22049), BQ.R(63817)).Replace(BQ.R(63828), BQ.R(63845));
 					}
 					else
 					{
-						WR.SelectedText += QNR.U(YNR.XC);
+						WR.SelectedText += TaxEngineNLS.ErrorMessage(MSGID.XC);
 					}
 				}
 				else
 				{
 					WR.SelectionColor = Color.Blue;
-					WR.SelectedText += QNR.U(YNR.RG);
+					WR.SelectedText += TaxEngineNLS.ErrorMessage(MSGID.RG);
 				}
 				WR.SelectionColor = Color.Black;
 				WR.SelectionBullet = true;
@@ -585,21 +585,21 @@ namespace A
 			{
 			}
 			// Any of these conditions shows one message and skips both online notice checks.
-			if (ApplicationStorage.IsForCRAEnabled || global::A.SW.C || IQ.IJF || HW)
+			if (ApplicationStorage.IsForCRAEnabled || global::A.SW.C || TaxFormProcessor.TESTMODE || HW)
 			{
-				MessageBox.Show(BQ.R(63852), BQ.R(30468) + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(BQ.R(63852), BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			string shownValue = ApplicationStorage.C(BQ.R(63984));
+			string shownValue = ApplicationStorage.GetProperty(BQ.R(63984));
 			// The startup notice is fetched only when the stored value is missing or has the given
 			// prefix. After a notice is shown, the value is overwritten so the check is not met
 			// again.
 			if (string.IsNullOrEmpty(shownValue) || shownValue.StartsWith(BQ.R(14902)))
 			{
-				string notice = MW((SOR.U == AAR.N) ? BQ.R(64112) : BQ.R(64005));
+				string notice = MW((TaxApplication.taxFormLanguage == TaxFormLanguage.French) ? BQ.R(64112) : BQ.R(64005));
 				if (!string.IsNullOrEmpty(notice))
 				{
-					ApplicationStorage.V(BQ.R(63984), BQ.R(61832));
+					ApplicationStorage.SetProperty(BQ.R(63984), BQ.R(61832));
 					FW noticeForm = new FW(notice);
 					noticeForm.ShowDialog();
 				}
@@ -609,7 +609,7 @@ namespace A
 
 		public void YW()
 		{
-			bool isDefault = SOR.U == AAR.K;
+			bool isDefault = TaxApplication.taxFormLanguage == TaxFormLanguage.English;
 			Process[] processes = Process.GetProcesses();
 			foreach (Process process in processes)
 			{
@@ -627,7 +627,7 @@ namespace A
 						owner = this;
 						message = BQ.R(64798);
 					}
-					MessageBox.Show(owner, message, BQ.R(30468) + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(owner, message, BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					break;
 				}
 			}
@@ -656,7 +656,7 @@ namespace A
 		{
 			try
 			{
-				string notice = MW((SOR.U == AAR.N) ? BQ.R(65453) : BQ.R(65362));
+				string notice = MW((TaxApplication.taxFormLanguage == TaxFormLanguage.French) ? BQ.R(65453) : BQ.R(65362));
 				if (!string.IsNullOrEmpty(notice))
 				{
 					FW noticeForm = new FW(notice);
@@ -677,9 +677,9 @@ namespace A
 		{
 			try
 			{
-				string noticeUrl = (SOR.U == AAR.N) ? BQ.R(65647) : BQ.R(65550);
+				string noticeUrl = (TaxApplication.taxFormLanguage == TaxFormLanguage.French) ? BQ.R(65647) : BQ.R(65550);
 				string version = MW(BQ.R(65750));
-				string lastSeen = ApplicationStorage.C(BQ.R(65847));
+				string lastSeen = ApplicationStorage.GetProperty(BQ.R(65847));
 				if (!string.IsNullOrEmpty(version) && !string.IsNullOrEmpty(lastSeen) && version.Contains(lastSeen))
 				{
 					return;
@@ -694,7 +694,7 @@ namespace A
 				{
 					if (!string.IsNullOrEmpty(version))
 					{
-						ApplicationStorage.V(BQ.R(65847), version);
+						ApplicationStorage.SetProperty(BQ.R(65847), version);
 					}
 					FW noticeForm = new FW(notice);
 					noticeForm.ShowDialog();
@@ -763,22 +763,22 @@ namespace A
 			RN.SelectedTab = AN;
 		}
 
-		private void NJ(MAR manager, int id)
+		private void NJ(SQLiteDbDriver manager, int id)
 		{
 			// With nothing loaded there is nothing to close.
-			if (DW.HT() == 0)
+			if (DW.SIN == 0)
 			{
 				return;
 			}
 			Cursor = Cursors.WaitCursor;
 			try
 			{
-				OOR taxReturn = SOR.VN(id);
+				TaxEngineManager taxReturn = TaxApplication.Engine(id);
 				if (taxReturn == null)
 				{
 					return;
 				}
-				taxReturn.WT();
+				taxReturn.Close();
 				if (XF == null)
 				{
 					return;
@@ -790,13 +790,13 @@ namespace A
 				{
 					Crownwood.Magic.Controls.TabControl.ThemeColor = Color.LightSkyBlue;
 					WJ();
-					if (GD.FN)
+					if (global::A.GD.IsDesignMode)
 					{
-						Text = BQ.R(65963) + OOR.R;
+						Text = BQ.R(65963) + TaxEngineManager.TAX_YEARST;
 					}
 					else
 					{
-						Text = BQ.R(30468) + OOR.R;
+						Text = BQ.R(30468) + TaxEngineManager.TAX_YEARST;
 					}
 					JF = "";
 					QF?.XW();
@@ -818,7 +818,7 @@ namespace A
 			}
 		}
 
-		private void RJ(MAR manager)
+		private void RJ(SQLiteDbDriver manager)
 		{
 			int limit = ZS();
 			// The trial is refused once PF reaches the limit from ZS(). The IsTrialActive and
@@ -827,31 +827,31 @@ namespace A
 			if ((!UF || SF != null) && (PF >= limit || (UF && !SF.IsTrialActive) || (UF && SF.IsHacked)))
 			{
 				string limitText = Convert.ToString(limit);
-				FW(this, BQ.R(66006) + limitText + BQ.R(66083), BQ.R(66108) + limitText + BQ.R(66179), PNR.K);
+				FW(this, BQ.R(66006) + limitText + BQ.R(66083), BQ.R(66108) + limitText + BQ.R(66179), TaxEngineSeverity.Error);
 			}
 			else
 			{
-				global::A.A.CG();
+				ZenleRex.Forms.ZenleRexFedForms.ClearFormsCache();
 				int previousIndex = -1;
 				int previousId = 0;
-				if (DW.HT() != 0)
+				if (DW.SIN != 0)
 				{
 					// The current index and id are saved so they can be restored if the wizard is
 					// cancelled.
 					previousIndex = FF;
-					previousId = Convert.ToInt32(DW.YG(BQ.R(14631), BQ.R(47950)));
+					previousId = DW.SIN;
 				}
-				FF = SOR.ZN(true).OF;
+				FF = TaxApplication.AllocateReturn(true).ReturnId;
 				SJ wizard = new SJ(true);
 				wizard.ShowDialog(this);
 				if (wizard.ZB)
 				{
-					DW.WT();
+					DW.Close();
 					if (previousId != 0 && previousIndex != -1)
 					{
-						DW.ST(previousId);
+						DW.Activate(previousId);
 						FF = previousIndex;
-						if (DW.HT() != 0 && XF != null && XF.V > 0)
+						if (DW.SIN != 0 && XF != null && XF.V > 0)
 						{
 							XF.KF(0);
 						}
@@ -864,32 +864,34 @@ namespace A
 					System.Collections.Specialized.StringCollection pending = wizard.WM;
 					wizard.Dispose();
 					GC.Collect();
-					int newId = Convert.ToInt32(DW.YG(BQ.R(14631), BQ.R(47950)));
-					// The new return is opened only when both name fields and a nonzero id are
-					// present.
-					if (DW.YG(BQ.R(14631), BQ.R(14648)).ToString().Length != 0 && DW.YG(BQ.R(14631), BQ.R(14670)).ToString().Length != 0 && newId != 0)
+					int newId = DW.SIN;
+					// The new return is opened only when a nonzero id is present (TaxReturnsMgr.NewReturn
+					// checks both name fields).
+					if (newId != 0)
 					{
-						DW.CF = manager;
+						DW.DBDriver = manager;
 						try
 						{
 							Cursor = Cursors.WaitCursor;
 							GJ();
+#if TWIN_OF_TAXRETURNSMGR_NEWRETURN
+							// The twin of TaxReturnsMgr.NewReturn, which is built instead (below).
 							double previousAmount = 0.0;
 							// For a couple, the spouse is loaded first so its amount is read
 							// before switching to the new return. That amount is written to the
 							// new return at 854 and back to the spouse at 887.
-							if (DW.NR)
+							if (DW.IsLinkedReturns)
 							{
-								int spouseIndex = DW.GR;
-								string spouseName = DW.YG(spouseIndex, BQ.R(14631), BQ.R(14648))?.ToString() + BQ.R(14667) + DW.YG(spouseIndex, BQ.R(14631), BQ.R(14670))?.ToString();
-								int spouseId = Convert.ToInt32(DW.YG(spouseIndex, BQ.R(14631), BQ.R(47950)));
-								DW.ST(spouseId);
-								DW.CF = manager;
-								XF.O(spouseName, spouseId, OH(true, spouseIndex, false));
-								previousAmount = DW.HG(BQ.R(20899), BQ.R(66206));
+								int spouseIndex = DW.SpouseReturnId;
+								string spouseName = DW.GetData(spouseIndex, BQ.R(14631), BQ.R(14648))?.ToString() + BQ.R(14667) + DW.GetData(spouseIndex, BQ.R(14631), BQ.R(14670))?.ToString();
+								int spouseId = Convert.ToInt32(DW.GetData(spouseIndex, BQ.R(14631), BQ.R(47950)));
+								DW.Activate(spouseId);
+								DW.DBDriver = manager;
+								XF.AddReturn(spouseName, spouseId, OH(true, spouseIndex, false));
+								previousAmount = DW.GetValue(BQ.R(20899), BQ.R(66206));
 								B.GV(true);
 								B.LHF = true;
-								if (GD.FN && QF != null)
+								if (global::A.GD.IsDesignMode && QF != null)
 								{
 									QF.JW(BQ.R(66221));
 								}
@@ -897,29 +899,29 @@ namespace A
 								{
 									foreach (string item in pending)
 									{
-										DW.DL(item);
+										DW.RefreshTable(item);
 									}
 								}
 							}
-							DW.ST(newId);
-							if (DW.NR)
+							DW.Activate(newId);
+							if (DW.IsLinkedReturns)
 							{
-								DW.PL(BQ.R(14631), BQ.R(66234), previousAmount);
+								DW.SetData(BQ.R(14631), BQ.R(66234), previousAmount);
 							}
 							AH(true, false);
-							string returnName = DW.YG(BQ.R(14631), BQ.R(14648))?.ToString() + BQ.R(14667) + DW.YG(BQ.R(14631), BQ.R(14670))?.ToString();
-							Text = (GD.FN ? (BQ.R(65963) + OOR.R + BQ.R(66265)) : (BQ.R(30468) + OOR.R + BQ.R(66265) + returnName));
-							DW.TN();
-							if (DW.NR)
+							string returnName = DW.GetData(BQ.R(14631), BQ.R(14648))?.ToString() + BQ.R(14667) + DW.GetData(BQ.R(14631), BQ.R(14670))?.ToString();
+							Text = (global::A.GD.IsDesignMode ? (BQ.R(65963) + TaxEngineManager.TAX_YEARST + BQ.R(66265)) : (BQ.R(30468) + TaxEngineManager.TAX_YEARST + BQ.R(66265) + returnName));
+							DW.RemoveFileFromHistory();
+							if (DW.IsLinkedReturns)
 							{
-								DW.WR.TN();
-								XF.C(DW.GN, returnName, newId, B);
+								DW.SpouseEngineMgr.RemoveFileFromHistory();
+								XF.LinkReturn(DW.ReturnName, returnName, newId, B);
 							}
 							else
 							{
-								XF.O(returnName, newId, B);
+								XF.AddReturn(returnName, newId, B);
 							}
-							if (!((MQ)B).OLF)
+							if (!B.IsMaried)
 							{
 								B.TV(true);
 							}
@@ -927,17 +929,17 @@ namespace A
 							{
 								foreach (string item2 in pending)
 								{
-									DW.DL(item2);
+									DW.RefreshTable(item2);
 								}
 							}
 							B.LHF = true;
 							QN.Enabled = true;
 							HJ(true);
 							JF = null;
-							if (DW.NR)
+							if (DW.IsLinkedReturns)
 							{
-								double currentAmount = DW.HG(BQ.R(20899), BQ.R(66206));
-								DW.PL(DW.GR, BQ.R(14631), BQ.R(66234), previousAmount);
+								double currentAmount = DW.GetValue(BQ.R(20899), BQ.R(66206));
+								DW.SetData(DW.SpouseReturnId, BQ.R(14631), BQ.R(66234), previousAmount);
 								// B.GV(true) runs again only when the new return's amount exceeds
 								// the spouse's earlier amount.
 								if (currentAmount > previousAmount)
@@ -947,15 +949,30 @@ namespace A
 							}
 							// If any of these four values is positive, DL is called for that
 							// section.
-							if (DW.VG(BQ.R(11958), BQ.R(66272)) > 0.0 || DW.VG(BQ.R(11958), BQ.R(66285)) > 0.0 || DW.VG(BQ.R(11958), BQ.R(66298)) > 0.0 || DW.VG(BQ.R(66313), BQ.R(66326)) > 0.0)
+							if (DW.GetMultiValue(BQ.R(11958), BQ.R(66272)) > 0.0 || DW.GetMultiValue(BQ.R(11958), BQ.R(66285)) > 0.0 || DW.GetMultiValue(BQ.R(11958), BQ.R(66298)) > 0.0 || DW.GetMultiValue(BQ.R(66313), BQ.R(66326)) > 0.0)
 							{
-								DW.DL(BQ.R(11958));
+								DW.RefreshTable(BQ.R(11958));
 							}
-							if (GD.FN && QF != null)
+#else
+							RM.NewReturn();
+							B = RM.taxProcessor;
+							if (pending != null)
+							{
+								foreach (string item2 in pending)
+								{
+									DW.RefreshTable(item2);
+								}
+							}
+							if (B != null)
+							{
+								B.LHF = true;
+							}
+#endif
+							if (global::A.GD.IsDesignMode && QF != null)
 							{
 								QF.JW(BQ.R(66221));
 							}
-							if (MessageBox.Show(this, QNR.U(YNR.XE), BQ.R(30468) + OOR.R, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+							if (MessageBox.Show(this, TaxEngineNLS.ErrorMessage(MSGID.XE), BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
 							{
 								QS(null, null);
 							}
@@ -972,31 +989,31 @@ namespace A
 			}
 		}
 
-		private void TJ(MAR manager, YAR item)
+		private void TJ(SQLiteDbDriver manager, UserId item)
 		{
 			try
 			{
 				Cursor = Cursors.WaitCursor;
-				if (XF != null && XF.A(item.E))
+				if (XF != null && XF.SinExists(item.SIN))
 				{
 					Cursor = Cursors.Default;
-					DW.WW(PNR.K, YNR.YF);
+					DW.ReportError(TaxEngineSeverity.Error, MSGID.YF);
 				}
 				else
 				{
-					global::A.A.CG();
-					FF = SOR.NR(manager, item);
-					OOR taxReturn = SOR.VN(item.E);
+					ZenleRex.Forms.ZenleRexFedForms.ClearFormsCache();
+					FF = TaxApplication.Load(manager, item);
+					TaxEngineManager taxReturn = TaxApplication.Engine(item.SIN);
 					// A return flagged as linked looks up its partner by id in the manager's list.
 					// When the partner is found, each return is linked to the other. When it is
 					// not found, the link flag is cleared on this return.
-					if (taxReturn.XG(BQ.R(14631), BQ.R(66339)).Equals(BQ.R(16469)))
+					if (taxReturn.GetString(BQ.R(14631), BQ.R(66339)).Equals(BQ.R(16469)))
 					{
-						int linkedId = Convert.ToInt32(taxReturn.YG(BQ.R(14631), BQ.R(66364)));
-						YAR linkedItem = null;
-						foreach (YAR candidate in manager.V(null))
+						int linkedId = Convert.ToInt32(taxReturn.GetData(BQ.R(14631), BQ.R(66364)));
+						UserId linkedItem = null;
+						foreach (UserId candidate in manager.ListUsers(null))
 						{
-							if (candidate.E == linkedId)
+							if (candidate.SIN == linkedId)
 							{
 								linkedItem = candidate;
 								break;
@@ -1004,58 +1021,58 @@ namespace A
 						}
 						if (linkedItem != null)
 						{
-							OOR linkedReturn = SOR.CN(SOR.NR(manager, linkedItem));
-							linkedReturn.JR(taxReturn.AF);
-							taxReturn.JR(linkedReturn.AF);
+							TaxEngineManager linkedReturn = TaxApplication.EngineForId(TaxApplication.Load(manager, linkedItem));
+							linkedReturn.LinkReturns(taxReturn.SIN);
+							taxReturn.LinkReturns(linkedReturn.SIN);
 						}
 						else
 						{
-							taxReturn.NR = false;
-							taxReturn.PL(BQ.R(14631), BQ.R(66339), BQ.R(61832));
+							taxReturn.IsLinkedReturns = false;
+							taxReturn.SetData(BQ.R(14631), BQ.R(66339), BQ.R(61832));
 						}
 					}
-					SOR.KR(item.E);
+					TaxApplication.Activate(item.SIN);
 					GJ();
-					string returnName = DW.YG(BQ.R(14631), BQ.R(14648))?.ToString() + BQ.R(14667) + DW.YG(BQ.R(14631), BQ.R(14670))?.ToString();
-					Text = BQ.R(65963) + OOR.R + BQ.R(66265) + returnName;
-					int returnId = Convert.ToInt32(DW.YG(BQ.R(14631), BQ.R(47950)));
-					if (DW.NR)
+					string returnName = DW.GetData(BQ.R(14631), BQ.R(14648))?.ToString() + BQ.R(14667) + DW.GetData(BQ.R(14631), BQ.R(14670))?.ToString();
+					Text = BQ.R(65963) + TaxEngineManager.TAX_YEARST + BQ.R(66265) + returnName;
+					int returnId = Convert.ToInt32(DW.GetData(BQ.R(14631), BQ.R(47950)));
+					if (DW.IsLinkedReturns)
 					{
-						int spouseIndex = DW.GR;
+						int spouseIndex = DW.SpouseReturnId;
 						if (spouseIndex != -1)
 						{
-							string spouseName = DW.YG(spouseIndex, BQ.R(14631), BQ.R(14648))?.ToString() + BQ.R(14667) + DW.YG(spouseIndex, BQ.R(14631), BQ.R(14670))?.ToString();
-							int spouseId = Convert.ToInt32(DW.YG(spouseIndex, BQ.R(14631), BQ.R(47950)));
-							FF = DW.ST(spouseId);
+							string spouseName = DW.GetData(spouseIndex, BQ.R(14631), BQ.R(14648))?.ToString() + BQ.R(14667) + DW.GetData(spouseIndex, BQ.R(14631), BQ.R(14670))?.ToString();
+							int spouseId = Convert.ToInt32(DW.GetData(spouseIndex, BQ.R(14631), BQ.R(47950)));
+							FF = DW.Activate(spouseId);
 							// The spouse's back-reference is rewritten if it does not point at
 							// this return.
-							if (Convert.ToInt32(DW.YG(BQ.R(14631), BQ.R(66364))) != returnId)
+							if (Convert.ToInt32(DW.GetData(BQ.R(14631), BQ.R(66364))) != returnId)
 							{
-								DW.PL(BQ.R(14631), BQ.R(66364), returnId);
+								DW.SetData(BQ.R(14631), BQ.R(66364), returnId);
 							}
 							AH(false, false);
-							XF.O(spouseName, spouseId, B);
+							XF.AddReturn(spouseName, spouseId, B);
 							B.LHF = false;
 						}
 						else
 						{
-							DW.NR = false;
+							DW.IsLinkedReturns = false;
 						}
 					}
-					FF = DW.ST(returnId);
+					FF = DW.Activate(returnId);
 					AH(false, false);
-					if (DW.NR)
+					if (DW.IsLinkedReturns)
 					{
-						// For a linked pair, returnId is replaced by DW.AF before both returns are
-						// refreshed through SOR.KR.
-						returnId = DW.AF;
-						XF.C(DW.GN, returnName, returnId, B);
-						SOR.KR(Convert.ToInt32(DW.YG(BQ.R(14631), BQ.R(66364))));
-						SOR.KR(returnId);
+						// For a linked pair, returnId is replaced by DW.SIN before both returns are
+						// refreshed through TaxApplication.Activate.
+						returnId = DW.SIN;
+						XF.LinkReturn(DW.ReturnName, returnName, returnId, B);
+						TaxApplication.Activate(Convert.ToInt32(DW.GetData(BQ.R(14631), BQ.R(66364))));
+						TaxApplication.Activate(returnId);
 					}
 					else
 					{
-						XF.O(returnName, returnId, B);
+						XF.AddReturn(returnName, returnId, B);
 					}
 					B.LHF = false;
 					QN.Enabled = true;

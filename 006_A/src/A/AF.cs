@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 
 namespace A{
-    public partial class a: Form, BW, EW {
+    public partial class a: Form, ITaxReturnsMgr, IFormLinkDriver {
         /// <summary>
         /// Restores the layout for an opened return: the stored window size, the return tab pages,
         /// the message area and the splitter. Runs only while ZF is set.
@@ -19,7 +19,7 @@ namespace A{
                 this.ZF = !true;
                 int width = this.Size.Width;
                 int height = this.Size.Height;
-                string storedValue = ZenleRex.TaxEngine.ApplicationStorage.C(BQ.R(66383));
+                string storedValue = ZenleRex.TaxEngine.ApplicationStorage.GetProperty(BQ.R(66383));
                 if (!String.IsNullOrEmpty(storedValue)) {
                     int storedWidth = 0;
                     // A missing or non-numeric stored value keeps the current width.
@@ -27,7 +27,7 @@ namespace A{
                         width = storedWidth;
                     }
                 }
-                storedValue = ZenleRex.TaxEngine.ApplicationStorage.C(BQ.R(66398));
+                storedValue = ZenleRex.TaxEngine.ApplicationStorage.GetProperty(BQ.R(66398));
                 if (!String.IsNullOrEmpty(storedValue)) {
                     int storedHeight = 0;
                     if (int.TryParse(storedValue, out storedHeight)) {
@@ -46,11 +46,11 @@ namespace A{
                 this.WR.Clear();
                 this.WR.SelectionColor = Color.Blue;
                 this.WR.SelectionFont = new Font(BQ.R(7819), 10);
-                this.WR.SelectedText = this.WR.SelectedText + BQ.R(18652) + QNR.U((YNR)485);
+                this.WR.SelectedText = this.WR.SelectedText + BQ.R(18652) + TaxEngineNLS.ErrorMessage((MSGID)485);
                 this.CJ();
                 this.UH();
                 try {
-                    storedValue = ZenleRex.TaxEngine.ApplicationStorage.C(BQ.R(66413));
+                    storedValue = ZenleRex.TaxEngine.ApplicationStorage.GetProperty(BQ.R(66413));
                     if (!String.IsNullOrEmpty(storedValue)) {
                         int splitterDistance = 0;
                         if (int.TryParse(storedValue, out splitterDistance)) {
@@ -64,11 +64,11 @@ namespace A{
                 } catch (Exception) { }
                 GC.Collect();
             } catch (Exception ex) {
-                bool isPrimaryLanguage = SOR.U == 0;
+                bool isPrimaryLanguage = TaxApplication.taxFormLanguage == 0;
                 // Only exceptions whose message contains this text are reported. Any other failure
                 // is swallowed, and the window keeps whatever state it had reached.
                 if (ex.Message.Contains(BQ.R(66442))) {
-                    DialogResult result = MessageBox.Show(this, isPrimaryLanguage ? BQ.R(66532) : BQ.R(66471) + global::A.QW.Z(ex), BQ.R(30468) + OOR.R, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    DialogResult result = MessageBox.Show(this, isPrimaryLanguage ? BQ.R(66532) : BQ.R(66471) + global::A.QW.Z(ex), BQ.R(30468) + TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
             }
@@ -91,8 +91,8 @@ namespace A{
             this.QF = null;
             this.BF = null;
             this.GR.Panel2Collapsed = true;
-            if (global::A.GD.FN) {
-                // With GD.FN, the CN page stays available while no return is open.
+            if (global::A.GD.IsDesignMode) {
+                // With global::A.GD.IsDesignMode, the CN page stays available while no return is open.
                 this.RN.TabPages.AddRange(new Crownwood.Magic.Controls.TabPage[] { this.IN, this.CN });
             } else {
                 this.RN.TabPages.AddRange(new Crownwood.Magic.Controls.TabPage[] { this.IN });
@@ -135,9 +135,9 @@ namespace A{
             ToolStripMenuItem formsMenu = this.MF.Items[1] as ToolStripMenuItem;
             ToolStripMenuItem reportsMenu = this.MF.Items[2] as ToolStripMenuItem;
             ToolStripMenuItem extraMenu = this.MF.Items[3] as ToolStripMenuItem;
-            int offset = !global::A.GD.RN ? 3 : 2;
-            // These positions depend on which list UJ added under the same GD.RN flag. Without
-            // GD.RN the previous-year entry sits at 1, so save is at 3; with it, save is at 2.
+            int offset = !global::A.GD.IsEmbedded ? 3 : 2;
+            // These positions depend on which list UJ added under the same global::A.GD.IsEmbedded flag. Without
+            // global::A.GD.IsEmbedded the previous-year entry sits at 1, so save is at 3; with it, save is at 2.
             // Either way print is offset+2, transfer offset+3, the settings pair offset+5 and
             // offset+6, and image offset+7. Adding or removing an entry before these in UJ shifts
             // every index here, and a separator landing on one of them makes the cast return null.
@@ -153,10 +153,10 @@ namespace A{
             extraMenu.Enabled = enabled;
             saveItem.Enabled = enabled;
             printItem.Enabled = enabled;
-            // The transfer item's help text is rewritten only when GD.FN is set. Otherwise the Tag
+            // The transfer item's help text is rewritten only when global::A.GD.IsDesignMode is set. Otherwise the Tag
             // set in UJ stays.
-            if (global::A.GD.FN) {
-                if (global::A.GD.RN) {
+            if (global::A.GD.IsDesignMode) {
+                if (global::A.GD.IsEmbedded) {
                     transferItem.Tag = new b(String.Format(BQ.R(66585), SJ), String.Format(BQ.R(66636), SJ));
                 } else {
                     transferItem.Tag = new b(BQ.R(66697), BQ.R(66720));
@@ -180,20 +180,20 @@ namespace A{
         }
         private static string SJ {
             get {
-                // Drops the first two characters of OOR.R. A value shorter than two characters
+                // Drops the first two characters of TaxEngineManager.TAX_YEARST. A value shorter than two characters
                 // throws.
-                return OOR.R.Substring(2);
+                return TaxEngineManager.TAX_YEARST.Substring(2);
             }
         }
         /// <summary>
-        /// Builds the File menu. Which list gets added depends on GD.RN, and HJ relies on that
+        /// Builds the File menu. Which list gets added depends on global::A.GD.IsEmbedded, and HJ relies on that
         /// order.
         /// </summary>
         protected ToolStripMenuItem UJ() {
             ToolStripMenuItem fileMenu = new ToolStripMenuItem(BQ.R(66761));
-            // One less than OOR.N; for example, 10 gives "9". It is used in both the caption and
+            // One less than TaxEngineManager.TAX_YEAR; for example, 10 gives "9". It is used in both the caption and
             // the help of the previous-year item.
-            string previousYear = Convert.ToString(OOR.N - 1);
+            string previousYear = Convert.ToString(TaxEngineManager.TAX_YEAR - 1);
             ToolStripMenuItem newItem = new ToolStripMenuItem(BQ.R(66772), this.YF.D.Images[5], new EventHandler(this.CH));
             ToolStripMenuItem previousYearItem = new ToolStripMenuItem(BQ.R(66787) + previousYear + BQ.R(66808), this.YF.D.Images[5], new EventHandler(this.VH));
             ToolStripMenuItem openItem = new ToolStripMenuItem(BQ.R(66815), this.YF.D.Images[0], new EventHandler(this.GS));
@@ -212,7 +212,7 @@ namespace A{
             openItem.Tag = new b(BQ.R(66815), BQ.R(67042));
             saveItem.Tag = new b(BQ.R(66832), BQ.R(67063));
             printItem.Tag = new b(BQ.R(66845), BQ.R(67078));
-            if (global::A.GD.RN) {
+            if (global::A.GD.IsEmbedded) {
                 transferItem.Text = BQ.R(67103) + SJ + BQ.R(67130);
                 transferItem.Tag = new b(BQ.R(67103) + SJ + BQ.R(67130), BQ.R(67149) + SJ + BQ.R(67196));
             } else {
@@ -223,13 +223,13 @@ namespace A{
             imageItem.Tag = new b(BQ.R(66902), BQ.R(66902));
             recentFilesItem.Tag = new b(BQ.R(66917), BQ.R(67261));
             exitItem.Tag = new b(BQ.R(67306), BQ.R(67323));
-            foreach (string entry in SOR.EN) {
+            foreach (string entry in TaxApplication.FileHistory) {
                 // Each entry is split at the first occurrence of the separator. The caption is
                 // what comes before it, and the path starts one character after it. An entry
                 // without the separator makes IndexOf return -1 and Substring throw, which aborts
                 // building the whole menu.
                 string caption = entry.Substring(0, entry.IndexOf(BQ.R(67346)));
-                caption = caption.Replace(BQ.R(67349), SOR.U == 0 ? BQ.R(67352) : BQ.R(67363));
+                caption = caption.Replace(BQ.R(67349), TaxApplication.taxFormLanguage == 0 ? BQ.R(67352) : BQ.R(67363));
                 string path = entry.Substring(entry.IndexOf(BQ.R(67346)) + 1);
                 // Files that no longer exist are left out. The item's Tag holds the path for IH.
                 if (File.Exists(path)) {
@@ -238,13 +238,13 @@ namespace A{
                     int index = recentFilesItem.DropDownItems.Add(recentFileItem);
                 }
             }
-            this.PF = ZenleRex.TaxEngine.ApplicationStorage.OF();
+            this.PF = ZenleRex.TaxEngine.ApplicationStorage.LoadFormCount();
             // Both lists share the same item instances, and only one of them is added. ER has no
             // previous-year or recent-files entries, which is why HJ uses a smaller offset under
-            // GD.RN.
+            // global::A.GD.IsEmbedded.
             this.ER = new ToolStripItem[] { newItem, openItem, saveItem, new ToolStripSeparator(), printItem, transferItem, new ToolStripSeparator(), settingsItem, settingsIconItem, imageItem, new ToolStripSeparator(), exitItem };
             this.DR = new ToolStripItem[] { newItem, previousYearItem, openItem, saveItem, new ToolStripSeparator(), printItem, transferItem, new ToolStripSeparator(), settingsItem, settingsIconItem, imageItem, new ToolStripSeparator(), recentFilesItem, new ToolStripSeparator(), exitItem };
-            if (global::A.GD.RN) {
+            if (global::A.GD.IsEmbedded) {
                 fileMenu.DropDownItems.AddRange(this.ER);
             } else {
                 fileMenu.DropDownItems.AddRange(this.DR);
@@ -321,12 +321,12 @@ namespace A{
             sixteenthItem.Tag = new b(BQ.R(68240), BQ.R(69325));
             seventeenthItem.Tag = new b(BQ.R(69370), BQ.R(69415));
             eighteenthItem.Tag = new b(BQ.R(68273), BQ.R(69482));
-            // GD.RN leaves out tenthItem. Without either GD.RN or GD.FN, the twelfth to sixteenth
+            // global::A.GD.IsEmbedded leaves out tenthItem. Without either global::A.GD.IsEmbedded or global::A.GD.IsDesignMode, the twelfth to sixteenth
             // items are left out instead.
-            if (global::A.GD.RN) {
+            if (global::A.GD.IsEmbedded) {
                 menu.DropDownItems.AddRange(new ToolStripItem[] { firstItem, fourthItem, fifthItem, secondItem, thirdItem, new ToolStripSeparator(), seventhItem, sixthItem, new ToolStripSeparator(), this.KN, this.VF, new ToolStripSeparator(), seventeenthItem, eighthItem, ninthItem, new ToolStripSeparator(), twelfthItem, thirteenthItem, fourteenthItem, new ToolStripSeparator(), fifteenthItem, new ToolStripSeparator(), sixteenthItem, new ToolStripSeparator(), eighteenthItem, eleventhItem });
             } else {
-                if (global::A.GD.FN == true) {
+                if (global::A.GD.IsDesignMode == true) {
                     menu.DropDownItems.AddRange(new ToolStripItem[] { firstItem, fourthItem, fifthItem, secondItem, thirdItem, new ToolStripSeparator(), seventhItem, sixthItem, new ToolStripSeparator(), this.KN, this.VF, new ToolStripSeparator(), seventeenthItem, eighthItem, ninthItem, new ToolStripSeparator(), twelfthItem, thirteenthItem, fourteenthItem, new ToolStripSeparator(), fifteenthItem, new ToolStripSeparator(), tenthItem, new ToolStripSeparator(), sixteenthItem, new ToolStripSeparator(), eighteenthItem, eleventhItem });
                 } else {
                     menu.DropDownItems.AddRange(new ToolStripItem[] { firstItem, fourthItem, fifthItem, secondItem, thirdItem, new ToolStripSeparator(), seventhItem, sixthItem, new ToolStripSeparator(), this.KN, this.VF, new ToolStripSeparator(), seventeenthItem, eighthItem, ninthItem, new ToolStripSeparator(), tenthItem, new ToolStripSeparator(), eighteenthItem, eleventhItem });
@@ -336,7 +336,7 @@ namespace A{
         }
         protected ToolStripMenuItem XJ() {
             ToolStripMenuItem menu = new ToolStripMenuItem(BQ.R(69527));
-            ToolStripMenuItem firstItem = new ToolStripMenuItem(global::A.GD.FN ? BQ.R(63817) : BQ.R(22049), this.YF.D.Images[7], new EventHandler(this.CU));
+            ToolStripMenuItem firstItem = new ToolStripMenuItem(global::A.GD.IsDesignMode ? BQ.R(63817) : BQ.R(22049), this.YF.D.Images[7], new EventHandler(this.CU));
             ToolStripMenuItem secondItem = new ToolStripMenuItem(BQ.R(69536), (Image)null, new EventHandler(this.GE));
             ToolStripMenuItem thirdItem = new ToolStripMenuItem(BQ.R(69557), (Image)null, new EventHandler(this.QJ));
             ToolStripMenuItem fourthItem = new ToolStripMenuItem(BQ.R(69604), (Image)null, new EventHandler(this.MJ));
@@ -344,7 +344,7 @@ namespace A{
             ToolStripMenuItem sixthItem = new ToolStripMenuItem(BQ.R(69718), (Image)null, new EventHandler(this.OD));
             ToolStripMenuItem seventhItem = new ToolStripMenuItem(BQ.R(69791), (Image)null, new EventHandler(this.CD));
             this.M = new ToolStripMenuItem(BQ.R(69846), (Image)null, new EventHandler(this.TH));
-            if (global::A.GD.FN) {
+            if (global::A.GD.IsDesignMode) {
                 firstItem.Tag = new b(BQ.R(69875), BQ.R(69888));
             } else {
                 firstItem.Tag = new b(BQ.R(69897), BQ.R(69914));
@@ -357,9 +357,9 @@ namespace A{
             sixthItem.Tag = new b(BQ.R(69718), BQ.R(70208));
             seventhItem.Tag = new b(BQ.R(69791), BQ.R(70281));
             this.M.Tag = new b(BQ.R(70348), BQ.R(70377));
-            // Without GD.FN, the fifth, sixth and M items are left out, though M is still created
+            // Without global::A.GD.IsDesignMode, the fifth, sixth and M items are left out, though M is still created
             // and stored in its field.
-            if (global::A.GD.FN) {
+            if (global::A.GD.IsDesignMode) {
                 menu.DropDownItems.AddRange(new ToolStripItem[] { firstItem, secondItem, new ToolStripSeparator(), thirdItem, fourthItem, fifthItem, new ToolStripSeparator(), sixthItem, seventhItem, this.M });
             } else {
                 menu.DropDownItems.AddRange(new ToolStripItem[] { firstItem, secondItem, new ToolStripSeparator(), thirdItem, fourthItem, new ToolStripSeparator(), seventhItem });
@@ -368,13 +368,13 @@ namespace A{
         }
         protected ToolStripMenuItem ZJ() {
             ToolStripMenuItem menu = new ToolStripMenuItem(BQ.R(70412));
-            ToolStripMenuItem firstItem = new ToolStripMenuItem(global::A.GD.FN ? BQ.R(63817) : BQ.R(22049), this.YF.D.Images[7], new EventHandler(this.VU));
+            ToolStripMenuItem firstItem = new ToolStripMenuItem(global::A.GD.IsDesignMode ? BQ.R(63817) : BQ.R(22049), this.YF.D.Images[7], new EventHandler(this.VU));
             ToolStripMenuItem subMenu = new ToolStripMenuItem(BQ.R(70443), (Image)null);
             ToolStripMenuItem subFirstItem = new ToolStripMenuItem(BQ.R(70474), (Image)null, new EventHandler(this.KE));
             ToolStripMenuItem subSecondItem = new ToolStripMenuItem(BQ.R(70519), (Image)null, new EventHandler(this.FE));
             ToolStripMenuItem subThirdItem = new ToolStripMenuItem(BQ.R(70552), (Image)null, new EventHandler(this.RE));
             subMenu.DropDownItems.AddRange(new ToolStripItem[] { subFirstItem, subSecondItem, subThirdItem });
-            if (global::A.GD.FN) {
+            if (global::A.GD.IsDesignMode) {
                 firstItem.Tag = new b(BQ.R(70585), BQ.R(70630));
             } else {
                 firstItem.Tag = new b(BQ.R(69897), BQ.R(69914));
@@ -402,12 +402,12 @@ namespace A{
         /// Static; it uses only the owner passed in.
         /// </summary>
         public static void BJ(IWin32Window owner) {
-            string message = SOR.U == 0 ? BQ.R(71794) : BQ.R(70974);
+            string message = TaxApplication.taxFormLanguage == 0 ? BQ.R(71794) : BQ.R(70974);
             DialogResult result = MessageBox.Show(owner, message, BQ.R(72474), MessageBoxButtons.OK);
         }
         private void QJ(object sender, EventArgs e) {
-            // When SOR.IF() is true, the dialog is not opened and BJ's notice is shown instead.
-            if (SOR.IF()) {
+            // When TaxApplication.IsFreeVersion() is true, the dialog is not opened and BJ's notice is shown instead.
+            if (TaxApplication.IsFreeVersion()) {
                 a.BJ(this);
                 return;
             }
@@ -416,12 +416,12 @@ namespace A{
             dialog.Dispose();
         }
         private void MJ(object sender, EventArgs e) {
-            // a.L is checked before SOR.IF(), so its message wins when both hold.
+            // a.L is checked before TaxApplication.IsFreeVersion(), so its message wins when both hold.
             if (a.L) {
                 this.AU(BQ.R(72493), BQ.R(72550));
                 return;
             }
-            if (SOR.IF()) {
+            if (TaxApplication.IsFreeVersion()) {
                 a.BJ(this);
                 return;
             }

@@ -1,6 +1,6 @@
 namespace A
 {
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

@@ -10,7 +10,7 @@ using ZenleRex.TaxEngine;
 namespace A
 {
     /// <summary>
-    /// Start page control. Recent-file labels, texts and pictures follow SOR.U. Clicks either open
+    /// Start page control. Recent-file labels, texts and pictures follow TaxApplication.taxFormLanguage. Clicks either open
     /// a help file directly or raise one of the events below for the host to handle.
     /// </summary>
     public class GD : UserControl
@@ -60,10 +60,10 @@ namespace A
             InitializeComponent();
         }
         /// <summary>
-        /// Builds the page from SOR.EN and the current mode. Only the first four existing files are
+        /// Builds the page from TaxApplication.FileHistory and the current mode. Only the first four existing files are
         /// listed.
         /// </summary>
-        public GD(OOR parent)
+        public GD(TaxEngineManager parent)
         {
             InitializeComponent();
 
@@ -82,7 +82,7 @@ namespace A
 
             Dock = DockStyle.Fill;
             
-            // All four start hidden, so only labels filled from SOR.EN below become visible.
+            // All four start hidden, so only labels filled from TaxApplication.FileHistory below become visible.
             labelOpenRecent1.Visible = false;
             labelOpenRecent2.Visible = false;
             labelOpenRecent3.Visible = false;
@@ -98,16 +98,16 @@ namespace A
             
             int n = 1;
 		
-            // Each SOR.EN entry must read "display text;path" with at least one ';', or Substring
+            // Each TaxApplication.FileHistory entry must read "display text;path" with at least one ';', or Substring
             // throws. Only entries whose file still exists take a slot.
-            foreach (string s in SOR.EN)
+            foreach (string s in TaxApplication.FileHistory)
             {
                 // Example: "Return A (Red);C:\Returns\a.tax" gives text "Return A (Red)" and path
                 // "C:\Returns\a.tax", shown as "Return A (Blue)" in demo mode. The split is at the
                 // first ';', so later ones stay in the path.
                 string str = s.Substring(0, s.IndexOf(";"));
                 string str2 = s.Substring(s.IndexOf(";") + 1);
-                if (SOR.U == AAR.NORMAL)
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
                 {
                     str = str.Replace("(Red)", "(Red)");
                 }
@@ -177,7 +177,7 @@ namespace A
             get { return null; }
         }
 
-        internal static MAR IntelliTrax 
+        internal static SQLiteDbDriver IntelliTrax 
         {
             get { return null; }
         }
@@ -208,9 +208,9 @@ namespace A
         #endregion
 
         #region Properties
-        private OOR CurrentReturn
+        private TaxEngineManager CurrentReturn
         {
-            get { return SOR.PN; }
+            get { return TaxApplication.CurrentEngineManager; }
         }
         #endregion
 
@@ -792,20 +792,20 @@ namespace A
         }
 
         /// <summary>
-        /// Sets every mode-dependent text, picture and product string from SOR.U, then repaints. It
+        /// Sets every mode-dependent text, picture and product string from TaxApplication.taxFormLanguage, then repaints. It
         /// only assigns, so calling it again gives the same result.
         /// </summary>
         public void ApplyMode()
         {
-            if (SOR.U == AAR.NORMAL)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
             {
                 ResourceManager resources = new ResourceManager(typeof(GD));
                 lblOpenRecent.Text = "Open3 Return";
                 labelGettingHelp.Text = "Help us help you";
                 labelStepByStep.Text = "Step By Step Procedure for the New user :-";
-                // The number shown is one less than OOR.N; with OOR.N at 10 the sentence ends
+                // The number shown is one less than TaxEngineManager.TAX_YEAR; with TaxEngineManager.TAX_YEAR at 10 the sentence ends
                 // "9.".
-                labelWelcome.Text = "Welcome to" + OOR.R + " as your preferred online tax software " + (OOR.N - 1).ToString() + ".";
+                labelWelcome.Text = "Welcome to" + TaxEngineManager.TAX_YEARST + " as your preferred online tax software " + (TaxEngineManager.TAX_YEAR - 1).ToString() + ".";
                 linkLabelVideos.Text = "Helpful Videos";
                 labelImportData.Text = "Import Data";
                 linkLabelReleaseNotes.Text = "ZenleRex System Updates";
@@ -840,7 +840,7 @@ namespace A
                 lblOpenRecent.Text = "Open3 Return";
                 labelGettingHelp.Text = "Help us help you get the most from our HELP menu";
                 labelStepByStep.Text = "Click here for stepby step in using this application.";
-                labelWelcome.Text = "Welcome to" + OOR.R + " as your preferred online tax software " + (OOR.N - 1).ToString() + ".";
+                labelWelcome.Text = "Welcome to" + TaxEngineManager.TAX_YEARST + " as your preferred online tax software " + (TaxEngineManager.TAX_YEAR - 1).ToString() + ".";
                 linkLabelVideos.Text = "Helpful Videos";
                 labelNewUserGuide.Text = this.labelUserGuide.Text = "Import Data";
                 labelGettingStarted.Text = "Go To Workflow";
@@ -872,11 +872,11 @@ namespace A
 
         private void OnToggleMode(object sender, EventArgs e)
         {
-            // The mode flips first because ApplyMode reads SOR.U. a.BE and the ModeChanged
+            // The mode flips first because ApplyMode reads TaxApplication.taxFormLanguage. a.BE and the ModeChanged
             // handlers then see the new value.
-            SOR.U = SOR.U == AAR.DEMO ? AAR.NORMAL : AAR.DEMO;
+            TaxApplication.taxFormLanguage = TaxApplication.taxFormLanguage == TaxFormLanguage.French ? TaxFormLanguage.English : TaxFormLanguage.French;
             ApplyMode();
-            a.BE = SOR.U;
+            a.BE = TaxApplication.taxFormLanguage;
             Refresh();
             if (ModeChanged != null)
             {
@@ -979,7 +979,7 @@ namespace A
 
         private void OnBackgroundPaint(object sender, PaintEventArgs e)
         {
-            if (SOR.U == AAR.NORMAL)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
             {
                 // This string must stay identical to the one ApplyMode assigns. Otherwise
                 // ApplyMode, with its Refresh, runs on every sidebar repaint in normal mode.
@@ -996,16 +996,16 @@ namespace A
 
         private void OnArrowBackgroundPaint(object sender, PaintEventArgs e)
         {
-            string title = "Studio" + OOR.R + ".";
+            string title = "Studio" + TaxEngineManager.TAX_YEARST + ".";
             string subtitle = "Tax";
             string tagline = "Tax preparation software";
             string helpNote = "in Need of Help?";
             Font font = new Font("Microsoft Sans Serif", 18, FontStyle.Bold);
             // Demo mode replaces the tagline and help note, and draws the help note at 14 points
             // instead of 18.
-            if (SOR.U == AAR.DEMO)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
             {
-                title = "Studio" + OOR.R + ".";
+                title = "Studio" + TaxEngineManager.TAX_YEARST + ".";
                 subtitle = "Tax";
                 tagline = "Similar to TurboTax.";
                 helpNote = "Video Tutorials for ZenleRex are coming soon";
@@ -1013,7 +1013,7 @@ namespace A
 
             SolidBrush bgbrush = new SolidBrush(Color.DarkBlue);
             e.Graphics.DrawString(title, font, bgbrush, new PointF(30, 30));
-            if (SOR.U == AAR.DEMO)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
             {
                 font = new Font("Microsoft Sans Serif", 14, FontStyle.Bold);
             }
@@ -1095,7 +1095,7 @@ namespace A
             string s = ApplicationStorage.InstallDir;
             // InstallDir must end with a separator, since the relative path is appended directly.
             // Normal and demo modes open different help files but use the same topic IDs.
-            if (SOR.U == AAR.NORMAL)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
                 s += "Publisher\\ZenleRexPublisher.chm";
             else
                 s += "Publisher\\DemoPublisher.chm";
@@ -1128,7 +1128,7 @@ namespace A
         {
             string s = ApplicationStorage.InstallDir;
             
-            if (SOR.U == AAR.NORMAL)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
             {
                 s += "Publisher\\ZenleRexPublisher.chm";
             }
@@ -1144,7 +1144,7 @@ namespace A
         private void OnUserGuideClicked(object sender, EventArgs e)
         {
             string s = ApplicationStorage.InstallDir;
-            if (SOR.U == AAR.NORMAL)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
                 s += "Publisher\\ZenleRexPublisher.chm";
             else
                 s += "Publisher\\DemoPublisher.chm";
@@ -1156,7 +1156,7 @@ namespace A
         private void OnImportDataClicked(object sender, EventArgs e)
         {
             string s = ApplicationStorage.InstallDir;
-            if (SOR.U == AAR.NORMAL)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
                 s += "Publisher\\ZenleRexPublisher.chm";
             else
                 s += "Publisher\\DemoPublisher.chm";
@@ -1188,7 +1188,7 @@ namespace A
         private void OnNewUserLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Demo mode opens the demo page of the guide.
-            if (SOR.U == AAR.DEMO)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
             {
                 Help.ShowHelp(this, "file:///GMain.demo.htm#Help_Me_Get_Started");
             }
@@ -1212,7 +1212,7 @@ namespace A
         private void OnNewUserGuideClicked(object sender, EventArgs e)
         {
             // Demo mode opens the import section rather than the general step-by-step one.
-            if (SOR.U == AAR.DEMO)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
             {
                 Help.ShowHelp(this, "file:///GMain.demo.htm#Step_By_Step_Import");
             }

@@ -44,7 +44,7 @@ namespace A
 		{
 			get
 			{
-				if (SOR.U == AAR.French)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				{
 					return string.Format(OZ.AddressTemplate, OZ.Z);
 				}
@@ -56,7 +56,7 @@ namespace A
 		{
 			get
 			{
-				if (SOR.U == AAR.French)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				{
 					return string.Format(OZ.AddressTemplate, OZ.BFrench);
 				}
@@ -68,7 +68,7 @@ namespace A
 		{
 			get
 			{
-				if (SOR.U == AAR.French)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				{
 					return string.Format(OZ.AddressTemplate, OZ.QFrench);
 				}
@@ -80,7 +80,7 @@ namespace A
 		{
 			get
 			{
-				if (SOR.U == AAR.French)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				{
 					return string.Format(OZ.AddressTemplate, OZ.MFrench);
 				}
@@ -92,7 +92,7 @@ namespace A
 		{
 			get
 			{
-				if (SOR.U == AAR.French)
+				if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
 				{
 					return string.Format(OZ.AddressTemplate, OZ.AFrench);
 				}

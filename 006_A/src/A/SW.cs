@@ -20,9 +20,9 @@ namespace A
         {
             try
             {
-                if (!MQ.XRF)
+                if (!TaxFormProcessor.IsMAC)
                 {
-                    if (SOR.IF())
+                    if (TaxApplication.IsFreeVersion())
                     {
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
                     }
@@ -129,7 +129,7 @@ namespace A
             doc.LoadXml(xmlString);
 
             XmlNodeList nodes;
-            if (SOR.U == AAR.Korean)
+            if (TaxApplication.taxFormLanguage == TaxFormLanguage.French)
             {
                 nodes = doc.GetElementsByTagName("CheckTPGFile_perResult");
             }
@@ -155,8 +155,8 @@ namespace A
 
         private void ReadFileResult(XmlDocument doc)
         {
-            Boolean b = SOR.U == AAR.Korean;
-            OOR pn = SOR.PN;
+            Boolean b = TaxApplication.taxFormLanguage == TaxFormLanguage.French;
+            TaxEngineManager pn = TaxApplication.CurrentEngineManager;
 
             String result = "";
             try
@@ -185,10 +185,10 @@ namespace A
                 }
                 result = replyMessage;
 
-                String currentPN = pn.XG(COR.G, yot.C);
+                String currentPN = pn.GetString(COR.G, yot.C);
 
-                double zeroAmount = pn.HG(yot.XD, yot.ZD);
-                double maximumAmount = pn.HG(yot.XD, yot._D);
+                double zeroAmount = pn.GetValue(yot.XD, yot.ZD);
+                double maximumAmount = pn.GetValue(yot.XD, yot._D);
                 if (currentPN.Length > 4)
                 {
                     if (b)
@@ -250,7 +250,7 @@ namespace A
 
                 try
                 {
-                    SOR.PN.VF.MC(result, massPrintMode ? "MassForm" : "MassPrint");
+                    TaxApplication.CurrentEngineManager.NetfileEfileHandler.SaveFilingMessage(result, massPrintMode ? "MassForm" : "MassPrint");
                 }
                 catch (Exception)
                 {
@@ -266,7 +266,7 @@ namespace A
 
         private void ReadMismatchList(XmlDocument doc)
         {
-            Boolean b = SOR.U == AAR.Korean;
+            Boolean b = TaxApplication.taxFormLanguage == TaxFormLanguage.French;
             try
             {
                 XmlNodeList nodes;
@@ -336,7 +336,7 @@ namespace A
 
                 try
                 {
-                    SOR.PN.VF.MC(errorMessage, massPrintMode ? "MassForm" : "MassPrint");
+                    TaxApplication.CurrentEngineManager.NetfileEfileHandler.SaveFilingMessage(errorMessage, massPrintMode ? "MassForm" : "MassPrint");
                 }
                 catch (Exception)
                 {
@@ -371,7 +371,7 @@ namespace A
 
         private void ReadCheckFileResult(XmlDocument doc)
         {
-            Boolean b = SOR.U == AAR.Korean;
+            Boolean b = TaxApplication.taxFormLanguage == TaxFormLanguage.French;
             XmlNodeList nodes = doc.GetElementsByTagName("CheckTPGFileResult");
             if (b)
             {
@@ -414,7 +414,7 @@ namespace A
             {
                 try
                 {
-                    SOR.PN.VF.MC(errorMessage, massPrintMode ? "MassForm" : "MassPrint");
+                    TaxApplication.CurrentEngineManager.NetfileEfileHandler.SaveFilingMessage(errorMessage, massPrintMode ? "MassForm" : "MassPrint");
                 }
                 catch (Exception)
                 {
@@ -449,7 +449,7 @@ namespace A
             doc.LoadXml(xmlResult);
 
             alias = "";
-            Boolean b = SOR.U == AAR.Korean;
+            Boolean b = TaxApplication.taxFormLanguage == TaxFormLanguage.French;
 
             XmlNodeList dataCheckNodes = doc.GetElementsByTagName("DataCheckGB");
             if (dataCheckNodes == null || dataCheckNodes.Count == 0)
@@ -523,7 +523,7 @@ namespace A
 
                 try
                 {
-                    SOR.PN.VF.MC(errorMessage, massPrintMode ? "MassForm" : "MassPrint");
+                    TaxApplication.CurrentEngineManager.NetfileEfileHandler.SaveFilingMessage(errorMessage, massPrintMode ? "MassForm" : "MassPrint");
                 }
                 catch (Exception)
                 {
@@ -541,33 +541,33 @@ namespace A
             {
                 tag = "MassForm";
                 atag = "LastAccessTime";
-                if (SOR.PN.XG("MassForm", "MassPrint").Equals("0"))
+                if (TaxApplication.CurrentEngineManager.GetString("MassForm", "MassPrint").Equals("0"))
                 {
-                    SOR.PN.PL(tag, "MassPrint", 1);
+                    TaxApplication.CurrentEngineManager.SetData(tag, "MassPrint", 1);
                 }
             }
             else
             {
-                SOR.PN.PL("Upload", "DataCheck", "");
+                TaxApplication.CurrentEngineManager.SetData("Upload", "DataCheck", "");
             }
-            SOR.PN.PL(tag, "Stralias", alias);
+            TaxApplication.CurrentEngineManager.SetData(tag, "Stralias", alias);
             DateTime date = DateTime.Now;
             String dateTime = date.ToShortDateString() + " " + date.ToString("HH:mm");
 
-            SOR.PN.PL(tag, atag, dateTime);
+            TaxApplication.CurrentEngineManager.SetData(tag, atag, dateTime);
 
             if (!isMassPrint)
             {
                 try
                 {
-                    SOR.PN.VF.KV(alias, dateTime);
+                    TaxApplication.CurrentEngineManager.NetfileEfileHandler.SaveSnapShot(alias, dateTime);
                 }
                 catch (Exception)
                 {
                 }
             }
 
-            SOR.PN.TT();
+            TaxApplication.CurrentEngineManager.Save();
             ReadFileResult(doc);
 
             return true;
@@ -616,15 +616,15 @@ namespace A
 
         public Boolean QF(String address, Boolean isPersonal, Boolean isLocal, String localName, String alternateName, String postCode)
         {
-            OOR pn = SOR.PN;
+            TaxEngineManager pn = TaxApplication.CurrentEngineManager;
 
             errorMessage = "";
             alias = "";
             linkedSearch = false;
             try
             {
-                String sNumber = Convert.ToString(pn.JG(COR.G, fot.E)).TrimEnd(); // PN
-                String brDate = pn.XG(COR.G, yot.NE).TrimEnd();
+                String sNumber = Convert.ToString(pn.GetData(COR.G, fot.E)).TrimEnd(); // PN
+                String brDate = pn.GetString(COR.G, yot.NE).TrimEnd();
 
                 if (sNumber.Length == 8)
                 {
@@ -642,11 +642,11 @@ namespace A
                 String request;
                 if (isLocal)
                 {
-                    request = String.Format(SW.L, sNumber, brDate, OOR.R, sType, Nickname(address), localName, alternateName.Length == 0 ? "N" : alternateName, postCode);
+                    request = String.Format(SW.L, sNumber, brDate, TaxEngineManager.TAX_YEARST, sType, Nickname(address), localName, alternateName.Length == 0 ? "N" : alternateName, postCode);
                 }
                 else
                 {
-                    request = String.Format(SW.T, sNumber, brDate, OOR.R, sType, Nickname(address));
+                    request = String.Format(SW.T, sNumber, brDate, TaxEngineManager.TAX_YEARST, sType, Nickname(address));
                 }
                 String xmlString = V(O, request);
 
@@ -655,7 +655,7 @@ namespace A
             catch (Exception e)
             {
                 errorMessage = "전자신고정보를 확인할 수 없습니다.(" + e.Message + ")  정확한 정보가 입력되었는지 확인하세요.";
-                if (SOR.U == AAR.English)
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
                 {
                     errorMessage = "Can't verify your EIN. (" + e.Message;
                 }
@@ -665,7 +665,7 @@ namespace A
 
         public bool MF(String address)
         {
-            OOR pn = SOR.PN;
+            TaxEngineManager pn = TaxApplication.CurrentEngineManager;
 
             errorMessage = "";
             alias = "";
@@ -673,8 +673,8 @@ namespace A
 
             try
             {
-                String sNumber = Convert.ToString(pn.JG(COR.G, fot.E)).TrimEnd(); // PN
-                String brDate = pn.XG(COR.G, yot.NE).TrimEnd();
+                String sNumber = Convert.ToString(pn.GetData(COR.G, fot.E)).TrimEnd(); // PN
+                String brDate = pn.GetString(COR.G, yot.NE).TrimEnd();
 
                 if (sNumber.Length == 8)
                 {
@@ -696,7 +696,7 @@ namespace A
 
                 String request = T.Replace("<MailingStyle>{3}</MailingStyle>", "");
                 request = request.Replace("<PayersRegNum>{1}</PayersRegNum>", "");
-                request = string.Format(request, sNumber, brDate, OOR.R, sType, nickname);
+                request = string.Format(request, sNumber, brDate, TaxEngineManager.TAX_YEARST, sType, nickname);
 
                 String url = C ? " " : "https://efile-gateway.example:17460/memberapi/member/memberapi_per.asmx";
                 return ProcessReply(V(url, request), true);
@@ -704,7 +704,7 @@ namespace A
             catch (Exception e)
             {
                 errorMessage = "전자신고정보를 확인할 수 없습니다.(" + e.Message;
-                if (SOR.U == AAR.English)
+                if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
                 {
                     errorMessage = "Can't verify your EIN. (" + e.Message;
                 }

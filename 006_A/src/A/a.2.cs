@@ -12,7 +12,7 @@ using SeriousBit.Licensing;
 
 namespace A
 {
-	public partial class a : System.Windows.Forms.Form, BW, EW
+	public partial class a : System.Windows.Forms.Form, ITaxReturnsMgr, IFormLinkDriver
 	{
 		protected ToolStripMenuItem AJ()
 		{
@@ -80,19 +80,19 @@ namespace A
 		protected ToolStripMenuItem OJ()
 		{
 			// Each help item's Tag holds a b built from two strings, and the first string matches
-			// the item's text. firstItem and lastItem put OOR.R between two strings in both their
-			// text and their tag, so they show the value OOR.R has when the menu is built.
+			// the item's text. firstItem and lastItem put TaxEngineManager.TAX_YEARST between two strings in both their
+			// text and their tag, so they show the value TaxEngineManager.TAX_YEARST has when the menu is built.
 			ToolStripMenuItem rootItem = new ToolStripMenuItem(BQ.R(72766));
-			ToolStripMenuItem lastItem = new ToolStripMenuItem(BQ.R(72777) + OOR.R + BQ.R(66808), YF.D.Images[8], JU);
-			ToolStripMenuItem firstItem = new ToolStripMenuItem(BQ.R(72812) + OOR.R + BQ.R(72835), null, HU);
+			ToolStripMenuItem lastItem = new ToolStripMenuItem(BQ.R(72777) + TaxEngineManager.TAX_YEARST + BQ.R(66808), YF.D.Images[8], JU);
+			ToolStripMenuItem firstItem = new ToolStripMenuItem(BQ.R(72812) + TaxEngineManager.TAX_YEARST + BQ.R(72835), null, HU);
 			ToolStripMenuItem secondItem = new ToolStripMenuItem(BQ.R(72852), null, SU);
 			ToolStripMenuItem thirdItem = new ToolStripMenuItem(BQ.R(72879), null, UU);
 			ToolStripMenuItem fourthItem = new ToolStripMenuItem(BQ.R(72900), null, GU);
 			ToolStripMenuItem fifthItem = new ToolStripMenuItem(BQ.R(72948), null, WU);
 			fourthItem.Tag = new b(BQ.R(72900), BQ.R(72923));
 			rootItem.Tag = new b(BQ.R(72985), BQ.R(72994));
-			lastItem.Tag = new b(BQ.R(72777) + OOR.R + BQ.R(66808), BQ.R(73003) + OOR.R + BQ.R(66808));
-			firstItem.Tag = new b(BQ.R(72812) + OOR.R + BQ.R(72835), BQ.R(73050) + OOR.R + BQ.R(66808));
+			lastItem.Tag = new b(BQ.R(72777) + TaxEngineManager.TAX_YEARST + BQ.R(66808), BQ.R(73003) + TaxEngineManager.TAX_YEARST + BQ.R(66808));
+			firstItem.Tag = new b(BQ.R(72812) + TaxEngineManager.TAX_YEARST + BQ.R(72835), BQ.R(73050) + TaxEngineManager.TAX_YEARST + BQ.R(66808));
 			fifthItem.Tag = new b(BQ.R(72948), BQ.R(73089));
 			secondItem.Tag = new b(BQ.R(72852), BQ.R(73142));
 			thirdItem.Tag = new b(BQ.R(72879), BQ.R(73169));
@@ -199,7 +199,7 @@ namespace A
 		/// Lays the toolbar buttons out left to right in QN at y = 0. With limited set, only the
 		/// first two buttons, RF and the last button are built, at x = 0, 72, 144 and 216.
 		/// Otherwise x runs 0, 72, 144, 216, 288, 360, then 438 after the 78-wide button and 534
-		/// after the 96-wide one. It continues 606, 678 and 750, then TF at 822 when GD.FN holds,
+		/// after the 96-wide one. It continues 606, 678 and 750, then TF at 822 when global::A.GD.IsDesignMode holds,
 		/// and RF and the last button after that.
 		/// </summary>
 		protected void RH(bool limited)
@@ -482,8 +482,8 @@ namespace A
 				Q[6] = tenthButton;
 				CS eleventhButton = new CS();
 				eleventhButton.Location = new System.Drawing.Point(buttonWidth, buttonHeight);
-				// Only Text and EN change with GD.FN; both branches load the same image resource.
-				if (GD.FN)
+				// Only Text and EN change with global::A.GD.IsDesignMode; both branches load the same image resource.
+				if (global::A.GD.IsDesignMode)
 				{
 					eleventhButton.Text = BQ.R(63817);
 					eleventhButton.EN = BQ.R(74258);
@@ -515,9 +515,9 @@ namespace A
 				eleventhButton.Click += CU;
 				QN.Controls.Add(eleventhButton);
 				Q[7] = eleventhButton;
-				// TF is built only when not limited and GD.FN holds. It is kept in its own field,
+				// TF is built only when not limited and global::A.GD.IsDesignMode holds. It is kept in its own field,
 				// not in Q.
-				if (GD.FN)
+				if (global::A.GD.IsDesignMode)
 				{
 					TF = new CS();
 					TF.Location = new System.Drawing.Point(buttonWidth, buttonHeight);
@@ -603,12 +603,12 @@ namespace A
 
 		private void TH(object sender, System.EventArgs e)
 		{
-			GD.GN();
+			global::A.GD.BeginDesign();
 		}
 
 		private void GH(object sender, System.EventArgs e)
 		{
-			GD.QR();
+			global::A.GD.BeginIntelliTrax();
 		}
 
 		/// <summary>
@@ -627,7 +627,7 @@ namespace A
 			cS.Location = location;
 			cS.Name = text;
 			cS.DN = true;
-			cS.QN = CS.AS.N;
+			cS.QN = global::A.CS.AS.N;
 			cS.JN = System.Drawing.Color.Transparent;
 			cS.AN = System.Drawing.Color.Transparent;
 			cS.Size = new System.Drawing.Size(80, 20);
@@ -641,7 +641,7 @@ namespace A
 
 		private void JH(object sender, System.EventArgs e)
 		{
-			UL dialog = new UL(WW.W());
+			UL dialog = new UL(global::A.WW.W());
 			// ShowDialog is modal and returns only after the dialog closes.
 			dialog.ShowDialog();
 		}
@@ -706,11 +706,11 @@ namespace A
 			Panel panel = new Panel();
 			panel.Size = new System.Drawing.Size(1, 1000);
 			JN.Controls.Add(panel);
-			// This first button is always shown. The seventeen below appear only when DW.DR equals
+			// This first button is always shown. The seventeen below appear only when DW.Edition equals
 			// the tested string, and unlike HH no indices are kept.
 			WH(BQ.R(74872), new System.Drawing.Point(left, top));
 			top += spacing;
-			if (DW.DR.Equals(BQ.R(9470)))
+			if (DW.Edition.Equals(BQ.R(9470)))
 			{
 				WH(BQ.R(74879), new System.Drawing.Point(left, top));
 				top += spacing;

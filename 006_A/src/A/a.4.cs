@@ -19,16 +19,16 @@ using ZenleRex.TaxEngine;
     
 namespace A
 {
-    public partial class a : Form, BW, EW
+    public partial class a : Form, ITaxReturnsMgr, IFormLinkDriver
     {
 
       /// <summary>
-      /// Save-as handler. It does nothing unless both GD.FN and GD.RN are true. A save that passes
+      /// Save-as handler. It does nothing unless both global::A.GD.IsDesignMode and global::A.GD.IsEmbedded are true. A save that passes
       /// the form-limit check below adds to PF, and sets C so that TU writes PF to storage on exit.
       /// </summary>
       protected void RU() 
       {
-         if (!global::A.GD.FN || !global::A.GD.RN)
+         if (!global::A.GD.IsDesignMode || !global::A.GD.IsEmbedded)
             return;  
 
          // Path keeps this initial string until the name is accepted, so an exception raised
@@ -80,18 +80,18 @@ namespace A
                          // IsHacked.
                          if (PF >= UsageCount || (this.SF != null && (!this.SF.IsTrialActive || this.SF.IsHacked)))
                          {
-                             string MsgErr3 = QNR.E(YNR.FormLimitReached, Convert.ToString(UsageCount));
+                             string MsgErr3 = TaxEngineNLS.ErrorMessage1(MSGID.FormLimitReached, Convert.ToString(UsageCount));
                              string MsgErr4 = String.Empty;
                             
                              // For company mode the text moves to FW's second message slot and the
                              // first is left empty. Individual mode uses the first slot.
-                             if (SOR.U == AAR.Company) 
+                             if (TaxApplication.taxFormLanguage == TaxFormLanguage.French) 
                              {
                                  MsgErr4 = MsgErr3;
                                  MsgErr3 = String.Empty;
                              }
                             
-                             this.FW(this, MsgErr3, MsgErr4, PNR.Error);
+                             this.FW(this, MsgErr3, MsgErr4, TaxEngineSeverity.Error);
                             
                              ZN.Dispose();                    
                              return;
@@ -106,43 +106,43 @@ namespace A
                   if (System.IO.File.Exists(FileName))
                      System.IO.File.Delete(FileName);
 
-                  // The page is filled by DW.CR and, when DW.NR holds, also by SOR.CN(FormID).CR.
+                  // The page is filled by DW.Save and, when DW.IsLinkedReturns holds, also by TaxApplication.EngineForId(FormID).Save.
                   // NewPage.C() is called only after both writes.
-                  ZAR NewPage = new ZAR(FileName);
+                  SQLiteDbDriver NewPage = new SQLiteDbDriver(FileName);
                   
-                  NewPage.ZF(true);
-                  NewPage.A();
+                  NewPage.Open();
+                  NewPage.Open();
 
-                  DW.CR(NewPage);
+                  DW.Save(NewPage);
 
-                  if (DW.NR) 
+                  if (DW.IsLinkedReturns) 
                   {
-                     int FormID = DW.GR;
+                     int FormID = DW.SpouseReturnId;
                      // A FormID of -1 skips the second write. The counter at 133 still advances by
-                     // two whenever DW.NR holds.
+                     // two whenever DW.IsLinkedReturns holds.
                      if (FormID != -1) 
                      {
-                        SOR.CN(FormID).CR(NewPage);
+                        TaxApplication.EngineForId(FormID).Save(NewPage);
                      }
                   }
                   
-                  NewPage.C();
+                  NewPage.Close();
                         
                   if (this.JF == null || this.B.RHF == true) 
                   {
-                    // The counter advances only when GD.FN is false or ApplicationStorage.KF()
+                    // The counter advances only when global::A.GD.IsDesignMode is false or ApplicationStorage.CountSaves()
                     // returns true. Otherwise the file is still written but nothing is counted,
                     // and no remaining-forms message appears.
-                    if (!global::A.GD.FN || ZenleRex.TaxEngine.ApplicationStorage.KF())
+                    if (!global::A.GD.IsDesignMode || ZenleRex.TaxEngine.ApplicationStorage.CountSaves())
                     {
                       if (this.SF != null)
                           SF.Update();
 
-                      // One save adds 1 to PF, or 2 when DW.NR holds. SF.Update() runs before each
+                      // One save adds 1 to PF, or 2 when DW.IsLinkedReturns holds. SF.Update() runs before each
                       // increment.
                       PF++;
                                     
-                      if (DW.NR) 
+                      if (DW.IsLinkedReturns) 
                       {
                           PF++;
 
@@ -171,10 +171,10 @@ namespace A
                              RemainingForms = SF.UsageLeft;
                       }
                           
-                      string MsgErr1 = QNR.E(YNR.FormsRemaining, Convert.ToString(RemainingForms));
+                      string MsgErr1 = TaxEngineNLS.ErrorMessage1(MSGID.FormsRemaining, Convert.ToString(RemainingForms));
                       string MsgErr2 = String.Empty;
                      
-                      if (SOR.U == AAR.Company) 
+                      if (TaxApplication.taxFormLanguage == TaxFormLanguage.French) 
                       {
                           MsgErr2 = MsgErr1;
                           MsgErr1 = String.Empty;
@@ -184,7 +184,7 @@ namespace A
                       // limit check at 77.
                       if (!this.UF || this.SF != null)
                       {                  
-                          this.FW(this, MsgErr1, MsgErr2, PNR.OK);
+                          this.FW(this, MsgErr1, MsgErr2, TaxEngineSeverity.Information);
                       }
                   }                
                }
@@ -193,9 +193,9 @@ namespace A
          }
          catch (Exception e)  
          {             
-             // Both message variants carry the path, the exception text, MQ.CRF, MQ.S and the CLR
+             // Both message variants carry the path, the exception text, TaxFormProcessor.CurrentVersion, TaxFormProcessor.BuildDate and the CLR
              // version.
-             this.FW(this, BQ.R(85166) + Path + BQ.R(85112) + e.Message + BQ.R(85071) + MQ.CRF + BQ.R(84922) + MQ.S + BQ.R(84939) + Environment.Version.ToString(), BQ.R(84990) + Path + BQ.R(85147) + e.Message + BQ.R(85071) + MQ.CRF + BQ.R(84922) + MQ.S + BQ.R(84939) + Environment.Version.ToString(), PNR.Error);                      
+             this.FW(this, BQ.R(85166) + Path + BQ.R(85112) + e.Message + BQ.R(85071) + TaxFormProcessor.CurrentVersion + BQ.R(84922) + TaxFormProcessor.BuildDate + BQ.R(84939) + Environment.Version.ToString(), BQ.R(84990) + Path + BQ.R(85147) + e.Message + BQ.R(85071) + TaxFormProcessor.CurrentVersion + BQ.R(84922) + TaxFormProcessor.BuildDate + BQ.R(84939) + Environment.Version.ToString(), TaxEngineSeverity.Error);                      
          }
       }
 
@@ -207,15 +207,15 @@ namespace A
       {
           try
           {
-              string UserMode = ApplicationStorage.C(BQ.R(85249));
-              string LoginName = DW.XG(BQ.R(14631), BQ.R(21939));
+              string UserMode = ApplicationStorage.GetProperty(BQ.R(85249));
+              string LoginName = DW.GetString(BQ.R(14631), BQ.R(21939));
               bool IsPreparer = false;
               string PreparerLoginName = "";
 
-              if (DW.DR.Equals(BQ.R(9470)))
+              if (DW.Edition.Equals(BQ.R(9470)))
               {
                   IsPreparer = true;
-                  PreparerLoginName = DW.XG(BQ.R(21981), BQ.R(85286));
+                  PreparerLoginName = DW.GetString(BQ.R(21981), BQ.R(85286));
               }
               
               // A login dialog is offered only when XF.V is nonzero and the stored user mode is
@@ -251,15 +251,15 @@ namespace A
           // runs again.
           if (C) 
           {
-              ZenleRex.TaxEngine.ApplicationStorage.RN(PF);
+              ZenleRex.TaxEngine.ApplicationStorage.SaveFormCount(PF);
               C = false;
           }
   
           // The splitter distance and outer window size are stored so the layout can be restored
           // at the next start.
-          ZenleRex.TaxEngine.ApplicationStorage.V(BQ.R(66413), Convert.ToString(GR.SplitterDistance));
-          ZenleRex.TaxEngine.ApplicationStorage.V(BQ.R(66383), Convert.ToString(this.Size.Width));
-          ZenleRex.TaxEngine.ApplicationStorage.V(BQ.R(66398), Convert.ToString(this.Size.Height));
+          ZenleRex.TaxEngine.ApplicationStorage.SetProperty(BQ.R(66413), Convert.ToString(GR.SplitterDistance));
+          ZenleRex.TaxEngine.ApplicationStorage.SetProperty(BQ.R(66383), Convert.ToString(this.Size.Width));
+          ZenleRex.TaxEngine.ApplicationStorage.SetProperty(BQ.R(66398), Convert.ToString(this.Size.Height));
 
           return true;      
       }
@@ -294,13 +294,13 @@ namespace A
       }
 
       /// <summary>
-      /// HU, SU and UU differ only in the topic id. The help file depends on SOR.U: Individual uses
+      /// HU, SU and UU differ only in the topic id. The help file depends on TaxApplication.taxFormLanguage: Individual uses
       /// one file and every other mode uses the other.
       /// </summary>
       protected void HU(object K, EventArgs N ) 
       {
          string HelpP = ApplicationStorage.InstallDir;
-         if (SOR.U == AAR.Individual)
+         if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
             HelpP += BQ.R(78793);
          else
             HelpP += BQ.R(78842);
@@ -312,7 +312,7 @@ namespace A
       private void SU(object K, EventArgs N)
       {
          string HelpP = ApplicationStorage.InstallDir;
-         if (SOR.U == AAR.Individual)
+         if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
             HelpP += BQ.R(78793);
          else
             HelpP += BQ.R(78842);
@@ -323,7 +323,7 @@ namespace A
       private void UU(object K, EventArgs N) 
       {
          string HelpP = ApplicationStorage.InstallDir;
-         if (SOR.U == AAR.Individual)
+         if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
             HelpP += BQ.R(78793);
          else
             HelpP += BQ.R(78842);
@@ -367,7 +367,7 @@ namespace A
          
          // UW is stored even when the sender is not a menu item or no Tag matched, so the stored
          // value always equals the current UW.
-         ZenleRex.TaxEngine.ApplicationStorage.V(BQ.R(85332), Convert.ToString(UW));
+         ZenleRex.TaxEngine.ApplicationStorage.SetProperty(BQ.R(85332), Convert.ToString(UW));
 
          Refresh();
       }
@@ -782,8 +782,8 @@ namespace A
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.DoEvents();
             
-            // QNR.R() runs before the form is built.
-            QNR.R();
+            // The message catalogue (TaxEngineNLS, the twin of QNR) is made ready before the form is built.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TaxEngineNLS).TypeHandle);
                        
             Form = new a(Args);
             System.Windows.Forms.Application.Run(Form);
@@ -825,16 +825,16 @@ namespace A
 
       /// <summary>
       /// Shared by BU, which passes Print = true, and MU, which passes Print = false. The routine
-      /// stops unless RS() returns Yes and DW.KN holds.
+      /// stops unless RS() returns Yes and DW.CanPrint holds.
       /// </summary>
       private void IU(bool Print, bool Publish)
       {
-        bool IsIndividual = SOR.U == AAR.Individual;
+        bool IsIndividual = TaxApplication.taxFormLanguage == TaxFormLanguage.English;
         
         if (this.RS() != System.Windows.Forms.DialogResult.Yes) 
             return;
         
-        if (!DW.KN)
+        if (!DW.CanPrint)
             return;            
           
         // When R is set, only an information message is shown. AJ is therefore always constructed
@@ -865,14 +865,14 @@ namespace A
 
       private void AU(string NameAssigned, string TitleName) 
       {
-         if (SOR.U == AAR.Individual) 
+         if (TaxApplication.taxFormLanguage == TaxFormLanguage.English) 
             MessageBox.Show(this, String.Format(BQ.R(88360), NameAssigned), BQ.R(89446), MessageBoxButtons.OK, MessageBoxIcon.Information);
          else
             MessageBox.Show(this, String.Format(BQ.R(89481), TitleName), BQ.R(90293), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
          // MessageBox.Show is modal, so FX starts only after the message is dismissed. The new
          // thread is a foreground thread, so it keeps the process alive until FX returns.
-         Thread PushThread = new Thread(new ThreadStart(this.FX));
+         Thread PushThread = new Thread(new ThreadStart(FX));
          PushThread.Start();
       }
     }

@@ -88,6 +88,37 @@ namespace ZenleRex.TaxEngine
             get { return GetProperty("IsForCRA") == "1"; }
         }
 
+        /// <summary>
+        /// The number of saves the trial has counted, kept between runs.
+        /// </summary>
+        public static int LoadFormCount()
+        {
+            int count;
+            return int.TryParse(GetProperty("FormCount"), out count) ? count : 0;
+        }
+
+        public static void SaveFormCount(int count)
+        {
+            SetProperty("FormCount", count.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>
+        /// The saves counted for one return file (its path without the extension); 0 when none were.
+        /// </summary>
+        public static int FileFormCount(string file)
+        {
+            int count;
+            return int.TryParse(GetProperty("FormCount:" + file), out count) ? count : 0;
+        }
+
+        /// <summary>
+        /// True when the setting CountSaves holds "1": saves are counted in every edition.
+        /// </summary>
+        public static bool CountSaves()
+        {
+            return GetProperty("CountSaves") == "1";
+        }
+
         public static string BlackList
         {
             get { return GetProperty("BlackList"); }

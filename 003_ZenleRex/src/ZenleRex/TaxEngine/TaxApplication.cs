@@ -163,6 +163,37 @@ namespace ZenleRex.TaxEngine
             return Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6;
         }
 
+        /// <summary>
+        /// Raised when a form page asks for a form or command (a link or button on the page).
+        /// </summary>
+        public static event Action<object, string> FormLinkRequested;
+
+        public static void RequestFormLink(object sender, string toForm)
+        {
+            Action<object, string> handler = FormLinkRequested;
+            if (handler != null)
+                handler(sender, toForm);
+        }
+
+        /// <summary>
+        /// A new empty return; it becomes the current one when makeCurrent.
+        /// </summary>
+        public static TaxEngineManager AllocateReturn(bool makeCurrent)
+        {
+            TaxEngineManager engine = new TaxEngineManager();
+            if (makeCurrent)
+                current = engine;
+            return engine;
+        }
+
+        /// <summary>
+        /// True for the free product (FREE, the basic federal product).
+        /// </summary>
+        public static bool IsFreeVersion()
+        {
+            return ProductVersion == ProductVersionType.FREE;
+        }
+
         internal static void Register(TaxEngineManager engine)
         {
             engine.ReturnId = ++lastId;

@@ -121,7 +121,7 @@ namespace ZenleRex.TaxEngine
         /// </summary>
         public string ProvSymbol { get; set; } = "";
 
-        public string CurrentForm { get; set; }
+        public string CurrentForm { get; set; } = "";
 
         /// <summary>
         /// The table and column of the value the user entered last (SetData), which the
@@ -572,7 +572,26 @@ namespace ZenleRex.TaxEngine
             get { return FileName == null ? "" : Path.GetFileNameWithoutExtension(FileName); }
         }
 
-        string FileName { get; set; }
+        /// <summary>
+        /// The file the return was opened from or saved in (null before that).
+        /// </summary>
+        public string FileName { get; private set; }
+
+        /// <summary>
+        /// The edition of the product the return is prepared with.
+        /// </summary>
+        public string Edition
+        {
+            get { return TaxApplication.ProductVersion.ToString(); }
+        }
+
+        /// <summary>
+        /// A return can be printed once it has a taxpayer (a SIN) and is not being loaded.
+        /// </summary>
+        public bool CanPrint
+        {
+            get { return SIN != 0 && !loading; }
+        }
 
         public void AddFileToHistory(string path)
         {

@@ -9,6 +9,7 @@ namespace ZenleRex.TaxEngine
         IMPACT,
         ERROR,
         Error = ERROR,
-        FATAL
+        FATAL,
+        Information
     }
 }
