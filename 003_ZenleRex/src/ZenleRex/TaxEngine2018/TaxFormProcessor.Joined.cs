@@ -65,6 +65,17 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
+        /// The value of a typed row's column, by the row's property name (the DataSet may name
+        /// the column otherwise); 0 when the column is empty or missing.
+        /// </summary>
+        protected static double TypedValue(DataRow row, string property)
+        {
+            ITypedTable typed = row.Table as ITypedTable;
+            DataColumn column = typed != null ? typed.Column(property) : row.Table.Columns[property];
+            return column == null || row.IsNull(column) ? 0 : Convert.ToDouble(row[column]);
+        }
+
+        /// <summary>
         /// The rows of a statement's table that belong to statement number row: those whose Seq is
         /// row, or the row at that index when the table has no Seq.
         /// </summary>

@@ -54,7 +54,7 @@ namespace ZenleRex.TaxEngine2018
             // The tax year is written to the typed row and also through SetData, so both paths see
             // the same value.
             this.userInfo.TaxYear = TaxEngineManager.TAX_YEAR;
-            this.engMgr.SetData ("UserInfo", "TaxYear", TaxEngineManager.TAX_YEARST);
+            this.engMgr.SetData (engMgr.DataCache.UserInfo, global::A.GMD.N(420442), TaxEngineManager.TAX_YEARST);
             this.userIncome = engMgr.DataCache.UserIncome.Rows [rowId] as TaxDataRep.UserIncomeRow;
             this.userNetIncome = engMgr.DataCache.UserNetIncome.Rows [rowId] as TaxDataRep.UserNetIncomeRow;
             this.userSchedule2 = engMgr.DataCache.UserSchedule2.Rows [rowId] as TaxDataRep.UserSchedule2Row;

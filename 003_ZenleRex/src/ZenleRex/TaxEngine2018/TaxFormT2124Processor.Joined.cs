@@ -48,21 +48,18 @@ namespace ZenleRex.TaxEngine2018
         void SumStatements(int first, int last, out double gross, out double net)
         {
             gross = net = 0;
-            foreach (DataRow row in engMgr.DataCache.T2124P1.Rows)
+            foreach (DataRow p1 in engMgr.DataCache.T2124P1.Rows)
             {
-                TaxDataRep.T2124P1Row p1 = row as TaxDataRep.T2124P1Row;
-                if (p1 == null || p1.IsNull("Seq") || p1.Seq < first || p1.Seq >= last)
+                int seq = (int)TypedValue(p1, "Seq");
+                if (seq < first || seq >= last)
                     continue;
-                gross += p1.IsNull("L8299") ? 0 : p1.L8299;
-                foreach (DataRow row2 in engMgr.DataCache.T2124P2.Rows)
-                {
-                    TaxDataRep.T2124P2Row p2 = row2 as TaxDataRep.T2124P2Row;
-                    if (p2 != null && !p2.IsNull("Seq") && p2.Seq == p1.Seq && !p2.IsNull("L9946"))
+                gross += TypedValue(p1, "L8299");
+                foreach (DataRow p2 in engMgr.DataCache.T2124P2.Rows)
+                    if ((int)TypedValue(p2, "Seq") == seq)
                     {
-                        net += p2.L9946;
+                        net += TypedValue(p2, "L9946");
                         break;
                     }
-                }
             }
         }
     }

@@ -295,14 +295,14 @@ namespace ZenleRex.TaxEngine2018
         {
             TaxDataRep.UserFederalTaxRow f = userFederalTax;
             f.Line300 = BasicPersonalAmount;
-            GE();
+            Step(GE);
             TaxDataRep.UserFedWorkSheetRow ws = engMgr.DataCache.UserFedWorkSheet.Rows[0] as TaxDataRep.UserFedWorkSheetRow;
             double ageAmount = ws.Line301_6;
             f.Line316 = ws.Line316_6;
             f.Line318 = ws.Line318_9;
             f.Line314 = Math.Min(userIncome.Line115 + userIncome.Line129_4, PensionAmountMax);
             f.Line363 = Math.Min(userIncome.Line101 + userIncome.Line104, CanadaEmploymentAmount);
-            RE();
+            Step(RE);
             f.Line326 = userSchedule2.Line9;
             double medical = Sub(f.Line330, Math.Min(DolMultiply(userNetIncome.Line236, 0.03), 2302)) + f.Line331;
             f.Line332 = medical;
@@ -335,6 +335,22 @@ namespace ZenleRex.TaxEngine2018
             r.Line482 = r.Line437 + r.Line440 + r.Line448 + r.Line450 + ws.Line452_16 + r.Line453 + r.Line457 + r.Line476 + r.Line479;
             r.Line484 = Sub(r.Line482, r.Line435);
             r.Line485 = Sub(r.Line435, r.Line482);
+        }
+
+        /// <summary>
+        /// Runs one worksheet or schedule of the recalculation; when it fails the failure is
+        /// reported and the rest of the return is still worked out.
+        /// </summary>
+        void Step(Action step)
+        {
+            try
+            {
+                step();
+            }
+            catch (Exception)
+            {
+                engMgr.ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
+            }
         }
 
         /// <summary>
