@@ -2,7 +2,7 @@ namespace ZenleRex.Forms
 {
     /// <summary>
     /// The attachment of the schedule the print list adds it with; one page for each flag set
-    /// after the first, numbered as ZenleRexT1135AttachForm numbers its pages.
+    /// after the first, numbered after its name.
     /// </summary>
     public class ZenleRexS12AttachForm : ZenleRexForm
     {
@@ -12,7 +12,7 @@ namespace ZenleRex.Forms
             System.Collections.Generic.List<string> files = new System.Collections.Generic.List<string>();
             for (int i = 0; i < pageFlags.Length; i++)
                 if (pageFlags[i])
-                    files.Add(ZenleRexForms.fedFrmPath + name + (i + 1) + ".xfdf");
+                    files.Add(ZenleRexForms.fedFrmPath + name + "-" + (i + 1) + ".xfdf");
             formFiles = files.ToArray();
         }
     }

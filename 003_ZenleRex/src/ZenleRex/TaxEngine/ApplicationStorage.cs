@@ -68,7 +68,11 @@ namespace ZenleRex.TaxEngine
         /// </summary>
         public static string InstallDir
         {
-            get { return AppDomain.CurrentDomain.BaseDirectory; }
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                return dir.EndsWith(Path.DirectorySeparatorChar.ToString()) ? dir : dir + Path.DirectorySeparatorChar;
+            }
         }
 
         /// <summary>
