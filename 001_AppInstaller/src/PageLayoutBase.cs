@@ -36,7 +36,7 @@ namespace ZenleRex.Forms
         /// <summary>
         /// The directory containing the form files.
         /// </summary>
-        protected string OutputFolder;
+        public string OutputFolder;
 
         /// <summary>
         /// Set while the application is busy; data changes are then ignored.

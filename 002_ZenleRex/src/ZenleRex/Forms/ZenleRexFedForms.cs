@@ -508,9 +508,7 @@ namespace ZenleRex.Forms
 				if (!prov.Equals(StringResources.C(939)) && !prov.Equals(StringResources.C(944)) && !prov.Equals(StringResources.C(949)) && !prov.Equals(StringResources.C(954)))
 					disabled.Add(StringResources.C(959));
 
-				// Hidden unless the province is one of four codes. This form name does not occur
-				// in fedForms as shown. If that holds, hiding it here shrinks the result array
-				// without removing any entry.
+				// Hidden unless the province is one of four codes: the ZenleRexCAISForm entry.
 				if (!prov.Equals(StringResources.C(939)) && !prov.Equals(StringResources.C(954)) && !prov.Equals(StringResources.C(968)) && !prov.Equals(StringResources.C(949)))
 					disabled.Add(StringResources.C(283));
 
