@@ -102,25 +102,17 @@ namespace ZenleRex.Tests
         [Fact]
         public void CondensedPrintoutTakesTheLinesOfTheReturnThatHoldAmounts()
         {
+            new OntarioTaxProcessor(engine, engine.ReturnId);
             engine.SetData(engine.DataCache.T4.TableName, "Line14", 52000.0);
             ZenleRexDynamicFormMgr printout = new ZenleRexDynamicFormMgr(engine);
 
-            fed.BuildCondensedPrintForms(Processor(), printout);
+            fed.BuildCondensedPrintForms(engine.Processor, printout);
 
             FormElement[] page = ((FormContainer)printout.Pages[0]).Cast<FormElement>().ToArray();
             Assert.Contains(page.OfType<FormValueField>(), f => f.Field == "Line14" && f.Value(engine) == 52000.0.ToString("N2"));
             Assert.DoesNotContain(page.OfType<FormValueField>(), f => f.Field == "Line16");
             FormContainer last = (FormContainer)printout.Pages[printout.Pages.Count - 1];
             Assert.Contains(last.Cast<FormElement>().OfType<FormBox>(), b => b.Top == 1560);
-        }
-
-        TaxProcessor Processor()
-        {
-            return new FedProcessor();
-        }
-
-        class FedProcessor : TaxProcessor
-        {
         }
     }
 }
