@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
 using System.Data;
 using System.IO;
 
@@ -451,7 +452,7 @@ namespace ZenleRex.Forms
 		/// </summary>
 		public override void AddForms()
 		{
-			string curFormName = TaxApplication.CurrentEngineManager.CurrentForm;
+			string curFormName = global::ZenleRex.TaxEngine.TaxApplication.CurrentEngineManager.CurrentForm;
 
 			base.AddForms();
 
@@ -468,7 +469,7 @@ namespace ZenleRex.Forms
 			// would fail.
 			if ( pageCol.Count != 0 ) pageCol.Get(0).Selected = true;
 
-			TaxApplication.CurrentEngineManager.CurrentForm = curFormName;
+			global::ZenleRex.TaxEngine.TaxApplication.CurrentEngineManager.CurrentForm = curFormName;
 		}
 
 
@@ -507,9 +508,7 @@ namespace ZenleRex.Forms
 				if (!prov.Equals(StringResources.C(939)) && !prov.Equals(StringResources.C(944)) && !prov.Equals(StringResources.C(949)) && !prov.Equals(StringResources.C(954)))
 					disabled.Add(StringResources.C(959));
 
-				// Hidden unless the province is one of four codes. This form name does not occur
-				// in fedForms as shown. If that holds, hiding it here shrinks the result array
-				// without removing any entry.
+				// Hidden unless the province is one of four codes: the ZenleRexCAISForm entry.
 				if (!prov.Equals(StringResources.C(939)) && !prov.Equals(StringResources.C(954)) && !prov.Equals(StringResources.C(968)) && !prov.Equals(StringResources.C(949)))
 					disabled.Add(StringResources.C(283));
 
@@ -1096,7 +1095,7 @@ namespace ZenleRex.Forms
 			// trailing separator lets file names be appended directly.
 			string path = ApplicationStorage.InstallDir + StringResources.C(4603) + Path.DirectorySeparatorChar + StringResources.C(4618) + Path.DirectorySeparatorChar + StringResources.C(4629) + Path.DirectorySeparatorChar;
 
-			bool isFrench = TaxApplication.taxFormLanguage == TaxFormLanguage.French;
+			bool isFrench = global::ZenleRex.TaxEngine.TaxApplication.taxFormLanguage == TaxFormLanguage.French;
 
 			frm.AddForm(path + StringResources.C(4644));
 			frm.AddForm(path + StringResources.C(4663));
