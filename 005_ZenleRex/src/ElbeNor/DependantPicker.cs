@@ -8,6 +8,7 @@ using Foundation;
 using AppKit;
 
 using ZenleRex.TaxEngine;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 using ElbeNor;
 
@@ -83,7 +84,7 @@ namespace ElbeNor
 			bool noDependants = true;
 			foreach(var item in td.Rows)
 			{
-				ZenleRex.TaxEngine.TaxDataRep.DependantRow row	 = item as ZenleRex.TaxEngine.TaxDataRep.DependantRow;
+				ZenleRex.TaxEngine2018.TaxDataRep.DependantRow row	 = item as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
 				
 				if (row != null)
 				{

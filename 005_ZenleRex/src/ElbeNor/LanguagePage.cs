@@ -2,11 +2,7 @@ using System;
 
 using Foundation;
 using AppKit;
-using ZenleRex.TaxForms.MacLanguageDataBase;
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxForms.MacForms;
-using ZenleRex.TaxForms.MacCommonUtility;
-using ZenleRex.Globalization;
 
 
 

@@ -7,6 +7,7 @@ using System.Data;
 
 using ZenleRex;
 using ZenleRex.TaxEngine;
+using ZenleRex.TaxEngine2018;
 
 using A;
 namespace ElbeNor
@@ -194,7 +195,7 @@ namespace ElbeNor
                 switch (_type)
                 {
                     case ListSelectionType.TPS:
-                        text = _listArrayControler.SelectedObjects[0].ToString();
+                        text = ((NSDictionary)_listArrayControler.SelectedObjects[0])[AW.C(126945)].ToString();
                         // Choosing this particular entry stores an empty string instead of its
                         // text.
                         if (text.Equals(AW.C(292156)))

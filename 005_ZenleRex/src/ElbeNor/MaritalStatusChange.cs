@@ -10,6 +10,7 @@ namespace ElbeNor
     using CoreGraphics;
 
     using ZenleRex.TaxEngine;
+    using ZenleRex.TaxEngine2018;
 		
 	[Register ("MaritalStatusChange")]
 	public class MaritalStatusChange : NSWindowController

@@ -3,9 +3,7 @@ using System.Linq;
 
 using Foundation;
 using AppKit;
-using ZenleRex.TaxForms.MacForms;
 using ZenleRex.TaxEngine;
-using ZenleRex.Globalization;
 
 namespace ElbeNor
 {
@@ -56,7 +54,7 @@ namespace ElbeNor
         public void PageEnter()
         {
             // The comparison is case-sensitive, so "yes" counts as unanswered.
-            string sCitizenOrPerm = TaxEngineManager.GetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "CanadianCitizenorPRqnv").ToString();
+            string sCitizenOrPerm = TaxEngineManager.GetData(BigTable.GeneralInformation, "CanadianCitizenorPRqnv").ToString();
             if (sCitizenOrPerm.Equals("Yes"))
             {
                 _citizenYes.State = NSCellStateValue.On;
@@ -73,7 +71,7 @@ namespace ElbeNor
                 _citizenNo.State = NSCellStateValue.Off;
             }
             // Election Canada
-            string sElectYes = TaxEngineManager.GetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "ElectionsCanada").ToString();
+            string sElectYes = TaxEngineManager.GetData(BigTable.GeneralInformation, "ElectionsCanada").ToString();
             if (sElectYes.Equals("Yes"))
             {
                 _electionYes.State = NSCellStateValue.On;
@@ -98,19 +96,19 @@ namespace ElbeNor
         public void PageLeave()
         {
             if (_electionYes.State == NSCellStateValue.On)
-                TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "ElectionsCanada", 0, "Yes");
+                TaxEngineManager.SetData(BigTable.GeneralInformation, "ElectionsCanada", 0, "Yes");
             else if (_electionNo.State == NSCellStateValue.On)
-                TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "ElectionsCanada", 0, "No");
+                TaxEngineManager.SetData(BigTable.GeneralInformation, "ElectionsCanada", 0, "No");
             else
-                TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "ElectionsCanada", 0, "Blank");
+                TaxEngineManager.SetData(BigTable.GeneralInformation, "ElectionsCanada", 0, "Blank");
 
             // Unlike ElectionsCanada above, this uses the SetData overload without the 0 argument.
             if (_citizenYes.State == NSCellStateValue.On)
-                TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "CanadianCitizenorPRqnv", "Yes");
+                TaxEngineManager.SetData(BigTable.GeneralInformation, "CanadianCitizenorPRqnv", "Yes");
             else if (_citizenNo.State == NSCellStateValue.On)
-                TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "CanadianCitizenorPRqnv", "No");
+                TaxEngineManager.SetData(BigTable.GeneralInformation, "CanadianCitizenorPRqnv", "No");
             else
-                TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "CanadianCitizenorPRqnv", "Blank");
+                TaxEngineManager.SetData(BigTable.GeneralInformation, "CanadianCitizenorPRqnv", "Blank");
         }
         public string SubTitle
         {

@@ -4,9 +4,7 @@ using System.Text;
 
 using Foundation;
 using AppKit;
-using ZenleRex.TaxForms.MacForms;
 using ZenleRex.TaxEngine;
-using ZenleRex.Globalization;
 
 
 
@@ -64,11 +62,11 @@ namespace ElbeNor
                 EnableNext(this, bIsNewReturn ? false : true);
 
             // read from engine
-            string sLanguage = TaxEngineManager.GetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "LanguageofCorrespondance").ToString();
-            string sOutCountry = TaxEngineManager.GetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.Taxpayer, "OutsideCountry").ToString();
+            string sLanguage = TaxEngineManager.GetData(BigTable.GeneralInformation, "LanguageofCorrespondance").ToString();
+            string sOutCountry = TaxEngineManager.GetData(BigTable.Taxpayer, "OutsideCountry").ToString();
             // Read through GetString rather than GetData, and matched below by its first letter
             // only.
-            string sIndian = TaxEngineManager.GetString(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.BasicMiscellaneous, "IndianActFlag");
+            string sIndian = TaxEngineManager.GetString(BigTable.BasicMiscellaneous, "IndianActFlag");
 
             // This overrides the new-return state sent above, so the first EnableNext call has no
             // lasting effect; the checks that follow decide the result.
@@ -138,12 +136,12 @@ namespace ElbeNor
         public void PageLeave()
         {
             // Read before anything is saved, so it holds the value from before this visit.
-            string sOutCountry = TaxEngineManager.GetString(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.Taxpayer, "OutsideCountry");
+            string sOutCountry = TaxEngineManager.GetString(BigTable.Taxpayer, "OutsideCountry");
 
             if (_languageEnglish.State == NSCellStateValue.On)
-                TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "LanguageofCorrespondance", 0, "English");
+                TaxEngineManager.SetData(BigTable.GeneralInformation, "LanguageofCorrespondance", 0, "English");
             else if (_languageFrench.State == NSCellStateValue.On)
-                TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.GeneralInformation, "LanguageofCorrespondance", 0, "French");
+                TaxEngineManager.SetData(BigTable.GeneralInformation, "LanguageofCorrespondance", 0, "French");
 
             // OutsideCountry is written only when the engine had no value or the filer reversed
             // it. If the engine holds some other non-empty value such as "Blank", the new choice
@@ -154,12 +152,12 @@ namespace ElbeNor
             {
                 // last year, not selected or different selection than last year
                 if (_foreignYes.State == NSCellStateValue.On)
-                    TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.Taxpayer, "OutsideCountry", 0, "Yes");
+                    TaxEngineManager.SetData(BigTable.Taxpayer, "OutsideCountry", 0, "Yes");
                 else if (_foreignNo.State == NSCellStateValue.On)
-                    TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.Taxpayer, "OutsideCountry", 0, "No");
+                    TaxEngineManager.SetData(BigTable.Taxpayer, "OutsideCountry", 0, "No");
             }
             // indian 
-            TaxEngineManager.SetData(ZenleRex.TaxForms.MacLanguageDataBase.BigTable.BasicMiscellaneous, "IndianActFlag",
+            TaxEngineManager.SetData(BigTable.BasicMiscellaneous, "IndianActFlag",
                 IndianActYes.State == NSCellStateValue.On ? "Blank" : "Excluded");
         }
         public void Initialize()

@@ -5,6 +5,7 @@ using AppKit;
 using ZenleRex;
 using ZenleRex.Graphics;
 using ZenleRex.TaxEngine;
+using TmpQuebecTaxProcessor = ZenleRex.TaxEngine2018.TmpQuebecTaxProcessor;
 
 namespace ElbeNor
 {

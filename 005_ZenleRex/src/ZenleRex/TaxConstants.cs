@@ -4,7 +4,7 @@ namespace ZenleRex
     /// Values FormLinkHandler compares with and setting names it reads: hidden strings, the ones
     /// 006 XW uses at the same places.
     /// </summary>
-    public static class TaxConstants
+    public static partial class TaxConstants
     {
         static string H(int id) { return HiddenString.Placeholder(id); }
 

@@ -4,7 +4,7 @@ namespace ZenleRex
     /// Table names and message pieces FormLinkHandler uses: hidden strings, the ones 006 XW uses at
     /// the same places. A name used as a switch label is written as its placeholder.
     /// </summary>
-    public static class TaxTable
+    public static partial class TaxTable
     {
         static string H(int id) { return HiddenString.Placeholder(id); }
 

@@ -14,6 +14,7 @@ namespace Foundation
     public class NSDictionary : NSObject
     {
         internal readonly List<KeyValuePair<NSObject, NSObject>> Pairs = new List<KeyValuePair<NSObject, NSObject>>();
+        public NSObject this[string key] { get { return Pairs.Where(p => p.Key.ToString() == key).Select(p => p.Value).FirstOrDefault(); } }
         public override string ToString()
         {
             return "{" + string.Concat(Pairs.Select(p => "\n    " + p.Key + " = " + p.Value + ";")) + "\n}";

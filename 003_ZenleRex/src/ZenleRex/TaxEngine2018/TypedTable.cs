@@ -35,6 +35,9 @@ namespace ZenleRex.TaxEngine2018
 
         public TRow this[int index] => (TRow)Rows[index];
 
+        // The column behind a property of the row class, found by the property's (readable) name.
+        public DataColumn ColumnOf(string property) => ((ITypedTable)this).Column(property);
+
         // The table's own column field (columnX) where it has one, else the column named X. A field
         // left on the column of another table (after Clone) gives way to this table's column of that name.
         DataColumn ITypedTable.Column(string property)

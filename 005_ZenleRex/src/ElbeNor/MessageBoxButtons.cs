@@ -1,0 +1,9 @@
+namespace ElbeNor
+{
+    public enum MessageBoxButtons
+    {
+        OK,
+        OKCancel,
+        YesNo
+    }
+}

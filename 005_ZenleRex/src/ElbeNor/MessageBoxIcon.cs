@@ -1,0 +1,9 @@
+namespace ElbeNor
+{
+    public enum MessageBoxIcon
+    {
+        Error,
+        Information,
+        Question
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElbeNor
+{
+    public enum ZenleRexTextFormaterType
+    {
+        INT_ONLY
+    }
+}
