@@ -1,7 +1,8 @@
 namespace ZenleRex.Graphics
 {
     /// <summary>
-    /// The form component for a text field of a TP form (its id is TaxFormComponent.TaxFormTPFTextId).
+    /// The form component for a text field of a TP form (its id is
+    /// TaxFormComponent.TaxFormTPFTextId).
     /// </summary>
     public abstract class TaxFormTPFText : TaxFormComponent
     {

@@ -1,7 +1,8 @@
 namespace ZenleRex.Graphics
 {
     /// <summary>
-    /// The form component for the form version information button (its id is TaxFormComponent.TaxFormButtonId).
+    /// The form component for the form version information button (its id is
+    /// TaxFormComponent.TaxFormButtonId).
     /// </summary>
     public abstract class TaxFormTaxButton : TaxFormComponent
     {

@@ -1,7 +1,8 @@
 namespace ElbeNor
 {
     /// <summary>
-    /// The details table of the other amounts of line 130 (its name is not in the repository: each is its own name.)
+    /// The details table of the other amounts of line 130 (its name is not in the repository: each
+    /// is its own name.)
     /// </summary>
     public static class BL6130
     {

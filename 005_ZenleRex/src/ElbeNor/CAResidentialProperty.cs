@@ -1,7 +1,8 @@
 namespace ElbeNor
 {
     /// <summary>
-    /// The worksheet column the line 130 total goes to (its name is not in the repository: each is its own name.)
+    /// The worksheet column the line 130 total goes to (its name is not in the repository: each is
+    /// its own name.)
     /// </summary>
     public static class CAResidentialProperty
     {

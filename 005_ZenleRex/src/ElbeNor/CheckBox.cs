@@ -1,7 +1,8 @@
 namespace ElbeNor
 {
     /// <summary>
-    /// The tables of the check boxes of the marital status change dialog (their names are not in the repository: each is its own name.)
+    /// The tables of the check boxes of the marital status change dialog (their names are not in
+    /// the repository: each is its own name.)
     /// </summary>
     public static class CheckBox
     {

@@ -1,7 +1,8 @@
 namespace ElbeNor
 {
     /// <summary>
-    /// The tables of the line 115 and 130 dialogs and of the T1 worksheet (their names are not in the repository: each is its own name.)
+    /// The tables of the line 115 and 130 dialogs and of the T1 worksheet (their names are not in
+    /// the repository: each is its own name.)
     /// </summary>
     public static class FormID
     {

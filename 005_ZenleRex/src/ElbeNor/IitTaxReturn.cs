@@ -1,7 +1,8 @@
 namespace ElbeNor
 {
     /// <summary>
-    /// The table, columns and values of the provincial residence dialog (MBL6130Info); they are not in the repository: each is its own name.
+    /// The table, columns and values of the provincial residence dialog (MBL6130Info); they are not
+    /// in the repository: each is its own name.
     /// </summary>
     public static class IitTaxReturn
     {

@@ -1,7 +1,8 @@
 namespace ElbeNor
 {
     /// <summary>
-    /// The columns of the line 115 dialog (their names are not in the repository: each is its own name.)
+    /// The columns of the line 115 dialog (their names are not in the repository: each is its own
+    /// name.)
     /// </summary>
     public static class T1_115
     {

@@ -7,7 +7,8 @@ using ZenleRex.TDD;
 namespace ElbeNor
 {
     /// <summary>
-    /// Adds records brought in from the CRA to a return, each as a new row of the return's table for
+    /// Adds records brought in from the CRA to a return, each as a new row of the return's table
+    /// for
     /// its kind of slip.
     /// </summary>
     public class TaxListItemLoader

@@ -1,7 +1,8 @@
 namespace ElbeNor
 {
     /// <summary>
-    /// The marital status table of the Mac return (its name is not in the repository: each is its own name.)
+    /// The marital status table of the Mac return (its name is not in the repository: each is its
+    /// own name.)
     /// </summary>
     public static class TaxTableME
     {

@@ -1,7 +1,8 @@
 namespace ElbeNor
 {
     /// <summary>
-    /// A check box's value as the wizard writes it: ticked is "YES" (what TaxEngineManager.IsChecked
+    /// A check box's value as the wizard writes it: ticked is "YES" (what
+    /// TaxEngineManager.IsChecked
     /// reads as ticked), cleared "NO".
     /// </summary>
     public static class WizChecks
