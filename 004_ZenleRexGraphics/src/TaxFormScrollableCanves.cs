@@ -7,7 +7,8 @@ using MonoMac.AppKit;
 namespace ZenleRex.Graphics
 {
     /// <summary>
-    /// The scrolling view of a form tab: one form page, or several shown one after the other.
+    /// The scrolling view of a form tab on the Mac: one form page (the form manager's
+    /// TaxFormPage), or several shown one after the other.
     /// </summary>
     public class TaxFormScrollableCanves : NSView
     {
