@@ -1,0 +1,10 @@
+namespace ZenleRex.TaxEngine2018.MRQXML
+{
+    using System.Xml.Schema;
+    using System.Xml.Serialization;
+
+    [XmlType(AnonymousType = true, Namespace = "http://www.revenuquebec.ca/T3")]
+    public class TP1DDeclarationFormulaire_TP1DTP_128
+    {
+    }
+}
