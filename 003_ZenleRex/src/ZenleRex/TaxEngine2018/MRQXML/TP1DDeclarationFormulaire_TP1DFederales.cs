@@ -7,7 +7,7 @@ namespace ZenleRex.TaxEngine2018.MRQXML
     public class TP1DDeclarationFormulaire_TP1DFederales
     {
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string DF900A { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string DF900B { get; set; }
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public codeProvince DF900B { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public byte DF9002 { get; set; }
         [XmlIgnore] public bool DF9002Specified { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string DF9003 { get; set; }

@@ -30,7 +30,7 @@ namespace ZenleRex.TaxEngine2018.MRQXML
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP702 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP703 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP801 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP802 { get; set; }
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public codeProvince TP802 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP1801 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP1802 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public uint TP4992 { get; set; }

@@ -20,7 +20,7 @@ namespace ZenleRex.TaxEngine2018.MRQXML
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string U14 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string U16 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string U18 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string U19 { get; set; }
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public codeProvince U19 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string U20 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string U21 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string U22 { get; set; }
