@@ -16,6 +16,7 @@ namespace ZenleRex.TaxEngine
         EFILE,
         EFILE_PLUS,
         Corporate,
-        ProfessionalCanadaTax
+        ProfessionalCanadaTax,
+        TY01
     }
 }

@@ -320,6 +320,11 @@ namespace ZenleRex.TaxEngine
             return ToDouble(GetData(table, column, row));
         }
 
+        public double GetValue(DataTable table, string column, int row)
+        {
+            return ToDouble(GetData(table, column, row));
+        }
+
         public double GetValue(int returnId, string table, string column)
         {
             return ToDouble(GetData(returnId, table, column));

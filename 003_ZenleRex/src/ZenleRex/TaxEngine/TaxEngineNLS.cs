@@ -43,6 +43,11 @@ namespace ZenleRex.TaxEngine
             return Format(id, value1, value2, value3);
         }
 
+        public static string AutoMessageDeduction(ZenleRex.TaxEngine2018.AUTOTEXTCODE code)
+        {
+            return code.ToString();
+        }
+
         static string Format(MSGID id, params string[] values)
         {
             return id + " (" + String.Join(", ", values) + ")";

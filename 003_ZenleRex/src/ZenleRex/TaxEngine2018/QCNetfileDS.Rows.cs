@@ -17,12 +17,14 @@ namespace ZenleRex.TaxEngine2018
         {
             internal AnnexeERow(DataRowBuilder builder) : base(builder) { }
             public string _Table { get => Get<string>(); set => Set(value); }
+            public string Col { get => Get<string>(); set => Set(value); }
         }
 
         public partial class AnnexeFRow : TypedRow
         {
             internal AnnexeFRow(DataRowBuilder builder) : base(builder) { }
             public string _Table { get => Get<string>(); set => Set(value); }
+            public string Col { get => Get<string>(); set => Set(value); }
         }
 
         public partial class AnnexeGRow : TypedRow { internal AnnexeGRow(DataRowBuilder builder) : base(builder) { } }
@@ -51,6 +53,7 @@ namespace ZenleRex.TaxEngine2018
         {
             internal AnnexeRRow(DataRowBuilder builder) : base(builder) { }
             public string _Table { get => Get<string>(); set => Set(value); }
+            public string Col { get => Get<string>(); set => Set(value); }
             public double ID { get => Get<double>(); set => Set(value); }
         }
 
@@ -70,9 +73,10 @@ namespace ZenleRex.TaxEngine2018
         {
             internal RelevesRow(DataRowBuilder builder) : base(builder) { }
             public string _Table { get => Get<string>(); set => Set(value); }
+            public string Col { get => Get<string>(); set => Set(value); }
             public string Case { get => Get<string>(); set => Set(value); }
             public int row { get => Get<int>(); set => Set(value); }
-            public double TIA01 { get => Get<double>(); set => Set(value); }
+            public string TIA01 { get => Get<string>(); set => Set(value); }
             public string TIA02 { get => Get<string>(); set => Set(value); }
         }
 

@@ -443,9 +443,9 @@ namespace ZenleRex.TaxEngine2018
 
             if (!isAddressIncomplete)
             {
-                // The postal code is checked with RefCanada only when the address is otherwise
+                // The postal code is checked with IsQuebecPostalCode only when the address is otherwise
                 // complete, so an incomplete address reports H00D13A and not A00D16.
-                if (!RefCanada(tP_SDRow.Line16))
+                if (!IsQuebecPostalCode(tP_SDRow.Line16))
                 {
                     message.Add(TaxEngineNLS.ErrorMessage(MSGID.A00D16));
                 }
@@ -698,7 +698,7 @@ namespace ZenleRex.TaxEngine2018
             #region Begin Revenue Quebec validation
             if (!tP_SDRow.IsLine14_2Null() && tP_SDRow.Line14_2.Length > 0)
             {
-				if (! IsValidStreetNumber(tP_SDRow.Line14_2))
+				if (! ContainsDigit(tP_SDRow.Line14_2))
                 {
 					message.Add(TaxEngineNLS.ErrorMessage2(MSGID.InvalidStreetNumb, TaxQCDataRep.D152_49_Line14_2, TaxQCDataRep.LABEL_14_5));
                 }
@@ -866,13 +866,13 @@ namespace ZenleRex.TaxEngine2018
 					bool oldAmountNotification = engMgr.EnableInMemDbNotification;
 					engMgr.EnableInMemDbNotification = true;
 
-					LoadTP350_1Amounts(tP350_1Row);
+					UpdateTP350_1(tP350_1Row);
 
 					engMgr.EnableInMemDbNotification = oldAmountNotification;
 				}
 				else
 				{
-					LoadTP350_1ManualAmounts(tP350_1Row);
+					computeTP350_1Elg(tP350_1Row);
 				}
 				
 				// L2362 is the share of the year, in percent, covered by Line1_1 plus Line2_1,

@@ -718,19 +718,19 @@ namespace ZenleRex.TaxEngine2018
             }
         }
         /// <summary>
-        /// C and W are static, so all instances share them. This collects every message instead of
+        /// ValidationText and W are static, so all instances share them. This collects every message instead of
         /// stopping at the first.
         /// </summary>
         public static void ValidationHandler(object sender, ValidationEventArgs args)
         {
-            C = C + args.Message + "\r\n";
+            ValidationText = ValidationText + args.Message + "\r\n";
             W++;
         }
         public void Validate(XmlDocument xdoc)
         {
             // The static message text and count are reset before each run. All errors are then
             // raised together as one exception, separated by CRLF.
-            C = "";
+            ValidationText = "";
             W = 0;
             xdoc.Schemas.Add(TED_XSD);
             // Passing a handler means validation goes on past the first error rather than throwing
@@ -738,7 +738,7 @@ namespace ZenleRex.TaxEngine2018
             xdoc.Validate(new ValidationEventHandler(ValidationHandler));
             if (W > 0)
             {
-                throw new Exception(C);
+                throw new Exception(ValidationText);
             }
         }
         #endregion

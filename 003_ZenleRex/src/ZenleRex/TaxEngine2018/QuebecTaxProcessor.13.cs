@@ -33,7 +33,7 @@ namespace ZenleRex.TaxEngine2018
             // forTestCalc is false.
             try
             {
-                QCNetfileDS DSXML = this.DS;
+                QCNetfileDS DSXML = DS;
                 XmlDocument xmlDoc;
                 string netNow, netDateNow, netTimeNow, NoTransmission;
 
@@ -54,7 +54,7 @@ namespace ZenleRex.TaxEngine2018
                 // differs between product versions.
                 ushort netDecNo = 1;
 
-                if (TaxApplication.ProductVersion == StudTaxVersion.ZenleRex)
+                if (TaxApplication.ProductVersion == ProductVersionType.ZenleRex)
                 {
                     // get the DCN Number
                     int DCN_X = this.DCN_Number;
@@ -90,7 +90,7 @@ namespace ZenleRex.TaxEngine2018
                 Declaration.InfoDeclaration.NoControleDecl = new TP1DDeclarationInfoDeclarationNoControleDecl();
                 // Only non-ZenleRex builds send a real preparer number; ZenleRex sends a fixed
                 // all-zero value of the same twelve-character width.
-                if (TaxApplication.ProductVersion != StudTaxVersion.ZenleRex)
+                if (TaxApplication.ProductVersion != ProductVersionType.ZenleRex)
                 {
                     Declaration.InfoDeclaration.NoControleDecl.NoPrep = TaxApplication.QCPreparerNumber;
                 }
@@ -99,7 +99,7 @@ namespace ZenleRex.TaxEngine2018
                     Declaration.InfoDeclaration.NoControleDecl.NoPrep = "000000000000";
                 }
 
-                Declaration.InfoDeclaration.NoSerieLogcl = this.SoftwareSerialNumber;
+                Declaration.InfoDeclaration.NoSerieLogcl = this.SerialNumber;
 
                 #region EFile amend???
 
@@ -107,7 +107,7 @@ namespace ZenleRex.TaxEngine2018
                 {
                     // Assumes QC_NETFILE holds at least one row when an amendment is requested; an
                     // empty table throws here.
-                    TaxQCDataRep.QC_NETFILERow nfRow = XmlDS.QC_NETFILE.Rows[0] as TaxQCDataRep.QC_NETFILERow;
+                    TaxQCDataRep.QC_NETFILERow nfRow = JB.QC_NETFILE.Rows[0] as TaxQCDataRep.QC_NETFILERow;
 
                     //  Indicateur modification
                     //  06\IndAmend
@@ -128,7 +128,7 @@ namespace ZenleRex.TaxEngine2018
 
                 // Certification and product identifiers are fixed per product version and must
                 // stay in step with the preparer-number branch above.
-                if (TaxApplication.ProductVersion != StudTaxVersion.ZenleRex)
+                if (TaxApplication.ProductVersion != ProductVersionType.ZenleRex)
                 {
                     Declaration.InfoDeclaration.CodeCertification = "00001";//Certification for studio rep -  07/ code certification
                     Declaration.InfoDeclaration.IdProduit = "990000";       //Product Identification - 08/ id produit
@@ -144,7 +144,7 @@ namespace ZenleRex.TaxEngine2018
                 Declaration.Formulaire_TP1D = new TP1DDeclarationFormulaire_TP1D();
                 Declaration.Formulaire_TP1D.TP1D_Particulier = new TP1DDeclarationFormulaire_TP1DTP1D_Particulier();
 
-                if (TaxApplication.ProductVersion == StudTaxVersion.ZenleRex)
+                if (TaxApplication.ProductVersion == ProductVersionType.ZenleRex)
                 {
                     #region Studio Email /Client changed/EXCLUDED sec 1,2,3,4,5
 
@@ -495,7 +495,7 @@ namespace ZenleRex.TaxEngine2018
                     // Rows are counted first with the same filter used below, so the array is
                     // sized exactly to the rows that will fill it.
                     int transferCount = 0;
-                    foreach (TaxQCDataRep.TP_A_DRow row in XmlDS.TP_A_D.Rows)
+                    foreach (TaxQCDataRep.TP_A_DRow row in JB.TP_A_D.Rows)
                     {
                         if (!row.IsFnameNull() && !string.IsNullOrEmpty(row.Fname) &&
                             !row.IsLnameNull() && !string.IsNullOrEmpty(row.Lname) &&
@@ -509,7 +509,7 @@ namespace ZenleRex.TaxEngine2018
                         new TP1DDeclarationFormulaire_TP1DTP1D_Frais_scolarite_transferes[transferCount];
 
                     int transferIndex = 0;
-                    foreach (TaxQCDataRep.TP_A_DRow row in XmlDS.TP_A_D.Rows)
+                    foreach (TaxQCDataRep.TP_A_DRow row in JB.TP_A_D.Rows)
                     {
                         if (!row.IsFnameNull() && !string.IsNullOrEmpty(row.Fname) &&
                             !row.IsLnameNull() && !string.IsNullOrEmpty(row.Lname) &&
@@ -590,7 +590,7 @@ namespace ZenleRex.TaxEngine2018
                     // The T691_1 fields are cleared before schedule E is prepared and serialized
                     // so stale values are not carried into it.
                     ClearT691_1_Fields();
-                    SerealizeTable(PrepareAnnexeE(DSXML.AnnexeE), fedNetFileTable, finXmlDoc);
+                    SerealizeTable(PrepareAnnexeETable(DSXML.AnnexeE), fedNetFileTable, finXmlDoc);
                 }
                 else if (!forTestCalc)
                 {
@@ -636,7 +636,7 @@ namespace ZenleRex.TaxEngine2018
                 if (RequireSK)
                 {
                     SerealizeTable(DSXML.AnnexeK, fedNetFileTable, finXmlDoc);
-                    AddAnnexeKFields(finXmlDoc);
+                    TP_1015_R3_Processor(finXmlDoc);
                 }
                 else if (!forTestCalc)
                 {
@@ -707,7 +707,7 @@ namespace ZenleRex.TaxEngine2018
                 // calculation.
                 if (RequireSP_XML)
                 {
-                    PrepareAnnexeP();
+                    UpdateScheduleP50Code();
                     SerealizeTable(DSXML.AnnexeP, fedNetFileTable, finXmlDoc);
                 }
                 else
@@ -727,7 +727,7 @@ namespace ZenleRex.TaxEngine2018
 
                 if (RequireSR)
                 {
-                    SerealizeTable(PrepareAnnexeR(DSXML.AnnexeR), fedNetFileTable, finXmlDoc);
+                    SerealizeTable(SaveQCAnnexeR(DSXML.AnnexeR), fedNetFileTable, finXmlDoc);
                 }
                 else if (!forTestCalc)
                 {
@@ -743,7 +743,7 @@ namespace ZenleRex.TaxEngine2018
                     SerealizeTable(DSXML.AnnexeS, fedNetFileTable, finXmlDoc);
 
                     // Assumes TP_S holds at least one row whenever schedule S is required.
-                    TaxQCDataRep.TP_SRow sRow = XmlDS.TP_S.Rows[0] as TaxQCDataRep.TP_SRow;
+                    TaxQCDataRep.TP_SRow sRow = JB.TP_S.Rows[0] as TaxQCDataRep.TP_SRow;
 
                     // The four transfer lines are counted first so the array has one slot per
                     // non-zero line, e.g. lines 1 and 3 non-zero give a two-element array.
@@ -901,14 +901,14 @@ namespace ZenleRex.TaxEngine2018
                     SerealizeTable(DSXML.TP59, fedNetFileTable, finXmlDoc);
                     // TP64_3 is prepared for the matching TP59 instance before its table is
                     // serialized.
-                    PrepareTP64_3(0);
+                    UpdateTP64_3(0);
                     SerealizeTable(DSXML.TP64_3, fedNetFileTable, finXmlDoc);
                 }
 
                 if (RequireTP59(1))
                 {
                     SerealizeTable(DSXML.TP59_2, fedNetFileTable, finXmlDoc);
-                    PrepareTP64_3(1);
+                    UpdateTP64_3(1);
                     SerealizeTable(DSXML.TP64_3_2, fedNetFileTable, finXmlDoc);
                 }
 
@@ -945,44 +945,44 @@ namespace ZenleRex.TaxEngine2018
                 if (RequireTP1029_9(0))
                 {
                     SerealizeTable(DSXML.TP1029_9, fedNetFileTable, finXmlDoc);
-                    BuildTP1029_9Section(Declaration.Formulaire_TP1D);
+                    FillTP1029_9Form(Declaration.Formulaire_TP1D);
                 }
 
                 if (RequireTP1029_RV(0))
                 {
                     SerealizeTable(DSXML.TP1029_RV, fedNetFileTable, finXmlDoc);
-                    BuildTP1029_RVSection(Declaration.Formulaire_TP1D);
+                    FinishQCRevenue(Declaration.Formulaire_TP1D);
                 }
 
                 if (RequireTP1029_RV(1))
                 {
                     SerealizeTable(DSXML.TP1029_RV2, fedNetFileTable, finXmlDoc);
-                    BuildTP1029_RV2Section(Declaration.Formulaire_TP1D);
+                    FillRenoVertForms(Declaration.Formulaire_TP1D);
                 }
 
                 if (RequireTP1029_AE(0))
                 {
                     SerealizeTable(DSXML.TP1029_AE, fedNetFileTable, finXmlDoc);
-                    BuildTP1029_AESection(Declaration.Formulaire_TP1D);
+                    FillWastewaterForm(Declaration.Formulaire_TP1D);
                 }
 
                 if (RequireTP1029_AE(1))
                 {
                     SerealizeTable(DSXML.TP1029_AE2, fedNetFileTable, finXmlDoc);
-                    BuildTP1029_AE2Section(Declaration.Formulaire_TP1D);
+                    FillTP1DWastewaterParticipants(Declaration.Formulaire_TP1D);
                 }
 
                 if (RequireTP1029_RE(0))
                 {
                     SerealizeTable(DSXML.TP1029_RE, fedNetFileTable, finXmlDoc);
-                    AddTP1029_REFields(0, finXmlDoc);
+                    AppendTP1029_REDescription(0, finXmlDoc);
                     BuildTP1029_RESection(Declaration.Formulaire_TP1D);
                 }
 
                 if (RequireTP1029_RE(1))
                 {
                     SerealizeTable(DSXML.TP1029_RE2, fedNetFileTable, finXmlDoc);
-                    AddTP1029_REFields(1, finXmlDoc);
+                    AppendTP1029_REDescription(1, finXmlDoc);
                     BuildTP1029_RE2Section(Declaration.Formulaire_TP1D);
                 }
 
@@ -1117,7 +1117,7 @@ namespace ZenleRex.TaxEngine2018
                     SerealizeTable(DSXML.Spouse, fedNetFileTable, xmlDoc);
                     SerealizeTable(DSXML.SpouseLnk, fedNetFileTable, xmlDoc);
 
-                    TP1029_TM_SpouseSection(xmlDoc);//with xmlDoc
+                    TP_1015_R3_ProcessorXpfd(xmlDoc);//with xmlDoc
 
                     // F9908 is always added for a spouse, with two decimals, even when Line51 is
                     // zero.
@@ -1160,12 +1160,12 @@ namespace ZenleRex.TaxEngine2018
 
                 // Each list below is sized from its count property and filled by its Build method,
                 // so the count and the builder must select the same entries.
-                int enfantAdmissible = ChildCount;
+                int enfantAdmissible = DependantMinorCount;
                 if (enfantAdmissible != 0)
                 {
                     // lets build it up
                     Declaration.Formulaire_TP1D.TP1D_Enfant_admissible = new TP1DDeclarationFormulaire_TP1DTP1D_Enfant_admissible[enfantAdmissible];
-                    BuildEnfant_admissibleList(Declaration.Formulaire_TP1D.TP1D_Enfant_admissible);
+                    Add_EligbleCandidates(Declaration.Formulaire_TP1D.TP1D_Enfant_admissible);
                 }
 
                 #endregion
@@ -1175,14 +1175,14 @@ namespace ZenleRex.TaxEngine2018
                 // Childcare-cost entries are only built when schedule C is required.
                 if (RequireSC)
                 {
-                    int childCost = this.ChildcareCount;
+                    int childCost = this.ChildCareChildCount;
                     if (childCost != 0)
                     {
                         // lets build it up
                         Declaration.Formulaire_TP1D.TP1D_Enfant_frais_garde =
                             new TP1DDeclarationFormulaire_TP1DTP1D_Enfant_frais_garde[childCost];
 
-                        BuildEnfant_frais_gardeList(Declaration.Formulaire_TP1D.TP1D_Enfant_frais_garde);
+                        AddChildCareChildren(Declaration.Formulaire_TP1D.TP1D_Enfant_frais_garde);
                     }
                 }
 
@@ -1190,7 +1190,7 @@ namespace ZenleRex.TaxEngine2018
 
                 #region Quebec Minor Children/ Enfant mineur  'TP1D_ENFANT_MINEUR'
 
-                int minorChild = this.MinorChildCount;
+                int minorChild = this.DependantMinor;
                 if (minorChild != 0)
                 {
                     Declaration.Formulaire_TP1D.TP1D_Enfant_mineur =
@@ -1210,7 +1210,7 @@ namespace ZenleRex.TaxEngine2018
                     Declaration.Formulaire_TP1D.TP1D_Autres_personnes_charge =
                         new TP1DDeclarationFormulaire_TP1DTP1D_Autres_personnes_charge[dependant];
 
-                    BuildDependantList(Declaration.Formulaire_TP1D.TP1D_Autres_personnes_charge);
+                    Add_Dependants(Declaration.Formulaire_TP1D.TP1D_Autres_personnes_charge);
                 }
 
                 #endregion
@@ -1230,20 +1230,20 @@ namespace ZenleRex.TaxEngine2018
 
                 #region Primary caregivers for senior/ Aidant naturel aine 'TP1D_AIDANT_NATUREL'
 
-                int careGiver = CareGiverCount4;
+                int careGiver = HostedCaregiverCount;
                 if (careGiver != 0)
                 {
                     // lets build it up
                     Declaration.Formulaire_TP1D.TP1D_Aidant_naturel =
                         new TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturel[careGiver];
-                    BuildAidantNaturelList(Declaration.Formulaire_TP1D.TP1D_Aidant_naturel);
+                    AddHostedCaregivers(Declaration.Formulaire_TP1D.TP1D_Aidant_naturel);
                 }
 
                 #endregion
 
                 #region Quebec Live-in senior/ Aidant naturel-Non heberge 'TP1D_AIDANT_NATUREL_NON_HEBERGE'
 
-                int careGiver64 = CareGiverCount3;
+                int careGiver64 = NonHostedCaregiverCount;
 
                 if (careGiver64 != 0)
                 {
@@ -1251,14 +1251,14 @@ namespace ZenleRex.TaxEngine2018
                     Declaration.Formulaire_TP1D.TP1D_Aidant_naturel_non_heberge =
                         new TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturel_non_heberge[careGiver64];
 
-                    BuildAidantNaturelNonHeberge(Declaration.Formulaire_TP1D.TP1D_Aidant_naturel_non_heberge);
+                    AddNonHostedCaregivers(Declaration.Formulaire_TP1D.TP1D_Aidant_naturel_non_heberge);
                 }
 
                 #endregion
 
                 #region Subsidies child /Enfants subventionnes 'TP1D_ENFANTS_SUBVENTIONNES_ANNEXE_I'
 
-                int subsidie = ChildcareBeingPaid;
+                int subsidie = Line31EntryCount;
 
                 if (subsidie != 0)
                 {
@@ -1268,7 +1268,7 @@ namespace ZenleRex.TaxEngine2018
                         // lets get it going
                         Declaration.Formulaire_TP1D.TP1D_Enfants_subventionnes_annexe_i =
                             new TP1DDeclarationFormulaire_TP1DTP1D_Enfants_subventionnes_annexe_i[subsidie];
-                        BuildSubsidieChildList(Declaration.Formulaire_TP1D.TP1D_Enfants_subventionnes_annexe_i);
+                        Add_ChildCareEntities(Declaration.Formulaire_TP1D.TP1D_Enfants_subventionnes_annexe_i);
                     }
                 }
 
@@ -1493,14 +1493,14 @@ namespace ZenleRex.TaxEngine2018
 
                 #region Quebec Ex Spouse /Ex conjoint 'TP1D_EX_CONJOINT'
 
-                int exconj = ExSpouseCount; // Spousal Support payments
+                int exconj = SchoolExpenseChildCount; // Spousal Support payments
 
                 if (exconj != 0)
                 {
                     // lets build it up
                     Declaration.Formulaire_TP1D.TP1D_ExConjoint =
                         new TP1DDeclarationFormulaire_TP1DTP1D_ExConjoint[exconj];
-                    BuildExSpouseList(Declaration.Formulaire_TP1D.TP1D_ExConjoint);
+                    AddSchoolExpenseChildren(Declaration.Formulaire_TP1D.TP1D_ExConjoint);
                 }
 
                 #endregion
@@ -1510,7 +1510,7 @@ namespace ZenleRex.TaxEngine2018
                 #region Quebec Supplementary Schedule/Annexe #-Like "Annexe F to Q / Annexe I to Q"
 
                 // The progress object is passed so the annex build can report progress.
-                BuildQuebecAnnexes(Declaration.Formulaire_TP1D, W);
+                AddNetfileSupportingForms(Declaration.Formulaire_TP1D, W);
 
                 #endregion
 

@@ -189,7 +189,7 @@ namespace ZenleRex.TaxEngine2018
 					}
 					if (!this.DB.IsL8_1Null()) {
 						if (this.DB.L8_1.Length != 0) {
-							first.H8 = this.HSJ(this.DB.L8_1);
+							first.H8 = this.RelationCode(this.DB.L8_1);
 						}
 					}
 					// A zero value leaves H14 unset.
@@ -314,7 +314,7 @@ namespace ZenleRex.TaxEngine2018
 					if (!this.DB.IsL8_2Null())
 					{
 						if (this.DB.L8_2.Length != 0) {
-							second.H8 = this.HSJ(this.DB.L8_2);
+							second.H8 = this.RelationCode(this.DB.L8_2);
 						}
 					}
 					if (this.DB.L14_2 != 0) {
@@ -437,7 +437,7 @@ namespace ZenleRex.TaxEngine2018
 					}
 					if (!this.DB.IsL98_1Null())	{
 						if (this.DB.L98_1.Length != 0) {
-							first.H98 = this.HSJ(this.DB.L98_1);
+							first.H98 = this.RelationCode(this.DB.L98_1);
 						}
 					}
 					if (this.DB.L104_1 != 0) {
@@ -548,7 +548,7 @@ namespace ZenleRex.TaxEngine2018
 					}
 					if (!this.DB.IsL98_2Null())	{
 						if (this.DB.L98_2.Length != 0) {
-							second.H98 = this.HSJ(this.DB.L98_2);
+							second.H98 = this.RelationCode(this.DB.L98_2);
 						}
 					}
 					if (this.DB.L104_2 != 0) {

@@ -10,7 +10,7 @@ namespace ZenleRex.TaxEngine2018
 	public partial class QuebecTaxProcessor : ProvincialTaxProcessor  
 	{ 
 
-		private void OCJ(ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur[] children) 
+		private void BuildEnfantMineurList(ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur[] children) 
 		{
 			int index = 0;
 			IEnumerator rows = JB.TP_A_A.Rows.GetEnumerator();
@@ -48,7 +48,7 @@ namespace ZenleRex.TaxEngine2018
 								  {
 									continue;
 								  }
-								if (!VCJ(child.Fname, child.Lname))
+								if (!DependantPresent(child.Fname, child.Lname))
 								  {
 									continue;
 								  }
@@ -65,41 +65,41 @@ namespace ZenleRex.TaxEngine2018
 									mineurS.A05 = ToQCDate(child.Dob);
 								  }
 								
-								mineurS.A06 = HSJ(child.Rel);
+								mineurS.A06 = RelationCode(child.Rel);
 								mineurS = AddNode((object)mineurS, "line7", child.Line7) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
 								if (Nzero(child.Line10))
 								  {
-									mineurS = AddNode((object)mineurS, "line10", child.Line10) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
+									mineurS = AddNode((object)mineurS, "A10", child.Line10) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
 									mineurS.A10Specified = true;
 								  }
 								
 								if (Nzero(child.Line12))
 								  {
-									mineurS = AddNode((object)mineurS, "line12", child.Line12) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
+									mineurS = AddNode((object)mineurS, "A12", child.Line12) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
 									mineurS.A12Specified = true;
 								  }
 								
 								if (Nzero(child.Line14))
 								  {
-									mineurS = AddNode((object)mineurS, "line14", child.Line14) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
+									mineurS = AddNode((object)mineurS, "A14", child.Line14) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
 									mineurS.A14Specified = true;
 								  }
 								
 								if (Nzero(child.Line16))
 								  {
-									mineurS = AddNode((object)mineurS, "line16", child.Line16) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
+									mineurS = AddNode((object)mineurS, "A16", child.Line16) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
 									mineurS.A16Specified = true;
 								  }
 								
 								if (Nzero(child.Line18))
 								  {
-									mineurS = AddNode((object)mineurS, "line18", child.Line18) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
+									mineurS = AddNode((object)mineurS, "A18", child.Line18) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
 									mineurS.A18Specified = true;
 								  }
 								
 								if (Nzero(child.Line21))
 								  {
-									mineurS = AddNode((object)mineurS, "line21", child.Line21) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
+									mineurS = AddNode((object)mineurS, "A21", child.Line21) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur;
 									mineurS.A21Specified = true;
 								  }
 								
@@ -179,9 +179,9 @@ namespace ZenleRex.TaxEngine2018
 
 		/// <summary>
 		/// Counts adult dependants with nonzero TuiTr_p that also appear in TP_A_B; it applies the
-		/// same filters as ACJ, so it can size ACJ's array.
+		/// same filters as BuildEnfantMajeurList, so it can size BuildEnfantMajeurList's array.
 		/// </summary>
-		private int ZCJ 
+		private int AdultDependantCount 
 		{ 
 			get { 
 				int count = 0;
@@ -237,7 +237,7 @@ namespace ZenleRex.TaxEngine2018
 			
 		}
 
-		private void ACJ(ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_majeur[] children) 
+		private void BuildEnfantMajeurList(ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_majeur[] children) 
 		{
 			int index = 0;
 			IEnumerator rows = engMgr.DataCache.Dependant.Rows.GetEnumerator();
@@ -280,7 +280,7 @@ namespace ZenleRex.TaxEngine2018
 												majeurS.A26 = ToQCDate(dependant.dob);
 											  }
 											
-											majeurS.A27 = HSJ(dependant.relat);
+											majeurS.A27 = RelationCode(dependant.relat);
 											majeurS = AddNode((object)majeurS, "TuiTr_p", dependant.TuiTr_p) as ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_majeur;
 											children[index++] = majeurS;
 											
@@ -304,7 +304,7 @@ namespace ZenleRex.TaxEngine2018
 			  }
 		}
 
-		private void ECJ(XmlDocument document) 
+		private void FinishPhaseI(XmlDocument document) 
 		{
 			XmlNamespaceManager namespaces = new XmlNamespaceManager(document.NameTable); 
 			
@@ -336,7 +336,7 @@ namespace ZenleRex.TaxEngine2018
 			if (NzeroDol(value))
 			  {
 				added = true;
-				XmlNode element = ((XmlNode)document).CreateElement(name);
+				XmlNode element = document.CreateElement(name);
 				((XmlElement)element).InnerText = String.Format("{0:0}", value);
 				XmlNode appended = ((XmlNode)parent).AppendChild(element);
 			  }
@@ -348,7 +348,7 @@ namespace ZenleRex.TaxEngine2018
 			if (value != 0)
 			  {
 				added = true;
-				XmlNode element = ((XmlNode)document).CreateElement(name);
+				XmlNode element = document.CreateElement(name);
 				((XmlElement)element).InnerText = Convert.ToString(value);
 				XmlNode appended = ((XmlNode)parent).AppendChild(element);
 			  }
@@ -457,7 +457,7 @@ namespace ZenleRex.TaxEngine2018
 			return;
 		}
 
-		private void WSJ(XmlDocument document) 
+		private void FinishFinancialInfo(XmlDocument document) 
 		{
 			string basePath = "/Return/TaxReturn";
 			// FSJ may return a copy with interest rows blanked, so iterate the returned table, not
@@ -466,7 +466,7 @@ namespace ZenleRex.TaxEngine2018
 			// JSJ rewrites revenus3.RL1V before any slip value is read below, so this call must
 			// stay ahead of the loop.
 			JSJ();
-			XmlNode slipsNode = ((XmlNode)document).CreateElement("slips");
+			XmlNode slipsNode = document.CreateElement("slips");
 			IEnumerator rows = ((DataTable)slips).Rows.GetEnumerator();
 			try
 			  {
@@ -474,7 +474,7 @@ namespace ZenleRex.TaxEngine2018
 				  {
 					QCNetfileDS.RelevesRow slip = (QCNetfileDS.RelevesRow)rows.Current;
 					bool empty = true;
-					XmlNode element = ((XmlNode)document).CreateElement(ElemName(slip.TIA01));
+					XmlNode element = document.CreateElement(ElemName(slip.TIA01));
 					switch (slip.TIA02)
 					  {
 						case "d":  
@@ -579,7 +579,7 @@ namespace ZenleRex.TaxEngine2018
 							XmlNode attachedSlips = ((XmlNode)((XmlNode)document.DocumentElement).AppendChild(slipsNode));
 						  }
 						
-						slipNode = ((XmlNode)document).CreateElement(slipName);
+						slipNode = document.CreateElement(slipName);
 						XmlNode attachedSlip = ((XmlNode)((XmlNode)slipsNode).AppendChild(slipNode));
 					  }
 					
@@ -595,7 +595,7 @@ namespace ZenleRex.TaxEngine2018
 					  {
 						// The case child is created once per slip path and reused by later rows
 						// with the same Case.
-						caseNode = ((XmlNode)document).CreateElement(slip.Case);
+						caseNode = document.CreateElement(slip.Case);
 						slipNode.AppendChild(caseNode);
 					  }
 					

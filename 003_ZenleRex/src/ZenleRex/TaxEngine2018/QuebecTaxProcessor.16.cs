@@ -16,13 +16,13 @@ namespace ZenleRex.TaxEngine2018
     public partial class QuebecTaxProcessor : ProvincialTaxProcessor
     {
         /********************************************************************************
-         *   MRQ_GenerateProvinceRecord
+         *   SerealizeTable
          *  Generate the Province Record
          * This is a record of the final form to MRQ
          * There are several internal provincial forms
          *  so examine each one
          * ******************************************************************************/
-        private void MRQ_GenerateProvinceRecord(DataTable formTable, DataTable fieldTable, XmlDocument document)
+        private void SerealizeTable(DataTable formTable, DataTable fieldTable, XmlDocument document)
         {
             double amount = 0;
             int number = 0;
@@ -483,7 +483,7 @@ namespace ZenleRex.TaxEngine2018
             }
         }
 
-        private string MakeValidFileName(string fileName)
+        private string RelationCode(string fileName)
         {
                 // File names are passed through unchanged.
                 return fileName;

@@ -362,7 +362,7 @@ namespace ZenleRex.TaxEngine2018
                     userTaxResult.Line450 = 0; // avoid a BUG, refundable value
                 }
 
-                XmlDocument ret = Processor(progress, forPrint, forRefile);
+                XmlDocument ret = ProduceQuebecNetfileXML(progress, forPrint, forRefile);
                 // restore 
                 Netfile.L9903 = curr9903;
                 userNetIncome.Line214 = curr214;

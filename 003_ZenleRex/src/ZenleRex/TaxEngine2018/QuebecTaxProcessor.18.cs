@@ -4,7 +4,6 @@ using System.Text;
 
 using System.Data;
 
-using NativeDatabase;
 
 namespace ZenleRex.TaxEngine2018
 {
@@ -419,7 +418,7 @@ namespace ZenleRex.TaxEngine2018
 				}
 			}
 			if( RequireSD ) {
-				OWJ( errors );
+				ValidateSD( errors );
 			}
 
 			// With a spouse return present, the amounts on each spouse's schedules must agree with
@@ -623,27 +622,27 @@ namespace ZenleRex.TaxEngine2018
 
 
 			//
-			EBJ( errors );
+			CheckScheduleS( errors );
 			//
-			YWJ( errors );
+			ValidateScheduleV( errors );
 			//
-			MBJ( errors );
+			CheckScheduleST( errors );
 			//
-			SWJ( errors );
+			ValidateScheduleI( errors );
 			//
-			JBJ( errors );
+			ValidateScheduleH( errors );
 			//
-			LBJ( errors );
+			ScheduleJProcessor( errors );
 			//
-			XBJ( errors );
+			ScheduleJF124( errors );
 			//
-			KHJ( errors );
+			ValidateScheduleC( errors );
 
-			MJJ( errors );
-			GJJ( errors );
+			Validate1029( errors );
+			ValidateTP1029_AE( errors );
 
 			VJJ( errors );
-			RWJ( errors );
+			ValidateTP75_2Dates( errors );
 			//
 			TFJ( errors );
 		}

@@ -21,7 +21,7 @@ namespace ZenleRex.TaxEngine2018
                 }
                 // This warning applies only to adults at or below the income threshold OX whose
                 // value exceeds IX, and only when the box is unchecked.
-                if (!this.IsChecked(this.UB, GS.C(26294)) && this.UB.Line14 <= QuebecTaxProcessor.OX && this.UserAge() >= 18 && this.GHJ > QuebecTaxProcessor.IX)
+                if (!this.IsChecked(this.UB, GS.C(26294)) && this.UB.Line14 <= QuebecTaxProcessor.OX && this.UserAge() >= 18 && this.GI10_WTA3 > QuebecTaxProcessor.IX)
                 {
                     stringCollection.Add(TaxEngineNLS.ErrorMessage(MSGID.TP_B_PartD));
                 }
@@ -126,7 +126,7 @@ namespace ZenleRex.TaxEngine2018
                     stringCollection.Add(TaxEngineNLS.ErrorMessage(MSGID.RL10_L413));
                 }
                 // This warning is suppressed for a deceased taxpayer.
-                if (!this.RequireSD && this.KSJ && !engMgr.IsDead)
+                if (!this.RequireSD && this.IsIncomeWithinSDLimit && !engMgr.IsDead)
                 {
                     stringCollection.Add(TaxEngineNLS.ErrorMessage(MSGID.ANN_D_WRN));
                 }
@@ -257,7 +257,7 @@ namespace ZenleRex.TaxEngine2018
             }
             else
             {
-                this.WB = this.engMgr.SpouseEngineMgr.UJ as TaxQCDataRep;
+                this.WB = this.engMgr.SpouseEngineMgr.RepDB as TaxQCDataRep;
                 if (this.WB == null)
                 {
                     return;
@@ -305,7 +305,7 @@ namespace ZenleRex.TaxEngine2018
             {
                 return;
             }
-            this.IWJ();
+            this.PrepareSD();
             this.EFJ();
         }
 
@@ -401,7 +401,7 @@ namespace ZenleRex.TaxEngine2018
             // The spouse field always gets one of two values, so it is never left null.
             this.SB.SP = !this.IsQcMaried ? GS.C(369) : GS.C(372);
             this.SB.SN = this.SerialNumber;
-            if (TaxApplication.ProductVersion != TaxProgram.TY01)
+            if (TaxApplication.ProductVersion != ProductVersionType.TY01)
             {
                 this.JB.MR69[0].Auth = GS.C(26425);
                 this.SB.AuthNum = GS.C(26470);
@@ -442,7 +442,7 @@ namespace ZenleRex.TaxEngine2018
             this.HandleT5007Change();
             this.HandleT5008Change();
             this.HandleT5013Change();
-            this.LLJ();
+            this.UpdateLine95();
         }
 
         public override void ClearInputFields()
@@ -692,12 +692,12 @@ namespace ZenleRex.TaxEngine2018
         {
             get
             {
-                // An exception from USJ becomes an error message, so a list is still returned and
+                // An exception from CheckQuebecInputErrors becomes an error message, so a list is still returned and
                 // the caller sees the failure text.
                 StringCollection netfileQcErrors = this.NetfileErrors;
                 try
                 {
-                    this.USJ(netfileQcErrors);
+                    this.CheckQuebecInputErrors(netfileQcErrors);
                 }
                 catch (Exception ex)
                 {

@@ -30,7 +30,7 @@ namespace ZenleRex.TaxEngine2018
 			// no override or the override has a zero Line80.
 			if ((!(TP1029_BF_Top_Row.IsNoClmNull()) && IsChecked(TP1029_BF_Top_Row.NoClm)) || (Zero(TP_C_Top_Row.L94) && Zero(QB.Line85_1_2) && !RequireSP && (!(bTest) || (bTest && Zero(TP1029_BF_Top_Row.Line80)))))
 			{
-				HideTP1029_9_16();
+				JJJ();
 				return;
 			}
 			TaxQCDataRep.TP1029_BFRow TP1029_BF_Spouse_Row;
@@ -44,7 +44,7 @@ namespace ZenleRex.TaxEngine2018
 					if (!WJJ)
 					{
 						TP1029_BF_Spouse_Row.Line98_1 = "";
-						HideTP1029_9_16();
+						JJJ();
 						return;
 					}
 
@@ -143,7 +143,7 @@ namespace ZenleRex.TaxEngine2018
 				// Reset the posted credit so a previous nonzero result does not stay on SB.Line460
 				// after hiding.
 				SB.Line460 = TP1029_BF_Top_Row.Line98 = 0;
-				HideTP1029_9_16();
+				JJJ();
 				return;
 			}
 
@@ -163,7 +163,7 @@ namespace ZenleRex.TaxEngine2018
 			{
 				// Same reset as for a zero Line50.
 				SB.Line460 = TP1029_BF_Top_Row.Line98 = 0;
-				HideTP1029_9_16();
+				JJJ();
 				return;
 			}
 
@@ -339,7 +339,7 @@ namespace ZenleRex.TaxEngine2018
 			// Line82 of 1000 at 75 gives Line84 of 750.
 			if (TP1029_BF_Top_Row.Line82 > 0)
 			{
-				TP1029_BF_Top_Row.Line83 = ConvertQC1029_9_16Line83(TP1029_BF_Top_Row.Line70);
+				TP1029_BF_Top_Row.Line83 = GI10_DetermineSeniorTaxCredit(TP1029_BF_Top_Row.Line70);
 			}
 			
 			TP1029_BF_Top_Row.Line84 = DolMultiply(TP1029_BF_Top_Row.Line82, TP1029_BF_Top_Row.Line83 / 100);
@@ -469,15 +469,15 @@ namespace ZenleRex.TaxEngine2018
 			}
 			if (id == 0)
 			{
-				isTP1029_AE_Required = RequireTP1029_AE(TP1029_AE_Top_Row);
+				isTP1029_AE_Required = IsWastewaterSystemSelected(TP1029_AE_Top_Row);
 			}
 			else if (id == 1)
 			{
-				isTP1029_AE_Required = RequireTP1029_AE(TP1029_AE_Bottom_Row);
+				isTP1029_AE_Required = IsWastewaterSystemSelected(TP1029_AE_Bottom_Row);
 			}
 			if (isTP1029_AE_Required)
 			{
-				ShowTP1029_1_AE();
+				SplitContractorNames();
 			}
 
 			return isTP1029_AE_Required;

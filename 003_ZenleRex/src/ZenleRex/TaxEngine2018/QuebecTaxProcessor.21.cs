@@ -215,11 +215,11 @@ namespace ZenleRex.TaxEngine2018
 				{
 					d_3.Line5 = 0;
 					d_3.Line7 = 0;
-					MWJ(0);
-					MWJ(1);
+					UpdateTP59(0);
+					UpdateTP59(1);
 				}
-				KWJ();
-				GWJ();
+				CalculateTP78();
+				CalculateTP78_4();
 						
 				if (!Zero(d_3.Line1))
 				{

@@ -17,7 +17,7 @@ namespace ZenleRex.TaxEngine2018
 				return;
 			}
 			SB.Line350 = DolMultiplyQC(BH, ProrateFactor);
-			VSJ();
+			LinkSpouseReturn();
 			// CB copies the partner's values from HB. Without CB, the partner lines are cleared
 			// only when the user is not married.
 			if (CB)
@@ -60,7 +60,7 @@ namespace ZenleRex.TaxEngine2018
 			}
 			if (ProcessingTableName.Equals(A.GS.C(1079)) && ProcessingColName.Equals(A.GS.C(5435)))
 			{
-				LLJ();
+				UpdateLine95();
 			}
 			SB.Line97 = GetMultiValue(engMgr.DataCache.RL1, A.GS.C(16331));
 			double baseAmount = GetValue(engMgr.DataCache.FS10, A.GS.C(1811));
@@ -198,7 +198,7 @@ namespace ZenleRex.TaxEngine2018
 			}
 			// Taken again because the loop above rewrote rows of RL1.
 			SB.Line100 = GetMultiValue(engMgr.DataCache.RL1, A.GS.C(16309));
-			SB.Line101_1 = SLJ + GetMultiValue(engMgr.DataCache.RL1, A.GS.C(5211)) + GetMultiValue(engMgr.DataCache.RL1, A.GS.C(26314)) + Sub(GetMultiValue(JB.RL25, A.GS.C(16287)), GetMultiValue(JB.RL25, A.GS.C(26808)));
+			SB.Line101_1 = CppContributionsOutsideQuebec + GetMultiValue(engMgr.DataCache.RL1, A.GS.C(5211)) + GetMultiValue(engMgr.DataCache.RL1, A.GS.C(26314)) + Sub(GetMultiValue(JB.RL25, A.GS.C(16287)), GetMultiValue(JB.RL25, A.GS.C(26808)));
 			double line104Amount = GetValue(engMgr.DataCache.UserT1Line104, A.GS.C(15081));
 			if (Nzero(line104Amount))
 			{
@@ -208,11 +208,11 @@ namespace ZenleRex.TaxEngine2018
 			SB.Line101 = SB.Line101_1 + SB.Line101_2 + line104Amount + netFileAmount;
 			SB.Line102_1 = ExemptRl1Income;
 			SB.Line102 = SB.Line102_1 + SB.Line102_2 + netFileAmount;
-			SB.Line105 = ZSJ;
+			SB.Line105 = Line105Net;
 			// Captured before the income passes below, which receive this copy rather than reading
 			// SB.Line105 again. A later change to SB.Line105 does not reach Line199.
 			double line105 = SB.Line105;
-			SB.Line107 = FLJ;
+			SB.Line107 = Line107Total;
 			SB.Line110 = GetMultiValue(JB.RL6, A.GS.C(5211));
 			SB.Line111 = Sub(GetMultiValue(engMgr.DataCache.UserT4E, A.GS.C(4650)), GetMultiValue(engMgr.DataCache.UserT4E, A.GS.C(13471)));
 			SB.Line114 = GetMultiValue(engMgr.DataCache.UserT4AOAS, A.GS.C(4704));
@@ -238,8 +238,8 @@ namespace ZenleRex.TaxEngine2018
 			TaxDataRep.UserSchedule4Row userSchedule4Row = ((DataTable)engMgr.DataCache.UserSchedule4).Rows[rowId] as TaxDataRep.UserSchedule4Row;
 			SB.Line130_3 = userSchedule4Row.Line121_2 + userSchedule4Row.Line121_3 + userSchedule4Row.Line121_4 + userSchedule4Row.Line121_5;
 			SB.Line130 = SB.Line130_1 + SB.Line130_2 + SB.Line130_3;
-			YSJ();
-			PLJ();
+			Step3_Execute();
+			CalculateLine142();
 			if (BB.L142_5 > 0.0)
 			{
 				SB.Line142 = BB.L142_5;
@@ -250,15 +250,15 @@ namespace ZenleRex.TaxEngine2018
 			}
 			SB.Line147 = GetMultiValue(JB.RL5, A.GS.C(5211)) + GetMultiValue(JB.RL5, A.GS.C(15143));
 			SB.Line289T = SB.Line289 + SB.Line289_1;
-			SB.Line148 = MSJ;
+			SB.Line148 = Line148Total;
 			TaxQCDataRep.TP_D207Row tP_D207Row = ((DataTable)JB.TP_D207).Rows[0] as TaxQCDataRep.TP_D207Row;
 			TaxQCDataRep.TP_D154Row tP_D154Row = ((DataTable)JB.TP_D154).Rows[0] as TaxQCDataRep.TP_D154Row;
 			tP_D207Row.Line6_2 = 0.0;
 			tP_D154Row.Line13 = 0.0;
-			// Run on both sides of UWJ. The second pass recomputes the totals from any lines UWJ
+			// Run on both sides of CalculateTP75_2. The second pass recomputes the totals from any lines CalculateTP75_2
 			// set in between.
 			CalcTotalAndNetIncome(line105);
-			UWJ();
+			CalculateTP75_2();
 			CalcTotalAndNetIncome(line105);
 			double uccbAmount = userIncome.Line117_1;
 			// When the partner rule applies and the two net incomes differ, the higher-income
@@ -275,9 +275,9 @@ namespace ZenleRex.TaxEngine2018
 				}
 			}
 			SB.Line278 = uccbAmount + GetMultiValue(CY, A.GS.C(26704));
-			SB.Line276 = RLJ;
+			SB.Line276 = Line276Total;
 			SB.Line279 = ToDolCent(SB.Line275) + ToDolCent(SB.Line276) + ToDolCent(SB.Line278);
-			DWJ();
+			CalculateTP965_32();
 			SB.Line287 = SB.Line287_1 + SB.Line287_2 + SB.Line287_3;
 			// Gives 1, 3 or 4 when only one of 287_1, 287_2 or 287_3 is nonzero, and 80 when more
 			// than one is. Example: 287_1 and 287_3 both nonzero give 80.
@@ -291,21 +291,21 @@ namespace ZenleRex.TaxEngine2018
 				line286Code = ((line286Code == 0) ? 4 : 80);
 			}
 			SB.Line286 = line286Code;
-			JCJ();
+			UpdateTP726_7();
 			SB.Line295_2 = GetValue(JB.TP_D154, A.GS.C(4924));
 			SB.Line295_4 = GetValue(engMgr.DataCache.T1206, A.GS.C(13497));
 			SB.Line295 = SB.Line295_1 + SB.Line295_2 + SB.Line295_3 + SB.Line295_4 + SB.Line295_5;
 			SB.Line297 = Tp297Deductions;
 			SB.Line298 = ToDolCent(SB.Line287) + ToDolCent(SB.Line289T) + ToDolCent(SB.Line290) + ToDolCent(SB.Line292) + ToDolCent(SB.Line293) + ToDolCent(SB.Line295) + ToDolCent(SB.Line297);
 			SB.Line299 = Sub(SB.Line279, SB.Line298);
-			ABJ();
-			SB.Line358 = GetMultiValue(JB.RL5, A.GS.C(16309)) + NWJ();
+			LoadScheduleS();
+			SB.Line358 = GetMultiValue(JB.RL5, A.GS.C(16309)) + ComputeTP752_0_0_6();
 			if (DblGreater(SB.Line358, HH))
 			{
 				SB.Line358 = HH;
 			}
 			SB.Line359 = Sub(SB.Line350, SB.Line358);
-			QHJ();
+			ProcessPageSA();
 			// Zero unless the federal worksheet flag is set. Otherwise the prorated NH is used,
 			// unless the user override is checked and the amount stays within NH.
 			if (!IsChecked(engMgr.DataCache.UserFedWorkSheet, A.GS.C(12782)))
@@ -316,15 +316,15 @@ namespace ZenleRex.TaxEngine2018
 			{
 				SB.Line376 = DolMultiplyQC(NH, ProrateFactor);
 			}
-			OLJ();
-			TBJ();
-			RBJ();
+			CalculateLine401();
+			LoadScheduleST();
+			ProcessScheduleM();
 			SB.Line377 = SB.Line359 + SB.Line361 + SB.Line367 + SB.Line376;
 			// Example: Line377 = 10000 gives Line377_1 = 1500.
 			SB.Line377_1 = DolMultiplyQC(SB.Line377, 0.15);
 			SB.Line388 = SB.Line378 + SB.Line381 + SB.Line385;
 			SB.Line389 = DolMultiplyQC(SB.Line388, 0.2);
-			BWJ();
+			ProcessScheduleV();
 			// Capped at OH. The indicator and the netfile amount follow the federal line: Line362
 			// takes precedence over Line395.
 			if (SB.Line390 > OH)
@@ -346,21 +346,21 @@ namespace ZenleRex.TaxEngine2018
 					qC_NETFILERow.L390_3 = SB.Line390;
 				}
 			}
-			NLJ();
+			CalculateLine391();
 			SB.Line397_1 = Sub(userNetIncome.Line212 + userNetIncome.Line212_2, SB.L397_1);
 			SB.Line397 = DolMultiplyQC(SB.Line397_1, 0.1);
-			JWJ();
+			FillTP776_1_ND();
 			EFJ();
 			SB.Line399 = SB.Line377_1 + SB.Line389 + SB.Line390 + SB.Line391 + SB.Line392 + SB.Line395 + SB.Line396 + SB.Line397 + SB.Line398 + SB.Line398_1;
 			SB.Line406 = SB.Line399;
 			SB.Line413 = Sub(SB.Line401, SB.Line406);
-			DHJ();
-			ILJ();
+			CalculateScheduleELines401To413();
+			CalculateLine414();
 			// Each dividend group gets its own rate, and the sum is rounded to cents.
 			SB.Line415 = Math.Round(dividendsA1, 2, MidpointRounding.AwayFromZero) * RH + Math.Round(dividendsB1, 2, MidpointRounding.AwayFromZero) * KH + Math.Round(dividendsA2, 2, MidpointRounding.AwayFromZero) * PH + Math.Round(dividendsB2, 2, MidpointRounding.AwayFromZero) * DH;
 			SB.Line415 = Math.Round(SB.Line415, 2, MidpointRounding.AwayFromZero);
 			SB.Line422 = GetMultiValue(JB.RL26, A.GS.C(15143)) + GetMultiValue(JB.RL26, A.GS.C(16287));
-			KLJ();
+			CalculateLine424();
 			SB.Line425 = SB.Line414 + SB.Line415 + SB.Line422 + SB.Line424;
 			SB.Line430 = SB.Line413 - SB.Line425;
 			// Line431 is cleared when CB is set and the own Line430 is negative, or when CB is
@@ -376,14 +376,14 @@ namespace ZenleRex.TaxEngine2018
 			{
 				SB.Line431 = 0.0;
 			}
-			VHJ();
-			CWJ();
+			CalculateScheduleELines10To18();
+			ProcessScheduleI();
 			// FB applies only when Line437 holds text and the flag is unchecked.
 			SB.Line438 = ((!SB.IsLine437Null() && SB.Line437.Length != 0 && !IsChecked(SB, A.GS.C(27041))) ? FB : 0.0);
 			SB.Line439 = GetValue(A.GS.C(23643), A.GS.C(3224)) + GetValue(A.GS.C(23643), A.GS.C(13436));
 			SB.Line441 = GetMultiValue(JB.RL19, A.GS.C(5211)) + GetMultiValue(JB.RL19, A.GS.C(15143)) + GetMultiValue(JB.RL19, A.GS.C(15154)) + GetMultiValue(JB.RL19, A.GS.C(16287)) + GetMultiValue(JB.RL19, A.GS.C(1137)) + GetMultiValue(JB.RL19, A.GS.C(16331));
 			SB.Line443 = SB.Line443_1 + SB.Line443_2 + SB.Line443_3 + SB.Line443_4 + SB.Line443_5 + SB.Line443_6;
-			SB.Line442 = ELJ;
+			SB.Line442 = Line443Code;
 			SB.Line445 = 0.0;
 			if (IsUsingRC381)
 			{
@@ -394,8 +394,8 @@ namespace ZenleRex.TaxEngine2018
 			{
 				SB.Line445 = BB.L445_21;
 			}
-			ZHJ();
-			HBJ();
+			CalculateScheduleF();
+			TP_1015_R3_Processor();
 			SB.Line447 = KB.Line98;
 			SB.Line450 = SB.Line432 + SB.Line434 + SB.Line438 + SB.Line439 + SB.Line441 + SB.Line443 + SB.Line445 + SB.Line446 + SB.Line447;
 			double t4eAmount = GetMultiValue(engMgr.DataCache.UserT4E, A.GS.C(4663));
@@ -410,18 +410,18 @@ namespace ZenleRex.TaxEngine2018
 			SB.Line451_2 = Sub(SB.Line451, SB.Line451_1);
 			if (IsUsingRC381)
 			{
-				LHJ();
+				ProcessLine35000();
 			}
 			SB.Line454 = userTaxResult.Line438;
-			RHJ();
-			NBJ();
+			CalculateScheduleC();
+			ProcessScheduleP();
 			SB.Line456 = YB.Line90;
-			CBJ();
-			TWJ();
-			SB.Line462 = FHJ;
-			CJJ();
+			CalculateScheduleJ();
+			UpdateVD358();
+			SB.Line462 = Line462Total;
+			TP1029_BP_9_16_Info();
 			SB.Line465 = SB.Line451_2 + SB.Line451_3 + SB.Line452 + SB.Line453 + SB.Line454 + SB.Line455 + SB.Line456 + SB.Line457 + SB.Line458 + SB.Line459 + SB.Line460 + SB.Line462;
-			WHJ();
+			ProcessTP5013();
 			SB.Line468 = SB.Line465 + SB.Line466;
 			SB.Line470 = SB.Line450 - SB.Line468;
 			// Left untouched while loading. A negative Line470 is a refund: Line476 is capped at
@@ -468,31 +468,31 @@ namespace ZenleRex.TaxEngine2018
 					SB.Line479 = Sub(SB.Line475, SB.Line477);
 				}
 			}
-			BHJ();
+			ProcessTcUp303_213_to304();
 		}
 
 		private void CalcTotalAndNetIncome(double line105)
 		{
 			TaxQCDataRep.QC_NETFILERow qC_NETFILERow = ((DataTable)JB.QC_NETFILE).Rows[0] as TaxQCDataRep.QC_NETFILERow;
-			SB.Line154 = JLJ;
-			UBJ();
+			SB.Line154 = OtherIncomeTotal;
+			ProcessScheduleL();
 			SB.Line164 = GetValue(A.GS.C(14981), A.GS.C(3740));
 			SB.Line199 = ToDolCent(SB.Line101) + ToDolCent(line105) + ToDolCent(SB.Line107) + ToDolCent(SB.Line110) + ToDolCent(SB.Line111) + ToDolCent(SB.Line114) + ToDolCent(SB.Line119) + ToDolCent(SB.Line122) + ToDolCent(SB.Line123) + ToDolCent(SB.Line128) + ToDolCent(SB.Line130) + ToDolCent(SB.Line136) + ToDolCent(SB.Line139) + ToDolCent(SB.Line142) + ToDolCent(SB.Line147) + ToDolCent(SB.Line148) + ToDolCent(SB.Line154) + ToDolCent(SB.Line164);
-			SB.Line201 = CLJ;
+			SB.Line201 = Line201Amount;
 			SB.Line205_1 = GetMultiValue(engMgr.DataCache.RL1, A.GS.C(16287));
 			SB.Line205 = SB.Line205_1 + SB.Line205_2;
-			SB.Line207 = WLJ;
+			SB.Line207 = DeductionsTotal;
 			SB.Line214 = GetValue(engMgr.DataCache.UserSchedule7, A.GS.C(5435));
 			SB.Line212 = GetValue(engMgr.DataCache.UserSchedule7, A.GS.C(4750)) + GetValue(engMgr.DataCache.UserSchedule7, A.GS.C(4876));
-			DLJ();
+			CalculateLine225();
 			SB.Line225 = BB.L225_5;
 			SB.Line231_1 = GetMultiValue(JB.RL15, A.GS.C(3775));
 			SB.Line231 = SB.Line231_1 + SB.Line231_2 + SB.Line231_3;
 			ProcessTP232_1();
 			SB.Line236 = 0.0;
-			// Same double pass as in the caller: net income is recomputed after ZWJ.
+			// Same double pass as in the caller: net income is recomputed after ComputeTP350_1.
 			CalcNetIncome(qC_NETFILERow);
-			ZWJ();
+			ComputeTP350_1();
 			CalcNetIncome(qC_NETFILERow);
 		}
 
@@ -501,8 +501,8 @@ namespace ZenleRex.TaxEngine2018
 			SB.Line241_1 = userNetIncome.Line224;
 			// Net-file Line241_3 reduces the sum of the other two parts.
 			SB.Line241 = Sub(SB.Line241_1 + SB.Line241_2, netFileRow.Line241_3);
-			ZBJ();
-			ALJ();
+			LoadScheduleR();
+			CalculateLine445();
 			if (!IsUsingRC381)
 			{
 				SB.Line248 = GetValue(A.GS.C(23643), A.GS.C(6318)) + BB.L445_37;
@@ -512,10 +512,10 @@ namespace ZenleRex.TaxEngine2018
 				TaxQCDataRep.LE35Row lE35Row = ((DataTable)JB.LE35).Rows[0] as TaxQCDataRep.LE35Row;
 				SB.Line248 = GetValue(A.GS.C(23643), A.GS.C(6318)) + lE35Row.Line64;
 			}
-			OBJ();
-			SB.Line246 = GLJ;
-			SB.Line250 = ULJ;
-			KBJ();
+			LoadScheduleRZ();
+			SB.Line246 = Line246Total;
+			SB.Line250 = Line250Total;
+			ProcessScheduleN();
 			SB.Line254 = ToDolCent(SB.Line201) + ToDolCent(SB.Line205) + ToDolCent(SB.Line207) + ToDolCent(SB.Line214) + ToDolCent(SB.Line225) + ToDolCent(SB.Line228) + ToDolCent(SB.Line231) + ToDolCent(SB.Line234) + ToDolCent(SB.Line236) + ToDolCent(SB.Line241) + ToDolCent(SB.Line245) + ToDolCent(SB.Line246) + ToDolCent(SB.Line248) + ToDolCent(SB.Line250) + ToDolCent(SB.Line252);
 			SB.Line256 = SB.Line199 - SB.Line254;
 			// Negative net income is floored at zero.
@@ -524,7 +524,7 @@ namespace ZenleRex.TaxEngine2018
 			{
 				SB.Line275 = 0.0;
 			}
-			BHJ();
+			ProcessTcUp303_213_to304();
 		}
 
 		/// <summary>
@@ -539,7 +539,7 @@ namespace ZenleRex.TaxEngine2018
 				TaxQCDataRep.TP_D297Row tP_D297Row = ((DataTable)JB.TP_D297).Rows[0] as TaxQCDataRep.TP_D297Row;
 				tP_D297Row.Line2_1 = DolMultiplyQC(userTaxableIncome.Line249, 0.5);
 				tP_D297Row.Line2 = tP_D297Row.Line2_1 + tP_D297Row.Line2_2 + tP_D297Row.Line2_3 + tP_D297Row.Line2_4;
-				VLJ();
+				CalculateLine297();
 				tP_D297Row.Line12 = userTaxableIncome.Line256_2 + userTaxableIncome.Line256_5 + userTaxableIncome.Line256_7;
 				tP_D297Row.Line16 = BB.L297_7;
 				double result = tP_D297Row.Line2 + tP_D297Row.Line3 + tP_D297Row.Line4 + tP_D297Row.Line5 + tP_D297Row.Line6 + tP_D297Row.Line7 + tP_D297Row.Line8 + tP_D297Row.Line9 + tP_D297Row.Line12 + tP_D297Row.Line13 + tP_D297Row.Line14 + tP_D297Row.Line16 + tP_D297Row.Line17 + tP_D297Row.Line19 + tP_D297Row.Line20 + tP_D297Row.Line21 + tP_D297Row.Line22 + tP_D297Row.Line23 + tP_D297Row.Line24 + tP_D297Row.Line25 + tP_D297Row.Other;

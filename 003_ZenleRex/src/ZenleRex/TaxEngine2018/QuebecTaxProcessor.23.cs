@@ -8,13 +8,13 @@ namespace ZenleRex.TaxEngine2018
     {
         #region taxform
 
-        private TaxQCDataRep qcData;
-        private TaxQCDataRep.TP_DRow form;
-        private TaxQCDataRep.TP_GRRow worksheet;
-        private TaxQCDataRep.TP_BRow schedB;
-        private TaxQCDataRep.TP_ERow schedE;
-        private TaxQCDataRep.TP_ORow schedO;
-        private TaxQCDataRep.TP_HRow schedH;
+        private TaxQCDataRep qcData => JB;
+        private TaxQCDataRep.TP_DRow form => SB;
+        private TaxQCDataRep.TP_GRRow worksheet => BB;
+        private TaxQCDataRep.TP_BRow schedB => UB;
+        private TaxQCDataRep.TP_ERow schedE => RB;
+        private TaxQCDataRep.TP_ORow schedO => PB;
+        private TaxQCDataRep.TP_HRow schedH => DB;
 
         private double Line246Total
         {
@@ -62,7 +62,7 @@ namespace ZenleRex.TaxEngine2018
                     row.L12_1 = row.L12;
                 }
                 // Reading this property also sets form.Line249 as a side effect.
-                form.Line249 = XLJ(row);
+                form.Line249 = GetTp250Code(row);
                 return row.L03 + row.L04 + row.L05 + row.L06 + row.L07 + row.L08 + row.L09 + row.L11 + row.L12 +
                        row.L14 + row.L15 + row.L16_1 + row.L16;
             }
@@ -851,7 +851,7 @@ namespace ZenleRex.TaxEngine2018
             {
                 TaxQCDataRep.TP_D462Row row1 = qcData.TP_D462.Rows[0] as TaxQCDataRep.TP_D462Row;
                 double num = 0.0;
-                XHJ();
+                ProcessPageSB();
                 // Each schedule field is read just after the call placed before it. Keep that
                 // order.
                 row1.L01 = schedB.Line50;
@@ -859,10 +859,10 @@ namespace ZenleRex.TaxEngine2018
                 // in the final sum, so none is counted twice.
                 num += row1.L01;
                 row1.L24 = schedB.Line69;
-                FBJ();
+                CalculateScheduleH();
                 row1.L02 = schedH.Line53 + schedH.L84 + schedH.Line143;
                 num += row1.L02;
-                NHJ();
+                CalculateScheduleELines21To60();
                 row1.L05 = schedE.Line60;
                 num += row1.L05;
                 // Notification is forced on while L06 and L06A are written. The previous setting
@@ -899,15 +899,15 @@ namespace ZenleRex.TaxEngine2018
                 {
                     engMgr.EnableInMemDbNotification = flag3;
                 }
-                row1.L11 = SJJ();
+                row1.L11 = TP1029_8_66_2_Info();
                 num += row1.L11;
-                PBJ();
+                ProcessScheduleO();
                 row1.L21 = schedO.Line35;
                 num += row1.L21;
-                row1.L_RV = ZJJ();
-                row1.L_RE = UJJ();
-                row1.L_AE = HJJ();
-                JHJ(row1);
+                row1.L_RV = GetDolataxQC();
+                row1.L_RE = ComputeTP1029_RE();
+                row1.L_AE = ComputeWastewaterCredit();
+                ProcessTP5016(row1);
                 // Only from age 70 and when Line275 is not above TH: 20% of L28_1 + L28_2, capped
                 // at MH, then split in proportion. With 3000 and 1000, L28 is 800, L28_1N is 600
                 // and L28_2N is 200.
@@ -929,7 +929,7 @@ namespace ZenleRex.TaxEngine2018
                     row1.L28_2N = 0.0;
                 }
                 row1.L29 = MFJ();
-                LWJ();
+                ProcessTP1029_9();
                 ZFJ();
                 num += row1.L03 + row1.L04 + row1.L06 + row1.L07 + row1.L08 + row1.L09 + row1.L10 + row1.L15 +
                        row1.L18 + row1.L19 + row1.L20 + row1.L24 + row1.L25 + row1.L28 + row1.L29 + row1.L30 +

@@ -1,5 +1,4 @@
 using A;
-using NativeDatabase;
 using System;
 using System.Collections.Specialized;
 using System.Data;
@@ -123,7 +122,7 @@ namespace ZenleRex.TaxEngine2018
 
             // Any change to this table runs the fix, whatever the column.
             if (tableName.Equals(global::A.GS.C(5193)))
-                Fix_T4_T4PS_values();
+                CopyRL1BoxesToT4();
 
             // prevenet recursive calls
             if (!SX)
@@ -165,26 +164,26 @@ namespace ZenleRex.TaxEngine2018
             // These tables update their own form only and return without running ProcessP428.
             if (tableName == global::A.GS.C(23533))
             {
-                GI10_DoLocalProcessing();
+                PrepareSD();
                 return true;
             }
 
             if (tableName == global::A.GS.C(27670))
             {
-                P231_OnUpdated();
+                SumMovingExpenses();
                 ProcessP428();
                 return true;
             }
 
             if (tableName == global::A.GS.C(27681))
             {
-                HXX_OnUpdated();
+                ProcessThtr();
                 return true;
             }
 
             if (tableName == global::A.GS.C(27698))
             {
-                Q343_OnUpated();
+                ProcessTcUp303_213_to304();
                 return true;
             }
 

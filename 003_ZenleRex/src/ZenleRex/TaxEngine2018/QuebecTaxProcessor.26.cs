@@ -350,7 +350,7 @@ namespace ZenleRex.TaxEngine2018
             RB.Line401 = SB.Line401;
             RB.Line405 = RB.Line401 + RB.Line402;
             RB.Line406 = SB.Line399;
-            PWJ();
+            CalculateTP772();
             if (Zero(userNetFederalTax.Line429))
             {
                 RB.E4092 = global::A.GS.C(393);
@@ -359,7 +359,7 @@ namespace ZenleRex.TaxEngine2018
             {
                 RB.E4092 = global::A.GS.C(470);
             }
-            // L409 and L411 are read only after PWJ() has run, so any value it leaves in them is
+            // L409 and L411 are read only after CalculateTP772() has run, so any value it leaves in them is
             // included.
             RB.Line412 = RB.Line406 + RB.Line409 + RB.Line411;
             RB.Line413 = RB.Line405 - RB.Line412;
@@ -372,7 +372,7 @@ namespace ZenleRex.TaxEngine2018
             RB.Line11 = SB.Line431;
             RB.Line12 = Sub(RB.Line10, RB.Line11);
             RB.Line14 = Sub(RB.Line12, RB.Line13);
-            XWJ();
+            CalculateTP776_42();
             // L16 takes the larger of L14 and L15, and L15 is zeroed when L14 wins. For example,
             // L14 500 and L15 300 give L16 500 and L15 0. On a tie, L15 is kept.
             if (RB.Line14 > RB.Line15)
@@ -739,7 +739,7 @@ namespace ZenleRex.TaxEngine2018
             return 0;
         }
 
-        private void CalculateScheduleH()
+        private void CalculateScheduleHDays()
         {
             int spousePreviousDays = 0;
             int spouseCurrentDays = 0;
@@ -933,8 +933,8 @@ namespace ZenleRex.TaxEngine2018
             {
                 DB.L38_2 = "";
             }
-            // MHJ() runs after every day count and marker above has been set.
-            MHJ();
+            // CalculateResidenceDays() runs after every day count and marker above has been set.
+            CalculateResidenceDays();
         }
     }
 }

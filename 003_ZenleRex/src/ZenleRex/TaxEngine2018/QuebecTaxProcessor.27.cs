@@ -14,9 +14,9 @@ namespace ZenleRex.TaxEngine2018
 			// is cleared below.
 			if (!DB.IsL100_1Null() && DB.L100_1.Length != 0)
 			{
-				previousDays1 = EHJ(TaxEngineManager.TAX_YEAR - 1, global::A.GS.C(28285), global::A.GS.C(28300));
-				currentDays1 = EHJ(TaxEngineManager.TAX_YEAR, global::A.GS.C(28315), global::A.GS.C(28330));
-				nextDays1 = EHJ(TaxEngineManager.TAX_YEAR + 1, global::A.GS.C(28345), global::A.GS.C(28360));
+				previousDays1 = CountDays(TaxEngineManager.TAX_YEAR - 1, global::A.GS.C(28285), global::A.GS.C(28300));
+				currentDays1 = CountDays(TaxEngineManager.TAX_YEAR, global::A.GS.C(28315), global::A.GS.C(28330));
+				nextDays1 = CountDays(TaxEngineManager.TAX_YEAR + 1, global::A.GS.C(28345), global::A.GS.C(28360));
 			}
 			// The raw counts, which can be 366, go to the plain fields, and only the N fields are
 			// capped at 365. The checks below use the uncapped locals, so both 365 and 366 count
@@ -41,9 +41,9 @@ namespace ZenleRex.TaxEngine2018
 			int nextDays2 = 0;
 			if (!DB.IsL100_2Null() && DB.L100_2.Length != 0)
 			{
-				previousDays2 = EHJ(TaxEngineManager.TAX_YEAR - 1, global::A.GS.C(28375), global::A.GS.C(28390));
-				currentDays2 = EHJ(TaxEngineManager.TAX_YEAR, global::A.GS.C(28405), global::A.GS.C(28420));
-				nextDays2 = EHJ(TaxEngineManager.TAX_YEAR + 1, global::A.GS.C(28435), global::A.GS.C(28450));
+				previousDays2 = CountDays(TaxEngineManager.TAX_YEAR - 1, global::A.GS.C(28375), global::A.GS.C(28390));
+				currentDays2 = CountDays(TaxEngineManager.TAX_YEAR, global::A.GS.C(28405), global::A.GS.C(28420));
+				nextDays2 = CountDays(TaxEngineManager.TAX_YEAR + 1, global::A.GS.C(28435), global::A.GS.C(28450));
 			}
 			DB.L114N_2 = (DB.L114_2 = previousDays2);
 			DB.L116N_2 = (DB.L116_2 = currentDays2);
@@ -125,7 +125,7 @@ namespace ZenleRex.TaxEngine2018
 			// tables, the lines keep whatever they already hold.
 			if (ProcessingTableName.Equals(global::A.GS.C(23562)) || ProcessingTableName.Equals(global::A.GS.C(807)))
 			{
-				THJ();
+				CalculateScheduleHDays();
 				if (!IsChecked(DB, global::A.GS.C(28465)))
 				{
 					if (!userInfo.IsFullAddressNull())
@@ -808,7 +808,7 @@ namespace ZenleRex.TaxEngine2018
 			jRow.Line31_2 = jRow.Line30_2 * JU;
 			jRow.Line33_2 = jRow.Line31_2 * jRow.Line32_2;
 			jRow.Line34 = jRow.Line33_1 + jRow.Line33_2;
-			jRow.Line36 = SBJ;
+			jRow.Line36 = ScheduleJB;
 			jRow.Line74 = jRow.Line50 + jRow.Line52 + jRow.Line54 + jRow.Line56;
 			jRow.Line75 = jRow.Line24 + jRow.Line34 + jRow.Line36 + jRow.Line74;
 			if (Zero(jRow.Line2))

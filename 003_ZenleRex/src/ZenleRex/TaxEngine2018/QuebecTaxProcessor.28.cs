@@ -48,12 +48,12 @@ namespace ZenleRex.TaxEngine2018
 
 						string s = "";
 						// Null or empty parts are skipped. Every part but the last is followed by
-						// GS.LF, so a lone L8_1 still ends with GS.LF.
+						// the separator GMD.N(362), so a lone L8_1 still ends with it.
 						if (!row.IsL8_1Null())
 						{
 							if (row.L8_1.Length > 0)
 							{
-								s = row.L8_1 + GS.LF;
+								s = row.L8_1 + GMD.N(362);
 							}
 						}
 
@@ -61,7 +61,7 @@ namespace ZenleRex.TaxEngine2018
 						{
 							if (row.L8_2.Length > 0)
 							{
-								s = s + row.L8_2 + GS.LF;
+								s = s + row.L8_2 + GMD.N(362);
 							}
 						}
 
@@ -80,7 +80,7 @@ namespace ZenleRex.TaxEngine2018
 						{
 							if (row.L9_1.Length > 0)
 							{
-								s = row.L9_1 + GS.LF;
+								s = row.L9_1 + GMD.N(362);
 							}
 						}
 
@@ -147,13 +147,13 @@ namespace ZenleRex.TaxEngine2018
 
 			}
 
-			// Both boxes are tested by their first character against the first character of
-			// GS.LEFT.
+			// Each box is tested by its first character (the same characters as the twin JIS.TVI
+			// uses).
 			if (!dataJ.Isck3Null())
 			{
-				if ( dataJ.ck3.StartsWith(GS.LEFT[0].ToString())  &&
+				if ( dataJ.ck3.StartsWith("所")  &&
 					!dataJ.Isck6Null()                            &&
-					 dataJ.ck6.StartsWith(GS.LEFT[0].ToString()) )
+					 dataJ.ck6.StartsWith("名") )
 				{
 					scError.Add(TaxEngineNLS.ErrorMessage(MSGID.Box6Error));
 				}
@@ -636,14 +636,14 @@ namespace ZenleRex.TaxEngine2018
 			}
 
 			// Tier 1 subtracts Line78A1/Line78A2. They are zeroed here before
-			// TP_1015_R3_Processor2 runs.
+			// ClearScheduleK runs.
 			KB.Line78B1 = FR;
 			KB.Line78B2 = JR;
 			KB.Line82B1 = YR;
 			KB.Line82B2 = QR;
 			KB.Line78A1 = KB.Line78A2 = 0.0;
 
-			TP_1015_R3_Processor2 ();
+			ClearScheduleK ();
 
 			// Tier 1 applies when Line48 <= NR, otherwise tier 2. Single filers fill
 			// Line77–Line83, married filers fill L771–L831, and each branch zeroes the other set.

@@ -191,12 +191,12 @@ namespace ZenleRex.TaxEngine2018
 					string rest = "";
 					if (!PB.IsLine12Null() && PB.Line12.Length > 0)
 					{
-						PB.Line12a = WWJ(PB.Line12, out rest);
+						PB.Line12a = SplitLine(PB.Line12, out rest);
 						PB.Line12b = rest;
 					}
 					if (!PB.IsLine14Null() && PB.Line14.Length > 0)
 					{
-						PB.Line14a = WWJ(PB.Line14, out rest);
+						PB.Line14a = SplitLine(PB.Line14, out rest);
 						PB.Line14b = rest;
 					}
 				}
@@ -498,7 +498,7 @@ namespace ZenleRex.TaxEngine2018
 				tP_PRow.Line59 = tP_PRow.Line57;
 			}
 			tP_PRow.Line60 = tP_PRow.Line56 * tP_PRow.Line59;
-			SHJ();
+			ClearTPP1Row();
 			QB.Line66_1_2 = CK;
 			QB.Line66_1_1 = WK;
 			QB.Line66_2_1 = HK;

@@ -385,13 +385,13 @@ namespace ZenleRex.TaxEngine2018
                             errors.Add(string.Format(message, "L1Seq1"));
                         }
                      }
-                    // Only six-character codes are passed to PSJ. Codes of other lengths are
+                    // Only six-character codes are passed to IsQuebecPostalCode. Codes of other lengths are
                     // reported by the check above.
                     if(!system.IsL13Null())
                     {
                         if(system.L13.Length == 6)  //Check if has a valid postal code
                         {
-                            if(!PSJ(system.L13))
+                            if(!IsQuebecPostalCode(system.L13))
                             {
                                 errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.SFDInvalidPostalCode, prefix));
                             }

@@ -10,7 +10,7 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
     /// Fills the TP-1.D declaration with the TP-1029.RE experts, co-owners and contractors of the first taxpayer (form 1)
     /// </summary>
     /// <param name="declaration">TP-1.D declaration to fill</param>
-    private void PJJ(ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1D declaration)
+    private void BuildTP1029_RESection(ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1D declaration)
     {
         // Two passes over the same rows: the first counts qualifying experts so the output array
         // can be sized exactly, the second fills it. Both passes must apply the same filter or the
@@ -254,7 +254,7 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
     /// Fills the TP-1.D declaration with the TP-1029.RE experts, co-owners and contractors of the spouse (form 2)
     /// </summary>
     /// <param name="declaration">TP-1.D declaration to fill</param>
-    private void DJJ(ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1D declaration)
+    private void BuildTP1029_RE2Section(ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1D declaration)
     {
         // Same layout as the first-taxpayer method but for rows with Seq 10 or 11 and the form-2
         // fields.
@@ -569,7 +569,7 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
     {
         bool bRR = false;
 
-        // Only id 0 and 1 are handled; any other id returns false without calling AJJ.
+        // Only id 0 and 1 are handled; any other id returns false without calling FixupLong.
         if (id == 0)
         {
             bRR = Nzero(GetValue(JB.TP1029_RV, GS.C(20166))); //Sec.A       
@@ -581,10 +581,10 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
             bRR = Nzero(GetValue(JB.TP1029_RV, GS.C(20166), 10)); //Sec.A       
         }
 
-        // AJJ is called only when an amount is present.
+        // FixupLong is called only when an amount is present.
         if (bRR)
         {
-            AJJ();
+            FixupLong();
         }
         return bRR;
     }

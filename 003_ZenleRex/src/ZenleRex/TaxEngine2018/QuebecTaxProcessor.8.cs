@@ -91,14 +91,14 @@ namespace ZenleRex.TaxEngine2018 {
 
           if ( tp1029_rv1.IsL11_2Null() == false && tp1029_rv1.L11_2.Length != 0) {
 
-            if (IsNumOrAlpha(tp1029_rv1.L11_2) == false) {
+            if (ContainsDigit(tp1029_rv1.L11_2) == false) {
               var _ = errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.InvalidStreetNumb, TXT._59180, TXT._251));
             }
           }
 
           if ( tp1029_rv1.IsL13Null() == false) {
             if (tp1029_rv1.L13.Length == 6) {
-              if (IsPostalCode(tp1029_rv1.L13) == false) {
+              if (IsQuebecPostalCode(tp1029_rv1.L13) == false) {
                 errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.SFDInvalidPostalCode, TXT._59180));
               }
             }
@@ -307,7 +307,7 @@ namespace ZenleRex.TaxEngine2018 {
           
           if ( tp1029_rv2.IsL13Null() == false) {
             if (tp1029_rv2.L13.Length == 6) {
-              if (IsPostalCode(tp1029_rv2.L13) == false) {
+              if (IsQuebecPostalCode(tp1029_rv2.L13) == false) {
                 errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.SFDInvalidPostalCode, TXT._51153));
               }
             }
@@ -315,7 +315,7 @@ namespace ZenleRex.TaxEngine2018 {
 
           if ( tp1029_rv2.IsL11_2Null() == false && tp1029_rv2.L11_2.Length != 0) {
 
-            if (IsNumOrAlpha(tp1029_rv2.L11_2) == false) {
+            if (ContainsDigit(tp1029_rv2.L11_2) == false) {
               errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.InvalidStreetNumb, TXT._51153, TXT._251));
             }
           }

@@ -649,7 +649,7 @@ namespace ZenleRex.TaxEngine2018
         return;
       this.SB.Line228 = 0.0;
       for (int index = 0; index < ((DataTable) this.engMgr.DataCache.T1M).Rows.Count; ++index)
-        this.SB.Line228 += this.JFJ(index);
+        this.SB.Line228 += this.CalculateTP348(index);
     }
   }
 }

@@ -73,7 +73,7 @@ namespace ZenleRex.TaxEngine2018
         private static double ZL = 1160;
         private static double EL = 1660;
         private static int W = 0;
-        private static string C = "";
+        private static string ValidationText = "";
         private static char FH = Convert.ToChar(13);
         private static QCNetfileDS JH = null;
         
@@ -306,12 +306,12 @@ namespace ZenleRex.TaxEngine2018
         {
             
             // The data set is shared through the engine manager. It is created and registered with
-            // RJ only when the manager holds none.
-            JB = currentEngineMgr.UJ as TaxQCDataRep;
+            // AddQuebecDB only when the manager holds none.
+            JB = currentEngineMgr.RepDB as TaxQCDataRep;
             if (JB == null)
             {
                 JB = new TaxQCDataRep();
-                currentEngineMgr.RJ(JB, currentEngineMgr.SIN, newDb);
+                currentEngineMgr.AddQuebecDB(JB, currentEngineMgr.SIN, newDb);
             }
             
             // These rows are picked by rowId from the base class. Each table must already hold a
@@ -340,11 +340,11 @@ namespace ZenleRex.TaxEngine2018
             CY = JB.RL1O;
             JY = JB.RL2;
             PWS.Line5872_3M = 100000000;
-            // An exception from ISJ or OSJ is discarded, so construction still completes. Fields
+            // An exception from RefreshSlips or FillQuebecIdentification is discarded, so construction still completes. Fields
             // that those calls would set may then keep their defaults.
             try {
-                ISJ();
-                OSJ();
+                RefreshSlips();
+                FillQuebecIdentification();
             } catch (Exception) {
             }
 

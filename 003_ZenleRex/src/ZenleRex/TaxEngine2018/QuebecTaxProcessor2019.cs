@@ -624,7 +624,7 @@ namespace ZenleRex.TaxEngine2018
         /// <summary>
         /// Returns 0 without reading any rows when RequireSC is false. Otherwise it counts rows of
         /// the grid whose name column is not blank after trimming and whose program value passes
-        /// validProgram. Add_EligbleCandidates applies the same two tests, so this count is the
+        /// ValidSelectionType. Add_EligbleCandidates applies the same two tests, so this count is the
         /// number of entries that method writes and can size its array.
         /// </summary>
         private int DependantMinorCount
@@ -639,7 +639,7 @@ namespace ZenleRex.TaxEngine2018
                     // A whitespace-only name counts as empty because of Trim.
                     if (engMgr.GetString(global::A.GS.C(24203), global::A.GS.C(24220), i).Trim().Length != 0)
                     {
-                        if (validProgram(GetString(global::A.GS.C(24203), global::A.GS.C(24235), i)))
+                        if (ValidSelectionType(GetString(global::A.GS.C(24203), global::A.GS.C(24235), i)))
                         {
                             cnt++;
                         }
@@ -650,14 +650,14 @@ namespace ZenleRex.TaxEngine2018
         }
         /// <summary>
         /// Fills rec with one entry per row that has a non-blank name and a program value accepted
-        /// by validProgram, packed from index 0. rec needs at least DependantMinorCount elements.
+        /// by ValidSelectionType, packed from index 0. rec needs at least DependantMinorCount elements.
         /// Unlike that property, this method does not check RequireSC.
         /// </summary>
         void Add_EligbleCandidates(TP1DDeclarationFormulaire_TP1DTP1D_Enfant_admissible[] rec)
         {
             int cnt = engMgr.RowCount(global::A.GS.C(24203));
             int dex = 0;
-            // These are shared across iterations and overwritten by NameSplit on each accepted
+            // These are shared across iterations and overwritten by GetDependantKidType on each accepted
             // row.
             string fName = "", lName = "";
             for (int i = 0; i < cnt; i++)
@@ -669,12 +669,12 @@ namespace ZenleRex.TaxEngine2018
                 if (dName.Trim().Length == 0)
                     continue;
 
-                if (validProgram(ut))
+                if (ValidSelectionType(ut))
                 {
                     var dependantChild = new TP1DDeclarationFormulaire_TP1DTP1D_Enfant_admissible();
                     // Splits the single stored name into first and last parts. C300 receives the
                     // last name and C3001 the first.
-                    NameSplit(dName, ref fName, ref lName);
+                    GetDependantKidType(dName, ref fName, ref lName);
 
                     dependantChild.C1A = ut;
                     dependantChild.C300 = MakeQCValidName(lName);
@@ -817,8 +817,8 @@ namespace ZenleRex.TaxEngine2018
                         break;
                 }
 
-                // The relationship code is mapped through CoreQcCodeLookup before being stored.
-                dependantChild.A35 = CoreQcCodeLookup(ci.Rel);
+                // The relationship code is mapped through RelationCode before being stored.
+                dependantChild.A35 = RelationCode(ci.Rel);
 
                 // count the nonzero values
                 int ctr = 0;

@@ -282,7 +282,7 @@ namespace ZenleRex.TaxEngine2018
             public double Line21 { get => Get<double>(); set => Set(value); }
             public double Line7 { get => Get<double>(); set => Set(value); }
             public string Lname { get => Get<string>(); set => Set(value); }
-            public double Rel { get => Get<double>(); set => Set(value); }
+            public string Rel { get => Get<string>(); set => Set(value); }
             public bool IsDobNull() => Null("Dob");
             public bool IsFnameNull() => Null("Fname");
             public bool IsLnameNull() => Null("Lname");
@@ -321,7 +321,7 @@ namespace ZenleRex.TaxEngine2018
             public double Line52 { get => Get<double>(); set => Set(value); }
             public double Line54 { get => Get<double>(); set => Set(value); }
             public string Lname { get => Get<string>(); set => Set(value); }
-            public double Rel { get => Get<double>(); set => Set(value); }
+            public string Rel { get => Get<string>(); set => Set(value); }
             public bool IsDobNull() => Null("Dob");
             public bool IsFnameNull() => Null("Fname");
             public bool IsLnameNull() => Null("Lname");
@@ -1816,7 +1816,7 @@ namespace ZenleRex.TaxEngine2018
         public partial class TP_LRow : TypedRow
         {
             internal TP_LRow(DataRowBuilder builder) : base(builder) { }
-            public double L1006 { get => Get<double>(); set => Set(value); }
+            public string L1006 { get => Get<string>(); set => Set(value); }
             public string L221 { get => Get<string>(); set => Set(value); }
             public string L251 { get => Get<string>(); set => Set(value); }
             public double Line12 { get => Get<double>(); set => Set(value); }
@@ -1901,13 +1901,13 @@ namespace ZenleRex.TaxEngine2018
             public string Line12_1 { get => Get<string>(); set => Set(value); }
             public string Line12_2 { get => Get<string>(); set => Set(value); }
             public string Line12_3 { get => Get<string>(); set => Set(value); }
-            public double Line12a { get => Get<double>(); set => Set(value); }
+            public string Line12a { get => Get<string>(); set => Set(value); }
             public string Line12b { get => Get<string>(); set => Set(value); }
             public string Line14 { get => Get<string>(); set => Set(value); }
             public string Line14_1 { get => Get<string>(); set => Set(value); }
             public string Line14_2 { get => Get<string>(); set => Set(value); }
             public string Line14_3 { get => Get<string>(); set => Set(value); }
-            public double Line14a { get => Get<double>(); set => Set(value); }
+            public string Line14a { get => Get<string>(); set => Set(value); }
             public string Line14b { get => Get<string>(); set => Set(value); }
             public int Line16 { get => Get<int>(); set => Set(value); }
             public double Line16_1 { get => Get<double>(); set => Set(value); }
@@ -2041,10 +2041,10 @@ namespace ZenleRex.TaxEngine2018
             public double Line72_1_2 { get => Get<double>(); set => Set(value); }
             public double Line72_2_1 { get => Get<double>(); set => Set(value); }
             public double Line72_2_2 { get => Get<double>(); set => Set(value); }
-            public double Line74_1_1 { get => Get<double>(); set => Set(value); }
-            public double Line74_2_1 { get => Get<double>(); set => Set(value); }
-            public double Line75_1_2 { get => Get<double>(); set => Set(value); }
-            public double Line75_2_2 { get => Get<double>(); set => Set(value); }
+            public string Line74_1_1 { get => Get<string>(); set => Set(value); }
+            public string Line74_2_1 { get => Get<string>(); set => Set(value); }
+            public string Line75_1_2 { get => Get<string>(); set => Set(value); }
+            public string Line75_2_2 { get => Get<string>(); set => Set(value); }
             public double Line76_1_1 { get => Get<double>(); set => Set(value); }
             public double Line76_1_2 { get => Get<double>(); set => Set(value); }
             public double Line76_2_1 { get => Get<double>(); set => Set(value); }
@@ -2156,10 +2156,10 @@ namespace ZenleRex.TaxEngine2018
             public string Lname2 { get => Get<string>(); set => Set(value); }
             public string Lname3 { get => Get<string>(); set => Set(value); }
             public string Lname4 { get => Get<string>(); set => Set(value); }
-            public double Rel1 { get => Get<double>(); set => Set(value); }
-            public double Rel2 { get => Get<double>(); set => Set(value); }
-            public double Rel3 { get => Get<double>(); set => Set(value); }
-            public double Rel4 { get => Get<double>(); set => Set(value); }
+            public string Rel1 { get => Get<string>(); set => Set(value); }
+            public string Rel2 { get => Get<string>(); set => Set(value); }
+            public string Rel3 { get => Get<string>(); set => Set(value); }
+            public string Rel4 { get => Get<string>(); set => Set(value); }
             public bool IsFname1Null() => Null("Fname1");
             public bool IsFname2Null() => Null("Fname2");
             public bool IsFname3Null() => Null("Fname3");

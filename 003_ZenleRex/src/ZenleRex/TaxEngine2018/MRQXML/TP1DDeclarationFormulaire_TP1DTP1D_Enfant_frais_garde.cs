@@ -10,6 +10,5 @@ namespace ZenleRex.TaxEngine2018.MRQXML
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string C291 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public ulong C302 { get; set; }
         [XmlIgnore] public bool C302Specified { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string _9 { get; set; }
     }
 }

@@ -11,6 +11,5 @@ namespace ZenleRex.TaxEngine2018.MRQXML
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string A25 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string A26 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string A27 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TuiTr_p { get; set; }
     }
 }

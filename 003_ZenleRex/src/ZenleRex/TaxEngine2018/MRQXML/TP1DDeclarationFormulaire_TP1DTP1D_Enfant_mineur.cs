@@ -23,12 +23,5 @@ namespace ZenleRex.TaxEngine2018.MRQXML
         [XmlIgnore] public bool A18Specified { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string A21 { get; set; }
         [XmlIgnore] public bool A21Specified { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string line7 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string line10 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string line12 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string line14 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string line16 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string line18 { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string line21 { get; set; }
     }
 }

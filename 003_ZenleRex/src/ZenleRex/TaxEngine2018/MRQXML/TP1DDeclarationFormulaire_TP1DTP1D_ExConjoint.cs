@@ -9,6 +9,5 @@ namespace ZenleRex.TaxEngine2018.MRQXML
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP224 { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP241T { get; set; }
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string TP2411T { get; set; }
-        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string _8 { get; set; }
     }
 }
