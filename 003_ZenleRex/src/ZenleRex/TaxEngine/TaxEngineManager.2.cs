@@ -106,7 +106,10 @@ namespace ZenleRex.TaxEngine
                     if (statement != null)
                         statement.ProcessForm(table, column);
                 }
-                if (processor != null)
+                ProvincialTaxProcessor provincial = processor as ProvincialTaxProcessor;
+                if (provincial != null)
+                    provincial.ProcessChange(table, column, row);
+                else if (processor != null)
                     processor.ProcessForm(table, column);
             }
             finally

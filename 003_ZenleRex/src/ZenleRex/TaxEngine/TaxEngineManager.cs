@@ -150,7 +150,14 @@ namespace ZenleRex.TaxEngine
         public bool Loading
         {
             get { return loading; }
-            set { loading = value; }
+            set
+            {
+                bool ended = loading && !value;
+                loading = value;
+                ProvincialTaxProcessor provincial = Processor as ProvincialTaxProcessor;
+                if (ended && provincial != null)
+                    provincial.EndLoading();
+            }
         }
 
         public void SuspendProcessing(bool suspend)

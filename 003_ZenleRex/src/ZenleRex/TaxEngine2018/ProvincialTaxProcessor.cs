@@ -8,7 +8,7 @@ namespace ZenleRex.TaxEngine2018
     /// on taxable income at the province's 2018 rates less its basic personal credit at the lowest
     /// rate; the members below are the places a province (Quebec) gives its own rules.
     /// </summary>
-    public abstract class ProvincialTaxProcessor : TaxProcessor
+    public abstract partial class ProvincialTaxProcessor : TaxProcessor
     {
         protected ProvincialTaxProcessor(TaxEngineManager currentEngineMgr, int row) : base(currentEngineMgr)
         {
@@ -156,7 +156,7 @@ namespace ZenleRex.TaxEngine2018
         protected virtual void ComputeAlimony() { }
         protected virtual void ProcessMovingExpenses() { }
         protected virtual void DoQCTP274() { }
-        public virtual double Line5860 { get { return 0; } }
+        public virtual double Line5860 { get { return 0; } set { } }
         protected virtual double PoliticalContribution { get { return 0; } }
         protected virtual double RC359_PROV_PER { get { return 0; } }
         protected virtual double SpS2Line1() { return 0; }

@@ -293,7 +293,7 @@ namespace ZenleRex.TaxEngine2018
 				}
 
 				if (IsLinked) {
-					double levelOfCredit = spouseEngMgr.GetValue("QC_TP_C", "Line85_2_1");
+					double levelOfCredit = SpouseEngMgr.GetValue("QC_TP_C", "Line85_2_1");
 					// Take the larger of this return's Line80 and the spouse's Line85_2_1.
 					if (TP1029_BF_Top_Row.Line80 < levelOfCredit) {
 						TP1029_BF_Top_Row.Line80 = levelOfCredit;
@@ -324,12 +324,12 @@ namespace ZenleRex.TaxEngine2018
 			// Linked returns use the larger value from either partner for Line82 and Line85.
 			if (IsLinked)
 			{
-				double tempSpouseLine82 = spouseEngMgr.GetValue("QC_TP_C", "Line85");
+				double tempSpouseLine82 = SpouseEngMgr.GetValue("QC_TP_C", "Line85");
 				if (TP1029_BF_Top_Row.Line82 < tempSpouseLine82) {
 					TP1029_BF_Top_Row.Line82 = tempSpouseLine82;
 				}
 
-				tempSpouseLine82 = spouseEngMgr.GetValue("QC_TP_C", "Line94");
+				tempSpouseLine82 = SpouseEngMgr.GetValue("QC_TP_C", "Line94");
 				if (TP1029_BF_Top_Row.Line85 < tempSpouseLine82) {
 					TP1029_BF_Top_Row.Line85 = tempSpouseLine82;
 				}

@@ -135,7 +135,7 @@ namespace ZenleRex.TaxEngine2018
             row.L40 = GetMultiValue(global::A.GS.C(26631), global::A.GS.C(26303)) + GetMultiValue(global::A.GS.C(5193), global::A.GS.C(18947));
             if (CB)
             {
-                row.L40 += spouseEngMgr.GetMultiValue(global::A.GS.C(26631), global::A.GS.C(26303)) + spouseEngMgr.GetMultiValue(global::A.GS.C(5193), global::A.GS.C(18947));
+                row.L40 += SpouseEngMgr.GetMultiValue(global::A.GS.C(26631), global::A.GS.C(26303)) + SpouseEngMgr.GetMultiValue(global::A.GS.C(5193), global::A.GS.C(18947));
             }
             row.L41 = Sub(row.L39, row.L40);
             // These are per-child limits. For example, 1 infirm, 2 young and 1 other child give

@@ -800,7 +800,7 @@ namespace ZenleRex.TaxEngine2018
 				// linked.
 				if (IsLinked)
 				{
-					spouseEngMgr.SetData(TheTaxPackage.TP1015_R3_File,
+					SpouseEngMgr.SetData(TheTaxPackage.TP1015_R3_File,
 										 TheTaxPackage._20, 20);
 				}
 			}

@@ -441,7 +441,7 @@ namespace ZenleRex.TaxEngine2018
 			{
 				TaxQCDataRep.TP_LRow spouseLRow = WB.TP_L.Rows[rowId] as TaxQCDataRep.TP_LRow;
 				TaxQCDataRep.TP_D154Row spouseD154Row = WB.TP_D154.Rows[0] as TaxQCDataRep.TP_D154Row;
-				tP_PRow.Line30 = Sub(HB.Line101 + HB.Line105, GetMultiValue((DataTable)spouseEngMgr.DataCache.RL1, C.T(140864)));
+				tP_PRow.Line30 = Sub(HB.Line101 + HB.Line105, GetMultiValue((DataTable)SpouseEngMgr.DataCache.RL1, C.T(140864)));
 				tP_PRow.Line32 = HB.Line107;
 				tP_PRow.Line33 = spouseD154Row.Line3_1;
 				tP_PRow.Line34 = 0.0;
@@ -589,7 +589,7 @@ namespace ZenleRex.TaxEngine2018
 				{
 					if (engMgr.EntryColumnName.Equals(C.T(124254)))
 					{
-						spouseEngMgr.SetData(WB.TP_P, C.T(124254), tP_PRow.Over86);
+						SpouseEngMgr.SetData(WB.TP_P, C.T(124254), tP_PRow.Over86);
 					}
 					if (engMgr.EntryColumnName.Equals(C.T(124403)))
 					{

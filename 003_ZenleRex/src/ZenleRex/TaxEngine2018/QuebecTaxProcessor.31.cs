@@ -9,6 +9,26 @@ namespace ZenleRex.TaxEngine2018
         private TaxQCDataRep QCRep => JB;
         private TaxQCDataRep.TP_DRow D => SB;
 
+        /// <summary>
+        /// A changed value: the Quebec handling of the table (slips, forms, the TP-1) first, then
+        /// the return, with the column and row known to both.
+        /// </summary>
+        internal override void ProcessChange(string table, string column, int row)
+        {
+            ProcessingColName = column ?? "";
+            ProcessingRowId = row;
+            try
+            {
+                HandleProvincialTax(table, ProcessingColName, row);
+                ProcessForm(table, column);
+            }
+            finally
+            {
+                ProcessingColName = "";
+                ProcessingRowId = 0;
+            }
+        }
+
         // The code groups of the dependant programme codes (twin JIS.SJI); an unknown code gives "".
         private static readonly int[,] ProgramCodeGroups =
         {

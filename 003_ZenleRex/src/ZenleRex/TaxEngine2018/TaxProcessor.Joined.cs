@@ -198,7 +198,7 @@ namespace ZenleRex.TaxEngine2018
         /// </summary>
         protected virtual double T1206LineCol2 { get { return 0.33; } }
         protected virtual double T1206LineCol3 { get { return 0.15; } }
-        protected virtual double T1206LineCol4 { get { return 0; } }
+        protected virtual double T1206LineCol4 { get { return 0; } set { } }
         protected virtual double T1206LineCol5 { get { return 0; } }
         protected virtual double T1206LineCol6 { get { return 0; } }
         protected virtual double T1206LineCol7 { get { return 0; } }
@@ -271,7 +271,7 @@ namespace ZenleRex.TaxEngine2018
             t.Line260TOSI = t.Line260;
         }
 
-        void ProcessSchedule8()
+        protected void ProcessSchedule8()
         {
             usingRC381 = false;
             TaxDataRep.RC381Row rc381 = engMgr.DataCache.RC381.Rows[0] as TaxDataRep.RC381Row;
@@ -291,7 +291,7 @@ namespace ZenleRex.TaxEngine2018
         /// the refund or balance owing. With dependants' expenses the worksheet and schedules 2
         /// and 6 are worked first.
         /// </summary>
-        void ProcessFederalTax(bool dependants)
+        protected void ProcessFederalTax(bool dependants)
         {
             TaxDataRep.UserFederalTaxRow f = userFederalTax;
             f.Line300 = BasicPersonalAmount;
