@@ -1,19 +1,19 @@
 using System;
 using System.Collections.Generic;
 using Xunit;
-using Xunit.Abstractions;
 using ZenleRex.TaxEngine;
 using ZenleRex.TaxEngine2018;
 
 namespace ZenleRex.Tests
 {
+    // The Quebec engine (issue 5): Quebec returns made through TaxApplication with the processor
+    // 005 TaxReturnsMgr makes for them, their Quebec data given by AddQuebecDB, values entered
+    // through TaxEngineManager.SetData. The Quebec TP-1 reads the T4 slips by a hidden table name,
+    // so its recalculation stops there and the engine reports it (README).
     [Collection("TaxApplication")]
     public class TaxEngine2018QuebecTests : IDisposable
     {
         readonly List<TaxEngineManager> opened = new List<TaxEngineManager>();
-        readonly ITestOutputHelper output;
-
-        public TaxEngine2018QuebecTests(ITestOutputHelper output) { this.output = output; }
 
         public void Dispose()
         {
@@ -21,25 +21,79 @@ namespace ZenleRex.Tests
                 engine.Close();
         }
 
-        TaxEngineManager NewReturn(out QuebecTaxProcessor qc)
+        // As TaxReturnsMgr.MakeTaxProcessor does for a QC429 return: loading, the processor, loaded.
+        TaxEngineManager NewReturn(out QuebecTaxProcessor processor)
         {
             TaxEngineManager engine = TaxApplication.CurrentEngineManager;
             opened.Add(engine);
             engine.SIN = 046454286;
+            foreach (System.Data.DataColumn column in engine.DataCache.UserInfo.Columns)
+                if (column.DataType == typeof(string) && engine.DataCache.UserInfo[0].IsNull(column))
+                    engine.DataCache.UserInfo[0][column] = "";
+            engine.DataCache.UserInfo[0].DateOfBirth = "19700101";
             engine.Loading = true;
-            qc = new QuebecTaxProcessor(engine, engine.ReturnId, true);
+            processor = new QuebecTaxProcessor(engine, engine.ReturnId, true);
             engine.Loading = false;
             return engine;
         }
 
-        [Fact]
-        public void Explore()
+        // The spouse's return as the marital-status wizard makes it for a new Quebec return.
+        TaxEngineManager NewSpouse(TaxEngineManager engine)
         {
-            QuebecTaxProcessor qc;
-            TaxEngineManager engine = NewReturn(out qc);
-            TaxQCDataRep q = (TaxQCDataRep)engine.RepDB;
-            try { engine.SetData("T4", "Line14", 0, 50000.0); } catch (Exception e) { output.WriteLine("T4: " + e); }
-            output.WriteLine("Line199=" + q.TP_D[0].Line199 + " 275=" + q.TP_D[0].Line275 + " 401=" + q.TP_D[0].Line401 + " 470=" + q.TP_D[0].Line470);
+            TaxEngineManager spouse = TaxApplication.EngineForId(engine.NewSpouseReturn());
+            opened.Add(spouse);
+            spouse.SIN = 046454294;
+            new TmpQuebecTaxProcessor(spouse);
+            return spouse;
+        }
+
+        static TaxQCDataRep.TP_DRow TP1(TaxEngineManager engine)
+        {
+            return ((TaxQCDataRep)engine.RepDB).TP_D[0];
+        }
+
+        [Fact]
+        public void RecalculationTakesTheBasicAmountAndClearsThePartnerLines()
+        {
+            QuebecTaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            TaxQCDataRep.TP_DRow tp1 = TP1(engine);
+            tp1.Line51 = 900;
+            tp1.Line123 = 40;
+
+            engine.SetData(engine.DataCache.T4, "Line14", 0, 50000.0);
+
+            Assert.Equal(15012, tp1.Line350, 2);
+            Assert.Equal(0, tp1.Line51, 2);
+            Assert.Equal(0, tp1.Line123, 2);
+        }
+
+        // A part-year resident gets the basic amount for the days of residence: leaving on
+        // 2 July 2018 (day 183) keeps 183/365 of 15012.
+        [Fact]
+        public void BasicAmountIsProratedForADeparture()
+        {
+            QuebecTaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            engine.DataCache.UserInfo[0].DepartureDate = "0702";
+
+            engine.SetData(engine.DataCache.T4, "Line14", 0, 50000.0);
+
+            Assert.Equal(7526.56, TP1(engine).Line350, 2);
+        }
+
+        [Fact]
+        public void WizardSpouseReturnGetsQuebecDataButNoIncomeProcessing()
+        {
+            QuebecTaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            TaxEngineManager spouse = NewSpouse(engine);
+
+            spouse.SetData(spouse.DataCache.T4, "Line14", 0, 50000.0);
+
+            Assert.IsType<TaxQCDataRep>(spouse.RepDB);
+            Assert.Equal(1, ((TaxQCDataRep)spouse.RepDB).TP_D.Count);
+            Assert.Equal(0, spouse.DataCache.UserIncome[0].Line150, 2);
         }
     }
 }

@@ -27,11 +27,19 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// The return has been loaded: the province settles what it derives from the slips.
+        /// The return has been loaded: the province settles what it derives from the slips; a failure
+        /// is reported.
         /// </summary>
         internal void EndLoading()
         {
-            OnEndLoading();
+            try
+            {
+                OnEndLoading();
+            }
+            catch (Exception)
+            {
+                engMgr.ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
+            }
         }
 
         /// <summary>

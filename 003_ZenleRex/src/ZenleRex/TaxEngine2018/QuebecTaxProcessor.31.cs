@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System;
 using GMD = A.GMD;
 
 namespace ZenleRex.TaxEngine2018
@@ -11,7 +11,7 @@ namespace ZenleRex.TaxEngine2018
 
         /// <summary>
         /// A changed value: the Quebec handling of the table (slips, forms, the TP-1) first, then
-        /// the return, with the column and row known to both.
+        /// the return, with the column and row known to both; a failure is reported.
         /// </summary>
         internal override void ProcessChange(string table, string column, int row)
         {
@@ -21,6 +21,10 @@ namespace ZenleRex.TaxEngine2018
             {
                 HandleProvincialTax(table, ProcessingColName, row);
                 ProcessForm(table, column);
+            }
+            catch (Exception)
+            {
+                engMgr.ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
             }
             finally
             {

@@ -1230,5 +1230,15 @@ namespace ZenleRex.TaxEngine2018
         }
       }
     }
+
+    // The column summed over the six TP-80 statements of one division (business from row 0,
+    // commission from 6, professional from 12).
+    private double GetValues(int first, DataRowCollection rows, string column)
+    {
+      double total = 0.0;
+      for (int i = first; i < first + 6 && i < rows.Count; i++)
+        total += this.ToDbl(rows[i][column]);
+      return total;
+    }
   }
 }
