@@ -191,12 +191,12 @@ namespace ZenleRex.TaxEngine2018
 					string rest = "";
 					if (!PB.IsLine12Null() && PB.Line12.Length > 0)
 					{
-						PB.Line12a = WWJ(PB.Line12, out rest);
+						PB.Line12a = SplitLine(PB.Line12, out rest);
 						PB.Line12b = rest;
 					}
 					if (!PB.IsLine14Null() && PB.Line14.Length > 0)
 					{
-						PB.Line14a = WWJ(PB.Line14, out rest);
+						PB.Line14a = SplitLine(PB.Line14, out rest);
 						PB.Line14b = rest;
 					}
 				}
@@ -441,7 +441,7 @@ namespace ZenleRex.TaxEngine2018
 			{
 				TaxQCDataRep.TP_LRow spouseLRow = WB.TP_L.Rows[rowId] as TaxQCDataRep.TP_LRow;
 				TaxQCDataRep.TP_D154Row spouseD154Row = WB.TP_D154.Rows[0] as TaxQCDataRep.TP_D154Row;
-				tP_PRow.Line30 = Sub(HB.Line101 + HB.Line105, GetMultiValue((DataTable)spouseEngMgr.DataCache.RL1, C.T(140864)));
+				tP_PRow.Line30 = Sub(HB.Line101 + HB.Line105, GetMultiValue((DataTable)SpouseEngMgr.DataCache.RL1, C.T(140864)));
 				tP_PRow.Line32 = HB.Line107;
 				tP_PRow.Line33 = spouseD154Row.Line3_1;
 				tP_PRow.Line34 = 0.0;
@@ -498,7 +498,7 @@ namespace ZenleRex.TaxEngine2018
 				tP_PRow.Line59 = tP_PRow.Line57;
 			}
 			tP_PRow.Line60 = tP_PRow.Line56 * tP_PRow.Line59;
-			SHJ();
+			ClearTPP1Row();
 			QB.Line66_1_2 = CK;
 			QB.Line66_1_1 = WK;
 			QB.Line66_2_1 = HK;
@@ -589,7 +589,7 @@ namespace ZenleRex.TaxEngine2018
 				{
 					if (engMgr.EntryColumnName.Equals(C.T(124254)))
 					{
-						spouseEngMgr.SetData(WB.TP_P, C.T(124254), tP_PRow.Over86);
+						SpouseEngMgr.SetData(WB.TP_P, C.T(124254), tP_PRow.Over86);
 					}
 					if (engMgr.EntryColumnName.Equals(C.T(124403)))
 					{
