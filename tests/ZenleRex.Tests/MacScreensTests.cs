@@ -45,6 +45,80 @@ namespace ZenleRex.Tests
             screen.GetType().GetMethod(action, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null });
         }
 
+        // A married filer's return as the marital status page keeps it, marked as linked to the
+        // spouse's return; the spouse's residence item of the Mac return has no column in the
+        // engine's data, so the return is given one.
+        TaxEngineManager MarriedReturn(int spouseSin)
+        {
+            TaxEngineManager filer = NewReturn(046454286);
+            filer.SetData(TaxTable.CI, ScreenItems.STR_8_SOCNUM, 046454286);
+            filer.SetData(TaxTable.CI, ScreenItems.STR_8_ALELEPRENOM, "Ann");
+            filer.SetData(TaxTable.CI, ScreenItems.STR_8_ALFNOM, "Lee");
+            filer.SetData(TaxTable.CI, ScreenItems.STR_8_ALNASDAT, "19800315");
+            filer.SetData(TaxTable.CI, ScreenItems.STR_8_ALTPERSSTAT, "2");
+            filer.SetData(TaxTable.CI, ScreenItems.STR_4_TPSP, TaxTable.STR_4_TPSP_ASSOCIATED);
+            filer.SetData(TaxTable.CI, ScreenItems.STR_1_CREFNOM, "Bob");
+            filer.SetData(TaxTable.CI, ScreenItems.STR_1_CRELNOM, "Lee");
+            filer.SetData(TaxTable.CI, ScreenItems.STR_8_DUPSOCNUM, spouseSin);
+            filer.SetData(TaxTable.CI, TaxTable.C1BAIDAT, "19790704");
+            filer.DataCache.Tables.Add(TaxTable.CSP).Columns.Add(ScreenItems.STR_8_SPOUSENONRES, typeof(string));
+            return filer;
+        }
+
+        [Fact]
+        public void MaritalStatusPageMakesTheLinkedSpouseReturn()
+        {
+            TaxEngineManager filer = MarriedReturn(130692544);
+            WizardMaritalStatus page = new WizardMaritalStatus((NSWindow)null);
+            bool next = false;
+            page.EnableNext += (sender, enable) => next = enable;
+            Assert.NotNull(page.View);
+
+            page.PageEnter();
+            Assert.True(next);
+            Assert.Equal(1, (int)Outlet<NSPopUpButton>(page, "_maritalStatusList").IndexOfSelectedItem);
+            Assert.Equal("130", Outlet<NSTextField>(page, "_sin1Txt").StringValue);
+            Assert.Equal(NSCellStateValue.On, Outlet<NSButton>(page, "_createLinkedReturn").State);
+            Outlet<NSColorWell>(page, "_colorTheme1").Color = NSColor.FromRgb(1, 0, 0);
+            page.PageLeave();
+
+            TaxEngineManager spouse = filer.SpouseEngineMgr;
+            Assert.NotNull(spouse);
+            Assert.Same(filer, spouse.SpouseEngineMgr);
+            Assert.Equal(130692544, spouse.SIN);
+            // The spouse's own name and birth date, and the filer as the spouse's partner.
+            Assert.Equal("Bob", spouse.GetString(TaxTable.CI, ScreenItems.STR_8_ALELEPRENOM));
+            Assert.Equal(130692544, spouse.GetData(TaxTable.CI, ScreenItems.STR_8_SOCNUM));
+            Assert.Equal("19790704", spouse.GetString(TaxTable.CI, ScreenItems.STR_8_ALNASDAT));
+            Assert.Equal("Ann", spouse.GetString(TaxTable.CI, ScreenItems.STR_1_CREFNOM));
+            Assert.Equal(046454286, spouse.GetData(TaxTable.CI, ScreenItems.STR_8_DUPSOCNUM));
+            Assert.Equal("19800315", spouse.GetString(TaxTable.CI, TaxTable.C1BAIDAT));
+            Assert.Equal("255,0,0", filer.GetProperty(TaxEngineManager.PROPERTIES.PROP_COLORSCHEME));
+            Assert.Equal("255,0,0", spouse.GetProperty(TaxEngineManager.PROPERTIES.PROP_SPOUSECOLORSCHEME));
+            Assert.Equal(TaxTable.STR_4_TPSP_NOT_ASSOCIATED, filer.GetString(TaxTable.CSP, ScreenItems.STR_8_SPOUSENONRES));
+        }
+
+        [Fact]
+        public void MaritalStatusPageRefusesTheFilersOwnSinForTheSpouse()
+        {
+            TaxEngineManager filer = MarriedReturn(046454286);
+            WizardMaritalStatus page = new WizardMaritalStatus((NSWindow)null);
+            bool next = true;
+            List<global::TaxEngine.MessageCode> errors = new List<global::TaxEngine.MessageCode>();
+            page.EnableNext += (sender, enable) => next = enable;
+            page.ReportError += (sender, severity, id) => errors.Add(id);
+            Assert.NotNull(page.View);
+
+            page.PageEnter();
+            Assert.False(next);
+            Assert.Equal(new[] { global::TaxEngine.MessageCode.MSGID_SIN_NUM1 }, errors.ToArray());
+            Assert.Equal("", Outlet<NSTextField>(page, "_sin1Txt").StringValue);
+            page.PageLeave();
+
+            Assert.Null(filer.SpouseEngineMgr);
+            Assert.Equal(0, filer.GetData(TaxTable.CI, ScreenItems.STR_8_DUPSOCNUM));
+        }
+
         [Fact]
         public void RelationChosenForADependantIsStored()
         {
