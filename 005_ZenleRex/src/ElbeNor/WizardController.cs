@@ -1,4 +1,5 @@
 using AppKit;
+using ZenleRex.TaxEngine2018;
 
 namespace ElbeNor
 {
@@ -7,7 +8,7 @@ namespace ElbeNor
     /// are asked, the Quebec processor made for a new spouse return, enabling the controls of a box
     /// and checking a name.
     /// </summary>
-    public static partial class WizardController
+    public static class WizardController
     {
         public static readonly string[] ENGLISH_MONTHS = { "January", "February", "March", "April", "May", "June", "July", "August", "September", "October", "November", "December" };
         public static readonly string[] FRENCH_MONTHS = { "janvier", "février", "mars", "avril", "mai", "juin", "juillet", "août", "septembre", "octobre", "novembre", "décembre" };
@@ -22,6 +23,11 @@ namespace ElbeNor
         /// True when the pages ask for the spouse's amounts as well.
         /// </summary>
         public static bool _showSpouse;
+
+        /// <summary>
+        /// The Quebec processor made for the spouse return of a new Quebec return.
+        /// </summary>
+        public static TmpQuebecTaxProcessor CurrentTmpQuebecProcessor;
 
         static string[] WithBlank(string[] months)
         {
