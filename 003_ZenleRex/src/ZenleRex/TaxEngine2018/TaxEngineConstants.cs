@@ -1,18 +1,20 @@
+using GMD = A.GMD;
+
 namespace ZenleRex.TaxEngine2018
 {
     /// <summary>
-    /// Answers and table names compared by the Quebec processor.
+    /// Table names and field values the Quebec checks compare with; the texts are those of the twin JIS.
     /// </summary>
-    public static class TaxEngineConstants
+    internal static class TaxEngineConstants
     {
-        public const string NO = "NO";
-        public const string ZERO = "0";
-        public const string SPACES6 = "      ";
-        public const string STRING_ENG_ONE = "One";
-        public const string STRING_FRE_UN = "Un";
-        public const string TAXTABLE2018QCAPRSME = "TAXTABLE2018QCAPRSME";
-        public const string TAXTABLE2018QCFAMMain = "TAXTABLE2018QCFAMMain";
-        public const string TAXTABLE2018QCMach = "TAXTABLE2018QCMach";
-        public const string TAXTABLE2018QCSelfEmp = "TAXTABLE2018QCSelfEmp";
+        internal const string TAXTABLE2018QCAPRSME = "1";
+        internal static readonly string TAXTABLE2018QCFAMMain = GMD.N(22995);
+        internal static readonly string TAXTABLE2018QCSelfEmp = GMD.N(4960);
+        internal static readonly string TAXTABLE2018QCMach = GMD.N(6471);
+        internal const string STRING_ENG_ONE = "6";
+        internal const string STRING_FRE_UN = "h";
+        internal const string SPACES6 = "700001";
+        internal const string NO = "1";
+        internal const string ZERO = "0";
     }
 }
