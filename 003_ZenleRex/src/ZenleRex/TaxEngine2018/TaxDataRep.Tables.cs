@@ -591,7 +591,7 @@ namespace ZenleRex.TaxEngine2018
 
         public partial class T1170DataTable : TypedTable<T1170Row> { public T1170DataTable() : base("T1170") { } }
 
-        public partial class T1175P1DataTable : TypedTable<T1175P1Row> { public T1175P1DataTable() : base("T1175P1") { } }
+        public partial class T1175P1DataTable : TypedTable<T1175P1Row> { public T1175P1DataTable() : base("T1175P1") { AddStatementColumns(); } }
 
         public partial class T1175P2DataTable
         {

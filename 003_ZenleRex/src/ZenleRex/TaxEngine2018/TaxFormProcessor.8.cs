@@ -413,6 +413,8 @@ namespace ZenleRex.TaxEngine2018
 		// reset support fields to 0
 		protected void ResetSupportFieldSet()
 		{
+			if (thirdShortTable == null)
+				InitFieldsRelations();
 			// Only the flags are cleared; firstShortTable, secondShortTable and thirdShortTable keep the relations built once in
 			// InitFieldsRelations.
 			for (int i = 0; i < thirdShortTable.Length; i++)

@@ -15,7 +15,7 @@ namespace ZenleRex.TaxEngine2018
 
         // row selectors of CODE_DESC_ARRAY (part 0 line codes D..., part 2 rows) and short answers
         const string N1 = "1", N2 = "2", SB = "B", SF = "F";
-        const string S0 = "0", S_Y = "Y", S_N = "N", S_X = "X", S_99 = "99", N4 = "N", N9 = "000000000";
+        const string S0 = "0", S_Y = "Y", S_N = "N", S_X = "X", S_99 = "99", N4 = "N", N9 = "00000000";
         const string S_AB = "AB", S_ON = "ON", S_QC = "QC", S_PE = "PE", S_CitySep = ", ", _s = " ", ST = "";
         const string D14510 = "14510", D14600 = "14600", D6270 = "6270";
         // the months and days of the fiscal period (for the out-of-range message)

@@ -5,5 +5,7 @@ namespace ZenleRex.TaxEngine2018.T1135XML
     [XmlType(Namespace = "http://www.cra-arc.gc.ca/xmlns/t1135/2019/1-0-0")]
     public enum PartnershipCode
     {
+        [XmlEnum("1")]
+        Item1,
     }
 }

@@ -2,9 +2,10 @@ using System.Data;
 
 namespace ZenleRex.TaxEngine2018
 {
-    // The columns of the business statement (T2125) that TaxFormT2124Processor reads and writes
-    // by name: per capital cost allowance row (1 to 10) of part 3, and the business-use-of-home
-    // detail lines (3 to 10) of part 4.
+    // The columns of the business (T2125) and farm (T1163/T1175) statements that their processors
+    // read and write by name: per capital cost allowance row (1 to 10) of T2125 part 3, the
+    // business-use-of-home detail lines (3 to 10) of part 4, and per class column (1 to 6) of the
+    // farm capital cost allowance schedule.
     public partial class TaxDataRep
     {
         public partial class T2124P3DataTable
@@ -28,6 +29,18 @@ namespace ZenleRex.TaxEngine2018
                     Columns.Add("Lci_" + line + "_1", typeof(double));
                     Columns.Add("Lcii_" + line + "_9", typeof(double));
                 }
+            }
+        }
+    
+        public partial class T1175P1DataTable
+        {
+            static readonly string[] CcaColumns = { "Ga", "Ga1", "Ga3", "Ga3{0}_", "Ga4", "Ga5", "Ga7", "Ga10", "Ga10{0}_", "Ga11", "Ga31", "GaElg", "GaElg{0}_" };
+
+            void AddStatementColumns()
+            {
+                for (int column = 1; column <= 6; column++)
+                    foreach (string name in CcaColumns)
+                        Columns.Add(string.Format(name.Contains("{0}") ? name : name + "{0}", column), typeof(double));
             }
         }
     }
