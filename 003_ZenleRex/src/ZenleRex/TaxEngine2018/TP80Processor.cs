@@ -821,7 +821,10 @@ namespace ZenleRex.TaxEngine2018
       declarationTp1DtP80.U28 = this.ToQCDate(this.TP80P1.L28);
       declarationTp1DtP80.U30 = this.ToQCDate(this.TP80P1.L30);
       if (this.IsChecked((DataRow) this.TP80P1, "cb_L32"))
+      {
         declarationTp1DtP80.U32 = indicateur.Item1;
+        declarationTp1DtP80.U32Specified = true;
+      }
       uint result;
       if (uint.TryParse(this.GetString((DataRow) this.TP80P1, "qcNO"), out result))
         declarationTp1DtP80.U34 = result;

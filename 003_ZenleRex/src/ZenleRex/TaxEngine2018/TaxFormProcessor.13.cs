@@ -5,6 +5,7 @@ namespace ZenleRex.TaxEngine2018
     using System.Xml.Serialization;
     using System.IO;
     using System.Text;
+    using System.Globalization;
 
     public abstract partial class TaxFormProcessor : NetfileEfileHandlerInterface
     {
@@ -111,7 +112,7 @@ namespace ZenleRex.TaxEngine2018
             // instance returned. The xroot passed in is not modified, and callers must use the
             // result.
             XmlDocument xdoc = XmlDoc(SerializeObject(xroot));
-            AddNode(xdoc, name, string.Format("", value));
+            AddNode(xdoc, name, string.Format(CultureInfo.InvariantCulture, "{0:0.00}", value));
             return DeserializeObject(xdoc, new XmlSerializer(xroot.GetType()));
         }
 

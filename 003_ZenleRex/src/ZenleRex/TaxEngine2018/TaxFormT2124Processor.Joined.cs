@@ -62,5 +62,21 @@ namespace ZenleRex.TaxEngine2018
                     }
             }
         }
+    
+        /// <summary>
+        /// The total of a column over the statements of one kind: those numbered first to
+        /// first + 5.
+        /// </summary>
+        protected double GetValues(int first, DataRowCollection rows, string column)
+        {
+            double total = 0;
+            foreach (DataRow row in rows)
+            {
+                int seq = (int)TypedValue(row, "Seq");
+                if (seq >= first && seq < first + 6)
+                    total += TypedValue(row, column);
+            }
+            return total;
+        }
     }
 }

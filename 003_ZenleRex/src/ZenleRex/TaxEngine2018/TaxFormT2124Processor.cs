@@ -2359,7 +2359,8 @@ namespace ZenleRex.TaxEngine2018
             }
 
             if (IsChecked(part1Row, "Last1139Ver2017"))
-                t2121.DF9019 = indicateur.Item1; 
+                t2121.DF9019 = indicateur.Item1;
+                t2121.DF9019Specified = true;
 
             val = GetString(part1Row, "TaxN");
             // The partnership number here is sent only when it is 16 characters long.
