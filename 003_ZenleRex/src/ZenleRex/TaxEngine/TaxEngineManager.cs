@@ -21,6 +21,9 @@ namespace ZenleRex.TaxEngine
         public static readonly string USER_FED_tableName = global::A.GMD.N(1185);
         public static readonly string USER_INCOMETableName = global::A.GMD.N(4739);
         public static readonly string T1032TN = global::A.GMD.N(4177);
+        // UserInfo and the columns of it that 005 TaxReturnsMgr reads (the twin's choice of processor, A.SSD.GE, reads ResDec31)
+        public static readonly string USER_INFO_tableName = global::A.GMD.N(913), USER_INFO_SIN = global::A.GMD.N(7575), USER_INFO_FirstName = global::A.GMD.N(395574),
+            USER_INFO_LastName = global::A.GMD.N(395593), USER_INFO_ResDec31 = global::A.GMD.N(6879), USER_INFO_SpouseSIN = global::A.GMD.N(395701);
         public const string DATE_FORMAT = "yyyyMMdd";
         public const string NETFILE_SUBMIT_SECTION = "NetfileSubmit";
         public const string T1135_SECTION = "T1135";
@@ -150,7 +153,14 @@ namespace ZenleRex.TaxEngine
         public bool Loading
         {
             get { return loading; }
-            set { loading = value; }
+            set
+            {
+                bool ended = loading && !value;
+                loading = value;
+                ProvincialTaxProcessor provincial = Processor as ProvincialTaxProcessor;
+                if (ended && provincial != null)
+                    provincial.EndLoading();
+            }
         }
 
         public void SuspendProcessing(bool suspend)
@@ -223,8 +233,17 @@ namespace ZenleRex.TaxEngine
 
         public void RefreshReturn()
         {
-            foreach (DataTable table in AllTables().Where(t => !excluded.Contains(t.TableName)).ToList())
-                ProcessTable(table.TableName);
+            TaxApplication.RaiseBusy(this, true);
+            try
+            {
+                foreach (DataTable table in AllTables().Where(t => !excluded.Contains(t.TableName)).ToList())
+                    ProcessTable(table.TableName);
+            }
+            finally
+            {
+                TaxApplication.RaiseBusy(this, false);
+            }
+            TaxApplication.RaiseChanged(this);
         }
 
         partial void ProcessTable(string table);
@@ -316,6 +335,11 @@ namespace ZenleRex.TaxEngine
         }
 
         public double GetValue(string table, string column, int row)
+        {
+            return ToDouble(GetData(table, column, row));
+        }
+
+        public double GetValue(DataTable table, string column, int row)
         {
             return ToDouble(GetData(table, column, row));
         }
@@ -471,6 +495,8 @@ namespace ZenleRex.TaxEngine
             {
                 setDepth--;
             }
+            if (setDepth == 0)
+                TaxApplication.RaiseChanged(this);
         }
 
         public string GetProperty(PROPERTIES property)

@@ -821,10 +821,7 @@ namespace ZenleRex.TaxEngine2018
       declarationTp1DtP80.U28 = this.ToQCDate(this.TP80P1.L28);
       declarationTp1DtP80.U30 = this.ToQCDate(this.TP80P1.L30);
       if (this.IsChecked((DataRow) this.TP80P1, "cb_L32"))
-      {
         declarationTp1DtP80.U32 = indicateur.Item1;
-        declarationTp1DtP80.U32Specified = true;
-      }
       uint result;
       if (uint.TryParse(this.GetString((DataRow) this.TP80P1, "qcNO"), out result))
         declarationTp1DtP80.U34 = result;
@@ -1232,6 +1229,16 @@ namespace ZenleRex.TaxEngine2018
           }
         }
       }
+    }
+
+    // The column summed over the six TP-80 statements of one division (business from row 0,
+    // commission from 6, professional from 12).
+    private double GetValues(int first, DataRowCollection rows, string column)
+    {
+      double total = 0.0;
+      for (int i = first; i < first + 6 && i < rows.Count; i++)
+        total += this.ToDbl(rows[i][column]);
+      return total;
     }
   }
 }
