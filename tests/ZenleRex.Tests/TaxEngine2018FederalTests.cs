@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -51,12 +50,6 @@ namespace ZenleRex.Tests
             XmlDocument document = new XmlDocument();
             document.LoadXml(text);
             return document;
-        }
-
-        static string Text(XmlDocument document, string element)
-        {
-            XmlNodeList nodes = document.GetElementsByTagName(element, "*");
-            return nodes.Count == 0 ? null : nodes[0].InnerText;
         }
 
         [Fact]
