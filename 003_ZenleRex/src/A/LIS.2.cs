@@ -5,8 +5,6 @@ namespace A
 {
 	public abstract partial class LIS : PND
 	{
-		public abstract bool UX(string C);
-
 		/// <summary>
 		/// Carryforward schedule calculation for every row of T2091, or only for row PK when BK is
 		/// false and PK is set. The grand total in YM is then summed over all rows, so rows left

@@ -3,7 +3,8 @@ using System.Data;
 using System.Collections.Specialized;
 
 
-namespace ZenleRex.TaxEngine2018
+using ZenleRex.TaxEngine2018;
+namespace A
 {
     public abstract partial class BIS : UND
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-namespace zenlerex.taxengine2018 {
+namespace A {
 	public class ZRK : RND {
 		public ZRK (PSD C, int E) : base (C, E) {
 			AQ.C = 0.0;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using static ZenleRex.TaxEngine2018.TaxDataRep;
 
-namespace ZenleRex.TaxEngine2018.TaxDataLogic
+namespace A
 {
 	public abstract partial class LIS : PND
 	{
