@@ -4,234 +4,234 @@ namespace A
 {
     public class DMD : BIS
     {
-        public DMD(PSD PublicOneTax)
+        public DMD(TaxEngineManager PublicOneTax)
             : base(PublicOneTax) { }
-        private void PTQE3Calc(ZenleRex.TaxEngine2018.TaxDataRep.RYM RowU)
+        private void PTQE3Calc(ZenleRex.TaxEngine2018.TaxDataRep.T691Row RowU)
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.GGM RowZ = O.TS.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.GGM;
-            RowU.WM = RowU.JS;
-            RowU.OM = RowU.UN;
-            RowU.PM = RowZ.II;
-            RowU.BM = EMI( RowU.OM, RowU.PM );
-            RowU.LM = RowU.LS;
-            RowU.JM = RowU.XN;
-            RowU.UM = RowU.LM - RowU.JM;
+            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowZ = O.DataCache.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
+            RowU.L108 = RowU.L89;
+            RowU.L109 = RowU.L67;
+            RowU.L110 = RowZ.II;
+            RowU.L111 = Sub( RowU.L109, RowU.L110 );
+            RowU.L112 = RowU.L88;
+            RowU.L113 = RowU.L70;
+            RowU.L114 = RowU.L112 - RowU.L113;
             // Guards against dividing by zero. If VM is 0 or less, QM is zero.
-            if (RowU.VM > 0)
-                RowU.QM = RowU.UM * RowU.PS / RowU.VM;
+            if (RowU.L115_1 > 0)
+                RowU.L115 = RowU.L114 * RowU.L86 / RowU.L115_1;
             else
-                RowU.QM = 0;
-            RowU.GM = RowU.BM + RowU.QM;
-            RowU.XM = EMI(RowU.WM, RowU.GM);
+                RowU.L115 = 0;
+            RowU.L116 = RowU.L111 + RowU.L115;
+            RowU.L117 = Sub(RowU.L108, RowU.L116);
         }
-        private void PTQE2Calc(ZenleRex.TaxEngine2018.TaxDataRep.RYM RowU)
+        private void PTQE2Calc(ZenleRex.TaxEngine2018.TaxDataRep.T691Row RowU)
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.GGM RowZ = O.TS.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.GGM;
-            RowU.CK = RowU.PN;
-            RowU.IK = RowZ.II;
-            RowU.EK = RowU.CK - RowU.IK;
-            RowU.NK = RowU.RN;
-            RowU.MK = EMI( RowU.EK, RowU.NK );
-            RowU.KK = RowU.YM;
+            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowZ = O.DataCache.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
+            RowU.L119 = RowU.L65;
+            RowU.L120 = RowZ.II;
+            RowU.L121 = RowU.L119 - RowU.L120;
+            RowU.L122 = RowU.L59;
+            RowU.L123 = Sub( RowU.L121, RowU.L122 );
+            RowU.L124 = RowU.L118;
             // KK is the smaller of YM and MK. DK is the part of YM above that.
-            if (RowU.KK > RowU.MK) RowU.KK = RowU.MK;
-            RowU.DK = RowU.YM - RowU.KK;
+            if (RowU.L124 > RowU.L123) RowU.L124 = RowU.L123;
+            RowU.L125 = RowU.L118 - RowU.L124;
             PTQE3Calc(RowU);
-            RowU.ZK = RowU.XM;
-            RowU.RK = RowU.DK + RowU.ZK;
-            RowU.TK = RowU.RK - RowU.FK;
+            RowU.L126 = RowU.L117;
+            RowU.L127 = RowU.L125 + RowU.L126;
+            RowU.L129 = RowU.L127 - RowU.L128;
         }
-        private void PTQE1Calc(ZenleRex.TaxEngine2018.TaxDataRep.RYM RowU)
+        private void PTQE1Calc(ZenleRex.TaxEngine2018.TaxDataRep.T691Row RowU)
         {
-            RowU.AK = RowU.FI;
+            RowU.L130 = RowU.L24;
             // VD is cleared when NSI holds for MD, and is computed again at the end of this
             // method.
-            if (NSI(RowU.MD)) RowU.VD = 0.0;
-            RowU.HK = V.V;
-            RowU.WK = RowU.AK - RowU.HK;
+            if (Zero(RowU.L140_1)) RowU.L152 = 0.0;
+            RowU.L131 = V.V;
+            RowU.L132 = RowU.L130 - RowU.L131;
             // Each input is multiplied by a factor (2, 3/2, 4/3, 2) before the results are added.
             // For example, GK=300 gives BK=450.
-            RowU.PK = RowU.VK * 2.0;
-            RowU.BK = RowU.GK * 3.0 / 2.0;
-            RowU.JK = RowU.XK * 4.0 / 3.0;
-            RowU.QK = RowU.CD * 2.0;
-            RowU.ED = RowU.PK + RowU.BK + RowU.JK + RowU.UK + RowU.QK;
-            RowU.ND = RowU.WK;
-            if (RowU.ND > RowU.ED) RowU.ND = RowU.ED;
-            RowU.SD = RowU.MD * 2.0;
-            RowU.KD = RowU.TD * 2.0;
-            RowU.ZD = RowU.HD * 4.0 / 3.0;
-            RowU.RD = RowU.WD * 3.0 / 2.0;
-            RowU.FD = RowU.OD * 2.0;
-            RowU.PD = RowU.KD + RowU.ZD + RowU.RD + RowU.FD;
-            RowU.BD = EMI( RowU.SD, RowU.PD );
-            RowU.JD = RowU.ED - RowU.ND;
-            RowU.UD = RowU.BD;
-            if (RowU.UD > RowU.JD) RowU.UD = RowU.JD;
+            RowU.L133 = RowU.L133_1 * 2.0;
+            RowU.L134 = RowU.L134_1 * 3.0 / 2.0;
+            RowU.L135 = RowU.L135_1 * 4.0 / 3.0;
+            RowU.L137 = RowU.L137_1 * 2.0;
+            RowU.L138 = RowU.L133 + RowU.L134 + RowU.L135 + RowU.L136 + RowU.L137;
+            RowU.L139 = RowU.L132;
+            if (RowU.L139 > RowU.L138) RowU.L139 = RowU.L138;
+            RowU.L140 = RowU.L140_1 * 2.0;
+            RowU.L141 = RowU.L141_1 * 2.0;
+            RowU.L143 = RowU.L143_1 * 4.0 / 3.0;
+            RowU.L144 = RowU.L144_1 * 3.0 / 2.0;
+            RowU.L145 = RowU.L145_1 * 2.0;
+            RowU.L146 = RowU.L141 + RowU.L143 + RowU.L144 + RowU.L145;
+            RowU.L147 = Sub( RowU.L140, RowU.L146 );
+            RowU.L148 = RowU.L138 - RowU.L139;
+            RowU.L149 = RowU.L147;
+            if (RowU.L149 > RowU.L148) RowU.L149 = RowU.L148;
             // 80% of the remaining amount, capped at 2000. For example, UD=3000 gives 2400, which
             // is cut to 2000.
-            RowU.QD = RowU.UD * 0.8;
-            RowU.VD = RowU.QD;
-            if (RowU.VD > 2000) RowU.VD = 2000;
-            RowU.GD = RowU.ND * 0.8;
-            RowU.XD = RowU.VD + RowU.GD;
-            RowU.YD = V.Q;
-            RowU.CZ = EMI( RowU.XD, RowU.YD );
+            RowU.L151 = RowU.L149 * 0.8;
+            RowU.L152 = RowU.L151;
+            if (RowU.L152 > 2000) RowU.L152 = 2000;
+            RowU.L153 = RowU.L139 * 0.8;
+            RowU.L154 = RowU.L152 + RowU.L153;
+            RowU.L155 = V.Line253;
+            RowU.L156 = Sub( RowU.L154, RowU.L155 );
         }
-        public override String AG()
+        public override String ProcessForm()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.GGM RowD = O.TS.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.GGM;
-            ZenleRex.TaxEngine2018.TaxDataRep.RYM Row1 = O.TS.T691.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.RYM;
+            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowD = O.DataCache.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T691Row Row1 = O.DataCache.T691.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T691Row;
             if (Row1 == null) return GMD.N(6057);
             // The state of CM from the previous run decides the early return below.
-            bool BigReturned = NSI(Row1.CM);
-            Row1.N = B.IE - B.EE - V.TI;
-            Row1.K = EMI( Row1.S, Row1.M );
-            Row1.R = EMI( Row1.D, Row1.Z );
-            Row1.O = Row1.T + Row1.A + Row1.W;
-            Row1.V = Row1.B + Row1.L + Row1.U;
-            Row1.CI = EMI( Row1.P, Row1.V );
-            Row1.II = Row1.N + Row1.K + Row1.R + Row1.O + Row1.CI;
-            double AB57 = XNI(O.TS.RC310, GMD.N(5350) );
+            bool BigReturned = Zero(Row1.L95);
+            Row1.L1 = B.Line234 - B.Line235 - V.TI;
+            Row1.L4 = Sub( Row1.L2, Row1.L3 );
+            Row1.L7 = Sub( Row1.L5, Row1.L6 );
+            Row1.L11 = Row1.L8 + Row1.L9 + Row1.L10;
+            Row1.L15 = Row1.L13 + Row1.L14A + Row1.L14B;
+            Row1.L16 = Sub( Row1.L12, Row1.L15 );
+            Row1.L17A = Row1.L1 + Row1.L4 + Row1.L7 + Row1.L11 + Row1.L16;
+            double AB57 = GetValue(O.DataCache.RC310, GMD.N(5350) );
             if (AB57 < 0.0) AB57 = 0.0;
-            Row1.EI = XNI(GMD.N(1369), GMD.N(403350) ) + AB57;
-            Row1.DI = XNI(GMD.N(16744), GMD.N(5030) ) + XNI(GMD.N(16744), GMD.N(5261) );
+            Row1.L17 = GetValue(GMD.N(1369), GMD.N(403350) ) + AB57;
+            Row1.L21 = GetValue(GMD.N(16744), GMD.N(5030) ) + GetValue(GMD.N(16744), GMD.N(5261) );
             // A negative EI zeroes RI, HI, FI and TI, but AI is still set from II.MI.
-            if (Row1.EI < 0.0)
+            if (Row1.L17 < 0.0)
             {
-                Row1.RI = 0.0;
-                Row1.HI = 0.0;
-                Row1.FI = 0.0;
-                Row1.AI = II.MI;
-                Row1.TI = 0.0;
+                Row1.L23 = 0.0;
+                Row1.L25 = 0.0;
+                Row1.L24 = 0.0;
+                Row1.Lb = II.Line127;
+                Row1.La = 0.0;
             }
             else
             {
-                Row1.RI = Row1.NI + Row1.MI + Row1.DI + Row1.ZI;
-                Row1.FI = Row1.EI - Row1.RI;
-                Row1.TI = Row1.FI * 0.3;
-                Row1.AI = II.MI;
+                Row1.L23 = Row1.L18 + Row1.L19 + Row1.L21 + Row1.L22;
+                Row1.L24 = Row1.L17 - Row1.L23;
+                Row1.La = Row1.L24 * 0.3;
+                Row1.Lb = II.Line127;
                 // A positive FI uses 30% of it directly. Otherwise HI is capped at AI.
-                if (Row1.FI > 0.0) Row1.HI = Row1.TI;
+                if (Row1.L24 > 0.0) Row1.L25 = Row1.La;
                 else
                 {
-                    Row1.HI = Row1.TI;
-                    if (Row1.HI > Row1.AI) Row1.HI = Row1.AI;
+                    Row1.L25 = Row1.La;
+                    if (Row1.L25 > Row1.Lb) Row1.L25 = Row1.Lb;
                 }
             }
-            Row1.WI = V.S;
-            Row1.BI = VSI(GMD.N(1185), GMD.N(3925) ) + XNI(GMD.N(5054), GMD.N(5065) ) * 0.5;
-            Row1.UI = Row1.BI;
-            Row1.QI = Row1.JI;
-            Row1.VI = EMI( Row1.UI, Row1.QI );
-            Row1.GI = Row1.VI * 0.4;
-            Row1.XI = Row1.JI + Row1.GI;
-            Row1.YI = EMI( Row1.BI, Row1.XI );
-            Row1.CE = VSI(GMD.N(1185), GMD.N(13427) );
-            Row1.NE = Row1.CE + Row1.IE + Row1.EE;
-            Row1.SE = Row1.NE * 0.6;
-            Row1.RE = Row1.DE + Row1.ZE;
-            Row1.FE = Row1.II + Row1.HI + Row1.WI + Row1.YI + Row1.SE + Row1.RE;
-            Row1.UE = II.L;
-            Row1.HE = II.Q;
-            Row1.WE = Row1.HE * 0.137931;
-            Row1.JE = EMI( Row1.UE, Row1.HE );
-            Row1.BE = Row1.JE * 0.275362;
-            Row1.TE = Row1.WE + Row1.BE;
-            Row1.QE = B.V;
-            Row1.AE = Row1.QE * 0.6;
+            Row1.L26 = V.S;
+            Row1.L29 = GetMultiValue(GMD.N(1185), GMD.N(3925) ) + GetValue(GMD.N(5054), GMD.N(5065) ) * 0.5;
+            Row1.L31 = Row1.L29;
+            Row1.L32 = Row1.L30;
+            Row1.L33 = Sub( Row1.L31, Row1.L32 );
+            Row1.L34 = Row1.L33 * 0.4;
+            Row1.L35 = Row1.L30 + Row1.L34;
+            Row1.L36 = Sub( Row1.L29, Row1.L35 );
+            Row1.L37 = GetMultiValue(GMD.N(1185), GMD.N(13427) );
+            Row1.L40 = Row1.L37 + Row1.L38 + Row1.L39;
+            Row1.L41 = Row1.L40 * 0.6;
+            Row1.L42 = Row1.L6792e + Row1.L6792f;
+            Row1.L43 = Row1.L17A + Row1.L25 + Row1.L26 + Row1.L36 + Row1.L41 + Row1.L42;
+            Row1.L44_1 = II.Line120;
+            Row1.Le_1 = II.Line180;
+            Row1.Le = Row1.Le_1 * 0.137931;
+            Row1.Lf_1 = Sub( Row1.L44_1, Row1.Le_1 );
+            Row1.Lf = Row1.Lf_1 * 0.275362;
+            Row1.L44 = Row1.Le + Row1.Lf;
+            Row1.L45_1 = B.V;
+            Row1.L45 = Row1.L45_1 * 0.6;
             // PTQE1Calc must run before VE reads CZ.
             PTQE1Calc(Row1);
-            Row1.VE = Row1.CZ;
-            Row1.GE = Row1.TE + Row1.AE + Row1.VE;
-            Row1.XE = EMI( Row1.FE, Row1.GE );
-            Row1.YE = 40000;
+            Row1.L46 = Row1.L156;
+            Row1.L47 = Row1.L44 + Row1.L45 + Row1.L46;
+            Row1.L48 = Sub( Row1.L43, Row1.L47 );
+            Row1.L49 = 40000;
             // An exemption of 40000 is taken off first, then 15% is applied. For example,
             // XE=100000 gives CN=60000 and EN=9000.
-            Row1.CN = EMI( Row1.XE, Row1.YE );
-            Row1.IN = Row1.CN;
-            Row1.EN = Row1.IN * 0.15;
-            Row1.MN = L.OS;
-            Row1.KN = L.QE + L.XE + L.DN + L.ZN;
-            Row1.DN = Row1.KN * 0.15;
-            Row1.ZN = Row1.MN - Row1.DN + U.B;
-            Row1.RN = EMI( Row1.EN, Row1.ZN );
-            Row1.FN = U.S;
-            Row1.TN = L.OS;
-            Row1.AN = U.K;
-            Row1.HN = U.D;
-            Row1.WN = Row1.TN + Row1.AN + Row1.HN;
-            Row1.PN = EMI( Row1.FN, Row1.WN );
+            Row1.L50 = Sub( Row1.L48, Row1.L49 );
+            Row1.L51 = Row1.L50;
+            Row1.L53 = Row1.L51 * 0.15;
+            Row1.L54 = L.OS;
+            Row1.L55 = L.Line314 + L.Line318 + L.DN + L.Line326;
+            Row1.L57 = Row1.L55 * 0.15;
+            Row1.L58 = Row1.L54 - Row1.L57 + U.B;
+            Row1.L59 = Sub( Row1.L53, Row1.L58 );
+            Row1.L60 = U.S;
+            Row1.L61 = L.OS;
+            Row1.L62 = U.K;
+            Row1.L63 = U.D;
+            Row1.L64 = Row1.L61 + Row1.L62 + Row1.L63;
+            Row1.L65 = Sub( Row1.L60, Row1.L64 );
             // PTQE2Calc fills KK, which is read on the next line. It calls PTQE3Calc, which reads
             // UN, LS and XN, and those are only assigned further down in this method, so it uses
             // the values the row held before.
             PTQE2Calc(Row1);
-            Row1.JN = Row1.KK;
-            Row1.UN = Row1.PN - Row1.JN;
-            Row1.XN = XNI(GMD.N(3822), GMD.N(5541) );
-            Row1.VN = XNI(GMD.N(7835), GMD.N(403365) );
-            Row1.GN = Row1.UN + Row1.QN + Row1.VN;
-            Row1.CS = Row1.XN + Row1.YN;
-            Row1.IS = EMI( Row1.GN, Row1.CS );
-            Row1.ES = U.V;
-            if (CI.EI.Equals(GMD.N(394891) ) )
-                Row1.SS = 0.0;
+            Row1.L66 = Row1.L124;
+            Row1.L67 = Row1.L65 - Row1.L66;
+            Row1.L70 = GetValue(GMD.N(3822), GMD.N(5541) );
+            Row1.L68_1 = GetValue(GMD.N(7835), GMD.N(403365) );
+            Row1.L69 = Row1.L67 + Row1.L68 + Row1.L68_1;
+            Row1.L72 = Row1.L70 + Row1.L71;
+            Row1.L73 = Sub( Row1.L69, Row1.L72 );
+            Row1.L74 = U.Line410;
+            if (CI.ResDec31.Equals(GMD.N(394891) ) )
+                Row1.L75 = 0.0;
             else
-                Row1.SS = XNI(GMD.N(7835), GMD.N(15428) );
-            Row1.MS = U.EI;
-            Row1.KS = Row1.ES + Row1.SS + Row1.MS;
-            Row1.ZS = EMI( Row1.IS, Row1.KS );
-            Row1.RS = XNI(GMD.N(3822), GMD.N(403376) );
-            Row1.FS = XNI(GMD.N(3822), GMD.N(385501) );
-            Row1.TS = Row1.RS + Row1.FS;
-            Row1.AS = Row1.TS * 0.15;
-            Row1.WS = XNI(GMD.N(3822), GMD.N(5030) );
-            Row1.HS = Row1.WS * 0.666666;
-            Row1.PS = Row1.HS + Row1.OS;
-            Row1.BS = Row1.AS;
-            if (Row1.BS > Row1.PS) Row1.BS = Row1.PS;
-            Row1.LS = Row1.BS;
+                Row1.L75 = GetValue(GMD.N(7835), GMD.N(15428) );
+            Row1.L76 = U.EI;
+            Row1.L77 = Row1.L74 + Row1.L75 + Row1.L76;
+            Row1.L78 = Sub( Row1.L73, Row1.L77 );
+            Row1.L79 = GetValue(GMD.N(3822), GMD.N(403376) );
+            Row1.L80 = GetValue(GMD.N(3822), GMD.N(385501) );
+            Row1.L81 = Row1.L79 + Row1.L80;
+            Row1.L83 = Row1.L81 * 0.15;
+            Row1.L84_1 = GetValue(GMD.N(3822), GMD.N(5030) );
+            Row1.L84 = Row1.L84_1 * 0.666666;
+            Row1.L86 = Row1.L84 + Row1.L85;
+            Row1.L87 = Row1.L83;
+            if (Row1.L87 > Row1.L86) Row1.L87 = Row1.L86;
+            Row1.L88 = Row1.L87;
             // LS is never below XN.
-            if (Row1.LS < Row1.XN) Row1.LS = Row1.XN;
-            Row1.JS = Row1.RN;
-            Row1.QS = Row1.LS;
-            Row1.VS = EMI( Row1.JS, Row1.QS );
-            Row1.GS = Row1.ZS;
-            Row1.XS = Row1.QN;
-            Row1.YS = EMI( Row1.GS, Row1.XS );
-            Row1.CM = EMI( Row1.VS, Row1.YS );
+            if (Row1.L88 < Row1.L70) Row1.L88 = Row1.L70;
+            Row1.L89 = Row1.L59;
+            Row1.L90 = Row1.L88;
+            Row1.L91 = Sub( Row1.L89, Row1.L90 );
+            Row1.L92 = Row1.L78;
+            Row1.L93 = Row1.L68;
+            Row1.L94 = Sub( Row1.L92, Row1.L93 );
+            Row1.L95 = Sub( Row1.L91, Row1.L94 );
             // When O.WE is set, CM is forced to zero.
-            if (O.WE) Row1.CM = 0.0;
-            if (NSI(Row1.CM))
+            if (O.IsDeceased) Row1.L95 = 0.0;
+            if (Zero(Row1.L95))
             {
                 // Twelve columns, with suffixes 96 to 107, are zeroed when NSI holds for CM.
                 for (int i = 96; i < 108; i++) Row1[GMD.N(382766)+ Convert.ToString(i)] = 0.0;
-                Row1.EM = RowD.OI;
-                Row1.DM = RowD.OI;
-                Row1.AM = RowD.JI;
+                Row1.L97 = RowD.OI;
+                Row1.L101 = RowD.OI;
+                Row1.L106 = RowD.JI;
                 // Returns early only if CM did not meet NSI before this run. Otherwise execution
                 // falls through to the final return value.
                 if (!BigReturned) return GMD.N(6057);
             }
             else
             {
-                Row1.IM = Row1.UN;
-                Row1.SM = Row1.JS;
-                Row1.RM = Row1.VS;
-                Row1.EM = RowD.OI;
-                Row1.NM = EMI( Row1.IM, Row1.EM );
-                Row1.KM = Row1.NM;
+                Row1.L96 = Row1.L67;
+                Row1.L99 = Row1.L89;
+                Row1.L103 = Row1.L91;
+                Row1.L97 = RowD.OI;
+                Row1.L98 = Sub( Row1.L96, Row1.L97 );
+                Row1.L100 = Row1.L98;
                 // KM is at least SM, and HM is at least AM.
-                if (Row1.KM < Row1.SM) Row1.KM = Row1.SM;
-                Row1.DM = RowD.OI;
-                Row1.ZM = Row1.KM + Row1.DM;
-                Row1.TM = Row1.RM + Row1.FM;
-                Row1.AM = RowD.JI;
-                Row1.HM = Row1.TM;
-                if (Row1.HM < Row1.AM) Row1.HM = Row1.AM;
-                if (ISI(Row1.CM))
+                if (Row1.L100 < Row1.L99) Row1.L100 = Row1.L99;
+                Row1.L101 = RowD.OI;
+                Row1.L102 = Row1.L100 + Row1.L101;
+                Row1.L105 = Row1.L103 + Row1.L104;
+                Row1.L106 = RowD.JI;
+                Row1.L107 = Row1.L105;
+                if (Row1.L107 < Row1.L106) Row1.L107 = Row1.L106;
+                if (Nzero(Row1.L95))
                 {
-                    U.KI = Row1.HM;
+                    U.KI = Row1.L107;
                     return GMD.N(6057);
                 }
             }

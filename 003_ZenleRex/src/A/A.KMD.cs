@@ -4,47 +4,47 @@ namespace A
 {
     public class KMD : BIS
     {
-        public KMD(PSD PublicOneTax)
+        public KMD(TaxEngineManager PublicOneTax)
             : base(PublicOneTax) { }
-        public override String AG()
+        public override String ProcessForm()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.MCK RowX = O.TS.UserSchedule3.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.MCK;
-            ZenleRex.TaxEngine2018.TaxDataRep.MYM RowU = O.TS.T657P1.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.MYM;
-            ZenleRex.TaxEngine2018.TaxDataRep.KYM Ruw = O.TS.T657P2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.KYM;
-            ZenleRex.TaxEngine2018.TaxDataRep.DYM RtU = O.TS.T657P2_1.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.DYM;
-            ZenleRex.TaxEngine2018.TaxDataRep.ZYM Rvw = O.TS.T657P3.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.ZYM;
-            ZenleRex.TaxEngine2018.TaxDataRep.RXM RowD = O.TS.T2017.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.RXM;
+            ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row RowX = O.DataCache.UserSchedule3.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T657P1Row RowU = O.DataCache.T657P1.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T657P1Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T657P2Row Ruw = O.DataCache.T657P2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T657P2Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T657P2_1Row RtU = O.DataCache.T657P2_1.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T657P2_1Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T657P3Row Rvw = O.DataCache.T657P3.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T657P3Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T2017Row RowD = O.DataCache.T2017.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T2017Row;
             if (RowU == null || Ruw == null || Rvw == null) return GMD.N(6057);
             // Items 5 to 14 are each computed with EMI from a pair of columns whose names are
             // built by concatenation. The results are stored and summed into WI.
-            Rvw.BE = EMI(Rvw.RI, Rvw.QI);
-            Rvw.JE = EMI(Rvw.FI, Rvw.VI);
+            Rvw.F8 = Sub(Rvw.C1, Rvw.D1);
+            Rvw.F9 = Sub(Rvw.C2, Rvw.D2);
             String at;
             double Total = 0.0;
             double AB68;
             for (int i = 5; i <= 14; ++i)
             {
                 at = Convert.ToString(i);
-                AB68 = EMI(Convert.ToDouble(Rvw[GMD.N(1901) + at]), Convert.ToDouble(Rvw[GMD.N(452) + at]));
+                AB68 = Sub(Convert.ToDouble(Rvw[GMD.N(1901) + at]), Convert.ToDouble(Rvw[GMD.N(452) + at]));
                 Rvw[GMD.N(416) + at] = AB68;
                 Total += AB68;
             }
             RowU.WI = Total;
             // Some inputs are reduced before they are added: KS and SS by a third, IS by a
             // quarter, and FS is subtracted.
-            Rvw.ZS = Rvw.KS / 3.0;
-            Rvw.MS = Rvw.SS / 3.0;
-            Rvw.ES = Rvw.IS * 0.25;
-            Rvw.AS = Rvw.CS + Rvw.IS - Rvw.ES + Rvw.SS - Rvw.MS + Rvw.KS - Rvw.ZS +
-                     Rvw.RS - Rvw.FS + Rvw.TS;
-            RowU.N = RowX.CI + RowX.GI + RowX.BE + RowD.O + RowD.II;
+            Rvw.Lg = Rvw.Lf / 3.0;
+            Rvw.Le = Rvw.Ld / 3.0;
+            Rvw.Lc = Rvw.Lb * 0.25;
+            Rvw.Lk = Rvw.La + Rvw.Lb - Rvw.Lc + Rvw.Ld - Rvw.Le + Rvw.Lf - Rvw.Lg +
+                     Rvw.Lh - Rvw.Li + Rvw.Lj;
+            RowU.N = RowX.Line107 + RowX.Line110 + RowX.BE + RowD.O + RowD.II;
             RowU.M = RowU.N;
             RowU.S = RowU.M * 0.5;
             RowU.K = 0.0;
             RowU.D = RowU.S + RowU.K;
             // The half-share of combined gains never goes below zero.
             if (RowU.D < 0.0) RowU.D = 0.0;
-            double AB57 = XNI(O.TS.RC310, GMD.N(403322));
+            double AB57 = GetValue(O.DataCache.RC310, GMD.N(403322));
             if (AB57 < 0.0) AB57 = 0.0;
             RowU.Z = RowX.CD + AB57;
             RowU.T = RowX.JK;
@@ -56,29 +56,29 @@ namespace A
             if (RowU.O < 0.0) RowU.O = 0.0;
             // P takes the smaller of D and O.
             RowU.P = RowU.D < RowU.O ? RowU.D : RowU.O;
-            RowU.L = V.Q;
+            RowU.L = V.Line253;
             if (RowU.L > RowU.A) RowU.L = RowU.A;
             if (RowU.L < 0.0) RowU.L = 0.0;
-            RowU.U = XNI(GMD.N(4847), GMD.N(4982) );
-            RowU.B = EMI(RowU.L, RowU.U);
+            RowU.U = GetValue(GMD.N(4847), GMD.N(4982) );
+            RowU.B = Sub(RowU.L, RowU.U);
             RowU.Q = B.V;
             RowU.V = RowU.B + RowU.Q;
-            RowU.CI = EMI(RowU.P, RowU.V);
+            RowU.CI = Sub(RowU.P, RowU.V);
             RowU.RI = RowU.P + RowU.FI;
             RowU.TI = RowU.II + RowU.EI + RowU.NI + RowU.MI + RowU.KI + RowU.DI + RowU.ZI + RowU.RI;
             RowU.OI = RowU.V;
-            RowU.PI = XNI(GMD.N(4847), GMD.N(15260));
+            RowU.PI = GetValue(GMD.N(4847), GMD.N(15260));
             RowU.JI = RowU.AI + RowU.HI + RowU.WI + RowU.OI + RowU.PI + RowU.BI;
-            RowU.UI = EMI(RowU.TI, RowU.JI);
+            RowU.UI = Sub(RowU.TI, RowU.JI);
             double dEndChange = 0.0;
             // The yearly limit blocks run in a fixed order. Each block starts from the amount
             // carried forward by the previous block, using Ruw.P, Ruw.MI, Ruw.BI, Ruw.ZS, Ruw.EE,
             // Ruw.HE and so on. Reordering them changes the result.
-            if (RowU.TM() || !RowU.QI.StartsWith(GMD.N(7217)))
+            if (RowU.IsQINull() || !RowU.QI.StartsWith(GMD.N(7217)))
             {
                 Ruw.N = 375000;
-                Ruw.S = Rvw.AS;
-                Ruw.M = EMI(Ruw.N, Ruw.S);
+                Ruw.S = Rvw.Lk;
+                Ruw.M = Sub(Ruw.N, Ruw.S);
                 Ruw.D = RowD.Z;
                 Ruw.Z = RowD.II;
                 Ruw.R = Ruw.D + Ruw.Z;
@@ -89,11 +89,11 @@ namespace A
             }
             else
                 Ruw.P = 0.0;
-            if (RowU.HM() || !RowU.VI.StartsWith(GMD.N(7217)))
+            if (RowU.IsVINull() || !RowU.VI.StartsWith(GMD.N(7217)))
             {
                 Ruw.B = 400000;
-                Ruw.L = Rvw.AS;
-                Ruw.U = EMI(Ruw.B, Ruw.L);
+                Ruw.L = Rvw.Lk;
+                Ruw.U = Sub(Ruw.B, Ruw.L);
                 Ruw.Q = RowD.Z;
                 Ruw.V = RowD.II;
                 Ruw.II = Ruw.Q + Ruw.V;
@@ -114,11 +114,11 @@ namespace A
                 Ruw.MI = Ruw.EI + Ruw.NI;
                 dEndChange = Ruw.MI;
             }
-            if (RowU.OM() || !RowU.GI.StartsWith(GMD.N(7217)))
+            if (RowU.IsGINull() || !RowU.GI.StartsWith(GMD.N(7217)))
             {
                 Ruw.KI = 406800;
-                Ruw.DI = Rvw.AS;
-                Ruw.ZI = EMI(Ruw.KI, Ruw.DI);
+                Ruw.DI = Rvw.Lk;
+                Ruw.ZI = Sub(Ruw.KI, Ruw.DI);
                 Ruw.TI = RowD.O;
                 Ruw.AI = RowD.II;
                 Ruw.HI = Ruw.TI + Ruw.AI;
@@ -127,7 +127,7 @@ namespace A
                 Ruw.OI = Ruw.ZI;
                 if (Ruw.OI > Ruw.WI) Ruw.OI = Ruw.WI;
                 Ruw.PI = Ruw.MI;
-                if (NSI(Ruw.PI)) Ruw.PI = Ruw.P;
+                if (Zero(Ruw.PI)) Ruw.PI = Ruw.P;
                 if (Ruw.PI < 0.0) Ruw.PI = 0.0;
                 Ruw.BI = Ruw.OI + Ruw.PI;
                 dEndChange = Ruw.BI;
@@ -136,19 +136,19 @@ namespace A
             {
                 Ruw.OI = 0.0;
                 Ruw.PI = Ruw.MI;
-                if (NSI(Ruw.PI)) Ruw.PI = Ruw.P;
+                if (Zero(Ruw.PI)) Ruw.PI = Ruw.P;
                 if (Ruw.PI < 0.0) Ruw.PI = 0.0;
                 Ruw.BI = Ruw.OI + Ruw.PI;
                 dEndChange = Ruw.BI;
             }
-            if (RowU.BM() || !RowU.XI.StartsWith(GMD.N(7217)))
+            if (RowU.IsXINull() || !RowU.XI.StartsWith(GMD.N(7217)))
             {
                 Ruw.XN = 500000;
-                Ruw.YN = Rvw.AS;
-                Ruw.CS = EMI(Ruw.XN, Ruw.YN);
+                Ruw.YN = Rvw.Lk;
+                Ruw.CS = Sub(Ruw.XN, Ruw.YN);
                 Ruw.ES = RowD.A;
                 // NMI is given ES and 0.5, where other blocks multiply by 0.5 directly.
-                Ruw.IS = NMI(Ruw.ES, 0.5);
+                Ruw.IS = DolMultiply(Ruw.ES, 0.5);
                 Ruw.SS = Ruw.CS;
                 if (Ruw.SS > Ruw.IS) Ruw.SS = Ruw.IS;
                 Ruw.MS = Ruw.BI;
@@ -165,13 +165,13 @@ namespace A
                 Ruw.ZS = Ruw.KS;
                 dEndChange = Ruw.ZS;
             }
-            if (RowU.JM() || !RowU.YI.StartsWith(GMD.N(7217)))
+            if (RowU.IsYINull() || !RowU.YI.StartsWith(GMD.N(7217)))
             {
                 Ruw.JI = 412088;
-                Ruw.UI = Rvw.AS;
+                Ruw.UI = Rvw.Lk;
                 // This limit is reduced by the amount already carried (dEndChange), not by Rvw.AS,
                 // even though UI is set to Rvw.AS.
-                Ruw.QI = EMI(Ruw.JI, dEndChange);
+                Ruw.QI = Sub(Ruw.JI, dEndChange);
                 Ruw.VI = RowD.A;
                 Ruw.GI = RowD.II;
                 Ruw.XI = Ruw.VI + Ruw.GI;
@@ -190,11 +190,11 @@ namespace A
                 Ruw.EE = Ruw.CE + Ruw.IE;
                 dEndChange = Ruw.EE;
             }
-            if (RowU.QM() || !RowU.CE.StartsWith(GMD.N(7217)))
+            if (RowU.IsCENull() || !RowU.CE.StartsWith(GMD.N(7217)))
             {
                 Ruw.SE = 500000;
-                Ruw.ME = Rvw.AS;
-                Ruw.KE = EMI(Ruw.SE, Ruw.ME + Ruw.EE);
+                Ruw.ME = Rvw.Lk;
+                Ruw.KE = Sub(Ruw.SE, Ruw.ME + Ruw.EE);
                 Ruw.DE = RowD.A;
                 Ruw.RE = Ruw.DE * 0.5;
                 if (Ruw.RE < 0.0) Ruw.RE = 0.0;
@@ -216,11 +216,11 @@ namespace A
                 Ruw.HE = Ruw.AE;
             }
             dEndChange = Ruw.HE;
-            if (RowU.GM() || !RowU.IE.StartsWith(GMD.N(7217)))
+            if (RowU.IsIENull() || !RowU.IE.StartsWith(GMD.N(7217)))
             {
                 RtU.N = 417858;
-                RtU.S = Rvw.AS;
-                RtU.M = EMI(RtU.N, RtU.S);
+                RtU.S = Rvw.Lk;
+                RtU.M = Sub(RtU.N, RtU.S);
                 RtU.K = RowD.A;
                 RtU.D = RowD.II;
                 RtU.Z = RtU.K + RtU.D;
@@ -244,8 +244,8 @@ namespace A
                 ASI(RtU.W, RtU.M))
             {
                 RtU.O = 500000;
-                RtU.P = Rvw.AS;
-                RtU.B = EMI(RtU.O, RtU.P);
+                RtU.P = Rvw.Lk;
+                RtU.B = Sub(RtU.O, RtU.P);
                 RtU.L = RowD.A;
                 RtU.U = RtU.L * 0.5;
                 RtU.Q = RtU.B;
@@ -264,13 +264,13 @@ namespace A
                 RtU.II = RtU.CI;
                 dEndChange = RtU.II;
             }
-            if (RowU.IK() || !RowU.NE.StartsWith(GMD.N(7217)))
+            if (RowU.IsNENull() || !RowU.NE.StartsWith(GMD.N(7217)))
             {
                 Ruw.WE = 424126;
-                Ruw.BE = Rvw.AS;
-                Ruw.JE = EMI(Ruw.WE, Ruw.BE + dEndChange);
-                Ruw.UE = RowX.CI;
-                Ruw.QE = RowX.GI;
+                Ruw.BE = Rvw.Lk;
+                Ruw.JE = Sub(Ruw.WE, Ruw.BE + dEndChange);
+                Ruw.UE = RowX.Line107;
+                Ruw.QE = RowX.Line110;
                 Ruw.VE = RowX.BE;
                 Ruw.GE = RowD.A;
                 Ruw.XE = RowD.II;
@@ -293,9 +293,9 @@ namespace A
                 ASI(Ruw.DN, Ruw.JE))
             {
                 Ruw.ZN = 500000;
-                Ruw.RN = Rvw.AS;
-                Ruw.FN = EMI(Ruw.ZN, Ruw.RN + Ruw.DN);
-                Ruw.TN = RowX.GI;
+                Ruw.RN = Rvw.Lk;
+                Ruw.FN = Sub(Ruw.ZN, Ruw.RN + Ruw.DN);
+                Ruw.TN = RowX.Line110;
                 Ruw.AN = RowX.BE;
                 Ruw.HN = RowD.A;
                 Ruw.WN = Ruw.TN + Ruw.AN + Ruw.HN;
@@ -311,8 +311,8 @@ namespace A
                 // TMI is passed the row and a field name. When it returns false, RI is set to the
                 // smallest of CI, UI and the running total. When O.FS is false, RI is also never
                 // allowed above that minimum.
-                if (!TMI(Ruw, GMD.N(403333) )) Ruw.RI = Total;
-                if (!O.FS && Total < Ruw.RI) Ruw.RI = Total;
+                if (!IsChecked(Ruw, GMD.N(403333) )) Ruw.RI = Total;
+                if (!O.Loading && Total < Ruw.RI) Ruw.RI = Total;
             }
             else
             {
@@ -321,8 +321,8 @@ namespace A
                 Total = RowU.CI;
                 if (Total > RowU.UI) Total = RowU.UI;
                 if (Total > Ruw.DN) Total = Ruw.DN;
-                if (!TMI(Ruw, GMD.N(403333) )) Ruw.RI = Total;
-                if (!O.FS && Ruw.RI > Total) Ruw.RI = Total;
+                if (!IsChecked(Ruw, GMD.N(403333) )) Ruw.RI = Total;
+                if (!O.Loading && Ruw.RI > Total) Ruw.RI = Total;
             }
             V.V = Ruw.RI;
             return GMD.N(6057);

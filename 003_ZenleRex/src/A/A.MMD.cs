@@ -5,18 +5,18 @@ namespace A
 {
     public class MMD : BIS
     {
-        public MMD(PSD PublicOneTax)
+        public MMD(TaxEngineManager PublicOneTax)
             : base(PublicOneTax) { }
-        private void BadNumberCheck(ZenleRex.TaxEngine2018.TaxDataRep.GXM PrintSet5)
+        private void BadNumberCheck(ZenleRex.TaxEngine2018.TaxDataRep.T2222Row PrintSet5)
         {
             // Exits with no totals written when there is no attachment row at the current index P.
-            ZenleRex.TaxEngine2018.TaxDataRep.XXM RowX = O.TS.T2222Att.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.XXM;
+            ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow RowX = O.DataCache.T2222Att.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow;
             if (RowX == null) return;
             double ChildATotal = 0.0;
             double ChildBTotal = 0.0;
             // If the attachment table is missing, both totals stay zero and are still written to
             // PrintSet5 below.
-            DataTable dtAttch = O.WS(GMD.N(6471));
+            DataTable dtAttch = O.FindTable(GMD.N(6471));
             if (dtAttch != null)
             {
                 try
@@ -26,15 +26,15 @@ namespace A
                     // gathered so far.
                     for (int i = 0; i < dtAttch.Rows.Count; i++)
                     {
-                        RowX = O.TS.T2222Att.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.XXM;
+                        RowX = O.DataCache.T2222Att.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow;
                         if (RowX != null)
                         {
                             // Only runs when V() returns false. The code is normalised to upper
                             // case, and anything other than GMD.N(1901) or GMD.N(1904) is replaced
                             // with GMD.N(6168), so the checks below see one of three values.
-                            if (!RowX.V())
+                            if (!RowX.IsZoneNull())
                             {
-                                String aaa = RowX.M;
+                                String aaa = RowX.Zone;
                                 if (aaa.Length > 0) aaa = aaa.ToUpper();
                                 if (!aaa.Equals(GMD.N(1901)))
                                 {
@@ -42,17 +42,17 @@ namespace A
                                 }
                                 // Writes back only when the value changed, so an unchanged row is
                                 // not marked as modified.
-                                if (!RowX.M.Equals(aaa)) RowX.M = aaa;
+                                if (!RowX.Zone.Equals(aaa)) RowX.Zone = aaa;
                             }
-                            if (!RowX.V())
+                            if (!RowX.IsZoneNull())
                             {
-                                if (RowX.M.Equals(GMD.N(1901)))
+                                if (RowX.Zone.Equals(GMD.N(1901)))
                                 {
                                     // The amount is Z capped by both R and T. For example, Z=900,
                                     // R=700, T=800 gives A=700, and W is cleared so the row counts
                                     // only toward the first total.
-                                    RowX.W = 0.0; RowX.A = RowX.Z;
-                                    if (RowX.A > RowX.R) RowX.A = RowX.R;
+                                    RowX.W = 0.0; RowX.A = RowX.Col5;
+                                    if (RowX.A > RowX.Col5) RowX.A = RowX.Col5;
                                     if (RowX.A > RowX.T) RowX.A = RowX.T;
                                     ChildATotal += RowX.A;
                                     // The continue skips the reset at the bottom, which would
@@ -60,13 +60,13 @@ namespace A
                                     continue;
                                 }
                             }
-                            if (!RowX.V())
+                            if (!RowX.IsZoneNull())
                             {
-                                if (RowX.M.Equals(GMD.N(1904)))
+                                if (RowX.Zone.Equals(GMD.N(1904)))
                                 {
                                     // Same capping as above, mirrored into W, with A cleared.
-                                    RowX.A = 0.0; RowX.W = RowX.Z;
-                                    if (RowX.W > RowX.R) RowX.W = RowX.R;
+                                    RowX.A = 0.0; RowX.W = RowX.Col5;
+                                    if (RowX.W > RowX.Col5) RowX.W = RowX.Col5;
                                     if (RowX.W > RowX.T) RowX.W = RowX.T;
                                     ChildBTotal += RowX.W;
                                     continue;
@@ -85,18 +85,18 @@ namespace A
             PrintSet5.MN = ChildATotal;
             PrintSet5.KN = ChildBTotal;
         }
-        public override String AG()
+        public override String ProcessForm()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.GXM RowX = O.TS.T2222.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.GXM;
+            ZenleRex.TaxEngine2018.TaxDataRep.T2222Row RowX = O.DataCache.T2222.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T2222Row;
             if (RowX == null) return GMD.N(6057);
             int Year, Day;
-            Year = PSD.E;
-            // Periods are clipped at 31 December of year PSD.E unless O.UE supplies a different
+            Year = TaxEngineManager.TAX_YEAR;
+            // Periods are clipped at 31 December of year TaxEngineManager.E unless O.UE supplies a different
             // end date in O.QE.
             DateTime dtTrial = new DateTime(Year, 12, 31);
-            if (O.UE)
+            if (O.IsBankrupt)
             {
-                dtTrial = O.QE;
+                dtTrial = O.PreBankruptDate;
             }
             int LongChildA = 0;
             int LongChildB = 0;
@@ -112,8 +112,8 @@ namespace A
             int ai;
             int bi;
             int SkipMonth;
-            String stChildA1 = YNI(RowX, GMD.N(403256));
-            String stChildA2 = YNI(RowX, GMD.N(403269));
+            String stChildA1 = GetString(RowX, GMD.N(403256));
+            String stChildA2 = GetString(RowX, GMD.N(403269));
             int iMonthSpanA = -1;
             int iMonthSpanB = -1;
             // Dates must be exactly eight characters. The substrings below read them as a
@@ -129,9 +129,9 @@ namespace A
                         // the months already spent: 12 if two or more years back, otherwise the
                         // months from the start month to December. A start in month 10 adds
                         // 12-10+1=3.
-                        if (!stChildA1.Substring(0, 4).Equals(PSD.N))
+                        if (!stChildA1.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST))
                         {
-                            if (Convert.ToInt32(stChildA1.Substring(0, 4)) < PSD.E - 1)
+                            if (Convert.ToInt32(stChildA1.Substring(0, 4)) < TaxEngineManager.TAX_YEAR - 1)
                             {
                                 SkipMonth = 12;
                             }
@@ -139,16 +139,16 @@ namespace A
                             {
                                 SkipMonth = 12 - Convert.ToInt32(stChildA1.Substring(4, 2)) + 1;
                             }
-                            stChildA1 = PSD.N + GMD.N(17144);
+                            stChildA1 = TaxEngineManager.TAX_YEARST + GMD.N(17144);
                         }
                         // An end in the following year is pulled back into the tax year, and its
                         // month number is added to SkipMonth.
-                        if (!stChildA2.Substring(0, 4).Equals(PSD.N))
+                        if (!stChildA2.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST))
                         {
-                            if (Convert.ToInt32(stChildA2.Substring(0, 4)) == PSD.E + 1)
+                            if (Convert.ToInt32(stChildA2.Substring(0, 4)) == TaxEngineManager.TAX_YEAR + 1)
                             {
                                 SkipMonth += Convert.ToInt32(stChildA2.Substring(4, 2));
-                                stChildA2 = PSD.N + GMD.N(17158);
+                                stChildA2 = TaxEngineManager.TAX_YEARST + GMD.N(17158);
                             }
                         }
                         ai = Convert.ToInt32(stChildA1.Substring(4, 2));
@@ -176,18 +176,18 @@ namespace A
                                     if ((bi - ai + 1 + SkipMonth) < 6)
                                     {
                                         LongChildA = 0;
-                                        O.BK(JZK.N, UZK.T2222_SPAN_LESS6Months);
+                                        O.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_SPAN_LESS6Months);
                                         // O.YS is raised only while the marker is written and is
                                         // then restored to its earlier value. The same pattern is
                                         // used in every branch below.
-                                        bool WasBlock = O.YS;
-                                        O.YS = true;
-                                        if (!RowX.FS())
+                                        bool WasBlock = O.EnableInMemDbNotification;
+                                        O.EnableInMemDbNotification = true;
+                                        if (!RowX.IsANull())
                                         {
                                             if (!RowX.A.Equals(GMD.N(6168)))
                                                 RowX.A = GMD.N(6168);
                                         }
-                                        O.YS = WasBlock;
+                                        O.EnableInMemDbNotification = WasBlock;
                                     }
                                 }
                             }
@@ -196,29 +196,29 @@ namespace A
                         {
                             LongChildA = 0;
                             RowX.A = GMD.N(6168);
-                            O.BK(JZK.N, UZK.DateNotValid);
+                            O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                         }
                     }
                     catch (System.Exception exN)
                     {
                         LongChildA = 0;
                         RowX.R = GMD.N(6168);
-                        O.BK(JZK.N, UZK.DateNotValid);
+                        O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                     }
                 }
             }
             // The second period repeats the first one's steps. stChildA1 is reused here to hold
             // the second period's start.
-            stChildA1 = YNI(RowX, GMD.N(403282));
-            String stChildB2 = YNI(RowX, GMD.N(403295));
+            stChildA1 = GetString(RowX, GMD.N(403282));
+            String stChildB2 = GetString(RowX, GMD.N(403295));
             if (stChildA1.Length == 8 && stChildB2.Length == 8)
             {
                 try
                 {
                     SkipMonth = 0;
-                    if (!stChildA1.Substring(0, 4).Equals(PSD.N))
+                    if (!stChildA1.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST))
                     {
-                        if (Convert.ToInt32(stChildA1.Substring(0, 4)) < PSD.E - 1)
+                        if (Convert.ToInt32(stChildA1.Substring(0, 4)) < TaxEngineManager.TAX_YEAR - 1)
                         {
                             SkipMonth = 12;
                         }
@@ -226,14 +226,14 @@ namespace A
                         {
                             SkipMonth = 12 - Convert.ToInt32(stChildA1.Substring(4, 2)) + 1;
                         }
-                        stChildA1 = PSD.N + GMD.N(17144);
+                        stChildA1 = TaxEngineManager.TAX_YEARST + GMD.N(17144);
                     }
-                    if (!stChildB2.Substring(0, 4).Equals(PSD.N))
+                    if (!stChildB2.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST))
                     {
-                        if (Convert.ToInt32(stChildB2.Substring(0, 4)) == PSD.E + 1)
+                        if (Convert.ToInt32(stChildB2.Substring(0, 4)) == TaxEngineManager.TAX_YEAR + 1)
                         {
                             SkipMonth += Convert.ToInt32(stChildB2.Substring(4, 2));
-                            stChildB2 = PSD.N + GMD.N(17158);
+                            stChildB2 = TaxEngineManager.TAX_YEARST + GMD.N(17158);
                         }
                     }
                     ai = Convert.ToInt32(stChildA1.Substring(4, 2));
@@ -255,15 +255,15 @@ namespace A
                                 if ((bi - ai + 1 + SkipMonth) < 6)
                                 {
                                     LongChildB = 0;
-                                    O.BK(JZK.N, UZK.T2222_SPAN_LESS6Months);
-                                    bool WasBlock = O.YS;
-                                    O.YS = true;
-                                    if (!RowX.AS())
+                                    O.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_SPAN_LESS6Months);
+                                    bool WasBlock = O.EnableInMemDbNotification;
+                                    O.EnableInMemDbNotification = true;
+                                    if (!RowX.IsWNull())
                                     {
                                         if (!RowX.W.Equals(GMD.N(6168)))
                                             RowX.W = GMD.N(6168);
                                     }
-                                    O.YS = WasBlock;
+                                    O.EnableInMemDbNotification = WasBlock;
                                 }
                             }
                         }
@@ -271,29 +271,29 @@ namespace A
                     catch (System.Exception exN)
                     {
                         LongChildB = 0;
-                        bool WasBlock = O.YS;
-                        O.YS = true;
-                        if (!RowX.AS())
+                        bool WasBlock = O.EnableInMemDbNotification;
+                        O.EnableInMemDbNotification = true;
+                        if (!RowX.IsWNull())
                         {
                             if (!RowX.W.Equals(GMD.N(6168)))
                                 RowX.W = GMD.N(6168);
                         }
-                        O.YS = WasBlock;
-                        O.BK(JZK.N, UZK.DateNotValid);
+                        O.EnableInMemDbNotification = WasBlock;
+                        O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                     }
                 }
                 catch (System.Exception exN)
                 {
                     LongChildB = 0;
-                    bool WasBlock = O.YS;
-                    O.YS = true;
-                    if (!RowX.ZS())
+                    bool WasBlock = O.EnableInMemDbNotification;
+                    O.EnableInMemDbNotification = true;
+                    if (!RowX.IsTNull())
                     {
                         if (!RowX.T.Equals(GMD.N(6168)))
                             RowX.T = GMD.N(6168);
                     }
-                    O.YS = WasBlock;
-                    O.BK(JZK.N, UZK.DateNotValid);
+                    O.EnableInMemDbNotification = WasBlock;
+                    O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                 }
             }
             // Overlap is only checked when both periods produced a month span. An overlap zeroes
@@ -306,17 +306,17 @@ namespace A
                     (dtChildB1 > dtChildA1 && dtChildB1 < dtChildA2))
                 {
                     LongChildA = 0; LongChildB = 0;
-                    O.BK(JZK.N, UZK.T2222_AandBOverlap);
-                    bool WasBlock = O.YS;
-                    O.YS = true;
+                    O.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_AandBOverlap);
+                    bool WasBlock = O.EnableInMemDbNotification;
+                    O.EnableInMemDbNotification = true;
                     RowX.A = GMD.N(6168);
                     RowX.W = GMD.N(6168);
-                    O.YS = WasBlock;
+                    O.EnableInMemDbNotification = WasBlock;
                 }
             }
             // Each period's days go to the first or second category according to a separately
             // entered code. An unrecognised code puts the days in neither category.
-            String aaa = YNI(GMD.N(4960), GMD.N(403308));
+            String aaa = GetString(GMD.N(4960), GMD.N(403308));
             if (aaa.Length > 0) aaa = aaa.ToUpper();
             if (!aaa.Equals(GMD.N(1901)))
             {
@@ -331,7 +331,7 @@ namespace A
             {
                 RowX.L = LongChildA;
             }
-            aaa = YNI(GMD.N(4960), GMD.N(403315) );
+            aaa = GetString(GMD.N(4960), GMD.N(403315) );
             if (aaa.Length > 0) aaa = aaa.ToUpper();
             if (!aaa.Equals(GMD.N(1901)))
             {
@@ -349,15 +349,15 @@ namespace A
             RowX.B = RowX.O + RowX.P;
             RowX.Q = RowX.L + RowX.U;
             // Each category total is capped at BIS.PSI, with a message that names the category.
-            int Max = BIS.PSI;
+            int Max = BIS.NumberOfDaysInYear;
             if (RowX.B > Max)
             {
-                O.VK(JZK.N, UZK.T2222DaysError, GMD.N(1901), Convert.ToString(Max));
+                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.T2222DaysError, GMD.N(1901), Convert.ToString(Max));
                 RowX.B = Max;
             }
             if (RowX.Q > Max)
             {
-                O.VK(JZK.N, UZK.T2222DaysError, GMD.N(1904), Convert.ToString(Max));
+                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.T2222DaysError, GMD.N(1904), Convert.ToString(Max));
                 RowX.Q = Max;
             }
             // Attachment totals must be written into MN and KN before they are read below.
@@ -369,15 +369,15 @@ namespace A
             RowX.SE = (double)RowX.NE * 11.0;
             RowX.KE = RowX.ME * 11.0;
             RowX.DE = RowX.SE + RowX.KE;
-            RowX.RE = EMI(RowX.DE, RowX.ZE);
+            RowX.RE = Sub(RowX.DE, RowX.ZE);
             RowX.TE = (short)RowX.Q;
             RowX.FE = (double)RowX.TE * 5.500;
             RowX.AE = RowX.HE * 5.500;
             RowX.WE = RowX.FE + RowX.AE;
-            RowX.JE = EMI(RowX.WE, RowX.BE);
+            RowX.JE = Sub(RowX.WE, RowX.BE);
 
             RowX.UE = RowX.RE + RowX.JE;
-            RowX.VE = B.NE;
+            RowX.VE = B.Line236;
             // The combined day-based amount is capped at 20% of B.NE. For example, B.NE=50000
             // gives a cap of 10000.
             RowX.QE = RowX.VE * 0.20;

@@ -5,20 +5,20 @@ using static ZenleRex.TaxEngine2018.TaxDataRep;
 namespace A
 {
     public class BSD : BIS    {
-        public BSD(PSD C)
+        public BSD(TaxEngineManager C)
             : base(C) {
         }
         /// <summary>
         /// Builds the sales tax return row from the GST370 row and the HST 13% and 14% rows at the
         /// same index P, and copies the net result to Q.FI.
         /// </summary>
-        public override string AG() {
-            OUM gstRow = O.TS.GST370.Rows[P] as OUM;
-            DataRow hst12Row = O.TS.HST370_12.Rows[P];
-            GUM hst13Row = O.TS.HST370_13.Rows[P] as GUM;
-            XUM hst14Row = O.TS.HST370_14.Rows[P] as XUM;
-            gstRow.N = CI.N + GMD.N(224) + YNI((DataRow)CI, GMD.N(16298));
-            gstRow.S = PSD.N;
+        public override string ProcessForm() {
+            GST370Row gstRow = O.DataCache.GST370.Rows[P] as GST370Row;
+            DataRow hst12Row = O.DataCache.HST370_12.Rows[P];
+            HST370_13Row hst13Row = O.DataCache.HST370_13.Rows[P] as HST370_13Row;
+            HST370_14Row hst14Row = O.DataCache.HST370_14.Rows[P] as HST370_14Row;
+            gstRow.Fname = CI.FirstName + GMD.N(224) + GetString((DataRow)CI, GMD.N(16298));
+            gstRow.year = TaxEngineManager.TAX_YEARST;
             double amount = 0;
             double total = 0;
             string index;
@@ -30,8 +30,8 @@ namespace A
                 gstRow[GMD.N(397277) + index] = amount;
                 total += amount;
             }
-            gstRow.D = gstRow.EM = total;
-            gstRow.Z = gstRow.NM = gstRow.SM - gstRow.KM;
+            gstRow.Line1 = gstRow.GSTA = total;
+            gstRow.Line2 = gstRow.GSTB = gstRow.GSTB1 - gstRow.GSTB2;
             total = 0;
             // This table has twenty lines, one more than the first loop. The same subtract, store
             // and add pattern applies.
@@ -41,11 +41,11 @@ namespace A
                 gstRow[GMD.N(397310) + index] = amount;
                 total += amount;
             }
-            gstRow.GD = total;
-            gstRow.SZ = gstRow.XD - gstRow.YD;
+            gstRow.HSTE = total;
+            gstRow.CCA_E = gstRow.HSTD1 - gstRow.HSTD2;
             // QD and IZ are forced to zero, so B, and therefore Q, is always zero here.
-            gstRow.QD = 0;
-            gstRow.IZ = 0;
+            gstRow.HSTB = 0;
+            gstRow.CCA_B = 0;
             total = 0;
             for (int i = 1; i <= 20; i++) {
                 index = Convert.ToString(i);
@@ -53,8 +53,8 @@ namespace A
                 hst13Row[GMD.N(397310) + index] = amount;
                 total += amount;
             }
-            gstRow.UD = total;
-            gstRow.EZ = EMI(hst13Row.VE, hst13Row.GE);
+            gstRow.HSTC = total;
+            gstRow.CCA_C = Sub(hst13Row.VE, hst13Row.GE);
             total = 0;
             for (int i = 1; i <= 20; i++) {
                 index = Convert.ToString(i);
@@ -62,46 +62,46 @@ namespace A
                 hst14Row[GMD.N(397310) + index] = amount;
                 total += amount;
             }
-            gstRow.VD = total;
-            gstRow.NZ = EMI(hst14Row.VE, hst14Row.GE);
-            gstRow.R = gstRow.D + gstRow.Z;
+            gstRow.HSTD = total;
+            gstRow.CCA_D = Sub(hst14Row.VE, hst14Row.GE);
+            gstRow.Line3 = gstRow.Line1 + gstRow.Line2;
             // Tax is taken out of a tax-included amount as rate over (100 + rate). For example,
             // 105 times 5/105 gives 5.
-            gstRow.T = gstRow.R * 5 / 105F;
-            gstRow.B = gstRow.QD + gstRow.IZ;
-            gstRow.P = gstRow.UD + gstRow.EZ;
-            gstRow.L = gstRow.VD + gstRow.NZ;
-            gstRow.O = gstRow.GD + gstRow.SZ;
-            gstRow.U = gstRow.O + gstRow.P + gstRow.B + gstRow.L;
+            gstRow.Line4 = gstRow.Line3 * 5 / 105F;
+            gstRow.Line7_2 = gstRow.HSTB + gstRow.CCA_B;
+            gstRow.Line7_1 = gstRow.HSTC + gstRow.CCA_C;
+            gstRow.Line7_3 = gstRow.HSTD + gstRow.CCA_D;
+            gstRow.Line7 = gstRow.HSTE + gstRow.CCA_E;
+            gstRow.Line8 = gstRow.Line7 + gstRow.Line7_1 + gstRow.Line7_2 + gstRow.Line7_3;
             // Same extraction for 12, 13, 14 and 15 percent. For example, P = 113 gives V = 13.
-            gstRow.Q = gstRow.B * 12 / 112F;
-            gstRow.V = gstRow.P * 13 / 113F;
-            gstRow.CI = gstRow.L * 14 / 114F;
-            gstRow.II = gstRow.O * 15 / 115F;
-            gstRow.EI = gstRow.Q + gstRow.V + gstRow.CI + gstRow.II;
-            gstRow.RI = gstRow.DI + gstRow.ZI;
-            gstRow.AI = gstRow.FI + gstRow.TI;
-            gstRow.OI = gstRow.HI + gstRow.WI;
-            gstRow.JI = gstRow.PI + gstRow.BI;
-            gstRow.VI = gstRow.UI + gstRow.QI;
-            gstRow.YI = gstRow.GI + gstRow.XI;
-            gstRow.EE = gstRow.CE + gstRow.IE;
-            gstRow.NE = gstRow.RI + gstRow.AI + gstRow.OI + gstRow.JI + gstRow.VI + gstRow.YI + gstRow.EE;
+            gstRow.Line9 = gstRow.Line7_2 * 12 / 112F;
+            gstRow.Line10 = gstRow.Line7_1 * 13 / 113F;
+            gstRow.Line11 = gstRow.Line7_3 * 14 / 114F;
+            gstRow.Line12 = gstRow.Line7 * 15 / 115F;
+            gstRow.Line13 = gstRow.Line9 + gstRow.Line10 + gstRow.Line11 + gstRow.Line12;
+            gstRow.A3 = gstRow.A1 + gstRow.A2;
+            gstRow.B3 = gstRow.B1 + gstRow.B2;
+            gstRow.C3 = gstRow.C1 + gstRow.C2;
+            gstRow.D3 = gstRow.D1 + gstRow.D2;
+            gstRow.E3 = gstRow.E1 + gstRow.E2;
+            gstRow.F3 = gstRow.F1 + gstRow.F2;
+            gstRow.G3 = gstRow.G1 + gstRow.G2;
+            gstRow.L6486 = gstRow.A3 + gstRow.B3 + gstRow.C3 + gstRow.D3 + gstRow.E3 + gstRow.F3 + gstRow.G3;
             // Each factor equals rate/(100 + rate) for 1, 2, 3, 7, 8, 9 and 10 percent. For
             // example, 1/101 is 0.0099 and 10/110 is 0.0909. NI below repeats this rebate total.
-            gstRow.SE = NMI(gstRow.RI, 0.009900990099009901);
-            gstRow.ME = NMI(gstRow.AI, 0.0196078431372549);
-            gstRow.KE = NMI(gstRow.OI, 0.02912621359223301);
-            gstRow.DE = NMI(gstRow.JI, 0.06542056074766354);
-            gstRow.ZE = NMI(gstRow.VI, 0.07407407407407407);
-            gstRow.RE = NMI(gstRow.YI, 0.08256880733944955);
-            gstRow.FE = NMI(gstRow.EE, 0.09090909090909091);
-            gstRow.TE = gstRow.SE + gstRow.ME + gstRow.KE + gstRow.DE + gstRow.ZE + gstRow.RE + gstRow.FE;
-            gstRow.NI = gstRow.TE;
+            gstRow.F5 = DolMultiply(gstRow.A3, 0.009900990099009901);
+            gstRow.F6 = DolMultiply(gstRow.B3, 0.0196078431372549);
+            gstRow.F7 = DolMultiply(gstRow.C3, 0.02912621359223301);
+            gstRow.F8 = DolMultiply(gstRow.D3, 0.06542056074766354);
+            gstRow.F9 = DolMultiply(gstRow.E3, 0.07407407407407407);
+            gstRow.F10 = DolMultiply(gstRow.F3, 0.08256880733944955);
+            gstRow.F11 = DolMultiply(gstRow.G3, 0.09090909090909091);
+            gstRow.F12 = gstRow.F5 + gstRow.F6 + gstRow.F7 + gstRow.F8 + gstRow.F9 + gstRow.F10 + gstRow.F11;
+            gstRow.Line14 = gstRow.F12;
             // Total of the 5% tax, the tax for the 12 to 15 percent rates and the rate-based
             // rebates. It is passed on through Q.FI.
-            gstRow.MI = gstRow.T + gstRow.EI + gstRow.NI;
-            Q.FI = gstRow.MI;
+            gstRow.Line15 = gstRow.Line4 + gstRow.Line13 + gstRow.Line14;
+            Q.Line457 = gstRow.Line15;
             return GMD.N(3447);
         }
     }

@@ -12,7 +12,7 @@ namespace A
 		/// </summary>
 		private void MZI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.MCK schedule = this.O.TS.UserSchedule3.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.MCK;
+			ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row schedule = this.O.DataCache.UserSchedule3.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row;
 			int[] rowIndexes = null;
 			int rowCount = 0;
 			if (!this.BK && this.PK != -1)
@@ -25,7 +25,7 @@ namespace A
 			}
 			else
 			{
-				rowCount = this.O.TS.T2091.Rows.Count;
+				rowCount = this.O.DataCache.T2091.Rows.Count;
 				rowIndexes = new int[rowCount];
 				for (int i = 0; i < rowCount; i++)
 				{
@@ -35,19 +35,19 @@ namespace A
 			int excluded = 0;
 			// When the schedule's ED holds this code, the V amount is zeroed for every row
 			// processed in this pass.
-			if (!schedule.BU() && schedule.ED.Contains(GMD.N(475)))
+			if (!schedule.IsLine179Null() && schedule.Line179.Contains(GMD.N(475)))
 			{
 				excluded = 1;
 			}
 			for (int j = 0; j < rowCount; j++)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.PXM row = this.O.TS.T2091.Rows[rowIndexes[j]] as ZenleRex.TaxEngine2018.TaxDataRep.PXM;
+				ZenleRex.TaxEngine2018.TaxDataRep.T2091Row row = this.O.DataCache.T2091.Rows[rowIndexes[j]] as ZenleRex.TaxEngine2018.TaxDataRep.T2091Row;
 				if (row != null)
 				{
 					// Year counts are capped at the number of years from 1982 through the tax year
 					// inclusive. For 2018 that is 2018 - 1982 + 1 = 37; the other counts are
 					// capped at 10.
-					int maxYears = PSD.E - 1982 + 1;
+					int maxYears = TaxEngineManager.TAX_YEAR - 1982 + 1;
 					if (row.W > maxYears)
 					{
 						row.W = maxYears;
@@ -70,19 +70,19 @@ namespace A
 					}
 					else
 					{
-						row.V = row.A;
+						row.V = row.L9954;
 					}
-					row.B = (row.P = row.W + row.O);
+					row.L9956 = (row.P = row.W + row.O);
 					row.Q = row.L + row.U;
 					row.KI = row.V;
 					row.DI = row.II;
 					row.ZI = row.CI;
 					row.RI = row.DI + row.ZI;
-					row.FI = this.EMI(row.KI, row.RI);
+					row.FI = this.Sub(row.KI, row.RI);
 					row.TI = row.FI;
 					// One more year is counted when P is non-zero and either VM() holds or HI is
 					// not set. The same rule applies to XI below, using W.
-					if (row.P != 0 && (row.VM() || !this.TMI(row.HI)))
+					if (row.P != 0 && (row.IsHINull() || !this.IsChecked(row.HI)))
 					{
 						row.AI = row.P + 1;
 					}
@@ -101,18 +101,18 @@ namespace A
 					{
 						row.PI = 0.0;
 					}
-					row.BI = this.EMI(row.FI, row.PI);
+					row.BI = this.Sub(row.FI, row.PI);
 					// When RK() holds, or UI is not set, every intermediate field is reset to zero
 					// and IN falls back to BI, so results from an earlier pass do not linger.
-					if (!row.RK())
+					if (!row.IsUINull())
 					{
-						if (this.TMI(row.UI))
+						if (this.IsChecked(row.UI))
 						{
 							if (row.O != row.U)
 							{
 								row.JI = row.NI;
 								row.QI = row.EI;
-								if (row.W != 0 && (row.VM() || !this.TMI(row.HI)))
+								if (row.W != 0 && (row.IsHINull() || !this.IsChecked(row.HI)))
 								{
 									row.XI = row.O + 1;
 								}
@@ -127,7 +127,7 @@ namespace A
 								row.JI = (row.QI = 0.0);
 								row.XI = (row.CE = 0);
 							}
-							row.VI = this.EMI(row.JI, row.QI);
+							row.VI = this.Sub(row.JI, row.QI);
 							row.GI = row.VI;
 							row.YI = row.GI * (double)row.XI;
 							if (row.CE != 0)
@@ -138,7 +138,7 @@ namespace A
 							{
 								row.IE = 0.0;
 							}
-							row.EE = this.EMI(row.VI, row.IE);
+							row.EE = this.Sub(row.VI, row.IE);
 							if (row.W == 0)
 							{
 								row.WE = row.HE = row.TE = row.RE = row.ZE = row.DE = row.KE = row.ME = row.SE = row.NE = 0.0;
@@ -151,7 +151,7 @@ namespace A
 								row.ME = row.MI;
 								row.KE = row.CI;
 								row.DE = row.SE + row.ME + row.KE;
-								row.ZE = this.EMI(row.NE, row.DE);
+								row.ZE = this.Sub(row.NE, row.DE);
 								row.RE = row.ZE;
 								row.FE = row.W;
 								row.TE = row.RE * (double)row.FE;
@@ -164,13 +164,13 @@ namespace A
 								{
 									row.HE = 0.0;
 								}
-								row.WE = this.EMI(row.ZE, row.HE);
+								row.WE = this.Sub(row.ZE, row.HE);
 							}
 							if (row.NI > row.V)
 							{
 								row.BE = row.NI;
 								row.JE = row.V;
-								row.UE = this.EMI(row.BE, row.JE);
+								row.UE = this.Sub(row.BE, row.JE);
 							}
 							else
 							{
@@ -181,7 +181,7 @@ namespace A
 							row.GE = row.QE + row.VE;
 							row.XE = row.UE;
 							row.YE = row.WE - row.UE;
-							row.CN = this.EMI(row.GE, row.XE);
+							row.CN = this.Sub(row.GE, row.XE);
 							row.IN = row.BI;
 							// The cap to CN applies only when W is non-zero; when W is 0, IN stays
 							// at BI.
@@ -208,14 +208,14 @@ namespace A
 						row.IN = row.BI;
 					}
 					row.EN = row.IN;
-					row.KN = this.EMI(row.EN, row.MN);
+					row.KN = this.Sub(row.EN, row.MN);
 				}
 			}
 			// Reset before summing so repeated runs don't accumulate.
 			schedule.YM = 0.0;
-			for (int k = 0; k < this.O.TS.T2091.Rows.Count; k++)
+			for (int k = 0; k < this.O.DataCache.T2091.Rows.Count; k++)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.PXM totalRow = this.O.TS.T2091.Rows[k] as ZenleRex.TaxEngine2018.TaxDataRep.PXM;
+				ZenleRex.TaxEngine2018.TaxDataRep.T2091Row totalRow = this.O.DataCache.T2091.Rows[k] as ZenleRex.TaxEngine2018.TaxDataRep.T2091Row;
 				if (totalRow != null)
 				{
 					schedule.YM += totalRow.KN;
@@ -236,7 +236,7 @@ namespace A
 		/// Loaded on first use; stays null when O.CN is -1, so callers should expect null in that
 		/// case.
 		/// </summary>
-		protected PSD DZI
+		protected TaxEngineManager DZI
 		{
 			get
 			{
@@ -259,17 +259,17 @@ namespace A
 		/// </summary>
 		public void RZI()
 		{
-			this.ZMI();
-			if (this.O.CN != -1)
+			this.InitMarriedStatus();
+			if (this.O.SpouseReturnId != -1)
 			{
 				this.SM = true;
-				this.NM = this.O.IN;
-				this.JI = (this.NM.TS.UserFederalTax.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UYM);
-				this.RI = (this.NM.TS.P428.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.XQM);
-				this.FI = (this.NM.TS.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CVM);
-				this.TI = (this.NM.TS.UserInfo.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.XYM);
-				this.AI = (this.NM.TS.UserNetIncome.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CCK);
-				this.UI = (this.NM.TS.UserTaxableIncome.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CIK);
+				this.NM = this.O.SpouseEngineMgr;
+				this.JI = (this.NM.DataCache.UserFederalTax.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserFederalTaxRow);
+				this.RI = (this.NM.DataCache.P428.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row);
+				this.FI = (this.NM.DataCache.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row);
+				this.TI = (this.NM.DataCache.UserInfo.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserInfoRow);
+				this.AI = (this.NM.DataCache.UserNetIncome.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserNetIncomeRow);
+				this.UI = (this.NM.DataCache.UserTaxableIncome.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserTaxableIncomeRow);
 				return;
 			}
 			this.SM = false;
@@ -286,9 +286,9 @@ namespace A
 			{
 				if (this.AI != null)
 				{
-					this.CI.XI = this.AI.NE;
+					this.CI.SpouceNetIncome = this.AI.Line236;
 				}
-				return this.CI.XI;
+				return this.CI.SpouceNetIncome;
 			}
 		}
 
@@ -298,27 +298,27 @@ namespace A
 			{
 				if (this.AI != null)
 				{
-					return this.AI.ME;
+					return this.AI.Line236TOSI;
 				}
-				return this.CI.XI + this.PI.PN;
+				return this.CI.SpouceNetIncome + this.PI.L5368;
 			}
 		}
 
 		protected double AZI(string C, string E)
 		{
-			return this.DZI.VM(C, E);
+			return this.DZI.GetValue(C, E);
 		}
 
 		protected double AZI(string C, string E, int N)
 		{
-			return this.DZI.VM(C, E, N);
+			return this.DZI.GetValue(C, E, N);
 		}
 
 		public virtual void LX(bool C)
 		{
 		}
 
-		public override string AG()
+		public override string ProcessForm()
 		{
 			return "";
 		}
@@ -388,9 +388,9 @@ namespace A
 		/// </summary>
 		protected void BZI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.PGM part1 = this.O.TS.T1163P1.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PGM;
-			ZenleRex.TaxEngine2018.TaxDataRep.BGM part2 = this.O.TS.T1163P2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.BGM;
-			ZenleRex.TaxEngine2018.TaxDataRep.LGM part3 = this.O.TS.T1163P3.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.LGM;
+			ZenleRex.TaxEngine2018.TaxDataRep.T1163P1Row part1 = this.O.DataCache.T1163P1.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P1Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.T1163P2Row part2 = this.O.DataCache.T1163P2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P2Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.T1163P3Row part3 = this.O.DataCache.T1163P3.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P3Row;
 			foreach (DataColumn dataColumn in part1.Table.Columns)
 			{
 				if (dataColumn.DataType.ToString().Equals(GMD.N(12778)))
@@ -433,10 +433,10 @@ namespace A
 					}
 				}
 			}
-			BIS page = this.O.UK(GMD.N(120), 0);
+			BIS page = this.O.GetProcessor(GMD.N(120), 0);
 			if (page != null)
 			{
-				page.AG();
+				page.ProcessForm();
 			}
 		}
 
@@ -450,7 +450,7 @@ namespace A
 		/// </summary>
 		private void LZI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.YYM netTax = this.O.TS.UserNetFederalTax.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.YYM;
+			ZenleRex.TaxEngine2018.TaxDataRep.UserNetFederalTaxRow netTax = this.O.DataCache.UserNetFederalTax.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserNetFederalTaxRow;
 			if (netTax == null)
 			{
 				return;
@@ -459,24 +459,24 @@ namespace A
 			netTax.S = this.L.S + netTax.N;
 			netTax.M = this.L.OS;
 			double amount = 0.0;
-			netTax.K = this.NMI(II.Q, JS) + this.NMI(this.EMI(II.L, II.Q), QS);
-			amount = this.XNI(this.O.TS.T691, GMD.N(12830));
+			netTax.K = this.DolMultiply(II.Line180, JS) + this.DolMultiply(this.Sub(II.Line120, II.Line180), QS);
+			amount = this.GetValue(this.O.DataCache.T691, GMD.N(12830));
 			// YS is turned on only for the Z adjustment and restored in the finally block, even if
 			// an exception is thrown.
-			bool savedFlag = this.O.YS;
-			this.O.YS = true;
+			bool savedFlag = this.O.EnableInMemDbNotification;
+			this.O.EnableInMemDbNotification = true;
 			try
 			{
-				if (this.TMI(netTax, GMD.N(12839)))
+				if (this.IsChecked(netTax, GMD.N(12839)))
 				{
-					if (netTax.Z > amount && !this.O.FS)
+					if (netTax.Z > amount && !this.O.Loading)
 					{
 						netTax.Z = amount;
 					}
 				}
 				else
 				{
-					if (!this.MSI(netTax.Z, amount))
+					if (!this.DblEqual(netTax.Z, amount))
 					{
 						netTax.Z = amount;
 					}
@@ -484,14 +484,14 @@ namespace A
 			}
 			finally
 			{
-				this.O.YS = savedFlag;
+				this.O.EnableInMemDbNotification = savedFlag;
 			}
 			amount = 0.0;
 			amount += netTax.M;
 			amount += netTax.K;
 			amount += netTax.Z;
 			netTax.T = amount;
-			netTax.A = this.EMI(netTax.S, netTax.T);
+			netTax.Line429 = this.Sub(netTax.S, netTax.T);
 			this.OTI();
 			if (netTax.AI < netTax.OI)
 			{
@@ -501,41 +501,41 @@ namespace A
 			{
 				netTax.O = netTax.OI;
 			}
-			netTax.P = this.EMI(netTax.A, netTax.O);
-			amount = this.NMI(netTax.II, 0.15);
+			netTax.P = this.Sub(netTax.Line429, netTax.O);
+			amount = this.DolMultiply(netTax.II, 0.15);
 			// EI is 15% of II, capped at 750; for example, 6,000 gives 900, which is capped to
 			// 750.
 			netTax.EI = ((amount > 750.0) ? 750.0 : amount);
-			if (this.ISI(this.U.Q) || this.ISI(this.U.V))
+			if (this.Nzero(this.U.Line409) || this.Nzero(this.U.Line410))
 			{
 				this.IFI();
 			}
 			this.DAI();
-			netTax.MI = netTax.V + netTax.CI + netTax.EI;
-			if (!this.YS && !this.IX.Equals(GMD.N(908)))
+			netTax.MI = netTax.Line410 + netTax.CI + netTax.EI;
+			if (!this.YS && !this.ProvSymbol.Equals(GMD.N(908)))
 			{
 				netTax.U = 0.0;
 				netTax.L = 0.0;
 			}
 			// A U amount without an L amount is dropped and logged. If U exceeds L, both are
 			// cleared and logged.
-			if (this.ISI(netTax.U) && this.NSI(netTax.L))
+			if (this.Nzero(netTax.U) && this.Zero(netTax.L))
 			{
 				netTax.U = 0.0;
-				this.O.BK(JZK.N, UZK.LoggingTaxNotLogInc);
+				this.O.ReportError(TaxEngineSeverity.ERROR, MSGID.LoggingTaxNotLogInc);
 			}
 			else
 			{
 				if (netTax.U > netTax.L)
 				{
 					netTax.L = (netTax.U = 0.0);
-					this.O.BK(JZK.N, UZK.LoggingTaxGTLogInc);
+					this.O.ReportError(TaxEngineSeverity.ERROR, MSGID.LoggingTaxGTLogInc);
 				}
 			}
 			// B is the smaller of about two-thirds of U and about 6.67% of L. For example, U = 300
 			// and L = 9,000 give 200 and 600, so B = 200.
-			amount = this.NMI(netTax.U, 0.666667);
-			double limit = this.NMI(netTax.L, 0.066667);
+			amount = this.DolMultiply(netTax.U, 0.666667);
+			double limit = this.DolMultiply(netTax.L, 0.066667);
 			if (amount < limit)
 			{
 				netTax.B = amount;
@@ -545,10 +545,10 @@ namespace A
 				netTax.B = limit;
 			}
 			amount = netTax.P - netTax.MI - netTax.B;
-			this.O.UK(GMD.N(4951), 0).AG();
+			this.O.GetProcessor(GMD.N(4951), 0).AG();
 			// KI is updated only when the T691 flag is unset. It holds the balance, floored at
 			// zero.
-			if (this.NSI(this.XNI(this.O.TS.T691, GMD.N(5995))))
+			if (this.Zero(this.GetValue(this.O.DataCache.T691, GMD.N(5995))))
 			{
 				if (amount < 0.0)
 				{
@@ -561,13 +561,13 @@ namespace A
 			}
 			if (this.YS)
 			{
-				netTax.RI = this.VSI(this.O.TS.UserT5006, GMD.N(4316));
+				netTax.RI = this.GetMultiValue(this.O.DataCache.UserT5006, GMD.N(4316));
 			}
 			else
 			{
 				netTax.RI = 0.0;
 			}
-			netTax.FI = netTax.DI + netTax.ZI + netTax.RI + this.VSI(this.O.TS.UserT5006, GMD.N(12856));
+			netTax.FI = netTax.DI + netTax.ZI + netTax.RI + this.GetMultiValue(this.O.DataCache.UserT5006, GMD.N(12856));
 			netTax.TI = netTax.NI + netTax.KI + netTax.FI;
 			this.VTI();
 			this.Q.N = netTax.TI;
@@ -583,12 +583,12 @@ namespace A
 		{
 			get
 			{
-				if (this.O.UE)
+				if (this.O.IsBankrupt)
 				{
 					return VE;
 				}
 				double fraction = this.XZI;
-				return this.NMI(VE, this.YZI ? fraction : 1.0);
+				return this.DolMultiply(VE, this.YZI ? fraction : 1.0);
 			}
 		}
 
@@ -598,9 +598,9 @@ namespace A
 		/// </summary>
 		private void UZI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.FUM worksheet = this.O.TS.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
+			ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.O.DataCache.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
 			this.AM = true;
-			bool partYear = this.O.UE;
+			bool partYear = this.O.IsBankrupt;
 			double startFraction = 1.0;
 			double endFraction = 1.0;
 			if (partYear)
@@ -612,17 +612,17 @@ namespace A
 				startFraction = this.XZI;
 			}
 			worksheet.M = VE;
-			if (this.KMI && !this.RY)
+			if (this.IsMaried && !this.RY)
 			{
-				if (!this.TMI(worksheet, GMD.N(12873)))
+				if (!this.IsChecked(worksheet, GMD.N(12873)))
 				{
-					if (this.O.YE && this.TMI(this.DZI.TS.UserFedWorkSheet, GMD.N(12888)))
+					if (this.O.IsLinkedReturns && this.IsChecked(this.DZI.DataCache.UserFedWorkSheet, GMD.N(12888)))
 					{
 						worksheet.K = YE;
 					}
 					else
 					{
-						if (!this.NSI(this.O.VM(this.O.TS.UserSchedule2, GMD.N(5350))))
+						if (!this.Zero(this.O.GetValue(this.O.DataCache.UserSchedule2, GMD.N(5350))))
 						{
 							worksheet.K = YE;
 						}
@@ -634,36 +634,36 @@ namespace A
 				}
 				else
 				{
-					if (!this.MSI(worksheet.K, YE) && !this.MSI(worksheet.K, 0.0))
+					if (!this.DblEqual(worksheet.K, YE) && !this.DblEqual(worksheet.K, 0.0))
 					{
 						worksheet.K = 0.0;
 					}
 				}
-				worksheet.R = this.NMI(worksheet.K + worksheet.M, this.YZI ? startFraction : 1.0);
-				this.L.QI = this.EMI(this.TZI, this.YZI ? II.AN : 0.0);
-				this.L.UI = this.EMI(worksheet.R, this.L.QI);
-				this.L.UI = this.NMI(this.L.UI, endFraction);
+				worksheet.R = this.DolMultiply(worksheet.K + worksheet.M, this.YZI ? startFraction : 1.0);
+				this.L.QI = this.Sub(this.TZI, this.YZI ? II.L5267 : 0.0);
+				this.L.Line303 = this.Sub(worksheet.R, this.L.QI);
+				this.L.Line303 = this.DolMultiply(this.L.Line303, endFraction);
 				// The UI amount is cleared, and AM turned off, when the required flag is missing
 				// or L has the flag set.
-				if (this.O.YE && !this.CTI)
+				if (this.O.IsLinkedReturns && !this.CTI)
 				{
-					if (!this.TMI(this.DZI.TS.UserFederalTax, GMD.N(12903)))
+					if (!this.IsChecked(this.DZI.DataCache.UserFederalTax, GMD.N(12903)))
 					{
 						this.AM = false;
-						this.L.UI = 0.0;
+						this.L.Line303 = 0.0;
 					}
 				}
-				if (this.TMI(this.L, GMD.N(12903)))
+				if (this.IsChecked(this.L, GMD.N(12903)))
 				{
 					this.AM = false;
-					this.L.UI = 0.0;
+					this.L.Line303 = 0.0;
 					return;
 				}
 			}
 			else
 			{
 				this.AM = false;
-				this.L.UI = 0.0;
+				this.L.Line303 = 0.0;
 			}
 		}
 
@@ -674,12 +674,12 @@ namespace A
 				// True when any valid dependant born within the last five years is found. Only
 				// birth dates of length 8 are used, and the year is taken from the first four
 				// characters.
-				foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+				foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
 				{
-					if (!dependant.TE() && dependant.M.Length == 8)
+					if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 					{
-						int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-						if (PSD.E - birthYear < 6 && (dependant.XE() || dependant.T.Length == 0))
+						int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+						if (TaxEngineManager.TAX_YEAR - birthYear < 6 && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 						{
 							return true;
 						}
@@ -693,21 +693,21 @@ namespace A
 		{
 			get
 			{
-				double netIncome = this.B.NE;
+				double netIncome = this.B.Line236;
 				double threshold = this.FZI;
 				// Returns -1 when no count applies. Dependants whose last and first names both
 				// match the named person are left out.
-				if (!this.KMI || (this.O.YE && netIncome > threshold))
+				if (!this.IsMaried || (this.O.IsLinkedReturns && netIncome > threshold))
 				{
 					int count = 0;
-					string lastName = this.YNI(GMD.N(4148), GMD.N(8194));
-					string firstName = this.YNI(GMD.N(4148), GMD.N(8207));
-					foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+					string lastName = this.GetString(GMD.N(4148), GMD.N(8194));
+					string firstName = this.GetString(GMD.N(4148), GMD.N(8207));
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
 					{
-						if (!dependant.TE() && dependant.M.Length == 8)
+						if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 						{
-							int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-							if (PSD.E - birthYear <= 18 && (!dependant.K.Equals(lastName) || !dependant.D.Equals(firstName)))
+							int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+							if (TaxEngineManager.TAX_YEAR - birthYear <= 18 && (!dependant.fname.Equals(lastName) || !dependant.D.Equals(firstName)))
 							{
 								count++;
 							}
@@ -723,26 +723,26 @@ namespace A
 		{
 			get
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.FUM worksheet = this.O.TS.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
-				double netIncome = this.B.NE;
+				ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.O.DataCache.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
+				double netIncome = this.B.Line236;
 				double threshold = this.FZI;
-				if (!this.O.YE || (this.O.YE && netIncome > threshold))
+				if (!this.O.IsLinkedReturns || (this.O.IsLinkedReturns && netIncome > threshold))
 				{
 					int count = 0;
-					foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
 					{
-						if (!dependant.TE() && dependant.M.Length == 8)
+						if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 						{
-							int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+							int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
 							bool designated = false;
-							if (this.ISI(worksheet.RI) && !worksheet.CN() && !dependant.HE() && dependant.K.Equals(worksheet.U))
+							if (this.Nzero(worksheet.RI) && !worksheet.IsL305FNNull() && !dependant.IsfnameNull() && dependant.fname.Equals(worksheet.L305FN))
 							{
 								designated = true;
 							}
 							// Under 18, not designated, and W not one of the two excluded codes;
 							// if one of those codes is present, the dependant counts only when
 							// designated or EN() holds. NY counts the complementary group.
-							if (PSD.E - birthYear < 18 && (designated || dependant.EN() || (!dependant.W.Equals(GMD.N(478)) && !dependant.W.Equals(GMD.N(475)))) && (dependant.ZN() || this.JAI(dependant.P)) && (dependant.XE() || dependant.T.Length == 0))
+							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && (designated || dependant.IsinfirmNull() || (!dependant.infirm.Equals(GMD.N(478)) && !dependant.infirm.Equals(GMD.N(475)))) && (dependant.relat() || this.JAI(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 							{
 								count++;
 							}
@@ -758,21 +758,21 @@ namespace A
 		{
 			get
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.FUM worksheet = this.O.TS.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
-				double netIncome = this.B.NE;
+				ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.O.DataCache.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
+				double netIncome = this.B.Line236;
 				double threshold = this.FZI;
-				if (!this.O.YE || (this.O.YE && netIncome > threshold))
+				if (!this.O.IsLinkedReturns || (this.O.IsLinkedReturns && netIncome > threshold))
 				{
 					int count = 0;
-					foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
 					{
-						if (!dependant.TE() && dependant.M.Length == 8)
+						if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 						{
-							int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-							if (PSD.E - birthYear < 18 && !dependant.EN() && (dependant.W.Equals(GMD.N(478)) || dependant.W.Equals(GMD.N(475))) && (dependant.ZN() || this.JAI(dependant.P)) && (dependant.XE() || dependant.T.Length == 0))
+							int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && !dependant.IsinfirmNull() && (dependant.infirm.Equals(GMD.N(478)) || dependant.infirm.Equals(GMD.N(475))) && (dependant.relat() || this.JAI(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 							{
 								bool designated = false;
-								if (this.ISI(worksheet.RI) && !worksheet.CN() && !dependant.HE() && dependant.K.Equals(worksheet.U))
+								if (this.Nzero(worksheet.RI) && !worksheet.IsL305FNNull() && !dependant.IsfnameNull() && dependant.fname.Equals(worksheet.L305FN))
 								{
 									designated = true;
 								}
@@ -799,10 +799,10 @@ namespace A
 			bool apply = true;
 			double firstTotal = 0.0;
 			double secondTotal = 0.0;
-			foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in this.O.TS.Dependant.Rows)
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
 			{
-				bool included = dependant.QN() || !dependant.V.Equals(GMD.N(576));
-				if ((dependant.YN() || !dependant.II.Equals(GMD.N(576))) && !dependant.GN())
+				bool included = dependant.IsVNull() || !dependant.V.Equals(GMD.N(576));
+				if ((dependant.IsIINull() || !dependant.II.Equals(GMD.N(576))) && !dependant.IsCINull())
 				{
 					if (dependant.CI <= DN)
 					{
@@ -813,7 +813,7 @@ namespace A
 						firstTotal += DN;
 					}
 				}
-				if (included && !dependant.JN())
+				if (included && !dependant.IsQNull())
 				{
 					if (dependant.Q <= this.YX)
 					{
@@ -825,12 +825,12 @@ namespace A
 					}
 				}
 			}
-			bool savedFlag = this.O.YS;
-			this.O.YS = true;
+			bool savedFlag = this.O.EnableInMemDbNotification;
+			this.O.EnableInMemDbNotification = true;
 			if (apply)
 			{
 				this.L.DN = firstTotal;
-				this.L.EN = this.NMI(firstTotal, C);
+				this.L.EN = this.DolMultiply(firstTotal, C);
 			}
 			else
 			{
@@ -839,7 +839,7 @@ namespace A
 			}
 			if (apply)
 			{
-				secondTotal = this.NMI(secondTotal, C);
+				secondTotal = this.DolMultiply(secondTotal, C);
 				this.XX = secondTotal;
 				this.ZI.TN = secondTotal;
 			}
@@ -848,7 +848,7 @@ namespace A
 				this.XX = 0.0;
 				this.ZI.TN = 0.0;
 			}
-			this.O.YS = savedFlag;
+			this.O.EnableInMemDbNotification = savedFlag;
 		}
 
 		protected float GZI
@@ -887,22 +887,22 @@ namespace A
 				string entryDate = "";
 				string exitDate = "";
 				bool mostlyInside = false;
-				// Default start is January 1 of the tax year PSD.E, so with no entry date the
+				// Default start is January 1 of the tax year TaxEngineManager.E, so with no entry date the
 				// period runs from the start of the year.
-				DateTime start = new DateTime(PSD.E, 1, 1);
+				DateTime start = new DateTime(TaxEngineManager.TAX_YEAR, 1, 1);
 				this.BM = false;
 				if (!C)
 				{
-					if (!this.CI.PD())
+					if (!this.CI.IsEntryDateNull())
 					{
-						entryDate = this.YNI(this.CI, GMD.N(3238));
+						entryDate = this.GetString(this.CI, GMD.N(3238));
 						// Dates are read as MMDD in the first four characters; the year always
-						// comes from PSD.E, so 0315 means March 15 of the tax year.
+						// comes from TaxEngineManager.E, so 0315 means March 15 of the tax year.
 						if (entryDate.Length >= 4)
 						{
 							int month = Convert.ToInt32(entryDate.Substring(0, 2));
 							int day = Convert.ToInt32(entryDate.Substring(2, 2));
-							start = new DateTime(PSD.E, month, day);
+							start = new DateTime(TaxEngineManager.TAX_YEAR, month, day);
 							// The raw values are kept before the stored copies are floored to 1
 							// below, so the percentage uses the real figures and a zero is not
 							// replaced by 1.
@@ -917,7 +917,7 @@ namespace A
 								II.GN = 1.0;
 							}
 							double percentInside = 100.0;
-							if (this.ISI(outsideIncome))
+							if (this.Nzero(outsideIncome))
 							{
 								// Example: 45,000 inside and 5,000 outside gives 45000*100/50000 =
 								// 90, which meets the 90 threshold and counts as mostly inside.
@@ -926,16 +926,16 @@ namespace A
 							if (percentInside >= 90.0)
 							{
 								mostlyInside = true;
-								this.PI.OS = GMD.N(995);
+								this.PI.RL90P = GMD.N(995);
 							}
 							else
 							{
 								this.BM = true;
 							}
-							if (this.KMI)
+							if (this.IsMaried)
 							{
-								II.XN = II.TN;
-								II.YN = II.AN;
+								II.XN = II.L5263;
+								II.YN = II.L5267;
 								if ((int)II.XN == 0)
 								{
 									II.XN = 1.0;
@@ -955,29 +955,29 @@ namespace A
 						{
 							II.VN = (II.HN = 0.0);
 							II.GN = (II.WN = 0.0);
-							II.XN = (II.TN = 0.0);
-							II.YN = (II.AN = 0.0);
+							II.XN = (II.L5263 = 0.0);
+							II.YN = (II.L5267 = 0.0);
 						}
 					}
 					else
 					{
 						II.VN = (II.HN = 0.0);
 						II.GN = (II.WN = 0.0);
-						II.XN = (II.TN = 0.0);
-						II.YN = (II.AN = 0.0);
+						II.XN = (II.L5263 = 0.0);
+						II.YN = (II.L5267 = 0.0);
 					}
-					if (!this.CI.JD())
+					if (!this.CI.IsFENull())
 					{
-						exitDate = this.YNI(this.CI, GMD.N(8220));
+						exitDate = this.GetString(this.CI, GMD.N(8220));
 					}
 				}
 				// A full year is returned without caching when there is no exit date, the year is
 				// not part-year, and either there is no entry date or income was mostly inside.
-				if ((entryDate.Length == 0 || mostlyInside) && exitDate.Length == 0 && !this.O.UE)
+				if ((entryDate.Length == 0 || mostlyInside) && exitDate.Length == 0 && !this.O.IsBankrupt)
 				{
 					return 1f;
 				}
-				string otherDate = this.YNI(this.CI, GMD.N(8332));
+				string otherDate = this.GetString(this.CI, GMD.N(8332));
 				if (exitDate.Length > 0 && entryDate.Length == 0 && otherDate.Length == 0)
 				{
 					this.BM = true;
@@ -998,17 +998,17 @@ namespace A
 					}
 				}
 				this.WM = entryDate;
-				DateTime end = new DateTime(PSD.E, 12, 31);
+				DateTime end = new DateTime(TaxEngineManager.TAX_YEAR, 12, 31);
 				if (exitDate.Length > 0)
 				{
 					int month = Convert.ToInt32(exitDate.Substring(0, 2));
 					int day = Convert.ToInt32(exitDate.Substring(2, 2));
-					end = new DateTime(PSD.E, month, day);
+					end = new DateTime(TaxEngineManager.TAX_YEAR, month, day);
 				}
-				DateTime yearEnd = new DateTime(PSD.E, 12, 31);
-				if (this.O.UE)
+				DateTime yearEnd = new DateTime(TaxEngineManager.TAX_YEAR, 12, 31);
+				if (this.O.IsBankrupt)
 				{
-					yearEnd = this.O.QE;
+					yearEnd = this.O.PreBankruptDate;
 				}
 				TimeSpan period = end.Subtract(start);
 				// On a part-year return ending before the exit date, the period is cut at that
@@ -1020,7 +1020,7 @@ namespace A
 						period = yearEnd.Subtract(start);
 					}
 				}
-				float daysInYear = (float)BIS.PSI;
+				float daysInYear = (float)BIS.NumberOfDaysInYear;
 				// Both ends are inclusive, so Jan 1 to Dec 31 is 364 days + 1 = 365. For example,
 				// July 2 to Dec 31 gives 183/365 ≈ 0.501 when PSI is 365.
 				float fraction = (float)(period.Days + 1) / daysInYear;

@@ -14,7 +14,7 @@ namespace A
     {
       get
       {
-        return XNI(O.TS.PS2, GMD.N(7726));
+        return GetValue(O.DataCache.PS2, GMD.N(7726));
       }
     }
 
@@ -33,34 +33,34 @@ namespace A
     /// </summary>
     private void CFI()
     {
-      VYM row = O.TS.UserFedWorkSheet.Rows[P] as VYM;
+      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
       try
       {
         double amount;
-        if (!row.TZ() && row.SE.Equals(GMD.N(995)))
+        if (!row.IsLine316Null() && row.Line316.Equals(GMD.N(995)))
         {
-          if (BNI() < 18)
+          if (UserAge() < 18)
           {
             // Negative intermediate results are clamped to zero so a large DE or ZE cannot push
             // the final amount below the base HS.
-            amount = row.KE - row.DE;
-            row.ZE = amount > 0.0 ? amount : 0.0;
-            amount = row.ME - row.ZE;
-            row.RE = amount > 0.0 ? amount : 0.0;
-            amount = row.RE + HS;
-            row.FE = amount > WS ? WS : amount;
+            amount = row.Line316_2 - row.Line316_3;
+            row.Line316_4 = amount > 0.0 ? amount : 0.0;
+            amount = row.Line316_1 - row.Line316_4;
+            row.Line316_5 = amount > 0.0 ? amount : 0.0;
+            amount = row.Line316_5 + HS;
+            row.Line316_6 = amount > WS ? WS : amount;
           }
           else
           {
-            row.RE = row.ZE = (row.KE = 0.0);
-            row.FE = HS;
+            row.Line316_5 = row.Line316_4 = (row.Line316_2 = 0.0);
+            row.Line316_6 = HS;
           }
           // NMI is applied after both branches, so the factor GZI scales either the capped amount
           // or the flat HS.
-          row.FE = NMI(row.FE, GZI);
+          row.Line316_6 = DolMultiply(row.Line316_6, GZI);
         }
         else
-          row.RE = row.ZE = (row.KE = (row.FE = 0.0));
+          row.Line316_5 = row.Line316_4 = (row.Line316_2 = (row.Line316_6 = 0.0));
       }
       catch (Exception ex)
       {
@@ -74,7 +74,7 @@ namespace A
     /// </summary>
     private void IFI()
     {
-      VYM row = O.TS.UserFedWorkSheet.Rows[P] as VYM;
+      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
       // Clears the generated tier columns 1..3 by 1..7 so values from a previous run do not
       // survive when a different tier applies. Column 4 of each group is left untouched.
       for (int index1 = 1; index1 < 4; ++index1)
@@ -86,119 +86,119 @@ namespace A
         }
       }
       // These thresholds must keep RN < PN < 1275, or the tier tests below overlap.
-      row.RN = 400.0;
-      row.AN = 300.0;
-      row.PN = 750.0;
-      row.QN = 475.0;
-      double amount = U.Q;
+      row.Line410_2_2 = 400.0;
+      row.Line410_2_6 = 300.0;
+      row.Line410_3_2 = 750.0;
+      row.Line410_3_6 = 475.0;
+      double amount = U.Line409;
       if (amount > 0.0 && amount < 1275.0)
       {
-        if (amount <= row.RN)
+        if (amount <= row.Line410_2_2)
         {
-          row.CN = row.EN = amount;
-          row.MN = row.DN = NMI(row.EN, 0.75);
-          U.V = row.DN;
+          row.Line410_1_1 = row.Line410_1_3 = amount;
+          row.Line410_1_5 = row.Line410_1_7 = DolMultiply(row.Line410_1_3, 0.75);
+          U.Line410 = row.Line410_1_7;
         }
         else
         {
-          if (amount > row.RN && amount <= row.PN)
+          if (amount > row.Line410_2_2 && amount <= row.Line410_3_2)
           {
-            row.ZN = amount;
-            row.FN = row.ZN - row.RN;
-            row.TN = NMI(row.FN, 0.5);
-            row.HN = row.TN + row.AN;
-            U.V = row.HN;
+            row.Line410_2_1 = amount;
+            row.Line410_2_3 = row.Line410_2_1 - row.Line410_2_2;
+            row.Line410_2_5 = DolMultiply(row.Line410_2_3, 0.5);
+            row.Line410_2_7 = row.Line410_2_5 + row.Line410_2_6;
+            U.Line410 = row.Line410_2_7;
             return;
           }
-          row.WN = amount;
-          row.JN = row.WN - row.PN;
-          row.UN = NMI(row.JN, 0.3333);
-          row.VN = row.UN + row.QN;
-          U.V = row.VN;
+          row.Line410_3_1 = amount;
+          row.Line410_3_3 = row.Line410_3_1 - row.Line410_3_2;
+          row.Line410_3_5 = DolMultiply(row.Line410_3_3, 0.3333);
+          row.Line410_3_7 = row.Line410_3_5 + row.Line410_3_6;
+          U.Line410 = row.Line410_3_7;
           return;
         }
       }
       else if (amount >= 1275.0)
       {
-        U.V = 650.0;
+        U.Line410 = 650.0;
       }
       else
       {
-        U.V = 0.0;
+        U.Line410 = 0.0;
       }
     }
 
     private void EFI()
     {
-      VYM row = O.TS.UserFedWorkSheet.Rows[P] as VYM;
+      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
       // Net income starts from II.M plus II.Z less the excluded slip box and the B deductions. It
       // is floored at zero before the positive add-backs, so a loss never offsets them.
-      double income = II.M + II.Z - VSI(O.TS.UserT4A, GMD.N(7789)) - B.M - B.A - B.ZI - B.FI;
+      double income = II.Line101 + II.Line104 - GetMultiValue(O.DataCache.UserT4A, GMD.N(7789)) - B.Line207 - B.Line212 - B.Line229 - B.Line231;
       if (income < 0.0)
         income = 0.0;
-      if (II.AI > 0.0)
-        income += II.AI;
-      if (II.PI > 0.0)
-        income += II.PI;
-      if (II.JI > 0.0)
-        income += II.JI;
-      if (II.QI > 0.0)
-        income += II.QI;
-      if (II.YI > 0.0)
-        income += II.YI;
-      bool flag = !PI.YS() && TMI(PI.S);
+      if (II.Line135 > 0.0)
+        income += II.Line135;
+      if (II.Line137 > 0.0)
+        income += II.Line137;
+      if (II.Line139 > 0.0)
+        income += II.Line139;
+      if (II.Line141 > 0.0)
+        income += II.Line141;
+      if (II.Line143 > 0.0)
+        income += II.Line143;
+      bool flag = !PI.IsL9905Null() && IsChecked(PI.L9905);
       // The first test already covers the second whenever L.FS is not negative, so in that case
       // the outcome depends only on B.U + L.FS.
-      if (B.U + L.FS > 0.0 || B.U > 0.0)
+      if (B.Line215 + L.Line332 > 0.0 || B.Line215 > 0.0)
       {
-        if (BNI() >= 18 && income >= LS && !flag)
+        if (UserAge() >= 18 && income >= LS && !flag)
         {
-          row.GN = EMI(B.ME, QRI);
-          if (TMI(PI, GMD.N(14380)))
-            row.XN = 0.0;
+          row.Line452_1 = Sub(B.Line236TOSI, S3Line124Offset);
+          if (IsChecked(PI, GMD.N(14380)))
+            row.Line452_2 = 0.0;
           else
-            row.XN = EMI(TZI, PI.VE);
-          row.YN = row.GN + row.XN;
-          double credit = II.P;
-          if (row.GN < II.P)
-            credit = row.GN;
-          if (NSI(II.P))
+            row.Line452_2 = Sub(TZI, PI.L5230);
+          row.Line452_3 = row.Line452_1 + row.Line452_2;
+          double credit = II.Line117;
+          if (row.Line452_1 < II.Line117)
+            credit = row.Line452_1;
+          if (Zero(II.Line117))
           {
-            credit = CI.YI;
-            if (row.XN < credit)
-              credit = row.XN;
+            credit = CI.SpouceUCCB;
+            if (row.Line452_2 < credit)
+              credit = row.Line452_2;
           }
-          row.CS = credit;
-          row.IS = II.II + CI.IE;
-          row.ES = row.CS + row.IS;
-          row.SS = EMI(row.YN, row.ES);
-          row.MS = CI.CE + B.B;
-          row.KS = CI.EE + B.GI;
-          row.ZS = row.MS + row.KS;
-          row.RS = row.SS + row.ZS;
-          row.TS = EMI(row.RS, row.FS);
+          row.Line452_4 = credit;
+          row.Line452_5 = II.Line125 + CI.SpouceRDSPI;
+          row.Line452_6 = row.Line452_4 + row.Line452_5;
+          row.Line452_7 = Sub(row.Line452_3, row.Line452_6);
+          row.Line452_8 = CI.SpouceUCCR + B.Line213;
+          row.Line452_9 = CI.SpouceRDSPR + B.Line232_9;
+          row.Line452_10 = row.Line452_8 + row.Line452_9;
+          row.Line452_11 = row.Line452_7 + row.Line452_10;
+          row.Line452_13 = Sub(row.Line452_11, row.Line452_12);
           // The credit is 25% of B.U + L.FS, capped at BS, then reduced by 5% of the adjusted
           // income TS. For example, with a base of 4000 the amount is 1000, and with TS of 30000
           // the reduction is 1500, which leaves WS at 0 through EMI.
-          row.AS = NMI(B.U + L.FS, 0.25);
-          if (row.AS > BS)
-            row.AS = BS;
-          row.HS = NMI(row.TS, 0.05);
-          row.WS = EMI(row.AS, row.HS);
+          row.Line452_14 = DolMultiply(B.Line215 + L.Line332, 0.25);
+          if (row.Line452_14 > BS)
+            row.Line452_14 = BS;
+          row.Line452_15 = DolMultiply(row.Line452_13, 0.05);
+          row.Line452_16 = Sub(row.Line452_14, row.Line452_15);
           return;
         }
       }
       // Any return that fails the age, income or flag tests gets every computed line zeroed rather
       // than left stale.
-      row.GN = row.XN = row.YN = row.CS = row.IS = row.SS = 0.0;
-      row.KS = row.ZS = row.RS = row.TS = row.AS = row.HS = row.WS = 0.0;
+      row.Line452_1 = row.Line452_2 = row.Line452_3 = row.Line452_4 = row.Line452_5 = row.Line452_7 = 0.0;
+      row.Line452_9 = row.Line452_10 = row.Line452_11 = row.Line452_13 = row.Line452_14 = row.Line452_15 = row.Line452_16 = 0.0;
     }
 
     private void NFI()
     {
-      VYM row = O.TS.UserFedWorkSheet.Rows[P] as VYM;
+      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
       double value = 0.0;
-      DataTable userT4E = O.TS.UserT4E;
+      DataTable userT4E = O.DataCache.UserT4E;
       // Scans the T4E rows until one makes MSI(value, 30.0) true. A row that fails to read is
       // skipped, and value keeps the last one read.
       for (int index = 0; index < userT4E.Rows.Count; ++index)
@@ -207,56 +207,56 @@ namespace A
         {
           if (!userT4E.Rows[index].IsNull(userT4E.Columns[GMD.N(4982)]))
             value = (double) userT4E.Rows[index][GMD.N(4982)];
-          if (MSI(value, 30.0))
+          if (DblEqual(value, 30.0))
             break;
         }
         catch (Exception ex)
         {
         }
       }
-      double total = B.IE;
-      if (FSI(B.ME, B.NE))
+      double total = B.Line234;
+      if (DblGreater(B.Line236TOSI, B.Line236))
       {
-        GGM detail = O.TS.T1206.Rows[0] as GGM;
-        total += detail.P;
+        T1206Row detail = O.DataCache.T1206.Rows[0] as T1206Row;
+        total += detail.L6836;
       }
       // The repayment lines are filled only when that match was found, a box amount is present,
       // and the adjusted total exceeds threshold KN.
-      if (MSI(value, 30.0) && (ISI(VSI(O.TS.UserT4E, GMD.N(3881))) && total - II.P - II.II + B.B + B.GI > KN))
+      if (DblEqual(value, 30.0) && (Nzero(GetMultiValue(O.DataCache.UserT4E, GMD.N(3881))) && total - II.Line117 - II.Line125 + B.Line213 + B.Line232_9 > KN))
       {
-        row.FI = EMI(VSI(O.TS.UserT4E, GMD.N(3881)), VSI(O.TS.UserT4E, GMD.N(13251)));
-        row.TI = EMI(total, KN);
-        row.TI = EMI(row.TI, II.P);
-        row.TI = EMI(row.TI, II.II);
-        row.AI = row.FI;
-        if (row.AI > row.TI)
-          row.AI = row.TI;
+        row.Line235_1_1 = Sub(GetMultiValue(O.DataCache.UserT4E, GMD.N(3881)), GetMultiValue(O.DataCache.UserT4E, GMD.N(13251)));
+        row.Line235_1_2 = Sub(total, KN);
+        row.Line235_1_2 = Sub(row.Line235_1_2, II.Line117);
+        row.Line235_1_2 = Sub(row.Line235_1_2, II.Line125);
+        row.Line235_1_3 = row.Line235_1_1;
+        if (row.Line235_1_3 > row.Line235_1_2)
+          row.Line235_1_3 = row.Line235_1_2;
         // The figure is 30% of the lesser of the net box amount and the income above KN.
-        row.HI = row.AI * 0.3;
+        row.Line235_1_4 = row.Line235_1_3 * 0.3;
       }
       else
-        row.HI = row.AI = (row.FI = (row.TI = 0.0));
-      row.Z = II.R;
-      row.R = II.NE;
-      row.T = row.Z + row.R;
-      row.A = VSI(O.TS.UserT4AOAS, GMD.N(4268)) + B.QI;
-      row.W = EMI(row.T, row.A);
-      row.O = EMI(total, QRI);
-      row.P = row.HI;
-      row.B = II.P;
-      row.L = II.II;
-      row.U = row.P + row.B + row.L;
-      row.Q = EMI(row.O, row.U);
-      row.V = B.B;
-      row.CI = B.GI;
-      row.II = row.V + row.CI;
-      row.EI = row.Q + row.II;
-      row.MI = EMI(row.EI, row.NI);
+        row.Line235_1_4 = row.Line235_1_3 = (row.Line235_1_1 = (row.Line235_1_2 = 0.0));
+      row.Line235_1 = II.Line113;
+      row.Line235_2 = II.Line146;
+      row.Line235_3 = row.Line235_1 + row.Line235_2;
+      row.Line235_4 = GetMultiValue(O.DataCache.UserT4AOAS, GMD.N(4268)) + B.Line232_7;
+      row.Line235_5 = Sub(row.Line235_3, row.Line235_4);
+      row.Line235_6 = Sub(total, S3Line124Offset);
+      row.Line235_7 = row.Line235_1_4;
+      row.Line235_8 = II.Line117;
+      row.Line235_9 = II.Line125;
+      row.Line235_10 = row.Line235_7 + row.Line235_8 + row.Line235_9;
+      row.Line235_11 = Sub(row.Line235_6, row.Line235_10);
+      row.Line235_12 = B.Line213;
+      row.Line235_13 = B.Line232_9;
+      row.Line235_14 = row.Line235_12 + row.Line235_13;
+      row.Line235_15 = row.Line235_11 + row.Line235_14;
+      row.Line235_17 = Sub(row.Line235_15, row.Line235_16);
       // The figure is 15% of the excess over NI, capped at W, the sum of R and NE less A.
-      row.KI = NMI(row.MI, 0.15);
-      row.DI = row.KI <= row.W ? row.KI : row.W;
-      row.ZI = row.P;
-      row.RI = row.DI + row.ZI;
+      row.Line235_18 = DolMultiply(row.Line235_17, 0.15);
+      row.Line235_19 = row.Line235_18 <= row.Line235_5 ? row.Line235_18 : row.Line235_5;
+      row.Line235_20 = row.Line235_7;
+      row.Line235_21 = row.Line235_19 + row.Line235_20;
     }
 
     /// <summary>
@@ -265,60 +265,60 @@ namespace A
     /// </summary>
     private void MII()
     {
-      VYM row = O.TS.UserFedWorkSheet.Rows[P] as VYM;
+      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
       if (row == null)
         return;
-      row.N = Q.R;
-      row.S = Q.OI;
-      row.M = Q.Q + Q.CI + Q.FI + Q.HI;
-      double amount = row.S - row.M;
-      row.K = amount > 0.0 ? amount : 0.0;
-      amount = row.N - row.K;
-      row.D = amount > 0.0 ? amount : 0.0;
+      row.Line1 = Q.Line435;
+      row.Line2 = Q.Line482;
+      row.Line3 = Q.Line448 + Q.Line450 + Q.Line457 + Q.Line476;
+      double amount = row.Line2 - row.Line3;
+      row.Line4 = amount > 0.0 ? amount : 0.0;
+      amount = row.Line1 - row.Line4;
+      row.Line5 = amount > 0.0 ? amount : 0.0;
       NFI();
-      GRI();
-      YRI();
-      URI(row);
+      ProcessLine301();
+      ProcessLine314();
+      ProcessDisabilityTransfer(row);
       CFI();
       IFI();
       EFI();
     }
 
-    private void HII(SCK C, bool E)
+    private void HII(UserSchedule2Row C, bool E)
     {
-      if (E && !TMI(C, GMD.N(14395)))
+      if (E && !IsChecked(C, GMD.N(14395)))
       {
         // The rate depends on O.UE and is chosen before any amount is computed.
-        float rate = O.UE ? GZI : XZI;
-        C.N = DZI.VM(DZI.TS.UserFedWorkSheet, GMD.N(14406));
-        C.S = JI.QE;
-        C.M = JI.VE;
-        C.W = JI.EE;
-        if (DZI.CK(DZI.TS.UserSchedule11, GMD.N(3343)).Equals(GMD.N(995)))
-          C.K = DZI.VM(DZI.TS.UserSchedule11, GMD.N(3330));
+        float rate = O.IsBankrupt ? GZI : XZI;
+        C.Line1 = DZI.GetValue(DZI.DataCache.UserFedWorkSheet, GMD.N(14406));
+        C.Line2 = JI.Line314;
+        C.Line3 = JI.Line316;
+        C.L361 = JI.Line367;
+        if (DZI.GetString(DZI.DataCache.UserSchedule11, GMD.N(3343)).Equals(GMD.N(995)))
+          C.Line4 = DZI.GetValue(DZI.DataCache.UserSchedule11, GMD.N(3330));
         else
-          C.K = 0.0;
-        double amount = UI.AI;
+          C.Line4 = 0.0;
+        double amount = UI.Line260;
         // When AI exceeds L.W, it is replaced by JI.S times 20/3.
-        if (amount > L.W)
-          amount = NMI(JI.S, 20.0 / 3.0);
-        C.Z = amount + UI.WI;
-        C.R = JI.PI + JI.SE + JI.KE + JI.DE + JI.ZE + JI.RE + JI.TE + JI.HE + JI.BE + JI.JS + JI.UE + DZI.VM(DZI.TS.UserSchedule11, GMD.N(4797)) + DZI.VM(DZI.TS.RC269, GMD.N(13219));
+        if (amount > L.Line3_2)
+          amount = DolMultiply(JI.S, 20.0 / 3.0);
+        C.Line6 = amount + UI.Line260TOSI;
+        C.Line7 = JI.Line300 + JI.Line308 + JI.Line310 + JI.Line312 + JI.Line317 + JI.Line362 + JI.Line395 + JI.Line363 + JI.Line369 + JI.Line398 + JI.Line313 + DZI.GetValue(DZI.DataCache.UserSchedule11, GMD.N(4797)) + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
         // The additional amounts from JI.PS, JI.BS and JI.LS are added to C.R only when YS is set.
         if (!YS)
           return;
-        C.R += JI.PS + JI.BS + JI.LS;
+        C.Line7 += JI.Line375 + JI.Line376 + JI.Line378;
       }
       else
-        C.N = (C.S = (C.M = (C.K = (C.Z = (C.R = (C.W = 0.0))))));
+        C.Line1 = (C.Line2 = (C.Line3 = (C.Line4 = (C.Line6 = (C.Line7 = (C.L361 = 0.0))))));
     }
 
     private void SFI()
     {
-      SCK row = O.TS.UserSchedule2.Rows[P] as SCK;
+      UserSchedule2Row row = O.DataCache.UserSchedule2.Rows[P] as UserSchedule2Row;
       if (row == null)
         return;
-      if (O.YE)
+      if (O.IsLinkedReturns)
         HII(row, true);
       KFI(row);
     }
@@ -327,10 +327,10 @@ namespace A
     {
       get
       {
-        if (!DMI)
+        if (!IsMariedNo5522)
         {
-          if (!CI.WI.Equals(GMD.N(481)) || !YNI(PI, GMD.N(1157)).Equals(GMD.N(499)))
-            return !FMI;
+          if (!CI.MaritalStatus.Equals(GMD.N(481)) || !GetString(PI, GMD.N(1157)).Equals(GMD.N(499)))
+            return !F5773;
         }
         return false;
       }
@@ -341,79 +341,79 @@ namespace A
     /// each entered amount is checked against its yearly limit and zeroed with a warning when it
     /// exceeds that limit.
     /// </summary>
-    private void KFI(SCK C)
+    private void KFI(UserSchedule2Row C)
     {
       if (MFI)
       {
-        if (!O.FS)
+        if (!O.Loading)
         {
-          CI.YI = 0.0;
-          CI.CE = 0.0;
-          if (ISI(C.A))
-            C.D = C.T = (C.A = 0.0);
-          if (ISI(C.N + C.S + C.M + C.K) || ISI(C.Z + C.R))
+          CI.SpouceUCCB = 0.0;
+          CI.SpouceUCCR = 0.0;
+          if (Nzero(C.Line9))
+            C.Line5 = C.Line8 = (C.Line9 = 0.0);
+          if (Nzero(C.Line1 + C.Line2 + C.Line3 + C.Line4) || Nzero(C.Line6 + C.Line7))
           {
             string message = GMD.N(14427);
-            if (VZK.M)
+            if (TaxEngineNLS.IsFrensh)
               message = GMD.N(14464);
             if (HK.Equals(GMD.N(5272)))
-              O.QK(JZK.N, UZK.NotMarried, message);
+              O.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, message);
             // O.YS is set to true around the zeroing and then restored, so the flag is unchanged
             // afterwards.
-            bool saved = O.YS;
-            O.YS = true;
-            C.Z = C.R = (C.K = C.M = C.S = C.N = 0.0);
-            O.YS = saved;
+            bool saved = O.EnableInMemDbNotification;
+            O.EnableInMemDbNotification = true;
+            C.Line6 = C.Line7 = (C.Line4 = C.Line3 = C.Line2 = C.Line1 = 0.0);
+            O.EnableInMemDbNotification = saved;
           }
           return;
         }
       }
-      if (LNI() < 65 && YNI(CI, GMD.N(14499)).Length != 0)
-        C.N = 0.0;
-      else if (C.N > IS + 0.0001)
+      if (SpouseAge() < 65 && GetString(CI, GMD.N(14499)).Length != 0)
+        C.Line1 = 0.0;
+      else if (C.Line1 > IS + 0.0001)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), Convert.ToString((int) IS));
-        bool saved = O.YS;
-        O.YS = true;
-        C.N = 0.0;
-        O.YS = saved;
+          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) IS));
+        bool saved = O.EnableInMemDbNotification;
+        O.EnableInMemDbNotification = true;
+        C.Line1 = 0.0;
+        O.EnableInMemDbNotification = saved;
       }
-      if (C.S > GE)
+      if (C.Line2 > GE)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), Convert.ToString((int) GE));
-        C.S = 0.0;
+          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) GE));
+        C.Line2 = 0.0;
       }
-      if (C.M > HS && LNI() >= 18)
+      if (C.Line3 > HS && SpouseAge() >= 18)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), Convert.ToString((int) HS));
-        C.M = 0.0;
+          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) HS));
+        C.Line3 = 0.0;
       }
-      else if (C.M > WS && LNI() < 18)
+      else if (C.Line3 > WS && SpouseAge() < 18)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), Convert.ToString((int) WS));
-        C.M = 0.0;
+          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) WS));
+        C.Line3 = 0.0;
       }
-      if (C.K > DN)
+      if (C.Line4 > DN)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), Convert.ToString((int) DN));
-        C.K = 0.0;
+          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) DN));
+        C.Line4 = 0.0;
       }
-      C.D = C.N + C.S + C.M + C.K + C.W;
-      C.T = EMI(C.Z, C.R);
+      C.Line5 = C.Line1 + C.Line2 + C.Line3 + C.Line4 + C.L361;
+      C.Line8 = Sub(C.Line6, C.Line7);
       // C.A is the total amount minus the income-based reduction, passed through EMI.
-      C.A = EMI(C.D, C.T);
+      C.Line9 = Sub(C.Line5, C.Line8);
     }
 
     public double DFI()
     {
       double total = 0.0;
       double deduction = 0.0;
-      DataTable dataTable = O.WS(GMD.N(14518));
+      DataTable dataTable = O.FindTable(GMD.N(14518));
       if (dataTable == null)
         return 0.0;
       IEnumerator enumerator = dataTable.Rows.GetEnumerator();
@@ -429,7 +429,7 @@ namespace A
             if (!current.IsNull(GMD.N(14529)) && ((current[GMD.N(14529)].ToString().Contains(GMD.N(14538)) || current[GMD.N(14529)].ToString().Contains(GMD.N(14559))) || current[GMD.N(14529)].ToString().StartsWith(GMD.N(7217))))
             {
               deduction = Convert.ToDouble(current[GMD.N(4268)]) + Convert.ToDouble(current[GMD.N(14578)]);
-              total += EMI(Convert.ToDouble(current[GMD.N(4361)]), deduction);
+              total += Sub(Convert.ToDouble(current[GMD.N(4361)]), deduction);
             }
           }
           catch (Exception ex)
@@ -447,57 +447,57 @@ namespace A
 
     private void ZFI()
     {
-      KCK row = O.TS.UserSchedule4.Rows[P] as KCK;
+      UserSchedule4Row row = O.DataCache.UserSchedule4.Rows[P] as UserSchedule4Row;
       if (row == null)
         return;
-      row.N = GNI(GMD.N(4316)) + VSI(O.TS.UserT4PS, GMD.N(3833)) + VSI(O.TS.T5013, GMD.N(14595)) + UNI(GMD.N(5564));
-      row.T = GNI(GMD.N(3833)) + VSI(O.TS.UserT4PS, GMD.N(13974)) + VSI(O.TS.T5013, GMD.N(5623)) + UNI(GMD.N(5600));
+      row.N = GetT5Value(GMD.N(4316)) + GetMultiValue(O.DataCache.UserT4PS, GMD.N(3833)) + GetMultiValue(O.DataCache.T5013, GMD.N(14595)) + GetT3Value(GMD.N(5564));
+      row.T = GetT5Value(GMD.N(3833)) + GetMultiValue(O.DataCache.UserT4PS, GMD.N(13974)) + GetMultiValue(O.DataCache.T5013, GMD.N(5623)) + GetT3Value(GMD.N(5600));
       row.R = row.N + row.M + row.D;
-      II.Q = row.R;
+      II.Line180 = row.R;
       row.L = row.R + row.T + row.W + row.P;
-      PI.O = UNI(GMD.N(3833));
-      PI.Q = 0.0;
-      PI.Q = EMI(VSI(O.TS.UserT3, GMD.N(3833)), PI.O);
-      PI.R = GNI(GMD.N(4993));
-      PI.A = PI.R + PI.T;
-      PI.W = GNI(GMD.N(14608));
-      PI.P = GNI(GMD.N(14625));
-      double entered = PI.R + PI.W + PI.P + GNI(GMD.N(4756)) + GNI(GMD.N(4797)) + GNI(GMD.N(3881)) + GNI(GMD.N(13251));
-      double slips = VSI(O.TS.T5, GMD.N(4993)) + VSI(O.TS.T5, GMD.N(14608)) + VSI(O.TS.T5, GMD.N(14625));
-      HQM person = PI;
-      person.Q = person.Q + EMI(slips + VSI(O.TS.T5, GMD.N(4756)) + VSI(O.TS.T5, GMD.N(3881)), entered);
-      row.U = entered + PI.O + UNI(GMD.N(3864)) + VSI(O.TS.T5013, GMD.N(5600)) + VSI(O.TS.T5013, GMD.N(3947)) + VSI(O.TS.T5013, GMD.N(14642)) + DFI();
+      PI.L9911 = GetT3Value(GMD.N(3833));
+      PI.L9919 = 0.0;
+      PI.L9919 = Sub(GetMultiValue(O.DataCache.UserT3, GMD.N(3833)), PI.L9911);
+      PI.L9909_1 = GetT5Value(GMD.N(4993));
+      PI.L9909 = PI.L9909_1 + PI.L9909_2;
+      PI.L9910 = GetT5Value(GMD.N(14608));
+      PI.L9912 = GetT5Value(GMD.N(14625));
+      double entered = PI.L9909_1 + PI.L9910 + PI.L9912 + GetT5Value(GMD.N(4756)) + GetT5Value(GMD.N(4797)) + GetT5Value(GMD.N(3881)) + GetT5Value(GMD.N(13251));
+      double slips = GetMultiValue(O.DataCache.T5, GMD.N(4993)) + GetMultiValue(O.DataCache.T5, GMD.N(14608)) + GetMultiValue(O.DataCache.T5, GMD.N(14625));
+      NETFILERow person = PI;
+      person.L9919 = person.L9919 + Sub(slips + GetMultiValue(O.DataCache.T5, GMD.N(4756)) + GetMultiValue(O.DataCache.T5, GMD.N(3881)), entered);
+      row.U = entered + PI.L9911 + GetT3Value(GMD.N(3864)) + GetMultiValue(O.DataCache.T5013, GMD.N(5600)) + GetMultiValue(O.DataCache.T5013, GMD.N(3947)) + GetMultiValue(O.DataCache.T5013, GMD.N(14642)) + DFI();
       if (!RRI())
-        row.U += GNI(GMD.N(4823));
-      row.ZI = row.U + row.V + row.II + row.NI + row.KI;
-      II.V = row.ZI;
+        row.U += GetT5Value(GMD.N(4823));
+      row.ZI = row.U + row.Line121_2 + row.Line121_3 + row.Line121_4 + row.Line121_5;
+      II.Line121 = row.ZI;
       // PI.D is marked and PI.Z updated only when the total actually changes, so an unchanged
       // total leaves the mark alone.
-      if (!MSI(PI.Z, row.ZI))
+      if (!DblEqual(PI.Old121, row.ZI))
       {
-        PI.D = GMD.N(576);
-        PI.Z = row.ZI;
+        PI.L121S = GMD.N(576);
+        PI.Old121 = row.ZI;
       }
-      row.HI = VSI(O.TS.T5013, GMD.N(14655)) + VSI(O.TS.T5013, GMD.N(14668));
-      row.TI = YSI(O.TS.L221_2Details);
+      row.HI = GetMultiValue(O.DataCache.T5013, GMD.N(14655)) + GetMultiValue(O.DataCache.T5013, GMD.N(14668));
+      row.TI = GetDetailedAmount(O.DataCache.L221_2Details);
       row.WI = row.RI + row.TI + row.HI;
-      B.EI = row.WI;
+      B.Line221 = row.WI;
     }
 
     /// <summary>
     /// C is 1-based, and 0 is returned for values below 1. For a birth date stored as yyyymmdd,
-    /// such as 20050301, the age is PSD.E - 2005.
+    /// such as 20050301, the age is TaxEngineManager.E - 2005.
     /// </summary>
     private int RFI(int C)
     {
       if (C < 1)
         return 0;
-      GJM row = O.TS.Dependant.Rows[C - 1] as GJM;
-      if (!row.TE() && row.M.Length == 8)
+      DependantRow row = O.DataCache.Dependant.Rows[C - 1] as DependantRow;
+      if (!row.IsdobNull() && row.dob.Length == 8)
       {
         try
         {
-          return PSD.E - Convert.ToInt32(row.M.Substring(0, 4));
+          return TaxEngineManager.TAX_YEAR - Convert.ToInt32(row.dob.Substring(0, 4));
         }
         catch (Exception ex)
         {
@@ -512,48 +512,48 @@ namespace A
       string text = "";
       if (E > 0)
         text = Convert.ToString(E);
-      O.KM(GMD.N(4148), C + GMD.N(14681) + text, 0, O.EK(O.TS.Dependant, GMD.N(6185), slipNo));
-      O.KM(GMD.N(4148), C + GMD.N(14686) + text, 0, O.EK(O.TS.Dependant, GMD.N(6192), slipNo));
-      O.KM(GMD.N(4148), C + GMD.N(14691) + text, 0, O.EK(O.TS.Dependant, GMD.N(3708), slipNo));
-      O.KM(GMD.N(4148), C + GMD.N(14696) + text, 0, O.EK(O.TS.Dependant, GMD.N(14701), slipNo));
-      string address = O.EK(O.TS.Dependant, GMD.N(14716), slipNo).ToString();
+      O.SetData(GMD.N(4148), C + GMD.N(14681) + text, 0, O.GetData(O.DataCache.Dependant, GMD.N(6185), slipNo));
+      O.SetData(GMD.N(4148), C + GMD.N(14686) + text, 0, O.GetData(O.DataCache.Dependant, GMD.N(6192), slipNo));
+      O.SetData(GMD.N(4148), C + GMD.N(14691) + text, 0, O.GetData(O.DataCache.Dependant, GMD.N(3708), slipNo));
+      O.SetData(GMD.N(4148), C + GMD.N(14696) + text, 0, O.GetData(O.DataCache.Dependant, GMD.N(14701), slipNo));
+      string address = O.GetData(O.DataCache.Dependant, GMD.N(14716), slipNo).ToString();
       if (address.Length > 25)
       {
         // An address over 25 characters is split at the first GMD.N(224) found from index 20 on.
         // If none is found, IndexOf returns -1 and Substring throws.
         int split = address.IndexOf(GMD.N(224), 20, address.Length - 20);
-        O.KM(GMD.N(4148), C + GMD.N(14725) + text, 0, address.Substring(0, split));
-        O.KM(GMD.N(4148), C + GMD.N(14732) + text, 0, address.Substring(split));
+        O.SetData(GMD.N(4148), C + GMD.N(14725) + text, 0, address.Substring(0, split));
+        O.SetData(GMD.N(4148), C + GMD.N(14732) + text, 0, address.Substring(split));
       }
       else
-        O.KM(GMD.N(4148), C + GMD.N(14725) + text, 0, address);
+        O.SetData(GMD.N(4148), C + GMD.N(14725) + text, 0, address);
     }
 
     private void TFI(int C, int E)
     {
       int slipNo = E - 1;
-      O.KM(GMD.N(14739), GMD.N(14754), C, O.EK(O.TS.Dependant, GMD.N(6192), slipNo));
-      string birth = O.EK(O.TS.Dependant, GMD.N(6185), slipNo).ToString();
+      O.SetData(GMD.N(14739), GMD.N(14754), C, O.GetData(O.DataCache.Dependant, GMD.N(6192), slipNo));
+      string birth = O.GetData(O.DataCache.Dependant, GMD.N(6185), slipNo).ToString();
       if (birth.Length == 8)
         birth = birth.Substring(0, 4);
-      O.KM(GMD.N(14739), GMD.N(14767), C, birth);
-      string address = O.EK(O.TS.Dependant, GMD.N(14716), slipNo).ToString();
+      O.SetData(GMD.N(14739), GMD.N(14767), C, birth);
+      string address = O.GetData(O.DataCache.Dependant, GMD.N(14716), slipNo).ToString();
       if (address.Length > 25)
       {
         int split = address.IndexOf(GMD.N(224), 20, address.Length - 20);
-        O.KM(GMD.N(14739), GMD.N(14784), C, address.Substring(0, split));
-        O.KM(GMD.N(14739), GMD.N(14799), C, address.Substring(split));
+        O.SetData(GMD.N(14739), GMD.N(14784), C, address.Substring(0, split));
+        O.SetData(GMD.N(14739), GMD.N(14799), C, address.Substring(split));
       }
       else
-        O.KM(GMD.N(14739), GMD.N(14799), C, address);
+        O.SetData(GMD.N(14739), GMD.N(14799), C, address);
     }
 
     protected virtual bool FY(string C)
     {
-      DataRow row = O.TS.UserFedWorkSheet.Rows[P];
-      // C must be at least 4 characters long. Its first four characters are compared with PSD.N.
-      bool flag = PI.AI == 1 && !C.Substring(0, 4).Equals(PSD.N);
-      this.YM = this.CK && (flag || (!CI.WI.Equals(GMD.N(475)) && !CI.WI.Equals(GMD.N(478))));
+      DataRow row = O.DataCache.UserFedWorkSheet.Rows[P];
+      // C must be at least 4 characters long. Its first four characters are compared with TaxEngineManager.N.
+      bool flag = PI.L5529 == 1 && !C.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST);
+      this.YM = this.CK && (flag || (!CI.MaritalStatus.Equals(GMD.N(475)) && !CI.MaritalStatus.Equals(GMD.N(478))));
       return this.YM;
     }
 

@@ -18,8 +18,8 @@ namespace A
             // row is silently left out.
             int[] claimed = new int[20];
             CK = false;
-            TaxDataRep.FUM fum = O.TS.FS5.Rows[P] as TaxDataRep.FUM;
-            TaxDataRep.VYM vym = O.TS.UserFedWorkSheet.Rows[P] as TaxDataRep.VYM;
+            TaxDataRep.FS5Row fum = O.DataCache.FS5.Rows[P] as TaxDataRep.FS5Row;
+            TaxDataRep.UserFedWorkSheetRow vym = O.DataCache.UserFedWorkSheet.Rows[P] as TaxDataRep.UserFedWorkSheetRow;
             if ((fum == null) || (vym == null))
             {
                 return;
@@ -28,7 +28,7 @@ namespace A
             string tDate = null;
             // The date is kept only as exactly four characters, month first then day. For example
             // "0615" gives month 6 and day 15.
-            tDate = YNI(fum, GMD.N(4238));
+            tDate = GetString(fum, GMD.N(4238));
             if (!tDate.Equals(""))
             {
                 bool invalid = false;
@@ -60,7 +60,7 @@ namespace A
                 }
                 if (invalid)
                 {
-                    O.BK(JZK.N, UZK.DateNotValid);
+                    O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                     // Clears the bad date after reporting it, so later steps never see it.
                     fum.N = "";
                 }
@@ -71,7 +71,7 @@ namespace A
             // The other therefore stays neutral in every later NMI call.
             double exemption = 1.0;
             double savings = 1.0;
-            if (O.UE)
+            if (O.IsBankrupt)
             {
                 exemption = GZI;
             }
@@ -83,36 +83,36 @@ namespace A
             int dependantNumber = 0;
             try
             {
-                if (((!fum.CN() && !fum.XE()) && (fum.U.Length != 0)) && (fum.L.Length != 0))
+                if (((!fum.IsL305FNNull() && !fum.IsL305LNNull()) && (fum.L305FN.Length != 0)) && (fum.L305LN.Length != 0))
                 {
-                    dependantNumber = PNI(fum.U, fum.L);
+                    dependantNumber = FindT778Index(fum.L305FN, fum.L305LN);
                     if (dependantNumber != 0)
                     {
-                        if (OAI(fum.U))
+                        if (OAI(fum.L305FN))
                         {
-                            if (PAI(O, fum.U))
+                            if (PAI(O, fum.L305FN))
                             {
                                 FFI(GMD.N(14814), 0, dependantNumber);
                                 CK = true;
                                 // Dependant numbers from PNI are 1-based, and 0 means no match.
                                 int index = dependantNumber - 1;
-                                TaxDataRep.GJM gjmDepend = O.TS.Dependant.Rows[index] as TaxDataRep.GJM;
-                                string source = gjmDepend.TE() ? "" : gjmDepend.M;
+                                TaxDataRep.DependantRow gjmDepend = O.DataCache.Dependant.Rows[index] as TaxDataRep.DependantRow;
+                                string source = gjmDepend.IsdobNull() ? "" : gjmDepend.dob;
                                 if (FY(source))
                                 {
                                     double amount = 0.0;
-                                    string relationship = gjmDepend.EN() ? GMD.N(208) : gjmDepend.W;
+                                    string relationship = gjmDepend.IsinfirmNull() ? GMD.N(208) : gjmDepend.infirm;
                                     // -1 marks "no usable birth year". That forces the
                                     // relationship branch below to give a zero amount.
                                     int years = -1;
                                     // The birth date is expected as eight characters with the year
-                                    // first. With PSD.E equal to Y and a birth year of Y-70, years
+                                    // first. With TaxEngineManager.E equal to Y and a birth year of Y-70, years
                                     // becomes 70.
                                     if (source.Length == 8)
                                     {
                                         if (int.TryParse(source.Substring(0, 4), out years))
                                         {
-                                            years = PSD.E - years;
+                                            years = TaxEngineManager.TAX_YEAR - years;
                                         }
                                     }
                                     gjmDepend.EE = GMD.N(499);
@@ -121,7 +121,7 @@ namespace A
                                         fum.KI = GMD.N(499);
                                         // 0x12 is 18. An adult dependant, or the flag on the
                                         // federal tax row, qualifies for the full YE amount.
-                                        if ((years >= 0x12) || TMI(O.TS.UserFederalTax, GMD.N(13155)))
+                                        if ((years >= 0x12) || IsChecked(O.DataCache.UserFederalTax, GMD.N(13155)))
                                         {
                                             amount = YE;
                                         }
@@ -137,11 +137,11 @@ namespace A
                                     }
                                     // When the flag is set, an amount the user entered is kept
                                     // only if it equals YE or 0. Any other value is reset to 0.
-                                    if (!TMI(fum, GMD.N(14823)))
+                                    if (!IsChecked(fum, GMD.N(14823)))
                                     {
                                         fum.RI = amount;
                                     }
-                                    else if (!MSI(fum.RI, YE) && !MSI(fum.RI, 0.0))
+                                    else if (!DblEqual(fum.RI, YE) && !DblEqual(fum.RI, 0.0))
                                     {
                                         fum.RI = 0.0;
                                     }
@@ -149,21 +149,21 @@ namespace A
                                     // to 1.0 below when SSI holds, so ZI keeps the real figure for
                                     // the HI step.
                                     fum.ZI = fum.AI = gjmDepend.MI;
-                                    fum.TI = NMI(fum.DI + fum.RI, !YZI ? 1.0 : savings);
-                                    fum.HI = EMI(fum.TI, fum.ZI);
-                                    fum.HI = NMI(fum.HI, exemption);
+                                    fum.TI = DolMultiply(fum.DI + fum.RI, !YZI ? 1.0 : savings);
+                                    fum.HI = Sub(fum.TI, fum.ZI);
+                                    fum.HI = DolMultiply(fum.HI, exemption);
                                     assigned = true;
                                     // caregiverSet lets the second list loop skip this same
                                     // dependant, so it is not counted twice.
                                     caregiverSet = true;
-                                    if (SSI(fum.AI))
+                                    if (ZeroDol(fum.AI))
                                     {
                                         fum.AI = 1.0;
                                     }
-                                    fum.Q = fum.U + GMD.N(224) + fum.L;
+                                    fum.Q = fum.L305FN + GMD.N(224) + fum.L305LN;
                                     fum.NI = (source.Length > 4) ? source.Substring(0, 4) : "";
-                                    fum.MI = gjmDepend.ZN() ? GMD.N(208) : gjmDepend.P;
-                                    string name = gjmDepend.XE() ? GMD.N(208) : gjmDepend.T;
+                                    fum.MI = gjmDepend.relat() ? GMD.N(208) : gjmDepend.relat;
+                                    string name = gjmDepend.IsaddrNull() ? GMD.N(208) : gjmDepend.addr;
                                     // Names longer than 25 characters are split at the first
                                     // GMD.N(224) found from index 20 on. The split point keeps the
                                     // separator at the start of the second part. For a
@@ -205,42 +205,42 @@ namespace A
             int matched = 0;
             // First pass. It only decides which rows claim a dependant, and it records those
             // numbers in claimed for the second pass. Rows flagged by NI or II are ignored.
-            for (int i = 0; i < O.TS.FS5List.Rows.Count; i++)
+            for (int i = 0; i < O.DataCache.FS5List.Rows.Count; i++)
             {
-                TaxDataRep.TUM row = O.TS.FS5List.Rows[i] as TaxDataRep.TUM;
+                TaxDataRep.FS5ListRow row = O.DataCache.FS5List.Rows[i] as TaxDataRep.FS5ListRow;
                 if (row != null)
                 {
                     assigned = false;
                     try
                     {
-                        if (row.NI() || row.II())
+                        if (row.IsMNull() || row.IsSNull())
                         {
                             continue;
                         }
                         if ((row.M.Length != 0) && (row.S.Length != 0))
                         {
-                            int number = PNI(row.M, row.S);
+                            int number = FindT778Index(row.M, row.S);
                             if (number != 0)
                             {
-                                TaxDataRep.GJM gjmDepend = O.TS.Dependant.Rows[number - 1] as TaxDataRep.GJM;
+                                TaxDataRep.DependantRow gjmDepend = O.DataCache.Dependant.Rows[number - 1] as TaxDataRep.DependantRow;
                                 // A dependant is accepted once only, when YM is unset, IE starts
                                 // with GMD.N(995), and the number is not already in claimed. Any
                                 // later row naming the same dependant gets the duplicate message.
-                                if (!gjmDepend.YM() && gjmDepend.IE.StartsWith(GMD.N(995)) && !AFI(claimed, number))
+                                if (!gjmDepend.IsIENull() && gjmDepend.IE.StartsWith(GMD.N(995)) && !AFI(claimed, number))
                                 {
                                     claimed[matched++] = number;
                                     TFI(i, number);
                                     assigned = true;
                                     continue;
                                 }
-                                O.BK(JZK.N, UZK.DuplicateDepend);
+                                O.ReportError(TaxEngineSeverity.ERROR, MSGID.DuplicateDepend);
                                 // O.YS is forced true only around the two KM calls and is then
                                 // restored. This keeps the setting from leaking into later steps.
-                                bool yS = O.YS;
-                                O.YS = true;
-                                O.KM(GMD.N(14739), GMD.N(14838), i, "");
-                                O.KM(GMD.N(14739), GMD.N(14851), i, "");
-                                O.YS = yS;
+                                bool yS = O.EnableInMemDbNotification;
+                                O.EnableInMemDbNotification = true;
+                                O.SetData(GMD.N(14739), GMD.N(14838), i, "");
+                                O.SetData(GMD.N(14739), GMD.N(14851), i, "");
+                                O.EnableInMemDbNotification = yS;
                             }
                         }
                     }
@@ -252,31 +252,31 @@ namespace A
             double listTotal = 0.0;
             double excessTotal = 0.0;
             double minorTotal = 0.0;
-            KI.TE = 0.0;
+            KI.Line5872_3 = 0.0;
             fum.A = SS;
-            fum.OI = NMI(RS, !YZI ? 1.0 : savings);
-            double maximum = NMI(FS, savings);
+            fum.OI = DolMultiply(RS, !YZI ? 1.0 : savings);
+            double maximum = DolMultiply(FS, savings);
             // Second pass. It fills amounts for rows accepted in the first pass. Rows that fail
             // any test are blanked at the bottom of the iteration.
-            for (int j = 0; j < O.TS.FS5List.Rows.Count; j++)
+            for (int j = 0; j < O.DataCache.FS5List.Rows.Count; j++)
             {
-                TaxDataRep.TUM row2 = O.TS.FS5List.Rows[j] as TaxDataRep.TUM;
+                TaxDataRep.FS5ListRow row2 = O.DataCache.FS5List.Rows[j] as TaxDataRep.FS5ListRow;
                 if (row2 != null)
                 {
                     try
                     {
                         assigned = false;
-                        if ((!row2.NI() && !row2.II()) && (row2.M.Length != 0) && (row2.S.Length != 0))
+                        if ((!row2.IsMNull() && !row2.IsSNull()) && (row2.M.Length != 0) && (row2.S.Length != 0))
                         {
-                            int number = PNI(row2.M, row2.S);
+                            int number = FindT778Index(row2.M, row2.S);
                             if (number == 0)
                             {
                                 continue;
                             }
                             int index = number - 1;
-                            TaxDataRep.GJM gjmDepend = O.TS.Dependant.Rows[index] as TaxDataRep.GJM;
-                            string birthDate = gjmDepend.TE() ? "" : gjmDepend.M;
-                            string relationship = gjmDepend.EN() ? "" : gjmDepend.W;
+                            TaxDataRep.DependantRow gjmDepend = O.DataCache.Dependant.Rows[index] as TaxDataRep.DependantRow;
+                            string birthDate = gjmDepend.IsdobNull() ? "" : gjmDepend.dob;
+                            string relationship = gjmDepend.IsinfirmNull() ? "" : gjmDepend.infirm;
                             // Without a usable birth date the age stays 0, so the age test below
                             // fails and the row is blanked.
                             int age = 0;
@@ -284,31 +284,31 @@ namespace A
                             {
                                 if (int.TryParse(birthDate.Substring(0, 4), out age))
                                 {
-                                    age = PSD.E - age;
+                                    age = TaxEngineManager.TAX_YEAR - age;
                                 }
                             }
                             // The row qualifies only if all of these hold: the relationship is one
                             // of two listed values, the dependant is at least 18, the number was
                             // accepted in the first pass, and the row is not the dependant already
                             // used by the caregiver row.
-                            if (((!string.IsNullOrEmpty(relationship) && (relationship.Equals(GMD.N(475)) || relationship.Equals(GMD.N(478)))) && (age >= 0x12)) && (AFI(claimed, number) && ((!caregiverSet || !fum.U.Equals(row2.M)) || !fum.L.Equals(row2.S))))
+                            if (((!string.IsNullOrEmpty(relationship) && (relationship.Equals(GMD.N(475)) || relationship.Equals(GMD.N(478)))) && (age >= 0x12)) && (AFI(claimed, number) && ((!caregiverSet || !fum.L305FN.Equals(row2.M)) || !fum.L305LN.Equals(row2.S))))
                             {
-                                row2.A = O.VM(O.TS.Dependant, GMD.N(3708), index);
-                                row2.W = EMI(fum.OI, row2.A);
+                                row2.A = O.GetValue(O.DataCache.Dependant, GMD.N(3708), index);
+                                row2.W = Sub(fum.OI, row2.A);
                                 // Each dependant's share is capped at maximum, which is FS scaled
                                 // by savings, before exemption is applied.
                                 if (row2.W > maximum)
                                 {
                                     row2.W = maximum;
                                 }
-                                row2.W = NMI(row2.W, exemption);
+                                row2.W = DolMultiply(row2.W, exemption);
                                 listTotal += row2.W;
                                 assigned = true;
                                 count++;
                                 row2.K = row2.M + GMD.N(224) + row2.S;
-                                row2.T = gjmDepend.ZN() ? GMD.N(208) : gjmDepend.P;
+                                row2.T = gjmDepend.relat() ? GMD.N(208) : gjmDepend.relat;
                                 row2.R = (birthDate.Length > 4) ? birthDate.Substring(0, 4) : "";
-                                string name = gjmDepend.XE() ? GMD.N(208) : gjmDepend.T;
+                                string name = gjmDepend.IsaddrNull() ? GMD.N(208) : gjmDepend.addr;
                                 int splitAt = (name.Length > 0x19) ? name.IndexOf(GMD.N(224), 20, name.Length - 20) : -1;
                                 if (splitAt > 0)
                                 {
@@ -337,25 +337,25 @@ namespace A
             }
             // count includes only rows that received an amount in the second pass.
             fum.Z = count;
-            L.ZS = 0.0;
+            L.Line330_DP = 0.0;
             // Third pass over every dependant. It builds the medical totals and leaves
             // per-dependant figures in KI through TY.
-            for (int k = 0; k < O.TS.Dependant.Rows.Count; k++)
+            for (int k = 0; k < O.DataCache.Dependant.Rows.Count; k++)
             {
-                TaxDataRep.GJM gjmDepend = O.TS.Dependant.Rows[k] as TaxDataRep.GJM;
+                TaxDataRep.DependantRow gjmDepend = O.DataCache.Dependant.Rows[k] as TaxDataRep.DependantRow;
                 if (gjmDepend != null)
                 {
                     try
                     {
-                        string birthDate = gjmDepend.TE() ? "" : gjmDepend.M;
+                        string birthDate = gjmDepend.IsdobNull() ? "" : gjmDepend.dob;
                         // A dependant without a usable birth date keeps years at 0, so it is
                         // treated as under 18 below.
                         int years = 0;
                         if ((birthDate.Length == 8) && int.TryParse(birthDate.Substring(0, 4), out years))
                         {
-                            years = PSD.E - years;
+                            years = TaxEngineManager.TAX_YEAR - years;
                         }
-                        if (gjmDepend.EM())
+                        if (gjmDepend.IsOINull())
                         {
                             continue;
                         }
@@ -367,7 +367,7 @@ namespace A
                         TY(k + 1);
                         double income = gjmDepend.MI;
                         double expenses = gjmDepend.ZI;
-                        KI.ZE = gjmDepend.RI;
+                        KI.Line5872_1 = gjmDepend.RI;
                         // threshold and income both start as 3 % of the dependant's MI. For an MI
                         // of 20000 that is 600. Each is then capped on its own: income at XE and
                         // threshold at KI.AE.
@@ -376,34 +376,34 @@ namespace A
                         {
                             income = XE;
                         }
-                        KI.RE = income;
-                        double excess = EMI(expenses, income);
+                        KI.Line5872_2 = income;
+                        double excess = Sub(expenses, income);
                         // Minors for whom JAI holds add only to the minor total and L.ZS. They get
                         // no credit and no excess.
-                        if ((years < 0x12) && JAI(gjmDepend.P))
+                        if ((years < 0x12) && JAI(gjmDepend.relat))
                         {
                             minorTotal += gjmDepend.RI;
-                            L.ZS += gjmDepend.RI;
+                            L.Line330_DP += gjmDepend.RI;
                             continue;
                         }
                         // Adults add to L.ZS only when YS is set, whereas minors above always add.
                         if (YS)
                         {
-                            L.ZS += gjmDepend.RI;
+                            L.Line330_DP += gjmDepend.RI;
                         }
                         excessTotal += excess;
-                        if (threshold > KI.AE)
+                        if (threshold > KI.Line5872_2M)
                         {
-                            threshold = KI.AE;
+                            threshold = KI.Line5872_2M;
                         }
-                        double credit = EMI(KI.ZE, threshold);
+                        double credit = Sub(KI.Line5872_1, threshold);
                         // The credit per dependant is capped at KI.HE before it is added to KI.TE.
-                        if (credit > KI.HE)
+                        if (credit > KI.Line5872_3M)
                         {
-                            credit = KI.HE;
+                            credit = KI.Line5872_3M;
                         }
-                        KI.FE = credit;
-                        KI.TE += credit;
+                        KI.Line5872_3_1 = credit;
+                        KI.Line5872_3 += credit;
                     }
                     catch (Exception)
                     {
@@ -413,11 +413,11 @@ namespace A
             // An amount the user entered is lowered to listTotal when it is higher, unless O.FS is
             // set. Without the flag, PI is replaced whenever MSI reports it differs from
             // listTotal.
-            if (TMI(fum, GMD.N(14864)))
+            if (IsChecked(fum, GMD.N(14864)))
             {
                 if (fum.PI > listTotal)
                 {
-                    if (!O.FS)
+                    if (!O.Loading)
                     {
                         fum.PI = listTotal;
                     }
@@ -425,17 +425,17 @@ namespace A
             }
             else
             {
-                bool yS = O.YS;
-                O.YS = true;
-                if (!MSI(fum.PI, listTotal))
+                bool yS = O.EnableInMemDbNotification;
+                O.EnableInMemDbNotification = true;
+                if (!DblEqual(fum.PI, listTotal))
                 {
                     fum.PI = listTotal;
                 }
-                O.YS = yS;
+                O.EnableInMemDbNotification = yS;
             }
             // Computed only when either CK or KMI holds, and either fum.K or fum.RI passes ISI.
             // Otherwise every figure is zeroed.
-            if ((CK || KMI) && (ISI(fum.K) || ISI(fum.RI)))
+            if ((CK || IsMaried) && (Nzero(fum.K) || Nzero(fum.RI)))
             {
                 double marginalTaxRateTZI = 10000.0;
                 if (!CK)
@@ -445,20 +445,20 @@ namespace A
                     // strictly between 0 and 1, which also keeps 0 out of the divisor.
                     if ((savings < 1.0) && (savings > 0.0))
                     {
-                        marginalTaxRateTZI = NMI(TZI, 1.0 / savings);
+                        marginalTaxRateTZI = DolMultiply(TZI, 1.0 / savings);
                     }
                     fum.W = L.QI;
-                    fum.P = L.UI;
+                    fum.P = L.Line303;
                 }
-                else if (KMI && (fum.HI <= L.UI))
+                else if (IsMaried && (fum.HI <= L.Line303))
                 {
                     marginalTaxRateTZI = TZI;
                     if ((savings < 1.0) && (savings > 0.0))
                     {
-                        marginalTaxRateTZI = NMI(TZI, 1.0 / savings);
+                        marginalTaxRateTZI = DolMultiply(TZI, 1.0 / savings);
                     }
                     fum.W = L.QI;
-                    fum.P = L.UI;
+                    fum.P = L.Line303;
                 }
                 else
                 {
@@ -470,14 +470,14 @@ namespace A
                 // value is always overwritten.
                 if (marginalTaxRateTZI > MS)
                 {
-                    fum.O = EMI(fum.A, fum.W);
+                    fum.O = Sub(fum.A, fum.W);
                     if (fum.O > KS)
                     {
                         fum.O = KS;
                     }
-                    fum.O = NMI(fum.O, !YZI ? 1.0 : savings);
-                    fum.B = EMI(fum.O, fum.P);
-                    fum.B = NMI(fum.B, exemption);
+                    fum.O = DolMultiply(fum.O, !YZI ? 1.0 : savings);
+                    fum.B = Sub(fum.O, fum.P);
+                    fum.B = DolMultiply(fum.B, exemption);
                 }
                 else
                 {
@@ -492,16 +492,16 @@ namespace A
             L.KS = minorTotal;
         }
 
-        private void WFI(TaxDataRep.AUM C)
+        private void WFI(TaxDataRep.FS6Row C)
         {
-            C.T = DZI.VM(DZI.TS.FS6, GMD.N(14881));
-            C.A = DZI.VM(DZI.TS.FS6, GMD.N(14890));
-            C.W = DZI.VM(DZI.TS.FS6, GMD.N(14899));
-            C.O = DZI.VM(DZI.TS.FS6, GMD.N(14908));
-            C.EI = DZI.VM(DZI.TS.FS6, GMD.N(14917));
-            C.NI = DZI.VM(DZI.TS.FS6, GMD.N(14926));
-            C.MI = DZI.VM(DZI.TS.FS6, GMD.N(14935));
-            C.DI = DZI.VM(DZI.TS.FS6, GMD.N(14946));
+            C.T = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14881));
+            C.A = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14890));
+            C.W = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14899));
+            C.O = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14908));
+            C.EI = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14917));
+            C.NI = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14926));
+            C.MI = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14935));
+            C.DI = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14946));
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace A
         private double OFI()
         {
             double total = 0.0;
-            foreach (TaxDataRep.SYM sym in O.TS.T5013.Rows)
+            foreach (TaxDataRep.T5013Row sym in O.DataCache.T5013.Rows)
             {
                 if (!sym.IsNull(GMD.N(14064)) && (sym.OI > 0.0))
                 {
@@ -556,7 +556,7 @@ namespace A
         private double PFI(string C, string E)
         {
             double total = 0.0;
-            DataTable table = O.WS(C);
+            DataTable table = O.FindTable(C);
             if (table == null)
             {
                 return 0.0;
@@ -596,31 +596,31 @@ namespace A
                 total += IV ? PFI(GMD.N(120), GMD.N(14232)) : 0.0;
                 total += PFI(GMD.N(14972), GMD.N(14258));
                 total += OFI();
-                if (II.AI > 0.0)
+                if (II.Line135 > 0.0)
                 {
-                    excluded += II.AI;
+                    excluded += II.Line135;
                 }
-                if (II.PI > 0.0)
+                if (II.Line137 > 0.0)
                 {
-                    excluded += II.PI;
+                    excluded += II.Line137;
                 }
-                if (II.JI > 0.0)
+                if (II.Line139 > 0.0)
                 {
-                    excluded += II.JI;
+                    excluded += II.Line139;
                 }
-                if (II.YI > 0.0)
+                if (II.Line143 > 0.0)
                 {
-                    excluded += II.YI;
+                    excluded += II.Line143;
                 }
-                if (II.QI > 0.0)
+                if (II.Line141 > 0.0)
                 {
-                    excluded += II.QI;
+                    excluded += II.Line141;
                 }
-                total = EMI(total, PI.YN);
-                PI.XN = EMI(total, excluded);
-                if (SSI(PI.XN) && (!PI.YS() && TMI(PI.S)))
+                total = Sub(total, PI.L5532_1);
+                PI.L5532 = Sub(total, excluded);
+                if (ZeroDol(PI.L5532) && (!PI.IsL9905Null() && IsChecked(PI.L9905)))
                 {
-                    PI.XN = 1.0;
+                    PI.L5532 = 1.0;
                 }
                 return total;
             }
@@ -633,28 +633,28 @@ namespace A
                 // Works on a copy of the FS6 table, so the trial run cannot change the stored row.
                 // Q.KI and O.VS are restored before returning. The result only tells whether a
                 // benefit would arise with FI set to GMD.N(499).
-                TaxDataRep.AUM data = O.TS.FS6.Copy().Rows[0] as TaxDataRep.AUM;
+                TaxDataRep.FS6Row data = O.DataCache.FS6.Copy().Rows[0] as TaxDataRep.FS6Row;
                 if (data == null)
                 {
                     return false;
                 }
-                bool vS = O.VS;
-                O.VS = true;
-                string savedValue = !data.IM() ? data.FI : "";
+                bool vS = O.DisableNotification;
+                O.DisableNotification = true;
+                string savedValue = !data.IsFINull() ? data.FI : "";
                 data.FI = GMD.N(499);
-                double savedAmount = Q.KI;
+                double savedAmount = Q.Line453;
                 LFI(data);
-                double amount = Q.KI;
-                Q.KI = savedAmount;
+                double amount = Q.Line453;
+                Q.Line453 = savedAmount;
                 data.FI = savedValue;
-                O.VS = vS;
-                return ISI(amount);
+                O.DisableNotification = vS;
+                return Nzero(amount);
             }
         }
 
         private void LFI()
         {
-            TaxDataRep.AUM data = O.TS.FS6.Rows[P] as TaxDataRep.AUM;
+            TaxDataRep.FS6Row data = O.DataCache.FS6.Rows[P] as TaxDataRep.FS6Row;
             if (data != null)
             {
                 LFI(data);
@@ -665,22 +665,22 @@ namespace A
         /// Fills the low-income working benefit row C. incomeLimit and the rate set below depend on
         /// the province. The default values apply to any province not matched.
         /// </summary>
-        private void LFI(TaxDataRep.AUM C)
+        private void LFI(TaxDataRep.FS6Row C)
         {
             double incomeLimit = 36464.0;
             // Reading BFI also sets PI.XN as a side effect.
             double otherIncome = BFI;
-            bool eligible = !O.UE;
-            if (VRI)
+            bool eligible = !O.IsBankrupt;
+            if (IsDeceased)
             {
                 // The text is read as year, month and day, with the month at positions 4-5 and the
                 // day at 6-7. Short or non-numeric text throws here, because nothing in this
                 // method catches it.
-                string dateText = O.CK(O.TS.UserInfo, GMD.N(14987));
+                string dateText = O.GetString(O.DataCache.UserInfo, GMD.N(14987));
                 int month = Convert.ToInt32(dateText.Substring(4, 2));
                 int day = Convert.ToInt32(dateText.Substring(6, 2));
-                // A date on or before June 30 of year PSD.E makes the return ineligible.
-                if (new DateTime(PSD.E, month, day) <= new DateTime(PSD.E, 6, 30))
+                // A date on or before June 30 of year TaxEngineManager.E makes the return ineligible.
+                if (new DateTime(TaxEngineManager.TAX_YEAR, month, day) <= new DateTime(TaxEngineManager.TAX_YEAR, 6, 30))
                 {
                     eligible = false;
                 }
@@ -689,13 +689,13 @@ namespace A
             {
                 string first = "";
                 string second = "";
-                if (!CI.PD())
+                if (!CI.IsEntryDateNull())
                 {
-                    first = YNI(CI, GMD.N(3238));
+                    first = GetString(CI, GMD.N(3238));
                 }
-                if (!CI.JD())
+                if (!CI.IsFENull())
                 {
-                    second = YNI(CI, GMD.N(8220));
+                    second = GetString(CI, GMD.N(8220));
                 }
                 // Eligible only when both of the CI values read here are empty.
                 eligible = first.Length == 0 && second.Length == 0;
@@ -709,43 +709,43 @@ namespace A
                 C.FI = GMD.N(13193);
                 C.TI = GMD.N(13193);
             }
-            int entries = CSI(O.TS.UserSchedule11, GMD.N(5775));
-            if ((C.NM() || (C.TI.Length == 0) || C.TI.StartsWith(GMD.N(15010))) && ISI(L.VE))
+            int entries = GetInt(O.DataCache.UserSchedule11, GMD.N(5775));
+            if ((C.IsTINull() || (C.TI.Length == 0) || C.TI.StartsWith(GMD.N(15010))) && Nzero(L.Line316))
             {
                 C.TI = GMD.N(499);
             }
             // More than three schedule entries counts only when O.FS is not set.
-            bool manyEntries = (entries > 3) && !O.FS;
+            bool manyEntries = (entries > 3) && !O.Loading;
             // 0x13 is 19. Choices are reset unless they hold GMD.N(576), which is always kept.
-            if ((((BNI() < 0x13) && !KMI) && !QZI) || ((manyEntries && !TMI(C, GMD.N(15013))) || TMI(PI, GMD.N(15022))))
+            if ((((UserAge() < 0x13) && !IsMaried) && !QZI) || ((manyEntries && !IsChecked(C, GMD.N(15013))) || IsChecked(PI, GMD.N(15022))))
             {
-                if (!C.QE())
+                if (!C.IsSNull())
                 {
                     if (!C.S.Equals(GMD.N(576)))
                     {
                         C.S = GMD.N(13193);
                     }
                 }
-                if (!C.JE() && !C.N.Equals(GMD.N(576)))
+                if (!C.IsNNull() && !C.N.Equals(GMD.N(576)))
                 {
                     C.N = GMD.N(13193);
                 }
-                if (!C.IM() && !C.FI.Equals(GMD.N(576)))
+                if (!C.IsFINull() && !C.FI.Equals(GMD.N(576)))
                 {
                     C.FI = GMD.N(13193);
                 }
-                if (!C.NM() && !C.TI.Equals(GMD.N(576)))
+                if (!C.IsTINull() && !C.TI.Equals(GMD.N(576)))
                 {
                     C.TI = GMD.N(13193);
                 }
             }
-            if (KMI && (C.QE() || !C.S.Equals(GMD.N(576))))
+            if (IsMaried && (C.IsSNull() || !C.S.Equals(GMD.N(576))))
             {
-                if (YNI(PI, GMD.N(15037)).Equals(GMD.N(499)))
+                if (GetString(PI, GMD.N(15037)).Equals(GMD.N(499)))
                 {
                     C.S = GMD.N(576);
                 }
-                if ((!CI.WI.Equals(GMD.N(475)) && !CI.WI.Equals(GMD.N(478))) && (TMI(PI, GMD.N(1157)) && !TMI(PI, GMD.N(14380))))
+                if ((!CI.MaritalStatus.Equals(GMD.N(475)) && !CI.MaritalStatus.Equals(GMD.N(478))) && (IsChecked(PI, GMD.N(1157)) && !IsChecked(PI, GMD.N(14380))))
                 {
                     C.S = GMD.N(576);
                     C.AI = GMD.N(576);
@@ -753,32 +753,32 @@ namespace A
             }
             else
             {
-                if (!C.QE() && C.S.Equals(GMD.N(499)))
+                if (!C.IsSNull() && C.S.Equals(GMD.N(499)))
                 {
                     C.S = GMD.N(13193);
                 }
                 C.AI = GMD.N(13193);
             }
-            bool hasSpouse = TMI(C, GMD.N(5472));
-            if (C.JE() || !C.N.Equals(GMD.N(576)))
+            bool hasSpouse = IsChecked(C, GMD.N(5472));
+            if (C.IsNNull() || !C.N.Equals(GMD.N(576)))
             {
                 // 99 means "no dependant found". The loop stops at the first dependant under 19
                 // and leaves that age in years.
                 int years = 99;
                 try
                 {
-                    foreach (DataRow row in O.TS.Dependant.Rows)
+                    foreach (DataRow row in O.DataCache.Dependant.Rows)
                     {
-                        TaxDataRep.GJM gjmDepend = row as TaxDataRep.GJM;
+                        TaxDataRep.DependantRow gjmDepend = row as TaxDataRep.DependantRow;
                         if (row == null)
                         {
                             continue;
                         }
-                        if (!gjmDepend.TE() && (gjmDepend.M.Length == 8))
+                        if (!gjmDepend.IsdobNull() && (gjmDepend.dob.Length == 8))
                         {
-                            if (int.TryParse(gjmDepend.M.Substring(0, 4), out years))
+                            if (int.TryParse(gjmDepend.dob.Substring(0, 4), out years))
                             {
-                                years = PSD.E - years;
+                                years = TaxEngineManager.TAX_YEAR - years;
                                 if (years < 0x13)
                                 {
                                     break;
@@ -796,36 +796,36 @@ namespace A
                 {
                     C.N = GMD.N(499);
                 }
-                else if (!C.JE() && C.N.Equals(GMD.N(499)))
+                else if (!C.IsNNull() && C.N.Equals(GMD.N(499)))
                 {
                     C.N = GMD.N(13193);
                 }
             }
-            bool hasDependant = TMI(C, GMD.N(15013));
+            bool hasDependant = IsChecked(C, GMD.N(15013));
             // Single means neither a spouse nor a dependant flag. It selects the single maximum
             // and thresholds below.
             bool isSingle = !hasSpouse && !hasDependant;
-            C.M = II.M + II.Z;
-            TaxDataRep.ACK ack = O.TS.UserT1Line130.Rows[P] as TaxDataRep.ACK;
-            C.K = ack.W;
+            C.M = II.Line101 + II.Line104;
+            TaxDataRep.UserT1Line130Row ack = O.DataCache.UserT1Line130.Rows[P] as TaxDataRep.UserT1Line130Row;
+            C.K = ack.L105_T;
             C.D = otherIncome;
-            C.L = EMI(B.ME, QRI);
-            C.Q = B.B + B.GI;
-            C.CI = II.P + II.II;
+            C.L = Sub(B.Line236TOSI, S3Line124Offset);
+            C.Q = B.Line213 + B.Line232_9;
+            C.CI = II.Line117 + II.Line125;
             // The spouse's figures come from the FS6 table when O.YE holds, and are otherwise
             // derived from TZI and CI. Without a spouse they are zeroed so the totals below ignore
             // them.
             if (hasSpouse)
             {
-                if (O.YE)
+                if (O.IsLinkedReturns)
                 {
                     WFI(C);
                 }
                 else
                 {
-                    C.EI = EMI(TZI, PI.VE);
-                    C.MI = CI.CE + CI.EE;
-                    C.DI = CI.YI + CI.IE;
+                    C.EI = Sub(TZI, PI.L5230);
+                    C.MI = CI.SpouceUCCR + CI.SpouceRDSPR;
+                    C.DI = CI.SpouceUCCB + CI.SpouceRDSPI;
                 }
             }
             else
@@ -841,13 +841,13 @@ namespace A
             }
             // R is the filer's own income and P the spouse's. B is their sum, used as the benefit
             // base.
-            C.R = C.M + C.K + C.D + C.Z;
+            C.R = C.M + C.K + C.D + C.L385;
             C.P = C.T + C.A + C.W + C.O;
             C.B = C.R + C.P;
-            C.V = C.L + C.U + C.Q;
-            C.II = EMI(C.V, C.CI);
+            C.V = C.L + C.L388 + C.Q;
+            C.II = Sub(C.V, C.CI);
             C.KI = C.EI + C.NI + C.MI;
-            C.ZI = EMI(C.KI, C.DI);
+            C.ZI = Sub(C.KI, C.DI);
             C.RI = C.II + C.ZI;
             // WI is the working-income floor and EE the supplement floor. Provinces below override
             // both.
@@ -869,7 +869,7 @@ namespace A
             double supplementRateA = 7.5;
             double supplementRateB = 15.0;
             double maxSupplement = 529.0;
-            string province = IX;
+            string province = ProvSymbol;
             if (province == GMD.N(908))
             {
                 incomeLimit = 36952.0;
@@ -1006,7 +1006,7 @@ namespace A
             }
             // The flag chooses between the A and B rates for benefit, reduction and supplement
             // together.
-            if (TMI(C, GMD.N(15052)))
+            if (IsChecked(C, GMD.N(15052)))
             {
                 C.PI = benefitRateA;
                 C.XI = reductionRateA;
@@ -1018,12 +1018,12 @@ namespace A
                 C.XI = reductionRateB;
                 C.FE = supplementRateB;
             }
-            if (TMI(C, GMD.N(5456)))
+            if (IsChecked(C, GMD.N(5456)))
             {
                 C.HI = C.B;
-                C.OI = EMI(C.HI, C.WI);
+                C.OI = Sub(C.HI, C.WI);
                 // The percent rate becomes a factor. For example, 25 becomes 0.25.
-                C.BI = NMI(C.OI, C.PI / 100.0);
+                C.BI = DolMultiply(C.OI, C.PI / 100.0);
                 if (isSingle)
                 {
                     C.JI = maxBenefitSingle;
@@ -1042,9 +1042,9 @@ namespace A
                     C.UI = C.JI;
                 }
                 C.QI = C.RI;
-                C.GI = EMI(C.QI, C.VI);
-                C.YI = NMI(C.GI, C.XI / 100.0);
-                C.CE = EMI(C.UI, C.YI);
+                C.GI = Sub(C.QI, C.VI);
+                C.YI = DolMultiply(C.GI, C.XI / 100.0);
+                C.CE = Sub(C.UI, C.YI);
             }
             else
             {
@@ -1061,7 +1061,7 @@ namespace A
                 // Without the benefit flag, TI is also reset, and every figure is zeroed.
                 C.TI = GMD.N(13193);
             }
-            if (!TMI(C, GMD.N(15063)))
+            if (!IsChecked(C, GMD.N(15063)))
             {
                 C.IE = 0.0;
                 C.NE = 0.0;
@@ -1075,11 +1075,11 @@ namespace A
                 C.WE = 0.0;
                 C.BE = 0.0;
                 // Without the supplement, only the benefit CE carries to Q.KI.
-                Q.KI = C.CE;
+                Q.Line453 = C.CE;
                 // Family income above incomeLimit zeroes PI.XN on both paths.
                 if (C.RI > incomeLimit)
                 {
-                    PI.XN = 0.0;
+                    PI.L5532 = 0.0;
                 }
             }
             else
@@ -1087,8 +1087,8 @@ namespace A
                 // The supplement is based on the filer's own income R only, but it is reduced
                 // using family income RI.
                 C.IE = C.R;
-                C.NE = EMI(C.IE, C.EE);
-                C.ME = NMI(C.NE, supplementShare);
+                C.NE = Sub(C.IE, C.EE);
+                C.ME = DolMultiply(C.NE, supplementShare);
                 C.KE = maxSupplement;
                 // The supplement is capped at the smaller of maxSupplement and the share computed
                 // from income above EE.
@@ -1105,15 +1105,15 @@ namespace A
                 {
                     C.ZE = supplementThresholdFamily;
                 }
-                C.RE = EMI(C.DE, C.ZE);
-                C.AE = NMI(C.RE, C.FE / 100.0);
-                C.HE = EMI(C.KE, C.AE);
+                C.RE = Sub(C.DE, C.ZE);
+                C.AE = DolMultiply(C.RE, C.FE / 100.0);
+                C.HE = Sub(C.KE, C.AE);
                 C.WE = C.CE;
                 C.BE = C.HE + C.WE;
-                Q.KI = C.BE;
+                Q.Line453 = C.BE;
                 if (C.RI > incomeLimit)
                 {
-                    PI.XN = 0.0;
+                    PI.L5532 = 0.0;
                 }
             }
         }

@@ -9,19 +9,19 @@ namespace A
     {
         protected void BTI()
         {
-            var row = O.TS.T1212.Rows[P] as XGM;
+            var row = O.DataCache.T1212.Rows[P] as T1212Row;
             if (row == null)
             {
                 return;
             }
 
             row.N = XS;
-            row.Z = EMI(row.S, row.D);
+            row.Z = Sub(row.S, row.D);
         }
 
         protected void LTI()
         {
-            var row = O.TS.T1223.Rows[P] as YGM;
+            var row = O.DataCache.T1223.Rows[P] as T1223Row;
             if (row == null)
             {
                 return;
@@ -41,7 +41,7 @@ namespace A
                 row.P = row.O;
             }
 
-            row.U = EMI(row.B, row.L);
+            row.U = Sub(row.B, row.L);
             // Each step takes the smaller value: P, then U, then B, then T. CI is the minimum of
             // all four.
             row.Q = row.P;
@@ -62,46 +62,46 @@ namespace A
                 row.CI = row.V;
             }
 
-            B.FI = row.CI + row.Z;
+            B.Line231 = row.CI + row.Z;
         }
 
         protected void JTI()
         {
-            var row = O.TS.T1032.Rows[P] as DGM;
-            if (row == null || O.YE == false)
+            var row = O.DataCache.T1032.Rows[P] as T1032Row;
+            if (row == null || O.IsLinkedReturns == false)
             {
                 return;
             }
 
             // When not elected, or when MFI is set, both filers' election flags are cleared.
-            if (TMI(row, GMD.N(4562)) == false || MFI)
+            if (IsChecked(row, GMD.N(4562)) == false || MFI)
             {
-                O.KM(O.TS.T1032, GMD.N(4628), GMD.N(13193));
-                DZI.KM(DZI.TS.T1032, GMD.N(4562), GMD.N(13193));
-                DZI.KM(DZI.TS.T1032, GMD.N(4628), GMD.N(13193));
+                O.SetData(O.DataCache.T1032, GMD.N(4628), GMD.N(13193));
+                DZI.SetData(DZI.DataCache.T1032, GMD.N(4562), GMD.N(13193));
+                DZI.SetData(DZI.DataCache.T1032, GMD.N(4628), GMD.N(13193));
                 return;
             }
 
-            if (TMI(row, GMD.N(4562)))
+            if (IsChecked(row, GMD.N(4562)))
             {
-                DZI.KM(DZI.TS.T1032, GMD.N(4562), GMD.N(995));
-                if (TMI(row, GMD.N(4628)))
+                DZI.SetData(DZI.DataCache.T1032, GMD.N(4562), GMD.N(995));
+                if (IsChecked(row, GMD.N(4628)))
                 {
-                    DZI.KM(DZI.TS.T1032, GMD.N(4628), GMD.N(13193));
+                    DZI.SetData(DZI.DataCache.T1032, GMD.N(4628), GMD.N(13193));
                 }
                 else
                 {
-                    DZI.KM(DZI.TS.T1032, GMD.N(4628), GMD.N(995));
+                    DZI.SetData(DZI.DataCache.T1032, GMD.N(4628), GMD.N(995));
                 }
             }
 
-            if (TMI(row, GMD.N(15374)))
+            if (IsChecked(row, GMD.N(15374)))
             {
-                DZI.KM(DZI.TS.T1032, GMD.N(15374), GMD.N(995));
+                DZI.SetData(DZI.DataCache.T1032, GMD.N(15374), GMD.N(995));
             }
             else
             {
-                DZI.KM(DZI.TS.T1032, GMD.N(15374), GMD.N(13193));
+                DZI.SetData(DZI.DataCache.T1032, GMD.N(15374), GMD.N(13193));
             }
         }
 
@@ -112,37 +112,37 @@ namespace A
         /// </summary>
         protected void UTI()
         {
-            var row = O.TS.T1032.Rows[P] as DGM;
-            DGM otherRow = null;
+            var row = O.DataCache.T1032.Rows[P] as T1032Row;
+            T1032Row otherRow = null;
             if (row == null || KK == true)
             {
                 return;
             }
 
-            if (TMI(row, GMD.N(15385)) == false)
+            if (IsChecked(row, GMD.N(15385)) == false)
             {
                 // KI is forced to 12 while O.YS is held true, and the old flag is restored
                 // afterward, so the write happens under that mode without leaving it on.
-                var savedFlag = O.YS;
-                O.YS = true;
+                var savedFlag = O.EnableInMemDbNotification;
+                O.EnableInMemDbNotification = true;
                 if (row.KI != 12)
                 {
                     row.KI = 12;
                 }
 
-                O.YS = savedFlag;
+                O.EnableInMemDbNotification = savedFlag;
             }
 
-            bool hasOther = O.YE;
+            bool hasOther = O.IsLinkedReturns;
             if (hasOther)
             {
-                otherRow = DZI.TS.T1032.Rows[P] as DGM;
+                otherRow = DZI.DataCache.T1032.Rows[P] as T1032Row;
             }
 
-            bool notElected = !TMI(row, GMD.N(4628));
+            bool notElected = !IsChecked(row, GMD.N(4628));
             // When not electing, or when MFI is set, every worksheet figure is cleared and L.QE
             // falls back to MI.NE capped at GE.
-            if (!TMI(row, GMD.N(4562)) || MFI)
+            if (!IsChecked(row, GMD.N(4562)) || MFI)
             {
                 row.B = 0;
                 row.WI = 0;
@@ -153,94 +153,94 @@ namespace A
                 row.GI = 0;
                 row.YI = 0;
                 row.SE = 0;
-                row.DI = 0;
+                row.L6803 = 0;
                 row.CE = 0;
                 row.M = (row.K = (row.N = (row.S = string.Empty)));
                 row.D = (row.Z = 0);
-                B.T = 0;
-                II.A = 0;
-                L.QE = MI.NE;
-                if (L.QE > GE)
+                B.Line210 = 0;
+                II.Line116 = 0;
+                L.Line314 = MI.Line314_8;
+                if (L.Line314 > GE)
                 {
-                    L.QE = GE;
+                    L.Line314 = GE;
                 }
 
-                O.KM(GMD.N(4551), GMD.N(4628), GMD.N(13193));
+                O.SetData(GMD.N(4551), GMD.N(4628), GMD.N(13193));
             }
             else
             {
                 // DI is clamped between 0 and KI, as it is used as a fraction of KI months.
-                if (row.DI > row.KI)
+                if (row.L6803 > row.KI)
                 {
-                    row.DI = row.KI;
+                    row.L6803 = row.KI;
                 }
 
-                if (row.DI < 0)
+                if (row.L6803 < 0)
                 {
-                    row.DI = 0;
+                    row.L6803 = 0;
                 }
 
                 // The identity fields swap roles: when not electing, this filer fills N/S/D and
                 // the spouse fills M/K/Z; when electing, the reverse.
                 if (notElected)
                 {
-                    row.N = CI.N;
-                    row.S = CI.S;
-                    row.D = CI.E;
+                    row.N = CI.FirstName;
+                    row.S = CI.LastName;
+                    row.D = CI.SIN;
                     row.M = string.Empty;
-                    if (CI.RK() == false)
+                    if (CI.IsSpouseFirstNameNull() == false)
                     {
-                        row.M = CI.UI;
+                        row.M = CI.SpouseFirstName;
                     }
 
-                    if (CI.TK() == false)
+                    if (CI.IsSpouseLastNameNull() == false)
                     {
-                        row.K = CI.QI;
+                        row.K = CI.SpouseLastName;
                     }
 
-                    row.Z = CI.JI;
-                    row.EI = O.RK(O.TS.UserT4A, GMD.N(15394));
+                    row.Z = CI.SpouseSIN;
+                    row.EI = O.GetMultiValue(O.DataCache.UserT4A, GMD.N(15394));
                 }
                 else
                 {
                     row.M = string.Empty;
-                    if (CI.RN() == false)
+                    if (CI.IsFirstNameNull() == false)
                     {
-                        row.M = CI.N;
+                        row.M = CI.FirstName;
                     }
 
                     row.K = string.Empty;
-                    if (CI.TN() == false)
+                    if (CI.IsLastNameNull() == false)
                     {
-                        row.K = CI.S;
+                        row.K = CI.LastName;
                     }
 
-                    row.Z = CI.E;
+                    row.Z = CI.SIN;
                     row.N = string.Empty;
-                    if (CI.RK() == false)
+                    if (CI.IsSpouseFirstNameNull() == false)
                     {
-                        row.N = CI.UI;
+                        row.N = CI.SpouseFirstName;
                     }
 
-                    if (CI.TK() == false)
+                    if (CI.IsSpouseLastNameNull() == false)
                     {
-                        row.S = CI.QI;
+                        row.S = CI.SpouseLastName;
                     }
 
-                    row.D = CI.JI;
+                    row.D = CI.SpouseSIN;
                     if (hasOther)
                     {
-                        row.EI = DZI.RK(DZI.TS.UserT4A, GMD.N(15394));
+                        row.EI = DZI.GetMultiValue(DZI.DataCache.UserT4A, GMD.N(15394));
                     }
                 }
 
-                if (TMI(row, GMD.N(4628)) == false)
+                if (IsChecked(row, GMD.N(4628)) == false)
                 {
-                    YRI();
-                    row.B = XNI(O.TS.UserFedWorkSheet, GMD.N(15409));
-                    if (BNI() >= 65)
+                    ProcessLine314();
+                    row.B = GetValue(O.DataCache.UserFedWorkSheet, GMD.N(15409));
+                    if (UserAge() >= 65)
                     {
-                        row.RI = O.RK(O.TS.T4ARCA, GMD.N(4797));
+                        row.RI = O.GetMultiValue(O.DataCache.T4ARCA, GMD.N(4797));
                     }
                     else
                     {
@@ -249,8 +249,8 @@ namespace A
                 }
                 else if (hasOther)
                 {
-                    var otherData = O.IN;
-                    int age = LNI();
+                    var otherData = O.SpouseEngineMgr;
+                    int age = SpouseAge();
                     row.B = otherData.VM(otherData.TS.UserFedWorkSheet, GMD.N(15409));
                     row.L = otherData.RK(otherData.TS.UserT4RIF, GMD.N(3894)) + otherData.RK(otherData.TS.UserT4RIF, GMD.N(4268));
                     row.U = otherData.RK(otherData.TS.UserT4RSP, GMD.N(3894));
@@ -269,7 +269,7 @@ namespace A
                     row.IE = otherRow.IE;
                     row.EE = otherRow.EE;
                     row.NE = otherRow.NE;
-                    if (LNI() >= 65)
+                    if (SpouseAge() >= 65)
                     {
                         row.RI = otherData.RK(otherData.TS.T4ARCA, GMD.N(4797));
                     }
@@ -278,17 +278,17 @@ namespace A
                         row.RI = 0;
                     }
                 }
-                else if (LNI() < 65)
+                else if (SpouseAge() < 65)
                 {
                     row.RI = 0;
                 }
 
-                row.NI = EMI(row.B, row.EI);
+                row.NI = Sub(row.B, row.EI);
                 row.FI = row.RI + row.EI;
                 // The limit is the fixed ceiling on eligible pension income used by the worksheet;
                 // QTI applies the same figure.
                 double limit = 103056;
-                row.TI = EMI(limit, row.NI);
+                row.TI = Sub(limit, row.NI);
                 row.AI = row.TI;
                 // AI is the smaller of the room under the limit and the pension plus EI. For the
                 // transferor, IE is scaled by AI/RI when the cap bites.
@@ -306,12 +306,12 @@ namespace A
                     row.IE = JM + UM;
                 }
 
-                row.CE = EMI(row.IE, row.EE) + row.NE;
+                row.CE = Sub(row.IE, row.EE) + row.NE;
                 row.HI = row.NI + row.AI;
                 // WI prorates HI by DI/12 months, computed in float. A DI of 0 means the full HI
                 // is used.
-                row.WI = NMI(row.HI, (float) row.DI / (float) row.KI);
-                if (row.DI == 0)
+                row.WI = DolMultiply(row.HI, (float) row.L6803 / (float) row.KI);
+                if (row.L6803 == 0)
                 {
                     row.OI = row.HI;
                 }
@@ -321,23 +321,23 @@ namespace A
                 }
 
                 // At most half of the prorated amount can be split.
-                row.PI = NMI(row.OI, 0.5);
+                row.PI = DolMultiply(row.OI, 0.5);
                 double reductionRate = 0;
                 if (row.AI > 0 && row.HI > 0)
                 {
-                    reductionRate = EMI(row.AI, row.EI) / row.HI;
+                    reductionRate = Sub(row.AI, row.EI) / row.HI;
                 }
 
-                if (O.FS == false)
+                if (O.Loading == false)
                 {
-                    if (TMI(row, GMD.N(15374)))
+                    if (IsChecked(row, GMD.N(15374)))
                     {
                         // The stored spouse amount is kept only when it still equals BI; any other
                         // elected amount above the half limit is brought back down to it.
-                        if (hasOther && row.BI > row.PI && TMI(row, GMD.N(4628)))
+                        if (hasOther && row.BI > row.PI && IsChecked(row, GMD.N(4628)))
                         {
-                            double storedAmount = DZI.VM(DZI.TS.T1032, GMD.N(15428));
-                            if (MSI(storedAmount, row.BI) == false)
+                            double storedAmount = DZI.GetValue(DZI.DataCache.T1032, GMD.N(15428));
+                            if (DblEqual(storedAmount, row.BI) == false)
                             {
                                 row.BI = row.PI;
                             }
@@ -355,25 +355,25 @@ namespace A
 
                 // QI is BI less its reduction share, where the share is (AI minus EI) over HI, or
                 // 0 when either is not positive.
-                row.QI = EMI(row.BI, NMI(row.BI, reductionRate));
-                if (TMI(row, GMD.N(4628)) == false)
+                row.QI = Sub(row.BI, DolMultiply(row.BI, reductionRate));
+                if (IsChecked(row, GMD.N(4628)) == false)
                 {
-                    B.T = row.BI;
-                    II.A = 0;
+                    B.Line210 = row.BI;
+                    II.Line116 = 0;
                 }
                 else
                 {
-                    II.A = row.BI;
-                    B.T = 0;
+                    II.Line116 = row.BI;
+                    B.Line210 = 0;
                 }
 
-                if (TMI(row, GMD.N(4628)) == false)
+                if (IsChecked(row, GMD.N(4628)) == false)
                 {
-                    row.UI = EMI(row.B, row.QI);
-                    L.QE = row.UI;
-                    if (L.QE > GE)
+                    row.UI = Sub(row.B, row.QI);
+                    L.Line314 = row.UI;
+                    if (L.Line314 > GE)
                     {
-                        L.QE = GE;
+                        L.Line314 = GE;
                     }
 
                     if (hasOther)
@@ -392,26 +392,26 @@ namespace A
                 else
                 {
                     row.UI = (hasOther ? otherRow.UI : 0);
-                    if (NSI(II.W) && NSI(II.DI))
+                    if (Zero(II.Line115) && Zero(II.Line129))
                     {
                         row.VI = 0;
                     }
                     else
                     {
-                        row.VI = MI.NE;
+                        row.VI = MI.Line314_8;
                     }
 
                     // The recipient uses QI in full unless VI is under 2000, the filer is under 65
                     // and the spouse is 65 or older. In that case other income of 4000 or less
                     // sends it through QTI.
-                    if (row.VI >= 2000 || (BNI() >= 65 || LNI() < 65))
+                    if (row.VI >= 2000 || (UserAge() >= 65 || SpouseAge() < 65))
                     {
                         row.GI = row.QI;
                     }
                     else
                     {
                         double otherIncome = row.L + row.U + row.Q + row.V + row.CI + row.II;
-                        otherIncome = EMI(row.B, otherIncome);
+                        otherIncome = Sub(row.B, otherIncome);
                         if (otherIncome > 4000)
                         {
                             row.GI = row.QI;
@@ -423,25 +423,25 @@ namespace A
                     }
 
                     row.YI = row.VI + row.GI;
-                    L.QE = row.YI;
-                    if (L.QE > GE)
+                    L.Line314 = row.YI;
+                    if (L.Line314 > GE)
                     {
-                        L.QE = GE;
+                        L.Line314 = GE;
                     }
                 }
 
                 double share = 0;
-                if (ISI(row.HI))
+                if (Nzero(row.HI))
                 {
                     share = row.BI / row.HI;
                 }
 
-                row.SE = NMI(row.CE, share);
+                row.SE = DolMultiply(row.CE, share);
                 if (hasOther)
                 {
                     // The elected amount is written to the spouse's table so that the next pass
                     // can check that both sides agree.
-                    DZI.KM(DZI.TS.T1032, GMD.N(15428), row.BI);
+                    DZI.SetData(DZI.DataCache.T1032, GMD.N(15428), row.BI);
                 }
             }
         }
@@ -451,11 +451,11 @@ namespace A
         /// portion. For example, with a combined 10000 over 12 months, half is 5000 before the
         /// reduction.
         /// </summary>
-        private double QTI(DGM row, double income)
+        private double QTI(T1032Row row, double income)
         {
-            double excess = EMI(income, row.EI);
+            double excess = Sub(income, row.EI);
             double total = row.RI + row.EI;
-            double room = EMI(103056, total);
+            double room = Sub(103056, total);
             double eligible = total;
             if (eligible > room)
             {
@@ -464,9 +464,9 @@ namespace A
 
             double combined = excess + eligible;
             double prorated = combined;
-            if (row.DI > 0)
+            if (row.L6803 > 0)
             {
-                prorated = ((double) row.DI / 12) * combined;
+                prorated = ((double) row.L6803 / 12) * combined;
             }
 
             double half = prorated * 0.5;
@@ -478,7 +478,7 @@ namespace A
             double result = half;
             if (eligible > 0 && combined > 0)
             {
-                result = half - EMI(eligible, row.EI) / combined * half;
+                result = half - Sub(eligible, row.EI) / combined * half;
             }
 
             return result;
@@ -486,7 +486,7 @@ namespace A
 
         protected void VTI()
         {
-            var row = O.TS.T1206.Rows[P] as GGM;
+            var row = O.DataCache.T1206.Rows[P] as T1206Row;
             if (row == null)
             {
                 return;
@@ -499,29 +499,29 @@ namespace A
             row.JE = JY * 100;
             row.YE = UY;
             row.EN = Convert.ToDouble(QY);
-            row.P = row.T + row.B;
+            row.L6836 = row.Line1 + row.B;
             ZRI(true);
-            row.L = B.NE;
-            row.U = row.P + row.L;
-            B.ME = row.U;
-            row.CI = row.P;
-            row.II = NMI(row.CI, 0.33);
+            row.L = B.Line236;
+            row.U = row.L6836 + row.L;
+            B.Line236TOSI = row.U;
+            row.CI = row.L6836;
+            row.II = DolMultiply(row.CI, 0.33);
             U.N = row.II;
             // The inverse of 0.15: 6.666… times II grosses the figure back up.
-            row.EI = NMI(row.II, 6.666666666666667);
-            V.WI = row.EI;
-            row.NI = L.VE;
-            row.MI = L.XE;
+            row.EI = DolMultiply(row.II, 6.666666666666667);
+            V.Line260TOSI = row.EI;
+            row.NI = L.Line316;
+            row.MI = L.Line318;
             row.KI = row.NI + row.MI;
-            row.DI = NMI(row.KI, 0.15);
-            row.ZI = EMI(row.II, row.DI);
-            row.RI = row.T;
-            row.FI = row.O;
-            row.AI = NMI(row.FI, JS);
-            row.TI = EMI(row.RI, row.FI);
-            row.HI = NMI(row.TI, QS);
+            row.DI = DolMultiply(row.KI, 0.15);
+            row.ZI = Sub(row.II, row.DI);
+            row.RI = row.Line1;
+            row.FI = row.L6834;
+            row.AI = DolMultiply(row.FI, JS);
+            row.TI = Sub(row.RI, row.FI);
+            row.HI = DolMultiply(row.TI, QS);
             row.WI = row.AI + row.HI;
-            row.OI = EMI(row.ZI, row.WI);
+            row.OI = Sub(row.ZI, row.WI);
             U.W = row.OI;
             row.PI = U.O;
             // BI prorates PI by Q/V; when V is not positive it is 0, which avoids dividing by
@@ -535,10 +535,10 @@ namespace A
                 row.BI = 0;
             }
 
-            row.JI = EMI(row.OI, row.BI);
+            row.JI = Sub(row.OI, row.BI);
             row.UI = U.P;
             row.QI = U.MI;
-            row.VI = EMI(row.UI, row.QI + U.B);
+            row.VI = Sub(row.UI, row.QI + U.B);
             if (U.KI > row.VI)
             {
                 row.VI = U.KI;
@@ -559,32 +559,32 @@ namespace A
                 return;
             }
 
-            row.CE = row.P;
-            row.NE = NMI(row.CE, OY);
+            row.CE = row.L6836;
+            row.NE = DolMultiply(row.CE, OY);
             BY = row.NE;
-            row.ME = NMI(row.NE, 1 / PY);
+            row.ME = DolMultiply(row.NE, 1 / PY);
             ZI.PD = Convert.ToDouble(row.ME);
             row.KE = XY;
             row.DE = YY;
             row.ZE = row.KE + row.DE;
-            row.FE = NMI(row.ZE, PY);
-            row.TE = EMI(row.NE, row.FE);
+            row.FE = DolMultiply(row.ZE, PY);
+            row.TE = Sub(row.NE, row.FE);
             row.AE = row.TI;
-            row.WE = NMI(row.AE, LY);
+            row.WE = DolMultiply(row.AE, LY);
             row.BE = row.FI;
-            row.UE = NMI(row.BE, JY);
+            row.UE = DolMultiply(row.BE, JY);
             row.QE = row.WE + row.UE;
-            row.VE = EMI(row.TE, row.QE);
-            if (ISI(row.XE))
+            row.VE = Sub(row.TE, row.QE);
+            if (Nzero(row.XE))
             {
-                row.CN = NMI(row.YE, row.GE / row.XE);
+                row.CN = DolMultiply(row.YE, row.GE / row.XE);
             }
             else
             {
                 row.CN = 0;
             }
 
-            row.IN = EMI(row.VE, row.CN);
+            row.IN = Sub(row.VE, row.CN);
             row.MN = row.IN;
             // MN is floored at EN, taken from QY.
             if (row.MN < row.EN)
@@ -605,20 +605,20 @@ namespace A
 
         private void GTI()
         {
-            var row = O.TS.BusLoss.Rows[P] as JJM;
+            var row = O.DataCache.BusLoss.Rows[P] as BusLossRow;
             if (row == null)
             {
                 return;
             }
 
             // The inclusion factors are 2, 1.5 and 4/3; B uses 1/U only when U is positive.
-            row.D = NMI(row.Z, 2);
-            row.R = NMI(row.T, 1.5);
-            row.A = NMI(row.W, 1.3333333333333333);
-            row.O = NMI(row.P, 1.3333333333333333);
+            row.D = DolMultiply(row.Z, 2);
+            row.R = DolMultiply(row.T, 1.5);
+            row.A = DolMultiply(row.W, 1.3333333333333333);
+            row.O = DolMultiply(row.P, 1.3333333333333333);
             if (row.U > 0)
             {
-                row.B = NMI(row.L, 1 / row.U);
+                row.B = DolMultiply(row.L, 1 / row.U);
             }
             else
             {
@@ -628,9 +628,9 @@ namespace A
             row.Q = row.V * 2;
             row.CI = row.D + row.R + row.A + row.O + row.B + row.Q;
             row.DI = row.II + row.EI + row.NI + row.MI + row.KI;
-            row.ZI = EMI(row.CI, row.DI);
+            row.ZI = Sub(row.CI, row.DI);
             row.S = row.ZI;
-            row.M = EMI(row.N, row.S);
+            row.M = Sub(row.N, row.S);
             row.K = row.M * 0.5;
             row.RI = row.ZI;
             // The loss applied is capped at N.
@@ -639,10 +639,10 @@ namespace A
                 row.RI = row.N;
             }
 
-            IMI(GMD.N(1369), GMD.N(15435), row.RI);
+            SetValue(GMD.N(1369), GMD.N(15435), row.RI);
             B.Q = row.N;
             B.V = row.K;
-            var form = O.UK(GMD.N(1369), 0);
+            var form = O.GetProcessor(GMD.N(1369), 0);
             if (form != null)
             {
                 form.AG();
@@ -670,21 +670,21 @@ namespace A
         {
             int result = 0;
             isSet = false;
-            bool useDate = VRI;
+            bool useDate = IsDeceased;
             int dateMonth = 0;
             months = 12;
-            int age = BNI();
+            int age = UserAge();
             flagged = false;
             bool defaulted = false;
             monthIndex = -1;
             if (useDate)
             {
                 // The text is read as yyyymm at least. The date is used only when its year equals
-                // PSD.E; otherwise useDate is switched off.
-                string dateText = O.EK(O.TS.UserInfo, GMD.N(14987)).ToString();
+                // TaxEngineManager.E; otherwise useDate is switched off.
+                string dateText = O.GetData(O.DataCache.UserInfo, GMD.N(14987)).ToString();
                 int dateYear = Convert.ToInt32(dateText.Substring(0, 4));
                 int dateMonthValue = Convert.ToInt32(dateText.Substring(4, 2));
-                if (dateYear == PSD.E)
+                if (dateYear == TaxEngineManager.TAX_YEAR)
                 {
                     dateMonth = dateMonthValue;
                     monthIndex = dateMonthValue;
@@ -696,29 +696,29 @@ namespace A
             }
 
             amount = WN;
-            string birthDate = O.TS.UserInfo.Rows[0][GMD.N(15450)].ToString();
+            string birthDate = O.DataCache.UserInfo.Rows[0][GMD.N(15450)].ToString();
             try
             {
-                var row = O.TS.FS8.Rows[P] as HUM;
+                var row = O.DataCache.FS8.Rows[P] as FS8Row;
                 // Start and stop months entered on the row are cleared outside ages 65 to 70 and
                 // when YS is set. The data row itself is changed, not just local copies.
                 if (age < 65 || age > 70 || YS)
                 {
-                    row.U = 0;
-                    row.V = 0;
+                    row.L372 = 0;
+                    row.L374 = 0;
                 }
 
-                int startMonth = row.U;
-                int stopMonth = row.V;
+                int startMonth = row.L372;
+                int stopMonth = row.L374;
                 // No stop month, no row value and flag B set together make the start default to
                 // month 1. Later this yields a result of 0, and flagged is set.
-                if (stopMonth == 0 && row.WN() == false && TMI(row.B))
+                if (stopMonth == 0 && row.IsBNull() == false && IsChecked(row.B))
                 {
                     startMonth = 1;
                     defaulted = true;
                 }
 
-                HMI();
+                SetF5565();
                 int startIndex = -1;
                 if (startMonth > 0)
                 {
@@ -729,19 +729,19 @@ namespace A
                 // The II date is read as yyyymmdd. A start in the current year begins the month
                 // after the month stored; for example, "…06…" gives index 7. An earlier start
                 // month kept on the row takes precedence.
-                if (row.SS() == false && row.II.Length == 8)
+                if (row.IsCPT30dt1Null() == false && row.CPT30dt1.Length == 8)
                 {
-                    if (row.II.Substring(0, 4).Equals(PSD.N))
+                    if (row.CPT30dt1.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST))
                     {
-                        startIndex = Convert.ToInt32(row.II.Substring(4, 2)) + 1;
+                        startIndex = Convert.ToInt32(row.CPT30dt1.Substring(4, 2)) + 1;
                         if (startMonth > 0 && startMonth < startIndex)
                         {
                             monthIndex = startIndex - 1;
                             startIndex = startMonth;
                         }
-                        else if (row.U > 0 && startMonth >= startIndex)
+                        else if (row.L372 > 0 && startMonth >= startIndex)
                         {
-                            row.U = 0;
+                            row.L372 = 0;
                         }
                     }
                     else
@@ -749,21 +749,21 @@ namespace A
                         int startYear = -1;
                         // A start in an earlier year after 2010 sets flagged, starts the index at
                         // 0 and clears the row's start month.
-                        if (int.TryParse(row.II.Substring(0, 4), out startYear) == true && startYear < PSD.E &&
+                        if (int.TryParse(row.CPT30dt1.Substring(0, 4), out startYear) == true && startYear < TaxEngineManager.TAX_YEAR &&
                             startYear > 2010)
                         {
                             flagged = true;
                             startIndex = 0;
-                            row.U = 0;
+                            row.L372 = 0;
                         }
                     }
                 }
 
-                if (row.KS() == false && row.EI.Length == 8 && row.EI.Substring(0, 4).Equals(PSD.N))
+                if (row.IsCPT30dt2Null() == false && row.CPT30dt2.Length == 8 && row.CPT30dt2.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST))
                 {
                     // The stop index is the month after the stop date. The counted months then
                     // become 13 minus that index; for example, a stop index of 7 gives 6.
-                    stopIndex = Convert.ToInt32(row.EI.Substring(4, 2)) + 1;
+                    stopIndex = Convert.ToInt32(row.CPT30dt2.Substring(4, 2)) + 1;
                     if (stopIndex >= 1)
                     {
                         monthIndex = 13 - stopIndex;
@@ -771,11 +771,11 @@ namespace A
 
                     if (stopMonth > 0 && stopMonth < stopIndex)
                     {
-                        stopIndex = row.V;
+                        stopIndex = row.L374;
                     }
                     else if (stopMonth > 0 && stopMonth >= stopIndex)
                     {
-                        row.V = 0;
+                        row.L374 = 0;
                     }
                 }
 
@@ -859,7 +859,7 @@ namespace A
 
                     // Stopped months recorded in the T4AP table are taken off the date-limited
                     // count, and the result is floored at 0.
-                    result -= GSI(O.TS.UserT4AP, GMD.N(4769));
+                    result -= GetMultiInt(O.DataCache.UserT4AP, GMD.N(4769));
                     if (result < 0)
                     {
                         result = 0;
@@ -876,8 +876,8 @@ namespace A
 
                 if (age >= 60 && age <= 70 && skipAmount == false)
                 {
-                    double startedMonths = GSI(O.TS.UserT4AP, GMD.N(4361));
-                    double stoppedMonths = GSI(O.TS.UserT4AP, GMD.N(4769));
+                    double startedMonths = GetMultiInt(O.DataCache.UserT4AP, GMD.N(4361));
+                    double stoppedMonths = GetMultiInt(O.DataCache.UserT4AP, GMD.N(4769));
                     double available = 12 - stoppedMonths;
                     if (useDate)
                     {
@@ -898,7 +898,7 @@ namespace A
                     // The fraction is the share of the year still open. For example, with 2
                     // stopped and 1 started months it is (12-2-1)/12 = 0.75.
                     double fraction = (available - startedMonths) / 12;
-                    double earnings = VSI(O.TS.T4, GMD.N(4756));
+                    double earnings = GetMultiValue(O.DataCache.T4, GMD.N(4756));
                     double extra = QFI;
                     // When earnings fit under ZN times the fraction, the amount is simply
                     // prorated. Otherwise the excess is added, capped by WN times the stopped
@@ -950,7 +950,7 @@ namespace A
 
                 int maxStart = 0;
                 int maxStop = 0;
-                DataTable table = O.TS.UserT4AP;
+                DataTable table = O.DataCache.UserT4AP;
                 var startColumn = table.Columns[GMD.N(4361)];
                 var stopColumn = table.Columns[GMD.N(4769)];
                 // table is already dereferenced above for its columns, so this check does not
@@ -987,8 +987,8 @@ namespace A
                     }
                 }
 
-                PI.RS = maxStart;
-                PI.FS = maxStop;
+                PI.L5555 = maxStart;
+                PI.L5540 = maxStop;
                 int offset = maxStart;
 
                 // The largest recorded start month is subtracted from the base months, with the
@@ -996,9 +996,9 @@ namespace A
                 // employment income exists or it is not required.
                 if (offset != 0)
                 {
-                    double pension = VSI(O.TS.UserT4AP, GMD.N(4756)) + VSI(O.TS.UserT4AP, GMD.N(3894));
-                    double employment = VSI(O.TS.T4, GMD.N(3894));
-                    if (ISI(pension) && (ISI(employment) || !requireIncome))
+                    double pension = GetMultiValue(O.DataCache.UserT4AP, GMD.N(4756)) + GetMultiValue(O.DataCache.UserT4AP, GMD.N(3894));
+                    double employment = GetMultiValue(O.DataCache.T4, GMD.N(3894));
+                    if (Nzero(pension) && (Nzero(employment) || !requireIncome))
                     {
                         // At age 70, with a start index of 0 and fewer than 12 months, the count
                         // is left as it stands, but isSet is still marked.
@@ -1015,9 +1015,9 @@ namespace A
                     }
                     else
                     {
-                        pension = VSI(O.TS.UserT4AP, GMD.N(3894));
-                        employment = VSI(O.TS.T4, GMD.N(4797));
-                        if (ISI(pension) && (ISI(employment) || !requireIncome))
+                        pension = GetMultiValue(O.DataCache.UserT4AP, GMD.N(3894));
+                        employment = GetMultiValue(O.DataCache.T4, GMD.N(4797));
+                        if (Nzero(pension) && (Nzero(employment) || !requireIncome))
                         {
                             months = (result = baseMonths - offset);
                             if (result < 0)
@@ -1048,7 +1048,7 @@ namespace A
             bool result;
             // With no stop months recorded and an age under 70, the result is false whatever the
             // two flags are.
-            if (VSI(O.TS.UserT4AP, GMD.N(4769)) <= 0 && BNI() < 70)
+            if (GetMultiValue(O.DataCache.UserT4AP, GMD.N(4769)) <= 0 && UserAge() < 70)
             {
                 result = false;
             }
@@ -1058,13 +1058,13 @@ namespace A
             }
             else
             {
-                bool hasEmployment = ISI(VSI(O.TS.T4, GMD.N(3894))) || PI.KE == 5;
-                bool hasPension = ISI(VSI(O.TS.T4, GMD.N(4797)));
-                bool hasOther = ISI(XNI(O.TS.FS8, GMD.N(1912)));
+                bool hasEmployment = Nzero(GetMultiValue(O.DataCache.T4, GMD.N(3894))) || PI.L5030 == 5;
+                bool hasPension = Nzero(GetMultiValue(O.DataCache.T4, GMD.N(4797)));
+                bool hasOther = Nzero(GetValue(O.DataCache.FS8, GMD.N(1912)));
                 // hasIncome and hasRecords compare against 1 rather than 0. Amounts of 1 or less
                 // count as none, unless hasOther is set.
-                bool hasIncome = II.AI + II.PI + II.JI + II.QI + II.YI > 1 || hasOther;
-                bool hasRecords = XNI(O.TS.FS10, GMD.N(15473)) > 1 || hasOther;
+                bool hasIncome = II.Line135 + II.Line137 + II.Line139 + II.Line141 + II.Line143 > 1 || hasOther;
+                bool hasRecords = GetValue(O.DataCache.FS10, GMD.N(15473)) > 1 || hasOther;
                 if (hasEmployment && hasPension)
                 {
                     result = true;
@@ -1094,7 +1094,7 @@ namespace A
         {
             get
             {
-                var rows = CMI(GMD.N(1185));
+                var rows = GetRows(GMD.N(1185));
                 bool found = false;
                 bool foundOther = false;
                 // This using block is empty. It disposes one enumerator and leaves the foreach
@@ -1108,10 +1108,10 @@ namespace A
                 foreach (DataRow row in rows)
                 {
                     double amount = Convert.ToDouble(row[GMD.N(4756)]) + Convert.ToDouble(row[GMD.N(6424)]);
-                    if (NSI(amount) == false)
+                    if (Zero(amount) == false)
                     {
-                        bool matches = USI(row[GMD.N(5541)].ToString()).Equals(GMD.N(1214)) &&
-                                       NSI(Convert.ToDouble(row[GMD.N(3894)]));
+                        bool matches = ProvicialSymbol(row[GMD.N(5541)].ToString()).Equals(GMD.N(1214)) &&
+                                       Zero(Convert.ToDouble(row[GMD.N(3894)]));
                         if (found == false)
                         {
                             found = matches;
@@ -1147,38 +1147,38 @@ namespace A
 
         private void EAI(bool alternate)
         {
-            var row = O.TS.UserT2204.Rows[P] as HCK;
+            var row = O.DataCache.UserT2204.Rows[P] as UserT2204Row;
             if (row == null)
             {
                 return;
             }
 
-            double amount = VSI(O.TS.T4, GMD.N(3330));
-            if (NSI(amount))
+            double amount = GetMultiValue(O.DataCache.T4, GMD.N(3330));
+            if (Zero(amount))
             {
-                amount = VSI(O.TS.T4, GMD.N(4756)) + VSI(O.TS.T4, GMD.N(1190));
+                amount = GetMultiValue(O.DataCache.T4, GMD.N(4756)) + GetMultiValue(O.DataCache.T4, GMD.N(1190));
             }
 
             double total = 0;
-            var rows = CMI(GMD.N(1185));
+            var rows = GetRows(GMD.N(1185));
             bool excluded = false;
             double extra = 0;
             double added = 0;
             foreach (DataRow item in rows)
             {
-                excluded = TMI(item, GMD.N(6454));
+                excluded = IsChecked(item, GMD.N(6454));
                 amount = Convert.ToDouble(item[GMD.N(3330)]);
-                if (ISI(amount))
+                if (Nzero(amount))
                 {
-                    if (NSI(Convert.ToDouble(item[GMD.N(4756)])) &&
-                        ISI(Convert.ToDouble(item[GMD.N(13264)])) &&
-                        NSI(Convert.ToDouble(item[GMD.N(15480)])))
+                    if (Zero(Convert.ToDouble(item[GMD.N(4756)])) &&
+                        Nzero(Convert.ToDouble(item[GMD.N(13264)])) &&
+                        Zero(Convert.ToDouble(item[GMD.N(15480)])))
                     {
                         extra += amount;
                     }
                 }
 
-                if (NSI(amount))
+                if (Zero(amount))
                 {
                     amount = Convert.ToDouble(item[GMD.N(4756)]) + Convert.ToDouble(item[GMD.N(1190)]);
                 }
@@ -1189,7 +1189,7 @@ namespace A
                 }
 
                 total += amount;
-                if (alternate == false && (excluded == false || (int) XNI(O.TS.FS13, GMD.N(15493)) != 0))
+                if (alternate == false && (excluded == false || (int) GetValue(O.DataCache.FS13, GMD.N(15493)) != 0))
                 {
                     added += Convert.ToDouble(item[GMD.N(3947)]);
                 }
@@ -1202,16 +1202,16 @@ namespace A
             // When the capped total is zero and the last row visited was excluded, PI.ZE is set to
             // 1 rather than 0. Only the last row's flag counts here, because excluded is
             // overwritten on every pass.
-            if (NSI(total) & excluded)
+            if (Zero(total) & excluded)
             {
-                PI.ZE = 1;
+                PI.L5478 = 1;
             }
             else
             {
-                PI.ZE = total;
+                PI.L5478 = total;
             }
 
-            Q.EI = VSI(O.TS.T4, GMD.N(15480)) + extra;
+            Q.EI = GetMultiValue(O.DataCache.T4, GMD.N(15480)) + extra;
             // Q.EI is limited to the room left under PN. For example, with PN 3000 and a total of
             // 2500, at most 500 remains.
             if (total >= PN)
@@ -1220,38 +1220,38 @@ namespace A
             }
             else if (PN - total < Q.EI)
             {
-                Q.EI = EMI(PN, total);
+                Q.EI = Sub(PN, total);
             }
 
             row.U = total;
-            var source = O.TS.FS13.Rows[P] as RUM;
+            var source = O.DataCache.FS13.Rows[P] as FS13Row;
             row.V = source.K;
             row.Q = row.V + row.CI;
             row.II = row.U + row.Q;
             row.II = ((row.II > PN) ? PN : row.II);
             // A combined amount below JN is treated as nothing at all, not as a partial amount.
             row.II = ((row.II < JN) ? 0 : row.II);
-            if (NSI(row.II))
+            if (Zero(row.II))
             {
                 row.U = 0;
             }
 
-            row.EI = (row.ZI = VSI(O.TS.T4, GMD.N(4810)));
-            PI.FN = row.EI;
-            PI.RN = 0;
+            row.EI = (row.ZI = GetMultiValue(O.DataCache.T4, GMD.N(4810)));
+            PI.L5028 = row.EI;
+            PI.L5027 = 0;
             if (alternate == false)
             {
                 // Amounts summed from the rows' own column are credited only in this mode; the
                 // alternate mode leaves the row's amount at the T4 total.
-                PI.RN = added;
+                PI.L5027 = added;
                 row.EI += added;
                 row.ZI = row.EI;
             }
 
             row.NI = source.B;
             row.MI = row.EI + row.NI;
-            row.KI = EMI(row.II, JN);
-            row.DI = EMI(row.MI, row.KI);
+            row.KI = Sub(row.II, JN);
+            row.DI = Sub(row.MI, row.KI);
             double baseAmount = row.U;
             // A base under 2000 yields no RI; at or above 2000 the whole base is multiplied by the
             // rate.
@@ -1262,7 +1262,7 @@ namespace A
 
             if (alternate == false)
             {
-                row.RI = NMI(baseAmount, UN);
+                row.RI = DolMultiply(baseAmount, UN);
                 if (row.RI > QN)
                 {
                     row.RI = QN;
@@ -1270,18 +1270,18 @@ namespace A
             }
             else
             {
-                row.RI = NMI(baseAmount, VN);
+                row.RI = DolMultiply(baseAmount, VN);
                 if (row.RI > GN)
                 {
                     row.RI = GN;
                 }
             }
 
-            row.FI = EMI(row.ZI, row.RI);
+            row.FI = Sub(row.ZI, row.RI);
             row.TI = ((row.FI > row.DI) ? row.FI : row.DI);
             amount = ((row.KI > row.ZI) ? row.ZI : row.KI);
             amount = ((row.RI > amount) ? amount : row.RI);
-            double room = EMI(row.EI, row.TI);
+            double room = Sub(row.EI, row.TI);
             if (amount > room)
             {
                 amount = room;
@@ -1289,63 +1289,63 @@ namespace A
 
             double credit = amount;
             // Q.CI is set only when TI exceeds 1 and O.UE is false. It is bounded above by ZI.
-            if (row.TI > 1 && O.UE == false)
+            if (row.TI > 1 && O.IsBankrupt == false)
             {
-                Q.CI = row.TI;
+                Q.Line450 = row.TI;
                 if (row.TI > row.ZI)
                 {
-                    Q.CI = row.ZI;
+                    Q.Line450 = row.ZI;
                 }
             }
             else
             {
-                Q.CI = 0;
+                Q.Line450 = 0;
             }
 
             // When the combined amount passes 2000 but DI stays under 2000, Q.CI becomes the part
             // of 2000 not already covered by II minus MI, capped at EI. The credit is then EI less
             // that part.
-            if (row.U > 0 && row.Q > 0 && row.II > 2000 && row.DI < 2000 && O.UE == false)
+            if (row.U > 0 && row.Q > 0 && row.II > 2000 && row.DI < 2000 && O.IsBankrupt == false)
             {
-                double limit = EMI(2000, row.II - row.MI);
+                double limit = Sub(2000, row.II - row.MI);
                 if (limit > row.EI)
                 {
                     limit = row.EI;
                 }
 
-                Q.CI = limit;
-                credit = EMI(row.EI, limit);
+                Q.Line450 = limit;
+                credit = Sub(row.EI, limit);
             }
 
-            IMI(GMD.N(3257), GMD.N(15504), credit);
+            SetValue(GMD.N(3257), GMD.N(15504), credit);
             // Exactly one of PI.DN and PI.ZN carries the credit; the other is always 0.
             if (alternate == false)
             {
-                if (NSI(PI.RN) == false)
+                if (Zero(PI.L5027) == false)
                 {
-                    PI.DN = 0;
-                    PI.ZN = credit;
+                    PI.Line312 = 0;
+                    PI.L5026 = credit;
                 }
                 else
                 {
-                    PI.DN = credit;
-                    PI.ZN = 0;
+                    PI.Line312 = credit;
+                    PI.L5026 = 0;
                 }
             }
             else
             {
-                PI.DN = credit;
-                PI.ZN = 0;
-                PI.RN = 0;
+                PI.Line312 = credit;
+                PI.L5026 = 0;
+                PI.L5027 = 0;
             }
         }
 
         private double NAI(double key)
         {
-            for (int i = 0; i < O.TS.T2124P1.Rows.Count; i++)
+            for (int i = 0; i < O.DataCache.T2124P1.Rows.Count; i++)
             {
-                var first = O.TS.T2124P1.Rows[i] as BXM;
-                var second = O.TS.T2124P2.Rows[i] as LXM;
+                var first = O.DataCache.T2124P1.Rows[i] as T2124P1Row;
+                var second = O.DataCache.T2124P2.Rows[i] as T2124P2Row;
                 if (first == null || second == null)
                 {
                     // Scanning stops at the first index missing from either table, so the two
@@ -1353,9 +1353,9 @@ namespace A
                     break;
                 }
 
-                if (MSI(first.JE, key))
+                if (DblEqual(first.JE, key))
                 {
-                    return second.A;
+                    return second.L9946;
                 }
             }
 

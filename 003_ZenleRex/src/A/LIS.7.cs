@@ -184,7 +184,7 @@ namespace A
 		{
 			get
 			{
-				if (O.YE || CI.WI.Equals(GMD.N(475)) || CI.WI.Equals(GMD.N(478)))
+				if (O.IsLinkedReturns || CI.MaritalStatus.Equals(GMD.N(475)) || CI.MaritalStatus.Equals(GMD.N(478)))
 					return true;
 				else return false;
 			}
@@ -198,53 +198,53 @@ namespace A
 			// Child care expense deduction for the row at P. Only one spouse claims the main
 			// amount: the one with the lower net income, with a tie going to the side where CI.E
 			// exceeds CI.JI.
-			ZenleRex.TaxEngine2018.TaxDataRep.YCK U = O.TS.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YCK;
+			ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row U = O.DataCache.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
 			if (U == null) return;
 			bool def = false;
-			double other_income = B.NE + B.L + B.EE;
+			double other_income = B.Line236 + B.Line214 + B.Line235;
 			double my_net_income = FZI;
 			// When O.YE is set, two net income lines from DZI are added to this return's figure
 			// before comparing with the other income.
-			if (O.YE)
+			if (O.IsLinkedReturns)
 			{//if its my family master, then i gotta sum it all up; if not then i dont care about spouse..
-				my_net_income += DZI.VM(DZI.TS.UserNetIncome, GMD.N(6120));
-				my_net_income += DZI.VM(DZI.TS.UserNetIncome, GMD.N(6135));
+				my_net_income += DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6120));
+				my_net_income += DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6135));
 			}
 			bool mo = false;
 			if (my_net_income < other_income)
 				mo = true;
-			else if (my_net_income == other_income && CI.E > CI.JI)
+			else if (my_net_income == other_income && CI.SIN > CI.SpouseSIN)
 				mo = true;
-			U.ME = other_income + B.EE;
+			U.ME = other_income + B.Line235;
 			// Any one of these six flags puts the claim on the special path below. That path can
 			// let the higher-income spouse claim instead.
-			bool lowpriority = TMI(U, GMD.N(16124)) ||
-			TMI(U, GMD.N(16129)) ||
-			TMI(U, GMD.N(16134)) ||
-			TMI(U, GMD.N(16139)) ||
-			TMI(U, GMD.N(16144)) ||
-			TMI(U, GMD.N(16149));
+			bool lowpriority = IsChecked(U, GMD.N(16124)) ||
+			IsChecked(U, GMD.N(16129)) ||
+			IsChecked(U, GMD.N(16134)) ||
+			IsChecked(U, GMD.N(16139)) ||
+			IsChecked(U, GMD.N(16144)) ||
+			IsChecked(U, GMD.N(16149));
 
 			ZK = !mo;
 			U.M = 0;
 			// Weeks above 52 are impossible, so the value is reset to 0 and a message is raised
 			// instead of failing.
-			foreach (DataRow rw in O.TS.DependExp.Rows)
+			foreach (DataRow rw in O.DataCache.DependExp.Rows)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.XJM Z = rw as ZenleRex.TaxEngine2018.TaxDataRep.XJM;
-				if (Z.OI()) continue;
+				ZenleRex.TaxEngine2018.TaxDataRep.DependExpRow Z = rw as ZenleRex.TaxEngine2018.TaxDataRep.DependExpRow;
+				if (Z.IsWNull()) continue;
 				if (Z.W > 52)
-				{ Z.W = 0; O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), GMD.N(16154)); }
+				{ Z.W = 0; O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16154)); }
 			}
 			// This return is the one that does not claim. It clears every form column with the
 			// shared prefix except the two named ones, posts the zero result and jumps past the
 			// calculation.
 			if ((XAI & mo) && !lowpriority)
 			{
-				if (!O.FS)
+				if (!O.Loading)
 				{
 					def = true;
-					foreach (DataColumn clmn in O.TS.UserT778.Columns)
+					foreach (DataColumn clmn in O.DataCache.UserT778.Columns)
 					{
 						if (clmn.ColumnName.Length >= 4)
 							if (clmn.ColumnName.Substring(0, 4).Equals(GMD.N(8185)))
@@ -256,9 +256,9 @@ namespace A
 											U[clmn.ColumnName] = 0;
 
 					}
-					PI.N = PI.II = PI.CI = 0;
+					PI.L9903 = PI.L9972 = PI.L9971 = 0;
 					U.W = U.T = U.Z = 0;
-					IMI(GMD.N(6093), GMD.N(6120), U.EI);
+					SetValue(GMD.N(6093), GMD.N(6120), U.EI);
 					goto nested;
 				}
 			}
@@ -266,31 +266,31 @@ namespace A
 			double tt, t_;
 			try
 			{
-				PI.N = PI.II = PI.CI = 0;
+				PI.L9903 = PI.L9972 = PI.L9971 = 0;
 				// Counts dependants by age. Full-time students are counted first and skip the age
 				// brackets through continue, so none is counted twice.
-				foreach (System.Data.DataRow dr_ in O.TS.Dependant.Rows)
+				foreach (System.Data.DataRow dr_ in O.DataCache.Dependant.Rows)
 				{
-					ZenleRex.TaxEngine2018.TaxDataRep.GJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
+					ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
 					if (dr_ == null) continue;
-					if (dr.TE() || dr.HE()) continue;
+					if (dr.IsdobNull() || dr.IsfnameNull()) continue;
 
-					string nodata = dr.M;
-					double pf = BAI(dr.K);
+					string nodata = dr.dob;
+					double pf = BAI(dr.fname);
 					if (nodata.Length == 0) continue;
 					// The birth year is the first four characters of the date string. A bad value
 					// throws, and the catch below keeps whatever counts were made up to that
 					// point.
 					int t = Convert.ToInt32(nodata.Substring(0, 4));
-					int age = PSD.E - t;
-					if (t <= PSD.E)
-						if (!dr.EN())
-							if (dr.W.Equals(GMD.N(478))) //full time student
+					int age = TaxEngineManager.TAX_YEAR - t;
+					if (t <= TaxEngineManager.TAX_YEAR)
+						if (!dr.IsinfirmNull())
+							if (dr.infirm.Equals(GMD.N(478))) //full time student
 							{
-								if (dr.ZN() || LAI(dr.P))
+								if (dr.relat() || LAI(dr.relat))
 								{
 									U.T += 1;
-									PI.II += pf;
+									PI.L9972 += pf;
 								}
 								continue;
 							}
@@ -301,13 +301,13 @@ namespace A
 					if (age <= 6)
 					{
 						U.Z += 1;
-						PI.N += pf;
+						PI.L9903 += pf;
 					}
-					else if (age <= 16 && 6 < age || (17 >= age && !dr.EN() && dr.W.Equals(GMD.N(475)))) //part time student
-						if (dr.ZN() || LAI(dr.P))
+					else if (age <= 16 && 6 < age || (17 >= age && !dr.IsinfirmNull() && dr.infirm.Equals(GMD.N(475)))) //part time student
+						if (dr.relat() || LAI(dr.relat))
 						{
 							U.W += 1;
-							PI.CI += pf;
+							PI.L9971 += pf;
 						}
 
 
@@ -325,8 +325,8 @@ namespace A
 
 
 
-			if (IX.Equals(GMD.N(1214))) O.KM(GMD.N(15733), GMD.N(16203), U.B);
-			if (NSI(U.M))
+			if (ProvSymbol.Equals(GMD.N(1214))) O.SetData(GMD.N(15733), GMD.N(16203), U.B);
+			if (Zero(U.M))
 			{
 				U.Z = 0;
 				U.T = 0;
@@ -349,15 +349,15 @@ namespace A
 			U.CI = t_;
 			// The lower-income side only subtracts the amount already taken by the other spouse
 			// when that spouse's return has one of the six flags set.
-			if (O.YE && !mo)
+			if (O.IsLinkedReturns && !mo)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.YCK U_ = O.IN.TS.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YCK;
-				if (TMI(U_, GMD.N(16124)) || TMI(U_, GMD.N(16129)) || TMI(U_, GMD.N(16134)) || TMI(U_, GMD.N(16139)) || TMI(U_, GMD.N(16144)) || TMI(U_, GMD.N(16149))) U.II = DZI.VM(DZI.TS.UserNetIncome, GMD.N(6120));
+				ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row U_ = O.SpouseEngineMgr.TS.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
+				if (IsChecked(U_, GMD.N(16124)) || IsChecked(U_, GMD.N(16129)) || IsChecked(U_, GMD.N(16134)) || IsChecked(U_, GMD.N(16139)) || IsChecked(U_, GMD.N(16144)) || IsChecked(U_, GMD.N(16149))) U.II = DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6120));
 				else U.II = 0;
 			}
 			t_ = U.CI - U.II;
 			U.EI = t_ < 0 ? 0 : t_;
-			IMI(GMD.N(6093), GMD.N(6120), U.EI);
+			SetValue(GMD.N(6093), GMD.N(6120), U.EI);
 
 			// Flagged path: the ordinary amount is dropped, and the claim is rebuilt from the
 			// period counts times the rate that NMI gives, capped by U.CI.
@@ -366,14 +366,14 @@ namespace A
 				U.EI = 0; U.II = 0;
 				def = true;
 				U.HI = U.P;
-				U.WI = NMI(U.HI, 0.025);
-				if (TMI(U, GMD.N(16124))) U.PI = U.OI * U.WI; else U.PI = 0;
-				if (TMI(U, GMD.N(16129)) || TMI(U, GMD.N(16134)) || TMI(U, GMD.N(16139)) || TMI(U, GMD.N(16144)) || TMI(U, GMD.N(16149))) U.JI = U.BI * U.WI; else U.JI = 0;
+				U.WI = DolMultiply(U.HI, 0.025);
+				if (IsChecked(U, GMD.N(16124))) U.PI = U.OI * U.WI; else U.PI = 0;
+				if (IsChecked(U, GMD.N(16129)) || IsChecked(U, GMD.N(16134)) || IsChecked(U, GMD.N(16139)) || IsChecked(U, GMD.N(16144)) || IsChecked(U, GMD.N(16149))) U.JI = U.BI * U.WI; else U.JI = 0;
 				U.UI = U.PI + U.JI;
 				U.QI = U.CI < U.UI ? U.CI : U.UI;
 
 
-				IMI(GMD.N(6093), GMD.N(6120), U.QI);
+				SetValue(GMD.N(6093), GMD.N(6120), U.QI);
 			}
 			else U.WI = U.HI = 0;
 		nested:;
@@ -381,26 +381,26 @@ namespace A
 			// Runs only when MSI(U.V, U.CI) holds and ISI holds for the Schedule 11 value. It adds
 			// the period-based extra, limited by the per-child total, the expenses, two thirds of
 			// U.ME and, when def is set, EMI(U.UI, U.V).
-			if (MSI(U.V, U.CI))
+			if (DblEqual(U.V, U.CI))
 			{
-				if (ISI(XNI(O.TS.UserSchedule11, GMD.N(3881))))
+				if (Nzero(GetValue(O.DataCache.UserSchedule11, GMD.N(3881))))
 				{
-					U.GI = NMI(U.P, 0.025);
+					U.GI = DolMultiply(U.P, 0.025);
 					U.XI = U.YI * U.GI;
 					U.CE = U.IE * U.GI;
 					U.EE = U.XI + U.CE;
 					if (def)
 					{
-						U.NE = EMI(U.P, U.QI);
-						U.SE = EMI(U.B, U.QI);
+						U.NE = Sub(U.P, U.QI);
+						U.SE = Sub(U.B, U.QI);
 					}
 					else
 					{
-						U.NE = EMI(U.P, U.EI);
-						U.SE = EMI(U.B, U.EI);
+						U.NE = Sub(U.P, U.EI);
+						U.SE = Sub(U.B, U.EI);
 					}
-					U.KE = NMI(U.ME, 0.6666666666666666);
-					if (def) U.DE = EMI(U.UI, U.V); else U.DE = 0d;
+					U.KE = DolMultiply(U.ME, 0.6666666666666666);
+					if (def) U.DE = Sub(U.UI, U.V); else U.DE = 0d;
 					U.ZE = U.EE;
 					if (U.ZE > U.NE) U.ZE = U.NE;
 					if (U.ZE > U.SE) U.ZE = U.SE;
@@ -409,7 +409,7 @@ namespace A
 					if (def) U.RE = U.QI;
 					else U.RE = U.EI;
 					U.FE = U.ZE + U.RE;
-					IMI(GMD.N(6093), GMD.N(6120), U.FE);
+					SetValue(GMD.N(6093), GMD.N(6120), U.FE);
 				}
 			}
 		}
@@ -419,20 +419,20 @@ namespace A
 			get
 			{
 				double t = 0;
-				ZenleRex.TaxEngine2018.TaxDataRep.ACK T = O.TS.UserT1Line130.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.ACK;
+				ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row T = O.DataCache.UserT1Line130.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row;
 				// Negative values in the optional income parts are ignored; only positive ones add
 				// to earned income.
-				t = II.M + II.Z + VSI(O.TS.UserT4A, GMD.N(13663)) + T.W + II.KE;
-				if (II.AI > 0)
-					t += II.AI;
-				if (II.PI > 0)
-					t += II.PI;
-				if (II.JI > 0)
-					t += II.JI;
-				if (II.QI > 0)
-					t += II.QI;
-				if (II.YI > 0)
-					t += II.YI;
+				t = II.Line101 + II.Line104 + GetMultiValue(O.DataCache.UserT4A, GMD.N(13663)) + T.L105_T + II.Line152;
+				if (II.Line135 > 0)
+					t += II.Line135;
+				if (II.Line137 > 0)
+					t += II.Line137;
+				if (II.Line139 > 0)
+					t += II.Line139;
+				if (II.Line141 > 0)
+					t += II.Line141;
+				if (II.Line143 > 0)
+					t += II.Line143;
 				return t;
 			}
 		}
@@ -442,91 +442,91 @@ namespace A
 			{
 				double t = 0;
 				// With no spouse return, the stored value CI.XI is used instead.
-				if (O.CN == -1 || NM == null)
-					return CI.XI;
-				ZenleRex.TaxEngine2018.TaxDataRep.ACK T = NM.TS.UserT1Line130.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.ACK;
-				ZenleRex.TaxEngine2018.TaxDataRep.GYM R = NM.TS.UserIncome.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.GYM;
-				t = R.M + R.Z + VSI(NM.TS.UserT4A, GMD.N(13663)) + T.W + R.KE;
-				if (R.AI > 0)
-					t += R.AI;
-				if (R.PI > 0)
-					t += R.PI;
-				if (R.JI > 0)
-					t += R.JI;
-				if (R.QI > 0)
-					t += R.QI;
-				if (R.YI > 0)
-					t += R.YI;
+				if (O.SpouseReturnId == -1 || NM == null)
+					return CI.SpouceNetIncome;
+				ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row T = NM.DataCache.UserT1Line130.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row;
+				ZenleRex.TaxEngine2018.TaxDataRep.UserIncomeRow R = NM.DataCache.UserIncome.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserIncomeRow;
+				t = R.Line101 + R.Line104 + GetMultiValue(NM.DataCache.UserT4A, GMD.N(13663)) + T.L105_T + R.Line152;
+				if (R.Line135 > 0)
+					t += R.Line135;
+				if (R.Line137 > 0)
+					t += R.Line137;
+				if (R.Line139 > 0)
+					t += R.Line139;
+				if (R.Line141 > 0)
+					t += R.Line141;
+				if (R.Line143 > 0)
+					t += R.Line143;
 				return t;
 			}
 		}
 
 		private void EHI()
 		{
-			ZMI();
-			if (!KMI)
-			{ PI.XE = PI.YE = PI.GE = CI.YI = CI.CE = 0; }
+			InitMarriedStatus();
+			if (!IsMaried)
+			{ PI.L5230_2 = PI.L5230_3 = PI.L5230_1 = CI.SpouceUCCB = CI.SpouceUCCR = 0; }
 			// Half of each contribution. When only one half is positive, it is capped at PI.GE;
 			// otherwise the sum is capped. For example, d=500 and e=0 with GE=300 gives 300.
-			double d = PI.XE * 0.5;
-			double e = PI.YE * 0.5;
-			PI.VE = 0;
-			if (SSD.HI) PI.AS = "";
-			else if (PI.KH() || (PI.AS).Length == 0) PI.AS = GMD.N(475);
+			double d = PI.L5230_2 * 0.5;
+			double e = PI.L5230_3 * 0.5;
+			PI.L5230 = 0;
+			if (SSD.HI) PI.L490 = "";
+			else if (PI.IsL490Null() || (PI.L490).Length == 0) PI.L490 = GMD.N(475);
 
 			if (d <= 0 && e > 0)
 			{
-				if (e < PI.GE)
-					PI.VE = e;
+				if (e < PI.L5230_1)
+					PI.L5230 = e;
 				else
-					PI.VE = PI.GE;
+					PI.L5230 = PI.L5230_1;
 
 
 			}
 			else if (d > 0 && e <= 0)
 			{
-				if (d < PI.GE)
-					PI.VE = d;
+				if (d < PI.L5230_1)
+					PI.L5230 = d;
 				else
-					PI.VE = PI.GE;
+					PI.L5230 = PI.L5230_1;
 
 			}
-			else if (PI.GE <= (d + e))
-				PI.VE = PI.GE;
+			else if (PI.L5230_1 <= (d + e))
+				PI.L5230 = PI.L5230_1;
 			else
-				PI.VE = d + e;
+				PI.L5230 = d + e;
 			// When both halves are negative, the last branch can produce a negative sum, so it is
 			// clamped here.
-			if (PI.VE < 0) PI.VE = 0;
+			if (PI.L5230 < 0) PI.L5230 = 0;
 			// The comparison truncates both values to int.
-			if ((int)PI.B > (int)B.EI)
-			{ PI.B = 0; O.BK(JZK.N, UZK.L9913); }
+			if ((int)PI.L9913 > (int)B.Line221)
+			{ PI.L9913 = 0; O.ReportError(TaxEngineSeverity.ERROR, MSGID.L9913); }
 
 
-			if (YNI(PI, GMD.N(16210)).Equals(GMD.N(995)))
-				PI.KE = 5;
+			if (GetString(PI, GMD.N(16210)).Equals(GMD.N(995)))
+				PI.L5030 = 5;
 			else
-				PI.KE = 0;
-			if (KMI)
-				if (YNI(PI, GMD.N(4133)).Equals(GMD.N(499)))
-					PI.AI = 1;
-				else PI.AI = 0;
-			else PI.AI = 0;
-			if (KMI)
-				if (YNI(PI, GMD.N(15037)).Equals(GMD.N(499)))
-					PI.OI = 1;
-				else PI.OI = 0;
-			else PI.OI = 0;
+				PI.L5030 = 0;
+			if (IsMaried)
+				if (GetString(PI, GMD.N(4133)).Equals(GMD.N(499)))
+					PI.L5529 = 1;
+				else PI.L5529 = 0;
+			else PI.L5529 = 0;
+			if (IsMaried)
+				if (GetString(PI, GMD.N(15037)).Equals(GMD.N(499)))
+					PI.L5527 = 1;
+				else PI.L5527 = 0;
+			else PI.L5527 = 0;
 			// HFI runs once when the flag turns on. When it turns off, SFI runs, L.UI is cleared
 			// and HFI runs again, so totals are rebuilt each time the state changes.
-			if (YNI(PI, GMD.N(1157)).Equals(GMD.N(499)))
+			if (GetString(PI, GMD.N(1157)).Equals(GMD.N(499)))
 			{
-				if (PI.MI == 0) HFI();
-				PI.MI = 1;
+				if (PI.L5522 == 0) HFI();
+				PI.L5522 = 1;
 				return;
 			}
-			if (PI.MI == 1) { SFI(); L.UI = 0; HFI(); }
-			PI.MI = 0;
+			if (PI.L5522 == 1) { SFI(); L.Line303 = 0; HFI(); }
+			PI.L5522 = 0;
 		}
 
 		private void NHI()
@@ -538,36 +538,36 @@ namespace A
 		protected virtual void CCI()
 		{
 			B.CI = 0d;
-			for (int i = 0; i < O.TS.T1M.Rows.Count; i++)
+			for (int i = 0; i < O.DataCache.T1M.Rows.Count; i++)
 				B.CI += CCI(i);
 			ZRI(false);
 		}
 		private double CCI(int i)
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.ZXM W = O.TS.T1M.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.ZXM;
+			ZenleRex.TaxEngine2018.TaxDataRep.T1MRow W = O.DataCache.T1M.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.T1MRow;
 			if (W == null) return 0;
-			W.S = CI.N;
-			W.M = CI.S;
-			W.MI = EMI(W.EI, W.NI);
+			W.S = CI.FirstName;
+			W.M = CI.LastName;
+			W.MI = Sub(W.EI, W.NI);
 			// When W.MI is below 40, the row contributes nothing and its amounts are cleared.
 			if (W.MI < 40)
 			{ W.AE = W.FE = 0; return 0; }
 			double R = 0;
 			// Adds up the fifteen numbered columns that share the prefix.
 			for (int t = 1; t <= 15; t++)
-				R += XNI(O.TS.T1M, GMD.N(8185) + t.ToString(), i);
+				R += GetValue(O.DataCache.T1M, GMD.N(8185) + t.ToString(), i);
 			W.ZE = R;
-			W.FE = EMI(W.ZE, W.RE);
+			W.FE = Sub(W.ZE, W.RE);
 			W.AE = W.FE;
 			// The allowed amount is capped at W.TE; the remainder is kept in HE.
 			if (W.AE > W.TE) W.AE = W.TE;
-			W.HE = EMI(W.FE, W.TE);
+			W.HE = Sub(W.FE, W.TE);
 			return W.AE;
 		}
 
 		private void SHI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.EYM U = O.TS.T5004.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.EYM;
+			ZenleRex.TaxEngine2018.TaxDataRep.T5004Row U = O.DataCache.T5004.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T5004Row;
 			if (U == null) return;
 			U.N = XS;
 			U.RE = U.PI + U.BI + U.JI + U.UI + U.QI + U.VI + U.GI + U.XI + U.YI;
@@ -594,25 +594,25 @@ namespace A
 		private bool OAI(string dependantId, out int age)
 		{
 			age = 0;
-			foreach (DataRow dr_ in O.TS.Dependant.Rows)
+			foreach (DataRow dr_ in O.DataCache.Dependant.Rows)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.GJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
+				ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
 				// Returns on the first matching id. The age stays 0 when the date is not 8
 				// characters long or cannot be parsed.
-				if (dr.HE())
+				if (dr.IsfnameNull())
 					continue;
-				if (dr.K.Equals(dependantId))
+				if (dr.fname.Equals(dependantId))
 				{
-					if (dr.TE() == false)
+					if (dr.IsdobNull() == false)
 					{
-						if (dr.M.Length == 8)
+						if (dr.dob.Length == 8)
 						{
-							try { age = PSD.E - Convert.ToInt32(dr.M.Substring(0, 4)); }
+							try { age = TaxEngineManager.TAX_YEAR - Convert.ToInt32(dr.dob.Substring(0, 4)); }
 							catch (Exception) { }
 						}
 					}
 					// A match qualifies when XE() holds or T is empty.
-					if (dr.XE() || dr.T.Length == 0)
+					if (dr.IsaddrNull() || dr.addr.Length == 0)
 						return true;
 					else
 						return false;
@@ -621,36 +621,36 @@ namespace A
 			return false;
 		}
 
-		public static bool PAI(PSD data, string dependantId)
+		public static bool PAI(TaxEngineManager data, string dependantId)
 		{
-			foreach (DataRow dr_ in data.TS.Dependant.Rows)
+			foreach (DataRow dr_ in data.DataCache.Dependant.Rows)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.GJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
-				if (dr.HE())
+				ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
+				if (dr.IsfnameNull())
 					continue;
-				if (dr.K.Equals(dependantId))
+				if (dr.fname.Equals(dependantId))
 				{
 					int age = 0;
-					if (dr.TE() == false)
+					if (dr.IsdobNull() == false)
 					{
-						if (dr.M.Length == 8)
+						if (dr.dob.Length == 8)
 						{
 							try
-							{ age = PSD.E - Convert.ToInt32(dr.M.Substring(0, 4)); }
+							{ age = TaxEngineManager.TAX_YEAR - Convert.ToInt32(dr.dob.Substring(0, 4)); }
 							catch (Exception) { }
 						}
 					}
 					// A dependant whose code is in the GAI list qualifies up to age 18, or later
 					// as a full- or part-time student. Otherwise it qualifies when ZN() holds or
 					// VAI accepts the code.
-					if (!dr.ZN() && GAI(dr.P))
+					if (!dr.relat() && GAI(dr.relat))
 					{
 						if (age <= 18) return true;
-						if (!dr.EN() && (dr.W.Equals(GMD.N(478)) || dr.W.Equals(GMD.N(475))))
+						if (!dr.IsinfirmNull() && (dr.infirm.Equals(GMD.N(478)) || dr.infirm.Equals(GMD.N(475))))
 							return true;
 						return false;
 					}
-					else if (dr.ZN() || VAI(dr.P))
+					else if (dr.relat() || VAI(dr.relat))
 						return true;
 				}
 			}
@@ -670,19 +670,19 @@ namespace A
 		}
 		protected int RFI(string dependantId)
 		{
-			foreach (DataRow dr_ in O.TS.Dependant.Rows)
+			foreach (DataRow dr_ in O.DataCache.Dependant.Rows)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.GJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
-				if (dr.HE())
+				ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
+				if (dr.IsfnameNull())
 					continue; 
-				if (dr.K.Equals(dependantId))
+				if (dr.fname.Equals(dependantId))
 				{
-					if (dr.TE() == false)
+					if (dr.IsdobNull() == false)
 					{
-						if (dr.M.Length == 8)
+						if (dr.dob.Length == 8)
 						{
 							try
-							{ return PSD.E - Convert.ToInt32(dr.M.Substring(0, 4)); }
+							{ return TaxEngineManager.TAX_YEAR - Convert.ToInt32(dr.dob.Substring(0, 4)); }
 							catch (Exception) { }
 						}
 					}
@@ -702,34 +702,34 @@ namespace A
 			double S = 0;
 			youngAmount = 0;
 
-			bool AO = IX.Equals(GMD.N(1214));
+			bool AO = ProvSymbol.Equals(GMD.N(1214));
 			int i = 0;
-			foreach (DataRow dr_ in O.TS.DependExp.Rows)
+			foreach (DataRow dr_ in O.DataCache.DependExp.Rows)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.XJM dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.XJM;
+				ZenleRex.TaxEngine2018.TaxDataRep.DependExpRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependExpRow;
 				if (dr == null) continue;
-				if (dr.Q())
+				if (dr.IsSNull())
 					continue;
-				if (dr.EI())
+				if (dr.IsKNull())
 					continue;
 				int age;
 				if (dependantId == null)
 				{
 					if (OAI(dr.S, out age))
 					{
-						dr.T = EMI(dr.K, dr.Z);
+						dr.T = Sub(dr.K, dr.Z);
 						R += dr.T;
 						if (age <= 6)
 							youngAmount += dr.T;
-						dr.R = EMI(dr.K, dr.D);
+						dr.R = Sub(dr.K, dr.D);
 						S += dr.R;
 					}
 				}
 				else if (dependantId.Equals(dr.S))
 				{
-					dr.T = EMI(dr.K, dr.Z);
+					dr.T = Sub(dr.K, dr.Z);
 					R += dr.T;
-					dr.R = EMI(dr.K, dr.D);
+					dr.R = Sub(dr.K, dr.D);
 					S += dr.R;
 				}
 				// i advances only for rows that pass the skips. W holds S as it stood after the
@@ -738,7 +738,7 @@ namespace A
 					W = S;
 			}
 			if (AO)
-				O.KM(GMD.N(15733), GMD.N(15742), S - W);
+				O.SetData(GMD.N(15733), GMD.N(15742), S - W);
 
 			return useSecondAmount ? S : R;
 		}

@@ -14,7 +14,7 @@ namespace A
         /// </summary>
         private void MHI()
         {
-            DataTable table = O.WS(GMD.N(4739));
+            DataTable table = O.FindTable(GMD.N(4739));
             if (table == null)
                 return;
             // Each row has its own try, so a row whose month cell cannot be converted is skipped
@@ -26,12 +26,12 @@ namespace A
                     if (Convert.ToInt32(table.Rows[row][GMD.N(4361)]) > 12)
                     {
                         table.Rows[row][GMD.N(4361)] = 0;
-                        O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), GMD.N(16225));
+                        O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16225));
                     }
                     if (Convert.ToInt32(table.Rows[row][GMD.N(4769)]) > 12)
                     {
                         table.Rows[row][GMD.N(4769)] = 0;
-                        O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), GMD.N(16225));
+                        O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16225));
                     }
                 }
                 catch (Exception)
@@ -42,10 +42,10 @@ namespace A
 
         private void KHI()
         {
-            BIS slip = O.UK(GMD.N(146), 18);
+            BIS slip = O.GetProcessor(GMD.N(146), 18);
             if (slip != null)
             {
-                string text = slip.AG();
+                string text = slip.ProcessForm();
             }
         }
 
@@ -53,56 +53,56 @@ namespace A
         {
             if (columnName.Equals(GMD.N(4268)))
             {
-                BIS slip = O.UK(GMD.N(146), 6);
+                BIS slip = O.GetProcessor(GMD.N(146), 6);
                 if (slip != null)
                 {
-                    string text = slip.AG();
+                    string text = slip.ProcessForm();
                     return;
                 }
             }
             else if (columnName.Equals(GMD.N(16230)))
             {
-                BIS slip = O.UK(GMD.N(146), 0);
+                BIS slip = O.GetProcessor(GMD.N(146), 0);
                 if (slip != null)
                 {
-                    string text = slip.AG();
+                    string text = slip.ProcessForm();
                     return;
                 }
             }
             else if (columnName.Equals(GMD.N(16243)))
             {
-                BIS slip = O.UK(GMD.N(146), 12);
+                BIS slip = O.GetProcessor(GMD.N(146), 12);
                 if (slip != null)
                 {
-                    string text = slip.AG();
+                    string text = slip.ProcessForm();
                     return;
                 }
             }
             else if (columnName.Equals(GMD.N(16258)))
             {
-                if (VSI(O.TS.UserT4A, GMD.N(4268)) > 0d)
+                if (GetMultiValue(O.DataCache.UserT4A, GMD.N(4268)) > 0d)
                 {
-                    BIS slip = O.UK(GMD.N(146), 6);
+                    BIS slip = O.GetProcessor(GMD.N(146), 6);
                     if (slip != null)
                     {
-                        string text = slip.AG();
+                        string text = slip.ProcessForm();
                     }
                 }
-                if (VSI(O.TS.UserT4A, GMD.N(16230)) > 0d ||
-                    VSI(GMD.N(4396), GMD.N(3330)) > 0d)
+                if (GetMultiValue(O.DataCache.UserT4A, GMD.N(16230)) > 0d ||
+                    GetMultiValue(GMD.N(4396), GMD.N(3330)) > 0d)
                 {
-                    BIS slip = O.UK(GMD.N(146), 0);
+                    BIS slip = O.GetProcessor(GMD.N(146), 0);
                     if (slip != null)
                     {
-                        string text = slip.AG();
+                        string text = slip.ProcessForm();
                     }
                 }
-                if (VSI(O.TS.UserT4A, GMD.N(16243)) > 0d)
+                if (GetMultiValue(O.DataCache.UserT4A, GMD.N(16243)) > 0d)
                 {
-                    BIS slip = O.UK(GMD.N(146), 12);
+                    BIS slip = O.GetProcessor(GMD.N(146), 12);
                     if (slip != null)
                     {
-                        string text = slip.AG();
+                        string text = slip.ProcessForm();
                     }
                 }
             }
@@ -112,7 +112,7 @@ namespace A
         {
             // Returns early when the form row is not of the expected type or SSD.D is missing, so
             // none of the amounts below are written then.
-            ZenleRex.TaxEngine2018.TaxDataRep.QVM form = O.TS.RC71.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.QVM;
+            ZenleRex.TaxEngine2018.TaxDataRep.RC71Row form = O.DataCache.RC71.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.RC71Row;
             if (form == null || SSD.D == null)
                 return;
             form.S = SSD.D.P;
@@ -121,8 +121,8 @@ namespace A
             // run.
             try
             {
-                form.K = CI.ZS() ? "" : CI.O;
-                form.D = CI.V + GMD.N(224) + CI.CI + GMD.N(362) + CI.II.Substring(0, 3) + GMD.N(224) + CI.II.Substring(3, 3);
+                form.K = CI.IsONull() ? "" : CI.O;
+                form.D = CI.City + GMD.N(224) + CI.ProvTerr + GMD.N(362) + CI.PostalCode.Substring(0, 3) + GMD.N(224) + CI.PostalCode.Substring(3, 3);
             }
             catch (Exception)
             {
@@ -130,7 +130,7 @@ namespace A
 
             // Worked example: income 200 gives A = 170 and W = 0 when EMI floors at zero, so O =
             // 170. Income 400 gives A = 255 and W = 100 * 0.95 = 95, so O = 350.
-            double income = Q.JI;
+            double income = Q.Line484;
             // The first part covers income up to 300 at 85%, and 300 * 0.85 = 255. So A runs on
             // without a jump at the 300 boundary.
             if (income < 300d)
@@ -143,14 +143,14 @@ namespace A
             }
             // The part above 300 is taken at 95%, assuming EMI(a, b) gives a minus b and does not
             // go below zero.
-            form.W = EMI(income, 300d) * 0.95;
+            form.W = Sub(income, 300d) * 0.95;
             form.O = form.A + form.W;
 
             // When TMI fails, P is set to zero. Otherwise P is only raised to the computed total
             // O, never lowered, and it is left alone while O.FS is set.
-            if (TMI(form, GMD.N(16265)))
+            if (IsChecked(form, GMD.N(16265)))
             {
-                if (form.P < form.O && !O.FS)
+                if (form.P < form.O && !O.Loading)
                 {
                     form.P = form.O;
                 }
@@ -167,24 +167,24 @@ namespace A
             if (form.Q > 2.1)
                 form.Q = 2.1;
             form.CI = form.B + form.L + form.U + form.Q + form.V;
-            form.II = EMI(form.P, form.CI);
-            form.EI = EMI(income, form.P);
+            form.II = Sub(form.P, form.CI);
+            form.EI = Sub(income, form.P);
         }
 
         private void RHI()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.VVM form = O.TS.RC72.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.VVM;
-            form.S = EMI(form.N, Q.JI);
-            form.K = EMI(form.S, form.M);
+            ZenleRex.TaxEngine2018.TaxDataRep.RC72Row form = O.DataCache.RC72.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.RC72Row;
+            form.S = Sub(form.N, Q.Line484);
+            form.K = Sub(form.S, form.M);
         }
 
         private void FHI()
         {
-            (O.TS.T1ADJ.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.MXM).M = CI.S + GMD.N(224) + CI.N;
+            (O.DataCache.T1ADJ.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1ADJRow).M = CI.LastName + GMD.N(224) + CI.FirstName;
 
             // The enumerator is walked by hand and disposed in the finally block, just as a
             // foreach would do. Rows that are not of type KXM are skipped.
-            IEnumerator rows = O.TS.T1ADJ_C.Rows.GetEnumerator();
+            IEnumerator rows = O.DataCache.T1ADJ_C.Rows.GetEnumerator();
             try
             {
                 while (rows.MoveNext())
@@ -216,7 +216,7 @@ namespace A
             }
         }
 
-        private void THI(object sender, PSD.DSD args)
+        private void THI(object sender, TaxEngineManager.DSD args)
         {
             if (GS)
             {
@@ -231,14 +231,14 @@ namespace A
         /// </summary>
         protected virtual void FCI(string columnName)
         {
-            ZMI();
+            InitMarriedStatus();
             string address;
             // Only in this mode the status code is checked against the accepted list. Any code
             // that is not on the list is cleared and an error is raised, and an empty code is
             // passed over.
-            if (IX.Equals(GMD.N(903)))
+            if (ProvSymbol.Equals(GMD.N(903)))
             {
-                string code = YNI(CI, GMD.N(943));
+                string code = GetString(CI, GMD.N(943));
                 if (code.Length != 0)
                 {
                     if (code == GMD.N(6907) || code == GMD.N(6918) || code == GMD.N(6929) ||
@@ -253,62 +253,62 @@ namespace A
                     else
                     {
                         CI.JE = "";
-                        O.BK(JZK.N, UZK.InvalidFirstNatID);
+                        O.ReportError(TaxEngineSeverity.ERROR, MSGID.InvalidFirstNatID);
                     }
                 }
-                O.EM(GMD.N(16289));
+                O.RefreshTable(GMD.N(16289));
             }
 
-            CI.M = CI.N + GMD.N(224) + YNI(CI, GMD.N(16298));
-            if (CI.WS())
+            CI.M = CI.FirstName + GMD.N(224) + GetString(CI, GMD.N(16298));
+            if (CI.IsLNull())
                 CI.L = "";
-            if (CI.MS())
-                CI.W = "";
+            if (CI.IsStreetNameNull())
+                CI.StreetName = "";
 
             address = "";
-            if (!CI.ES())
+            if (!CI.IsAptNumbNull())
             {
-                if (CI.A.Length > 0)
-                    address = address + CI.A + GMD.N(327);
+                if (CI.AptNumb.Length > 0)
+                    address = address + CI.AptNumb + GMD.N(327);
             }
-            if (!CI.CS())
+            if (!CI.IsStreetNumbNull())
             {
-                if (CI.T.Length > 0)
-                    address = address + CI.T + GMD.N(224);
+                if (CI.StreetNumb.Length > 0)
+                    address = address + CI.StreetNumb + GMD.N(224);
             }
-            address += CI.W;
+            address += CI.StreetName;
             CI.L = address;
-            if (!CI.AS())
+            if (!CI.IsCareOfNull())
             {
-                if (CI.B.Length != 0)
-                    address = GMD.N(16313) + CI.B + GMD.N(224) + address;
+                if (CI.CareOf.Length != 0)
+                    address = GMD.N(16313) + CI.CareOf + GMD.N(224) + address;
             }
             CI.O = address.Trim();
-            if (!CI.QS())
+            if (!CI.IsCityNull())
             {
-                if (CI.V.Length != 0)
-                    address = address + GMD.N(224) + CI.V;
+                if (CI.City.Length != 0)
+                    address = address + GMD.N(224) + CI.City;
             }
-            if (!CI.GS())
+            if (!CI.IsProvTerrNull())
             {
-                if (CI.CI.Length != 0)
-                    address = address + GMD.N(224) + CI.CI;
+                if (CI.ProvTerr.Length != 0)
+                    address = address + GMD.N(224) + CI.ProvTerr;
             }
-            CI.P = address;
+            CI.FullAddress = address;
 
-            if (IX.Equals(GMD.N(1214)))
+            if (ProvSymbol.Equals(GMD.N(1214)))
             {
-                string line = CI.W;
-                if (!CI.PS())
+                string line = CI.StreetName;
+                if (!CI.IsRRNull())
                 {
-                    if (CI.U.Length != 0)
+                    if (CI.PoBox.Length != 0)
                     {
-                        string unit = KKI(CI.U);
+                        string unit = KKI(CI.PoBox);
                         if (!unit.ToUpper().Contains(GMD.N(542)) &&
                             !unit.ToUpper().Contains(GMD.N(549)) &&
                             !unit.ToUpper().Contains(GMD.N(7231)))
                         {
-                            if (SSD.Z == BND.E)
+                            if (TaxApplication.taxFormLanguage == TaxFormLanguage.English)
                                 unit = GMD.N(554) + unit;
                             else
                                 unit = GMD.N(561) + unit;
@@ -318,63 +318,63 @@ namespace A
                 }
                 // The separator is left out when the line is still empty, so the line never starts
                 // with one.
-                if (!CI.LS() && CI.Q.Length != 0)
+                if (!CI.IsRRNull() && CI.RR.Length != 0)
                 {
                     string separator = GMD.N(362);
                     if (line.Length == 0)
                         separator = "";
-                    line = line + separator + CI.Q;
+                    line = line + separator + CI.RR;
                 }
-                O.KM(GMD.N(5944), GMD.N(16322), line);
+                O.SetData(GMD.N(5944), GMD.N(16322), line);
             }
 
-            if (O.YE)
+            if (O.IsLinkedReturns)
             {
                 if (DZI != null)
                 {
-                    if (DZI.TS != null)
+                    if (DZI.DataCache != null)
                     {
-                        if (!CI.WD())
+                        if (!CI.IsZENull())
                         {
                             if (CI.ZE.Equals(GMD.N(12614)))
                             {
-                                if (DZI.CK(DZI.TS.UserInfo, GMD.N(12677)).Equals(GMD.N(12614)))
-                                    DZI.KM(GMD.N(913), GMD.N(12677), GMD.N(16335));
+                                if (DZI.GetString(DZI.DataCache.UserInfo, GMD.N(12677)).Equals(GMD.N(12614)))
+                                    DZI.SetData(GMD.N(913), GMD.N(12677), GMD.N(16335));
                             }
                         }
 
                         // When both amounts are set, P is zeroed under a temporary O.YS = true and
                         // the earlier flag is then put back. The error is raised whether or not P
                         // was changed.
-                        if (ISI(II.P))
+                        if (Nzero(II.Line117))
                         {
-                            if (ISI(CI.YI))
+                            if (Nzero(CI.SpouceUCCB))
                             {
-                                bool saved = O.YS;
-                                O.YS = true;
-                                if (!MSI(II.P, 0d))
-                                    II.P = 0d;
-                                O.YS = saved;
-                                O.BK(JZK.N, UZK.UCCBError);
+                                bool saved = O.EnableInMemDbNotification;
+                                O.EnableInMemDbNotification = true;
+                                if (!DblEqual(II.Line117, 0d))
+                                    II.Line117 = 0d;
+                                O.EnableInMemDbNotification = saved;
+                                O.ReportError(TaxEngineSeverity.ERROR, MSGID.UCCBError);
                             }
                         }
-                        DZI.KM(DZI.TS.UserIncome, GMD.N(13856), CI.YI);
+                        DZI.SetData(DZI.DataCache.UserIncome, GMD.N(13856), CI.SpouceUCCB);
                     }
                 }
             }
 
-            if (columnName.Equals(O.TS.UserInfo.SpouceNetIncomeColumn.ColumnName) ||
-                columnName.Equals(O.TS.UserInfo.SpouceUCCBColumn.ColumnName) ||
-                columnName.Equals(O.TS.UserInfo.SpouceUCCRColumn.ColumnName) ||
-                columnName.Equals(O.TS.UserInfo.SpouceRDSPIColumn.ColumnName) ||
-                columnName.Equals(O.TS.UserInfo.SpouceRDSPRColumn.ColumnName) ||
+            if (columnName.Equals(O.DataCache.UserInfo.SpouceNetIncomeColumn.ColumnName) ||
+                columnName.Equals(O.DataCache.UserInfo.SpouceUCCBColumn.ColumnName) ||
+                columnName.Equals(O.DataCache.UserInfo.SpouceUCCRColumn.ColumnName) ||
+                columnName.Equals(O.DataCache.UserInfo.SpouceRDSPIColumn.ColumnName) ||
+                columnName.Equals(O.DataCache.UserInfo.SpouceRDSPRColumn.ColumnName) ||
                 columnName.Equals(GMD.N(8220)) ||
                 columnName.Equals(GMD.N(3238)))
             {
-                DY();
+                ProcessIncome();
             }
 
-            if (!CI.FD())
+            if (!CI.IsKENull())
             {
                 if (!CI.KE.Equals(GMD.N(816)))
                     CI.DE = "";
@@ -385,172 +385,172 @@ namespace A
 
             // With KMI off, the two benefit amounts are cleared together as soon as either one is
             // set.
-            if (!KMI)
+            if (!IsMaried)
             {
-                if (ISI(CI.YI) || ISI(CI.CE))
+                if (Nzero(CI.SpouceUCCB) || Nzero(CI.SpouceUCCR))
                 {
-                    CI.YI = 0d;
-                    CI.CE = 0d;
+                    CI.SpouceUCCB = 0d;
+                    CI.SpouceUCCR = 0d;
                 }
             }
 
             // A 10-character value is split 3 + 3 + 4, for example "1234567890" gives "123", "456"
             // and "7890". DI is tried first and ZI is the fallback.
-            if (!CI.FM() && CI.DI.Length == 10)
+            if (!CI.IsPhoneHomeNull() && CI.PhoneHome.Length == 10)
             {
-                Q.GI = CI.DI.Substring(0, 3);
-                Q.XI = CI.DI.Substring(3, 3);
-                Q.YI = CI.DI.Substring(6, 4);
+                Q.GI = CI.PhoneHome.Substring(0, 3);
+                Q.XI = CI.PhoneHome.Substring(3, 3);
+                Q.YI = CI.PhoneHome.Substring(6, 4);
             }
-            else if (!CI.AM() && CI.ZI.Length == 10)
+            else if (!CI.IsPhoneWorkNull() && CI.PhoneWork.Length == 10)
             {
-                Q.GI = CI.ZI.Substring(0, 3);
-                Q.XI = CI.ZI.Substring(3, 3);
-                Q.YI = CI.ZI.Substring(6, 4);
+                Q.GI = CI.PhoneWork.Substring(0, 3);
+                Q.XI = CI.PhoneWork.Substring(3, 3);
+                Q.YI = CI.PhoneWork.Substring(6, 4);
             }
 
             if (columnName.Equals(GMD.N(12677)))
-                DY();
+                ProcessIncome();
         }
 
         private void AHI()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.ZGM form = O.TS.T1135.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.ZGM;
+            ZenleRex.TaxEngine2018.TaxDataRep.T1135Row form = O.DataCache.T1135.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1135Row;
             // In these three WK states the form is not totalled at all.
             if (WK.Equals(GMD.N(6386)) || WK.Equals(GMD.N(16346)) || WK.Equals(GMD.N(16363)))
                 return;
 
-            if (!form.ENI() && form.IF.Length > 5)
+            if (!form.IsConfirmationNull() && form.Confirmation.Length > 5)
             {
                 // The timestamp is stamped on every recalculation while the field is over 5
                 // characters long.
                 DateTime now = DateTime.Now;
-                form.MF = now.ToShortDateString() + GMD.N(224) + now.ToString(GMD.N(9301));
+                form.ConfAmend = now.ToShortDateString() + GMD.N(224) + now.ToString(GMD.N(9301));
             }
 
             double first = 0d;
             double second = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.RGM row in O.TS.T1135_AT1.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT1Row row in O.DataCache.T1135_AT1.Rows)
             {
-                if (!row.V())
-                    first += row.D;
-                if (!row.II())
-                    second += row.Z;
+                if (!row.IsCol2Null())
+                    first += row.Col2;
+                if (!row.IsCol3Null())
+                    second += row.Col3;
             }
             // Each flag is 0 only when every column sum of its section's table passes MSI against
             // zero, and 1 otherwise. Each total is four fixed fields plus the matching column sum
             // from that table.
-            form.NE = MSI(first, 0d) && MSI(second, 0d) ? 0 : 1;
-            form.GI = form.JI + form.UI + form.QI + form.VI + first;
-            form.EE = form.XI + form.YI + form.CE + form.IE + second;
+            form.L1Att = DblEqual(first, 0d) && DblEqual(second, 0d) ? 0 : 1;
+            form.L1_4_5 = form.L1_4_1 + form.L1_4_2 + form.L1_4_3 + form.L1_4_4 + first;
+            form.L1_5_5 = form.L1_5_1 + form.L1_5_2 + form.L1_5_3 + form.L1_5_4 + second;
 
             // The accumulators are reset before each section, so the sums of one table never carry
             // into the next.
             first = 0d;
             second = 0d;
             double third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.FGM row in O.TS.T1135_AT2.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT2Row row in O.DataCache.T1135_AT2.Rows)
             {
-                if (!row.CI())
-                    first += row.D;
-                if (!row.EI())
-                    second += row.Z;
-                if (!row.MI())
-                    third += row.R;
+                if (!row.IsCol2Null())
+                    first += row.Col2;
+                if (!row.IsCol3Null())
+                    second += row.Col3;
+                if (!row.IsCol4Null())
+                    third += row.Col4;
             }
-            form.FN = MSI(first, 0d) && MSI(second, 0d) && MSI(third, 0d) ? 0 : 1;
-            form.GE = form.JE + form.UE + form.QE + form.VE + first;
-            form.EN = form.XE + form.YE + form.CN + form.IN + second;
-            form.RN = form.MN + form.KN + form.DN + form.ZN + third;
+            form.L2Att = DblEqual(first, 0d) && DblEqual(second, 0d) && DblEqual(third, 0d) ? 0 : 1;
+            form.L2_4_5 = form.L2_4_1 + form.L2_4_2 + form.L2_4_3 + form.L2_4_4 + first;
+            form.L2_5_5 = form.L2_5_1 + form.L2_5_2 + form.L2_5_3 + form.L2_5_4 + second;
+            form.L2_6_5 = form.L2_6_1 + form.L2_6_2 + form.L2_6_3 + form.L2_6_4 + third;
 
             first = 0d;
             second = 0d;
             third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.TGM row in O.TS.T1135_AT3.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT3Row row in O.DataCache.T1135_AT3.Rows)
             {
-                if (!row.CI())
-                    first += row.D;
-                if (!row.EI())
-                    second += row.Z;
-                if (!row.MI())
-                    third += row.R;
+                if (!row.IsCol2Null())
+                    first += row.Col2;
+                if (!row.IsCol3Null())
+                    second += row.Col3;
+                if (!row.IsCol4Null())
+                    third += row.Col4;
             }
-            form.BS = MSI(first, 0d) && MSI(second, 0d) && MSI(third, 0d) ? 0 : 1;
-            form.MS = form.CS + form.IS + form.ES + form.SS + first;
-            form.TS = form.KS + form.ZS + form.RS + form.FS + second;
-            form.PS = form.AS + form.HS + form.WS + form.OS + third;
+            form.L3Att = DblEqual(first, 0d) && DblEqual(second, 0d) && DblEqual(third, 0d) ? 0 : 1;
+            form.L3_4_5 = form.L3_4_1 + form.L3_4_2 + form.L3_4_3 + form.L3_4_4 + first;
+            form.L3_5_5 = form.L3_5_1 + form.L3_5_2 + form.L3_5_3 + form.L3_5_4 + second;
+            form.L3_6_5 = form.L3_6_1 + form.L3_6_2 + form.L3_6_3 + form.L3_6_4 + third;
 
             first = 0d;
             second = 0d;
             third = 0d;
             double fourth = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.AGM row in O.TS.T1135_AT4.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT4Row row in O.DataCache.T1135_AT4.Rows)
             {
-                if (!row.II())
-                    first += row.D;
-                if (!row.NI())
-                    second += row.Z;
-                if (!row.KI())
-                    third += row.R;
-                if (!row.ZI())
-                    fourth += row.T;
+                if (!row.IsCol2Null())
+                    first += row.Col2;
+                if (!row.IsCol3Null())
+                    second += row.Col3;
+                if (!row.IsCol4Null())
+                    third += row.Col4;
+                if (!row.IsCol5Null())
+                    fourth += row.Col5;
             }
-            form.CK = MSI(first, 0d) && MSI(second, 0d) && MSI(third, 0d) && MSI(fourth, 0d) ? 0 : 1;
-            form.FM = form.KM + form.DM + form.ZM + form.RM + first;
-            form.OM = form.TM + form.AM + form.HM + form.WM + second;
-            form.UM = form.PM + form.BM + form.LM + form.JM + third;
-            form.YM = form.QM + form.VM + form.GM + form.XM + fourth;
+            form.L4Att = DblEqual(first, 0d) && DblEqual(second, 0d) && DblEqual(third, 0d) && DblEqual(fourth, 0d) ? 0 : 1;
+            form.L4_4_5 = form.L4_4_1 + form.L4_4_2 + form.L4_4_3 + form.L4_4_4 + first;
+            form.L4_5_5 = form.L4_5_1 + form.L4_5_2 + form.L4_5_3 + form.L4_5_4 + second;
+            form.L4_6_5 = form.L4_6_1 + form.L4_6_2 + form.L4_6_3 + form.L4_6_4 + third;
+            form.L4_7_5 = form.L4_7_1 + form.L4_7_2 + form.L4_7_3 + form.L4_7_4 + fourth;
 
             first = 0d;
             second = 0d;
             third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.HGM row in O.TS.T1135_AT5.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT5Row row in O.DataCache.T1135_AT5.Rows)
             {
-                if (!row.CI())
-                    first += row.D;
-                if (!row.EI())
-                    second += row.Z;
-                if (!row.MI())
-                    third += row.R;
+                if (!row.IsCol2Null())
+                    first += row.Col2;
+                if (!row.IsCol3Null())
+                    second += row.Col3;
+                if (!row.IsCol4Null())
+                    third += row.Col4;
             }
-            form.KD = MSI(first, 0d) && MSI(second, 0d) && MSI(third, 0d) ? 0 : 1;
-            form.UK = form.WK + form.PK + form.BK + form.JK + first;
-            form.YK = form.QK + form.VK + form.GK + form.XK + second;
-            form.MD = form.CD + form.ED + form.ND + form.SD + third;
+            form.L5Att = DblEqual(first, 0d) && DblEqual(second, 0d) && DblEqual(third, 0d) ? 0 : 1;
+            form.L5_4_5 = form.L5_4_1 + form.L5_4_2 + form.L5_4_3 + form.L5_4_4 + first;
+            form.L5_5_5 = form.L5_5_1 + form.L5_5_2 + form.L5_5_3 + form.L5_5_4 + second;
+            form.L5_6_5 = form.L5_6_1 + form.L5_6_2 + form.L5_6_3 + form.L5_6_4 + third;
 
             first = 0d;
             second = 0d;
             third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.WGM row in O.TS.T1135_AT6.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT6Row row in O.DataCache.T1135_AT6.Rows)
             {
-                if (!row.CI())
-                    first += row.D;
-                if (!row.EI())
-                    second += row.Z;
-                if (!row.MI())
-                    third += row.R;
+                if (!row.IsCol2Null())
+                    first += row.Col2;
+                if (!row.IsCol3Null())
+                    second += row.Col3;
+                if (!row.IsCol4Null())
+                    third += row.Col4;
             }
-            form.FZ = MSI(first, 0d) && MSI(second, 0d) && MSI(third, 0d) ? 0 : 1;
-            form.XD = form.UD + form.QD + form.VD + form.GD + first;
-            form.NZ = form.YD + form.CZ + form.IZ + form.EZ + second;
-            form.RZ = form.SZ + form.MZ + form.KZ + form.DZ + third;
+            form.L6Att = DblEqual(first, 0d) && DblEqual(second, 0d) && DblEqual(third, 0d) ? 0 : 1;
+            form.L6_4_5 = form.L6_4_1 + form.L6_4_2 + form.L6_4_3 + form.L6_4_4 + first;
+            form.L6_5_5 = form.L6_5_1 + form.L6_5_2 + form.L6_5_3 + form.L6_5_4 + second;
+            form.L6_6_5 = form.L6_6_1 + form.L6_6_2 + form.L6_6_3 + form.L6_6_4 + third;
 
             first = 0d;
             second = 0d;
             third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.OGM row in O.TS.T1135_AT7.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT7Row row in O.DataCache.T1135_AT7.Rows)
             {
-                if (!row.CI())
-                    first += row.D;
-                if (!row.EI())
-                    second += row.Z;
-                if (!row.MI())
-                    third += row.R;
+                if (!row.IsCol2Null())
+                    first += row.Col2;
+                if (!row.IsCol3Null())
+                    second += row.Col3;
+                if (!row.IsCol4Null())
+                    third += row.Col4;
             }
-            form.OR = MSI(first, 0d) && MSI(second, 0d) && MSI(third, 0d) ? 0 : 1;
-            form.IR = form.GZ + form.XZ + form.YZ + form.CR + first;
-            form.DR = form.ER + form.NR + form.MR + form.KR + second;
-            form.WR = form.ZR + form.FR + form.AR + form.HR + third;
+            form.L7Att = DblEqual(first, 0d) && DblEqual(second, 0d) && DblEqual(third, 0d) ? 0 : 1;
+            form.L7_4_5 = form.L7_4_1 + form.L7_4_2 + form.L7_4_3 + form.L7_4_4 + first;
+            form.L7_5_5 = form.L7_5_1 + form.L7_5_2 + form.L7_5_3 + form.L7_5_4 + second;
+            form.L7_6_5 = form.L7_6_1 + form.L7_6_2 + form.L7_6_3 + form.L7_6_4 + third;
         }
 
         private void HHI()
@@ -561,27 +561,27 @@ namespace A
                 FK = new StringCollection();
                 FK.AddRange(RK);
             }
-            if (SSD.RE.PS.Length != 0)
+            if (TaxApplication.CurrentEngineManager.PS.Length != 0)
             {
-                if (FK.Contains(SSD.RE.PS))
+                if (FK.Contains(TaxApplication.CurrentEngineManager.PS))
                 {
                     // A negative value of a listed field is forced to zero.
-                    if (XNI(SSD.RE.PS, SSD.RE.OS, SSD.RE.BS) < 0d)
-                        IMI(SSD.RE.PS, SSD.RE.OS, SSD.RE.BS, 0d);
+                    if (GetValue(TaxApplication.CurrentEngineManager.PS, TaxApplication.CurrentEngineManager.OS, TaxApplication.CurrentEngineManager.BS) < 0d)
+                        SetValue(TaxApplication.CurrentEngineManager.PS, TaxApplication.CurrentEngineManager.OS, TaxApplication.CurrentEngineManager.BS, 0d);
                 }
             }
         }
 
         private void WHI()
         {
-            OHI(O, IX);
+            OHI(O, ProvSymbol);
         }
 
-        public static void OHI(PSD data, string mode)
+        public static void OHI(TaxEngineManager data, string mode)
         {
-            DataTable source = data.WS(GMD.N(1185));
-            DataTable other = data.WS(GMD.N(4253));
-            DataTable target = data.WS(GMD.N(5299));
+            DataTable source = data.FindTable(GMD.N(1185));
+            DataTable other = data.FindTable(GMD.N(4253));
+            DataTable target = data.FindTable(GMD.N(5299));
             if (source == null || target == null)
                 return;
 
@@ -600,29 +600,29 @@ namespace A
                     // Outside mode 1214, a row is copied only when its own column 5541 resolves to
                     // that mode.
                     if (!mode.Equals(GMD.N(1214)) &&
-                        !data.FN(row[GMD.N(5541)].ToString()).Equals(GMD.N(1214)))
+                        !data.ProvicialSymbol(row[GMD.N(5541)].ToString()).Equals(GMD.N(1214)))
                         continue;
 
                     if (!row.IsNull(source.Columns[GMD.N(16382)]))
-                        data.KM(GMD.N(5299), GMD.N(16382), index, row[GMD.N(16382)]);
+                        data.SetData(GMD.N(5299), GMD.N(16382), index, row[GMD.N(16382)]);
                     if (!row.IsNull(source.Columns[GMD.N(4797)]))
-                        data.KM(GMD.N(5299), GMD.N(15249), index, row[GMD.N(4797)]);
+                        data.SetData(GMD.N(5299), GMD.N(15249), index, row[GMD.N(4797)]);
                     if (!row.IsNull(source.Columns[GMD.N(4810)]))
-                        data.KM(GMD.N(5299), GMD.N(15260), index, row[GMD.N(4810)]);
+                        data.SetData(GMD.N(5299), GMD.N(15260), index, row[GMD.N(4810)]);
                     // This amount is always written as the sum of the matching T4 and T4A slip
                     // amounts, even when the source cells are null.
-                    data.KM(GMD.N(5299), GMD.N(16393), index,
-                        data.VM(data.TS.T4, GMD.N(4268), index) + data.VM(data.TS.UserT4A, GMD.N(5564), index));
+                    data.SetData(GMD.N(5299), GMD.N(16393), index,
+                        data.GetValue(data.DataCache.T4, GMD.N(4268), index) + data.GetValue(data.DataCache.UserT4A, GMD.N(5564), index));
                     if (!row.IsNull(source.Columns[GMD.N(13542)]))
-                        data.KM(GMD.N(5299), GMD.N(16404), index, row[GMD.N(13542)]);
+                        data.SetData(GMD.N(5299), GMD.N(16404), index, row[GMD.N(13542)]);
                     if (!row.IsNull(source.Columns[GMD.N(6337)]))
-                        data.KM(GMD.N(5299), GMD.N(16415), index, row[GMD.N(6337)]);
+                        data.SetData(GMD.N(5299), GMD.N(16415), index, row[GMD.N(6337)]);
                     if (!row.IsNull(source.Columns[GMD.N(15112)]))
-                        data.KM(GMD.N(5299), GMD.N(16426), index, row[GMD.N(15112)]);
+                        data.SetData(GMD.N(5299), GMD.N(16426), index, row[GMD.N(15112)]);
                     if (!row.IsNull(source.Columns[GMD.N(3947)]))
-                        data.KM(GMD.N(5299), GMD.N(16437), index, row[GMD.N(3947)]);
+                        data.SetData(GMD.N(5299), GMD.N(16437), index, row[GMD.N(3947)]);
                     if (!row.IsNull(source.Columns[GMD.N(13097)]))
-                        data.KM(GMD.N(5299), GMD.N(16448), index, row[GMD.N(13097)]);
+                        data.SetData(GMD.N(5299), GMD.N(16448), index, row[GMD.N(13097)]);
                 }
                 catch (Exception)
                 {
@@ -632,28 +632,28 @@ namespace A
 
         private void PHI()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.NXM form = O.TS.T183.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.NXM;
+            ZenleRex.TaxEngine2018.TaxDataRep.T183Row form = O.DataCache.T183.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T183Row;
             // A missing or empty W is replaced by the default.
-            if (form.CE() || form.W.Length == 0)
-                form.W = PSD.N;
+            if (form.IsWNull() || form.W.Length == 0)
+                form.W = TaxEngineManager.TAX_YEARST;
 
-            if (!form.DI())
+            if (!form.IsNOANull())
             {
-                form.CI = form.N.Contains(GMD.N(475)) ? GMD.N(995) : "";
-                form.II = form.N.Contains(GMD.N(478)) ? GMD.N(995) : "";
-                form.EI = form.N.Contains(GMD.N(481)) ? GMD.N(995) : "";
-                form.NI = form.N.Contains(GMD.N(1927)) ? GMD.N(995) : "";
+                form.CI = form.NOA.Contains(GMD.N(475)) ? GMD.N(995) : "";
+                form.II = form.NOA.Contains(GMD.N(478)) ? GMD.N(995) : "";
+                form.EI = form.NOA.Contains(GMD.N(481)) ? GMD.N(995) : "";
+                form.NI = form.NOA.Contains(GMD.N(1927)) ? GMD.N(995) : "";
             }
 
             // V is filled from CI.KN only when the II flag is set and neither guard applies. Every
             // other path clears V.
-            if (!form.QE())
+            if (!form.IsIINull())
             {
                 if (form.II.Equals(GMD.N(995)))
                 {
-                    if (!CI.ER())
+                    if (!CI.IsEmailNull())
                     {
-                        form.V = CI.KN;
+                        form.V = CI.Email;
                         return;
                     }
                 }
@@ -683,7 +683,7 @@ namespace A
             {
                 if (GS)
                 {
-                    DY();
+                    ProcessIncome();
                     return;
                 }
             }

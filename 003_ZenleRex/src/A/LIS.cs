@@ -44,31 +44,31 @@ namespace A
 
 		protected abstract double YY { get; }
 
-		public LIS(PSD C, int E) : base(C)
+		public LIS(TaxEngineManager C, int E) : base(C)
 		{
 			this.GS = true;
 			this.CM = false;
 			this.IM = -1;
 			this.EM = true;
-			// VS on the shared PSD is forced to true while handlers are wired and defaults are
+			// VS on the shared TaxEngineManager is forced to true while handlers are wired and defaults are
 			// set. The finally block restores the caller's value even when a step throws, so a
 			// failed construction never leaves the shared object switched on.
-			bool previousState = C.VS;
-			C.VS = true;
+			bool previousState = C.DisableNotification;
+			C.DisableNotification = true;
 			try
 			{
 				base.O = C;
 				this.RZI();
 				// Handlers are attached here and never detached in this class, so this instance
-				// stays reachable from the shared PSD and the static SSD.MI event for as long as
+				// stays reachable from the shared TaxEngineManager and the static SSD.MI event for as long as
 				// those live.
 				base.O.II += this.ZZI;
-				this.DM = new PSD.ZSD(this.THI);
+				this.DM = new TaxEngineManager.ZSD(this.THI);
 				this.KM = new SSD.NSD(this.QHI);
-				this.ZM = new PSD.FSD(this.VHI);
-				this.RM = new PSD.TSD(this.BHI);
-				this.FM = new PSD.ASD(this.LHI);
-				this.TM = new PSD.WSD(this.GHI);
+				this.ZM = new TaxEngineManager.FSD(this.VHI);
+				this.RM = new TaxEngineManager.TSD(this.BHI);
+				this.FM = new TaxEngineManager.ASD(this.LHI);
+				this.TM = new TaxEngineManager.WSD(this.GHI);
 				base.O.V += this.RM;
 				base.O.CI += this.FM;
 				base.O.B += this.DM;
@@ -76,44 +76,44 @@ namespace A
 				base.O.Q += this.ZM;
 				base.O.EI += this.TM;
 				this.VS = E;
-				// Z is cleared for every IX value except one, so Z only survives construction for
+				// Z is cleared for every ProvSymbol value except one, so Z only survives construction for
 				// that one value.
-				if (!base.IX.Equals(GMD.N(903)))
+				if (!base.ProvSymbol.Equals(GMD.N(903)))
 				{
 					base.Q.Z = 0.0;
 				}
-				this.XS = Convert.ToString(PSD.E);
-				this.YS = base.IX.Equals(GMD.N(1214));
-				this.BI.NI = LIS.CS;
-				this.BI.ME = LIS.TS;
-				this.BI.DE = LIS.AS;
-				this.BI.FS = LIS.PS;
-				base.O.KM(GMD.N(1971), GMD.N(17122), GMD.N(499));
-				base.O.KM(GMD.N(1971), GMD.N(17135), PSD.N + GMD.N(17144));
-				base.O.KM(GMD.N(1971), GMD.N(17153), PSD.N + GMD.N(17158));
+				this.XS = Convert.ToString(TaxEngineManager.TAX_YEAR);
+				this.YS = base.ProvSymbol.Equals(GMD.N(1214));
+				this.BI.Line235_16 = LIS.CS;
+				this.BI.Line316_1 = LIS.TS;
+				this.BI.Line316_3 = LIS.AS;
+				this.BI.Line452_12 = LIS.PS;
+				base.O.SetData(GMD.N(1971), GMD.N(17122), GMD.N(499));
+				base.O.SetData(GMD.N(1971), GMD.N(17135), TaxEngineManager.TAX_YEARST + GMD.N(17144));
+				base.O.SetData(GMD.N(1971), GMD.N(17153), TaxEngineManager.TAX_YEARST + GMD.N(17158));
 			}
 			finally
 			{
-				C.VS = previousState;
+				C.DisableNotification = previousState;
 			}
 		}
 
 		private void HDI()
 		{
-			EVM firstProfile = null;
-			EVM secondProfile = null;
-			SGM summary = base.O.TS.Summery.Rows[this.P] as SGM;
+			ProfileIncY1Row firstProfile = null;
+			ProfileIncY1Row secondProfile = null;
+			SummeryRow summary = base.O.DataCache.Summery.Rows[this.P] as SummeryRow;
 			if (summary == null)
 			{
 				return;
 			}
-			if (base.O.TS.ProfileIncY1.Rows != null && base.O.TS.ProfileIncY1.Rows.Count >= 1)
+			if (base.O.DataCache.ProfileIncY1.Rows != null && base.O.DataCache.ProfileIncY1.Rows.Count >= 1)
 			{
-				firstProfile = (base.O.TS.ProfileIncY1.Rows[0] as EVM);
+				firstProfile = (base.O.DataCache.ProfileIncY1.Rows[0] as ProfileIncY1Row);
 			}
-			if (base.O.TS.ProfileIncY1.Rows != null && base.O.TS.ProfileIncY1.Rows.Count >= 2)
+			if (base.O.DataCache.ProfileIncY1.Rows != null && base.O.DataCache.ProfileIncY1.Rows.Count >= 2)
 			{
-				secondProfile = (base.O.TS.ProfileIncY1.Rows[1] as EVM);
+				secondProfile = (base.O.DataCache.ProfileIncY1.Rows[1] as ProfileIncY1Row);
 			}
 			if (firstProfile != null)
 			{
@@ -131,27 +131,27 @@ namespace A
 			{
 				secondProfile.HI = secondProfile.ZI + secondProfile.RI + secondProfile.FI;
 			}
-			bool linked = base.O.YE;
+			bool linked = base.O.IsLinkedReturns;
 			int childCount = 0;
 			int childrenUnder17 = 0;
 			int childrenUnder5 = 0;
 			int flaggedChildren = 0;
-			foreach (object row in base.O.TS.Dependant.Rows)
+			foreach (object row in base.O.DataCache.Dependant.Rows)
 			{
-				GJM dependant = row as GJM;
+				DependantRow dependant = row as DependantRow;
 				// A dependant counts only when TE() is false and M is exactly 8 characters. The
 				// first four characters are read as the birth year, so a non-numeric prefix makes
 				// Convert.ToInt32 throw.
-				if (!dependant.TE() && (dependant.M.Length == 8 && (dependant.XE() || dependant.T.Length == 0)))
+				if (!dependant.IsdobNull() && (dependant.dob.Length == 8 && (dependant.IsaddrNull() || dependant.addr.Length == 0)))
 				{
-					int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+					int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
 					// Age is the tax year minus the birth year and ignores the birth date. For
 					// example, 2018 - 2001 gives 17 even for a December birthday.
-					int age = PSD.E - birthYear;
+					int age = TaxEngineManager.TAX_YEAR - birthYear;
 					if (age < 18)
 					{
 						childCount++;
-						if (!dependant.EN() && dependant.W.Equals(GMD.N(478)))
+						if (!dependant.IsinfirmNull() && dependant.infirm.Equals(GMD.N(478)))
 						{
 							flaggedChildren++;
 						}
@@ -172,9 +172,9 @@ namespace A
 			// Only one GST credit form is filled, and the chosen path clears the other two. With
 			// no children QDI fills GSTC2, with children VDI fills GSTC3, and the DMI/PI branch
 			// uses UDI for GSTC1. When the outer condition fails, PDI clears all three.
-			if (this.BNI() >= 18 && !base.CI.WD() && base.CI.ZE.Equals(GMD.N(12614)))
+			if (this.UserAge() >= 18 && !base.CI.IsZENull() && base.CI.ZE.Equals(GMD.N(12614)))
 			{
-				if (!this.DMI || (!base.PI.WD() && base.PI.PI.StartsWith(GMD.N(995))))
+				if (!this.IsMariedNo5522 || (!base.PI.IsL5527_1Null() && base.PI.L5527_1.StartsWith(GMD.N(995))))
 				{
 					if (childCount == 0)
 					{
@@ -198,7 +198,7 @@ namespace A
 			// copied from DZI's summary. IZI does not run in that case.
 			if (linked && this.CTI)
 			{
-				UJM benefit = base.O.TS.CCB.Rows[this.P] as UJM;
+				CCBRow benefit = base.O.DataCache.CCB.Rows[this.P] as CCBRow;
 				benefit.T = 0.0;
 				benefit.W = 0.0;
 				benefit.O = 0.0;
@@ -209,8 +209,8 @@ namespace A
 				benefit.CI = 0.0;
 				summary.Z = 0.0;
 				summary.Q = 0.0;
-				summary.R = this.DZI.VM(this.DZI.TS.Summery, GMD.N(12627));
-				summary.V = this.DZI.VM(this.DZI.TS.Summery, GMD.N(12638));
+				summary.R = this.DZI.GetValue(this.DZI.DataCache.Summery, GMD.N(12627));
+				summary.V = this.DZI.GetValue(this.DZI.DataCache.Summery, GMD.N(12638));
 				// The yearly amounts are divided by 12 to give the monthly figure.
 				summary.CI = (summary.R + summary.B + summary.U + summary.V) / 12.0;
 			}
@@ -219,7 +219,7 @@ namespace A
 				this.IZI(childrenUnder5, childrenUnder17, flaggedChildren);
 				summary.R = 0.0;
 				summary.V = 0.0;
-				if (base.IX.Equals(GMD.N(7565)))
+				if (base.ProvSymbol.Equals(GMD.N(7565)))
 				{
 					summary.CI = (summary.Z + summary.P + summary.L) / 12.0;
 				}
@@ -228,27 +228,27 @@ namespace A
 					summary.CI = (summary.Z + summary.P + summary.L + summary.Q) / 12.0;
 				}
 			}
-			summary.N = base.CI.N;
+			summary.N = base.CI.FirstName;
 			// This guards the division. When V.AI is zero or negative, IE is set to 0 instead of
 			// dividing by it.
-			if (this.V.AI > 0.0)
+			if (this.V.Line260 > 0.0)
 			{
-				base.Q.IE = base.Q.R / this.V.AI * 100.0;
+				base.Q.IE = base.Q.Line435 / this.V.Line260 * 100.0;
 			}
 			else
 			{
 				base.Q.IE = 0.0;
 			}
-			base.Q.CE = this.PX(this.V.AI);
+			base.Q.CE = this.PX(this.V.Line260);
 			if (linked)
 			{
-				PSD other = base.O.IN;
-				summary.S = base.CI.UI;
-				summary.TI = other.VM(other.TS.UserTaxResult, GMD.N(12647));
-				summary.AI = other.VM(other.TS.UserTaxResult, GMD.N(12662));
-				summary.K = other.CK(other.TS.UserInfo, GMD.N(12677));
-				summary.D = other.VM(other.TS.Summery, GMD.N(12696));
-				summary.R = other.VM(other.TS.Summery, GMD.N(12627));
+				TaxEngineManager other = base.O.SpouseEngineMgr;
+				summary.S = base.CI.SpouseFirstName;
+				summary.TI = other.GetValue(other.DataCache.UserTaxResult, GMD.N(12647));
+				summary.AI = other.GetValue(other.DataCache.UserTaxResult, GMD.N(12662));
+				summary.K = other.GetString(other.DataCache.UserInfo, GMD.N(12677));
+				summary.D = other.GetValue(other.DataCache.Summery, GMD.N(12696));
+				summary.R = other.GetValue(other.DataCache.Summery, GMD.N(12627));
 			}
 			else
 			{
@@ -260,7 +260,7 @@ namespace A
 				summary.R = 0.0;
 			}
 			double amount = summary.M;
-			if (this.NSI(amount))
+			if (this.Zero(amount))
 			{
 				amount = summary.D;
 			}
@@ -275,10 +275,10 @@ namespace A
 			}
 			else
 			{
-				summary.T = this.NMI(amount, 0.25);
-				summary.A = this.NMI(amount, 0.25);
-				summary.W = this.NMI(amount, 0.25);
-				summary.O = this.NMI(amount, 0.25);
+				summary.T = this.DolMultiply(amount, 0.25);
+				summary.A = this.DolMultiply(amount, 0.25);
+				summary.W = this.DolMultiply(amount, 0.25);
+				summary.O = this.DolMultiply(amount, 0.25);
 			}
 			this.ODI();
 		}
@@ -287,14 +287,14 @@ namespace A
 		/// This zeroes every RRSPLimit field that ODI writes, so a filer over the age cut-off shows
 		/// no leftover limit.
 		/// </summary>
-		private void WDI(CGM limit)
+		private void WDI(RRSPLimitRow limit)
 		{
 			limit.P = 0.0;
-			limit.L = 0.0;
+			limit.L3 = 0.0;
 			limit.MI = 0.0;
 			limit.V = 0.0;
 			limit.U = 0.0;
-			limit.Q = 0.0;
+			limit.L5 = 0.0;
 			limit.CI = 0.0;
 			limit.II = 0.0;
 			limit.EI = 0.0;
@@ -321,95 +321,95 @@ namespace A
 
 		private void ODI()
 		{
-			CGM limit = base.O.TS.RRSPLimit.Rows[this.P] as CGM;
-			DCK schedule7 = base.O.TS.UserSchedule7.Rows[this.P] as DCK;
+			RRSPLimitRow limit = base.O.DataCache.RRSPLimit.Rows[this.P] as RRSPLimitRow;
+			UserSchedule7Row schedule7 = base.O.DataCache.UserSchedule7.Rows[this.P] as UserSchedule7Row;
 			// The check is strictly greater than 70, so a filer aged exactly 70 still gets the
 			// full calculation.
-			if (this.BNI() > 70)
+			if (this.UserAge() > 70)
 			{
 				this.WDI(limit);
 				return;
 			}
-			limit.P = this.II.M + this.II.Z;
-			limit.MI = (limit.V = limit.B + limit.L + limit.U + limit.Q);
-			limit.CI = (double)this.B.A;
-			limit.II = (double)this.B.ZI;
+			limit.P = this.II.Line101 + this.II.Line104;
+			limit.MI = (limit.V = limit.B + limit.L3 + limit.U + limit.L5);
+			limit.CI = (double)this.B.Line212;
+			limit.II = (double)this.B.Line229;
 			limit.EI = limit.V + limit.CI + limit.II;
-			limit.NI = this.EMI(limit.P, limit.EI);
+			limit.NI = this.Sub(limit.P, limit.EI);
 			limit.KI = (limit.AI = 0.0);
 			// In each of these pairs, a positive value is added to KI and a negative value is
 			// added to AI as its magnitude. For example, II.AI = -300 raises AI by 300 and leaves
 			// KI unchanged.
-			if (this.II.AI > 0.0)
+			if (this.II.Line135 > 0.0)
 			{
-				limit.KI += this.II.AI;
+				limit.KI += this.II.Line135;
 			}
 			else
 			{
-				limit.AI -= this.II.AI;
+				limit.AI -= this.II.Line135;
 			}
-			if (this.II.PI > 0.0)
+			if (this.II.Line137 > 0.0)
 			{
-				limit.KI += this.II.PI;
+				limit.KI += this.II.Line137;
 			}
 			else
 			{
-				limit.AI -= this.II.PI;
+				limit.AI -= this.II.Line137;
 			}
-			if (this.II.JI > 0.0)
+			if (this.II.Line139 > 0.0)
 			{
-				limit.KI += this.II.JI;
+				limit.KI += this.II.Line139;
 			}
 			else
 			{
-				limit.AI -= this.II.JI;
+				limit.AI -= this.II.Line139;
 			}
-			if (this.II.QI > 0.0)
+			if (this.II.Line141 > 0.0)
 			{
-				limit.KI += this.II.QI;
+				limit.KI += this.II.Line141;
 			}
 			else
 			{
-				limit.AI -= this.II.QI;
+				limit.AI -= this.II.Line141;
 			}
-			if (this.II.YI > 0.0)
+			if (this.II.Line143 > 0.0)
 			{
-				limit.KI += this.II.YI;
+				limit.KI += this.II.Line143;
 			}
 			else
 			{
-				limit.AI -= this.II.YI;
+				limit.AI -= this.II.Line143;
 			}
-			limit.DI = this.II.KE;
+			limit.DI = this.II.Line152;
 			// EI is split the same way, but a positive value replaces ZI instead of adding to it.
 			// Only one of ZI and WI can be nonzero.
 			limit.ZI = (limit.WI = 0.0);
-			if (this.II.EI > 0.0)
+			if (this.II.Line126 > 0.0)
 			{
-				limit.ZI = this.II.EI;
+				limit.ZI = this.II.Line126;
 			}
 			else
 			{
-				limit.WI -= this.II.EI;
+				limit.WI -= this.II.Line126;
 			}
-			limit.RI = this.II.KI;
+			limit.RI = this.II.Line128;
 			limit.TI = limit.NI + limit.MI + limit.KI + limit.DI + limit.ZI + limit.RI + limit.FI;
 			limit.OI = (double)this.B.II;
 			limit.PI = limit.AI + limit.HI + limit.WI + limit.OI;
-			limit.BI = this.EMI(limit.TI, limit.PI);
+			limit.BI = this.Sub(limit.TI, limit.PI);
 			// N keeps the figure before the cap and S keeps the figure after it. Both start from
 			// NMI of BI with 0.18, and S is then capped at FMD.B.
-			limit.N = (limit.S = this.NMI(limit.BI, 0.18));
+			limit.N = (limit.S = this.DolMultiply(limit.BI, 0.18));
 			if (limit.S > FMD.B)
 			{
 				limit.S = FMD.B;
 			}
 			limit.M = (double)this.B.S;
-			limit.K = this.EMI(limit.S, limit.M);
-			limit.Z = this.EMI((double)schedule7.DI, (double)schedule7.B);
+			limit.K = this.Sub(limit.S, limit.M);
+			limit.Z = this.Sub((double)schedule7.DI, (double)schedule7.B);
 			limit.R = limit.K + limit.D + limit.Z;
 			limit.W = limit.T + limit.A;
-			limit.O = this.EMI(limit.R, limit.W);
+			limit.O = this.Sub(limit.R, limit.W);
 		}
 
 		/// <summary>
@@ -419,12 +419,12 @@ namespace A
 		/// </summary>
 		protected virtual double PX(double C)
 		{
-			UYM brackets = this.L;
-			if (C <= brackets.W)
+			UserFederalTaxRow brackets = this.L;
+			if (C <= brackets.Line3_2)
 			{
 				return 15.0;
 			}
-			if (C <= brackets.Q && C > brackets.W)
+			if (C <= brackets.Q && C > brackets.Line3_2)
 			{
 				return 20.5;
 			}
@@ -452,7 +452,7 @@ namespace A
 		/// </summary>
 		private void BDI()
 		{
-			PUM credit = base.O.TS.GSTC1.Rows[this.P] as PUM;
+			GSTC1Row credit = base.O.DataCache.GSTC1.Rows[this.P] as GSTC1Row;
 			if (credit == null)
 			{
 				return;
@@ -470,7 +470,7 @@ namespace A
 
 		private void LDI()
 		{
-			BUM credit = base.O.TS.GSTC2.Rows[this.P] as BUM;
+			GSTC2Row credit = base.O.DataCache.GSTC2.Rows[this.P] as GSTC2Row;
 			if (credit == null)
 			{
 				return;
@@ -491,7 +491,7 @@ namespace A
 
 		private void JDI()
 		{
-			PUM credit = base.O.TS.GSTC1.Rows[this.P] as PUM;
+			GSTC1Row credit = base.O.DataCache.GSTC1.Rows[this.P] as GSTC1Row;
 			if (credit == null)
 			{
 				return;
@@ -514,7 +514,7 @@ namespace A
 		/// </summary>
 		private void UDI(int children)
 		{
-			PUM credit = base.O.TS.GSTC1.Rows[this.P] as PUM;
+			GSTC1Row credit = base.O.DataCache.GSTC1.Rows[this.P] as GSTC1Row;
 			if (credit == null)
 			{
 				return;
@@ -526,9 +526,9 @@ namespace A
 			credit.M = (double)children;
 			credit.K = (double)children * 153.0;
 			credit.D = credit.N + credit.S + credit.K;
-			credit.Z = this.EMI(this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)), this.QRI + base.DI.FK) + this.EMI(this.XNI(base.O.TS.UserInfo, GMD.N(12712)), base.PI.VE);
-			credit.R = this.II.P + base.CI.YI;
-			credit.T = base.CI.CE + (double)this.B.B;
+			credit.Z = this.Sub(this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset + base.DI.FK) + this.Sub(this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712)), base.PI.L5230);
+			credit.R = this.II.Line117 + base.CI.SpouceUCCB;
+			credit.T = base.CI.SpouceUCCR + (double)this.B.Line213;
 			credit.A = credit.Z - credit.R + credit.T;
 			// A is clamped at zero so a negative adjusted income cannot raise the credit.
 			if (credit.A < 0.0)
@@ -536,15 +536,15 @@ namespace A
 				credit.A = 0.0;
 			}
 			credit.W = 37789.0;
-			credit.O = this.EMI(credit.A, credit.W);
+			credit.O = this.Sub(credit.A, credit.W);
 			credit.B = credit.O * 0.05;
-			credit.L = this.EMI(credit.D, credit.B);
-			this.IMI(GMD.N(12743), GMD.N(12696), credit.L);
+			credit.L = this.Sub(credit.D, credit.B);
+			this.SetValue(GMD.N(12743), GMD.N(12696), credit.L);
 		}
 
 		private void QDI(int children)
 		{
-			BUM credit = base.O.TS.GSTC2.Rows[this.P] as BUM;
+			GSTC2Row credit = base.O.DataCache.GSTC2.Rows[this.P] as GSTC2Row;
 			if (credit == null)
 			{
 				return;
@@ -552,9 +552,9 @@ namespace A
 			this.BDI();
 			this.JDI();
 			credit.N = 290.0;
-			credit.S = this.EMI(this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)), this.QRI);
+			credit.S = this.Sub(this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset);
 			credit.M = 9412.0;
-			credit.K = this.EMI(credit.S, credit.M);
+			credit.K = this.Sub(credit.S, credit.M);
 			// This takes 2% of K and caps it at 153. For example, K = 5000 gives 100, while K =
 			// 10000 gives 200, which is cut to 153.
 			credit.Z = credit.K * 0.02;
@@ -565,18 +565,18 @@ namespace A
 			}
 			credit.T = credit.N + credit.R;
 			credit.A = credit.S;
-			credit.W = this.II.P;
-			credit.O = (double)this.B.B;
+			credit.W = this.II.Line117;
+			credit.O = (double)this.B.Line213;
 			credit.P = credit.A - credit.W + credit.O;
 			if (credit.P < 0.0)
 			{
 				credit.P = 0.0;
 			}
 			credit.B = 37789.0;
-			credit.L = this.EMI(credit.P, credit.B);
+			credit.L = this.Sub(credit.P, credit.B);
 			credit.Q = credit.L * 0.05;
-			credit.V = this.EMI(credit.T, credit.Q);
-			this.IMI(GMD.N(12743), GMD.N(12696), credit.V);
+			credit.V = this.Sub(credit.T, credit.Q);
+			this.SetValue(GMD.N(12743), GMD.N(12696), credit.V);
 		}
 
 		/// <summary>
@@ -586,7 +586,7 @@ namespace A
 		/// </summary>
 		private void VDI(int children)
 		{
-			LUM credit = base.O.TS.GSTC3.Rows[this.P] as LUM;
+			GSTC3Row credit = base.O.DataCache.GSTC3.Rows[this.P] as GSTC3Row;
 			if (credit == null)
 			{
 				return;
@@ -599,18 +599,18 @@ namespace A
 			credit.K = (double)(children - 1) * 153.0;
 			credit.D = 190.0;
 			credit.Z = credit.N + credit.S + credit.K + credit.D;
-			credit.R = this.EMI(this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)), this.QRI + base.DI.FK);
-			credit.T = this.II.P;
-			credit.A = (double)this.B.B;
+			credit.R = this.Sub(this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset + base.DI.FK);
+			credit.T = this.II.Line117;
+			credit.A = (double)this.B.Line213;
 			credit.W = credit.R - credit.T + credit.A;
 			if (credit.W < 0.0)
 			{
 				credit.W = 0.0;
 			}
-			credit.P = this.EMI(credit.W, 37789.0);
+			credit.P = this.Sub(credit.W, 37789.0);
 			credit.L = credit.P * 0.05;
-			credit.U = this.EMI(credit.Z, credit.L);
-			this.IMI(GMD.N(12743), GMD.N(12696), credit.U);
+			credit.U = this.Sub(credit.Z, credit.L);
+			this.SetValue(GMD.N(12743), GMD.N(12696), credit.U);
 		}
 
 		/// <summary>
@@ -624,13 +624,13 @@ namespace A
 			int under12 = 0;
 			int under16 = 0;
 			int under18 = 0;
-			foreach (object row in base.O.TS.Dependant.Rows)
+			foreach (object row in base.O.DataCache.Dependant.Rows)
 			{
-				GJM dependant = row as GJM;
-				if (!dependant.TE() && dependant.M.Length == 8)
+				DependantRow dependant = row as DependantRow;
+				if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 				{
-					int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-					int age = PSD.E - birthYear;
+					int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+					int age = TaxEngineManager.TAX_YEAR - birthYear;
 					if (age < 7)
 					{
 						under7++;
@@ -653,7 +653,7 @@ namespace A
 		}
 
 		/// <summary>
-		/// The base is 124.17 × 12 = 1490.04 per child. For one IX value it is replaced by the
+		/// The base is 124.17 × 12 = 1490.04 per child. For one ProvSymbol value it is replaced by the
 		/// age-banded GDI total. From the third child on, 8.67 × 12 = 104.04 is added per child.
 		/// The rate on income over 44701 doubles from 0.02 to 0.04 once there is more than one
 		/// child.
@@ -661,7 +661,7 @@ namespace A
 		private void XDI(int children)
 		{
 			double value = (double)children * 124.17 * 12.0;
-			if (base.IX.Equals(GMD.N(7565)))
+			if (base.ProvSymbol.Equals(GMD.N(7565)))
 			{
 				value = this.GDI();
 			}
@@ -671,15 +671,15 @@ namespace A
 				supplement = (double)(children - 2) * 8.67 * 12.0;
 			}
 			double maximum = value + supplement;
-			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
-			double excess = this.EMI(familyIncome, 44701.0);
-			double reduction = this.NMI(excess, 0.02);
+			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double excess = this.Sub(familyIncome, 44701.0);
+			double reduction = this.DolMultiply(excess, 0.02);
 			if (children > 1)
 			{
-				reduction = this.NMI(excess, 0.04);
+				reduction = this.DolMultiply(excess, 0.04);
 			}
-			double benefit = this.EMI(maximum, reduction);
-			this.IMI(GMD.N(12743), GMD.N(12627), benefit);
+			double benefit = this.Sub(maximum, reduction);
+			this.SetValue(GMD.N(12743), GMD.N(12627), benefit);
 		}
 
 		/// <summary>
@@ -708,11 +708,11 @@ namespace A
 				rate = 0.333;
 			}
 			double maximum = first + second + others;
-			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
-			double excess = this.EMI(familyIncome, 26358.0);
-			double reduction = this.NMI(excess, rate);
-			double benefit = this.EMI(maximum, reduction);
-			this.IMI(GMD.N(12743), GMD.N(12758), benefit);
+			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double excess = this.Sub(familyIncome, 26358.0);
+			double reduction = this.DolMultiply(excess, rate);
+			double benefit = this.Sub(maximum, reduction);
+			this.SetValue(GMD.N(12743), GMD.N(12758), benefit);
 		}
 
 		/// <summary>
@@ -722,15 +722,15 @@ namespace A
 		private void CZI(int children)
 		{
 			double value = (double)children * 227.5 * 12.0;
-			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
-			double excess = this.EMI(familyIncome, 45260.0);
-			double reduction = this.NMI(excess, 0.02);
+			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double excess = this.Sub(familyIncome, 45260.0);
+			double reduction = this.DolMultiply(excess, 0.02);
 			if (children > 1)
 			{
-				reduction = this.NMI(excess, 0.04);
+				reduction = this.DolMultiply(excess, 0.04);
 			}
-			double benefit = this.EMI(value, reduction);
-			this.IMI(GMD.N(12743), GMD.N(12769), benefit);
+			double benefit = this.Sub(value, reduction);
+			this.SetValue(GMD.N(12743), GMD.N(12769), benefit);
 		}
 
 		/// <summary>
@@ -741,10 +741,10 @@ namespace A
 		/// </summary>
 		private void IZI(int under6, int over6, int flagged)
 		{
-			UJM benefit = base.O.TS.CCB.Rows[this.P] as UJM;
-			SGM summary = base.O.TS.Summery.Rows[this.P] as SGM;
-			double ownIncome = this.EMI((double)this.B.NE + (double)this.B.B + this.B.GI, this.II.P + this.II.II);
-			double partnerIncome = this.EMI(base.CI.XI + base.CI.CE + base.CI.EE, base.CI.YI + base.CI.IE);
+			CCBRow benefit = base.O.DataCache.CCB.Rows[this.P] as CCBRow;
+			SummeryRow summary = base.O.DataCache.Summery.Rows[this.P] as SummeryRow;
+			double ownIncome = this.Sub((double)this.B.Line236 + (double)this.B.Line213 + this.B.Line232_9, this.II.Line117 + this.II.Line125);
+			double partnerIncome = this.Sub(base.CI.SpouceNetIncome + base.CI.SpouceUCCR + base.CI.SpouceRDSPR, base.CI.SpouceUCCB + base.CI.SpouceRDSPI);
 			double familyIncome = ownIncome + partnerIncome;
 			benefit.S = 6639.0;
 			benefit.D = 5602.0;
@@ -775,54 +775,54 @@ namespace A
 			{
 				benefit.Q = (benefit.U = (benefit.B = (benefit.O = 0.0)));
 				benefit.T = familyIncome;
-				benefit.W = this.EMI(benefit.T, benefit.A);
+				benefit.W = this.Sub(benefit.T, benefit.A);
 				if (benefit.W > firstRangeCap)
 				{
 					benefit.W = firstRangeCap;
 				}
 				if (children == 1)
 				{
-					benefit.O = this.NMI(benefit.W, 0.07);
+					benefit.O = this.DolMultiply(benefit.W, 0.07);
 				}
 				else if (children == 2)
 				{
-					benefit.O = this.NMI(benefit.W, 0.135);
+					benefit.O = this.DolMultiply(benefit.W, 0.135);
 				}
 				else if (children == 3)
 				{
-					benefit.O = this.NMI(benefit.W, 0.19);
+					benefit.O = this.DolMultiply(benefit.W, 0.19);
 				}
 				else
 				{
-					benefit.O = this.NMI(benefit.W, 0.23);
+					benefit.O = this.DolMultiply(benefit.W, 0.23);
 				}
 			}
 			if (familyIncome > benefit.KI)
 			{
 				benefit.B = familyIncome;
-				benefit.U = this.EMI(benefit.B, benefit.L);
+				benefit.U = this.Sub(benefit.B, benefit.L);
 				if (children == 1)
 				{
-					benefit.Q = this.NMI(benefit.U, 0.032);
+					benefit.Q = this.DolMultiply(benefit.U, 0.032);
 				}
 				else if (children == 2)
 				{
-					benefit.Q = this.NMI(benefit.U, 0.057);
+					benefit.Q = this.DolMultiply(benefit.U, 0.057);
 				}
 				else if (children == 3)
 				{
-					benefit.Q = this.NMI(benefit.U, 0.08);
+					benefit.Q = this.DolMultiply(benefit.U, 0.08);
 				}
 				else
 				{
-					benefit.Q = this.NMI(benefit.U, 0.095);
+					benefit.Q = this.DolMultiply(benefit.U, 0.095);
 				}
 			}
 			benefit.V = benefit.O + benefit.Q;
-			benefit.CI = this.EMI(benefit.R, benefit.V);
+			benefit.CI = this.Sub(benefit.R, benefit.V);
 			benefit.II = benefit.EI * benefit.NI;
 			benefit.MI = familyIncome;
-			benefit.DI = this.EMI(benefit.MI, benefit.KI);
+			benefit.DI = this.Sub(benefit.MI, benefit.KI);
 			if (flagged == 0)
 			{
 				// With no flagged children, MI is zeroed after it was set to family income just
@@ -831,13 +831,13 @@ namespace A
 			}
 			else if (flagged == 1)
 			{
-				benefit.ZI = this.NMI(benefit.DI, 0.032);
+				benefit.ZI = this.DolMultiply(benefit.DI, 0.032);
 			}
 			else
 			{
-				benefit.ZI = this.NMI(benefit.DI, 0.057);
+				benefit.ZI = this.DolMultiply(benefit.DI, 0.057);
 			}
-			benefit.RI = this.EMI(benefit.II, benefit.ZI);
+			benefit.RI = this.Sub(benefit.II, benefit.ZI);
 			// FI and summary.Z are assigned together so the yearly total and the summary stay
 			// equal. TI is that total divided by 12.
 			benefit.FI = (summary.Z = benefit.CI + benefit.RI);
@@ -853,7 +853,7 @@ namespace A
 		{
 			double amount = 0.0;
 			double earnings = this.CHI + this.IHI;
-			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
 			if (children > 0)
 			{
 				amount += 801.0;
@@ -870,7 +870,7 @@ namespace A
 			{
 				amount += 146.0;
 			}
-			double phaseIn = this.EMI(earnings, 2760.0) * 0.08;
+			double phaseIn = this.Sub(earnings, 2760.0) * 0.08;
 			if (phaseIn > 2113.0)
 			{
 				phaseIn = 2113.0;
@@ -879,15 +879,15 @@ namespace A
 			{
 				amount = phaseIn;
 			}
-			double reduction = this.EMI(familyIncome, 43302.0) * 0.04;
-			return this.EMI(amount, reduction);
+			double reduction = this.Sub(familyIncome, 43302.0) * 0.04;
+			return this.Sub(amount, reduction);
 		}
 
 		private double NZI(int children)
 		{
 			double amount = 0.0;
-			double earnedIncome = this.II.M + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
-			double familyIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566)) + this.XNI(base.O.TS.UserInfo, GMD.N(12712));
+			double earnedIncome = this.II.Line101 + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
 			// Nothing is paid when earned income is 10000 or less, or when family income is 21480
 			// or more. The base amount stays 0, so only the third-and-later supplement of 2.75 ×
 			// 12 = 33 per child is returned. For example, four children give 66.
@@ -905,19 +905,19 @@ namespace A
 
 		private void SZI(int children, int others)
 		{
-			double netIncome = this.XNI(base.O.TS.UserNetIncome, GMD.N(9566));
-			double partnerIncome = this.XNI(base.O.TS.UserInfo, GMD.N(12712));
-			// Only two IX values write a result. For every other value nothing is written, and any
+			double netIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566));
+			double partnerIncome = this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			// Only two ProvSymbol values write a result. For every other value nothing is written, and any
 			// existing value is left as it was.
-			string ix = base.IX;
+			string ix = base.ProvSymbol;
 			if (ix == GMD.N(7565))
 			{
-				this.IMI(GMD.N(12743), GMD.N(12638), this.EZI(children));
+				this.SetValue(GMD.N(12743), GMD.N(12638), this.EZI(children));
 				return;
 			}
 			if (ix == GMD.N(908))
 			{
-				this.IMI(GMD.N(12743), GMD.N(12638), this.NZI(children));
+				this.SetValue(GMD.N(12743), GMD.N(12638), this.NZI(children));
 			}
 		}
 
@@ -925,7 +925,7 @@ namespace A
 		{
 		}
 
-		protected PSD NM;
+		protected TaxEngineManager NM;
 
 		protected bool SM;
 
@@ -945,15 +945,15 @@ namespace A
 
 		private SSD.NSD KM;
 
-		private PSD.ZSD DM;
+		private TaxEngineManager.ZSD DM;
 
-		private PSD.FSD ZM;
+		private TaxEngineManager.FSD ZM;
 
-		private PSD.TSD RM;
+		private TaxEngineManager.TSD RM;
 
-		private PSD.ASD FM;
+		private TaxEngineManager.ASD FM;
 
-		private PSD.WSD TM;
+		private TaxEngineManager.WSD TM;
 
 		private bool BM;
 

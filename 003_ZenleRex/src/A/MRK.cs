@@ -9,7 +9,7 @@ namespace A
 	{
 		private bool BL = true;
 
-		public MRK(PSD C, int E) : base(C, E)
+		public MRK(TaxEngineManager C, int E) : base(C, E)
 		{
 			AQ.C = 2325.0;
 			AQ.E = 1000.0;
@@ -22,13 +22,13 @@ namespace A
 			AQ.R = 750.0;
 			AQ.T = 0.3333;
 			AQ.A = 475.0;
-			KI.D = 0.15;
-			this.OQ = (this.BQ = (KI.OI = 3605.00));
-			KI.BI = 2112.00;
-			KI.QI = 6180.00;
-			KI.VI = 9785.00;
-			KI.AE = 1728.00;
-			KI.HE = 100000000.00;
+			KI.Line5808_5 = 0.15;
+			this.OQ = (this.BQ = (KI.Line5844_1 = 3605.00));
+			KI.Line5844_3 = 2112.00;
+			KI.Line5844_M1 = 6180.00;
+			KI.Line5844_M2 = 9785.00;
+			KI.Line5872_2M = 1728.00;
+			KI.Line5872_3M = 100000000.00;
 			HQ.C = 27749.00;
 			HQ.E = 3728.00;
 			HQ.N = 1000.00;
@@ -69,7 +69,7 @@ namespace A
 			DI.JN = (DI.L = (DI.U = (DI.Q = "")));
 			DI.KS = 0.00;
 			this.XX = 0.00;
-			ZenleRex.TaxEngine2018.TaxDataRep.TVM schedule2 = O.TS.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
+			ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = O.DataCache.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 			if (schedule2 == null)
 			{
 				return;
@@ -174,7 +174,7 @@ namespace A
 			}
 		}
 
-		public override string IX
+		public override string ProvSymbol
 		{
 			get
 			{
@@ -198,57 +198,57 @@ namespace A
 			}
 		}
 
-		protected override StringCollection JG
+		protected override StringCollection NetfileWarnings
 		{
 			get
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.SQM form428A = O.TS.MB428A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.SQM;
-				ZenleRex.TaxEngine2018.TaxDataRep.MQM form479A = O.TS.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MQM;
-				StringCollection messages = base.JG;
-				if (ISI(ZI.VN))
+				ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow form428A = O.DataCache.MB428A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow;
+				ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = O.DataCache.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
+				StringCollection messages = base.NetfileWarnings;
+				if (Nzero(ZI.VN))
 				{
 					if (DI.PI == 0 || form428A.B == 0)
 					{
-						messages.Add(VZK.R(UZK.MB479DisabledCredit));
+						messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB479DisabledCredit));
 					}
 				}
 				int spouseAge = 0;
-				int age = this.BNI();
-				if (KMI)
+				int age = this.UserAge();
+				if (IsMaried)
 				{
-					spouseAge = this.LNI();
+					spouseAge = this.SpouseAge();
 				}
 				// The message is raised when either spouse is 18 to 24. spouseAge stays 0 without
 				// KMI, so it cannot match on its own.
 				if ((age >= 18 && age < 25) || (spouseAge >= 18 && spouseAge < 25))
 				{
-					messages.Add(VZK.R(UZK.MB48FitnessCredit2));
+					messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB48FitnessCredit2));
 				}
-				if (ISI(ZI.MN))
+				if (Nzero(ZI.MN))
 				{
-					if (KMI)
+					if (IsMaried)
 					{
-						if (!O.YE)
+						if (!O.IsLinkedReturns)
 						{
-							messages.Add(VZK.R(UZK.ArtsClaimed));
+							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.ArtsClaimed));
 						}
 					}
 				}
-				if (ISI(ZI.IN))
+				if (Nzero(ZI.IN))
 				{
-					if (KMI)
+					if (IsMaried)
 					{
-						if (!O.YE)
+						if (!O.IsLinkedReturns)
 						{
-							messages.Add(VZK.T(UZK.FitnessClaimed, GMD.N(31439)));
+							messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.FitnessClaimed, GMD.N(31439)));
 						}
 					}
 				}
-				bool optionChecked = TMI(ZI, GMD.N(385421));
+				bool optionChecked = IsChecked(ZI, GMD.N(385421));
 				bool spouseOptionChecked = false;
-				if (O.YE)
+				if (O.IsLinkedReturns)
 				{
-					spouseOptionChecked = (!RI.RJ() && TMI(RI.IK));
+					spouseOptionChecked = (!RI.IsIKNull() && IsChecked(RI.IK));
 				}
 				if (age >= 65 || spouseAge >= 65)
 				{
@@ -259,7 +259,7 @@ namespace A
 							// These income limits are the same values as OL and PL.
 							if (DI.O < 63500.00)
 							{
-								messages.Add(VZK.R(UZK.MBSchoolCreditLess65));
+								messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBSchoolCreditLess65));
 							}
 						}
 					}
@@ -272,28 +272,28 @@ namespace A
 						{
 							if (DI.O < 23800.00)
 							{
-								messages.Add(VZK.R(UZK.MBSchoolCreditLess55));
+								messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBSchoolCreditLess55));
 							}
 						}
 					}
 				}
 				if (optionChecked && age >= 65)
 				{
-					if (NSI(form479A.NI))
+					if (Zero(form479A.NI))
 					{
 						if (DI.O < 63500.00)
 						{
-							messages.Add(VZK.R(UZK.MBF6106Zero));
+							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBF6106Zero));
 						}
 					}
 				}
 				if (optionChecked && age >= 55)
 				{
-					if (NSI(DI.IN))
+					if (Zero(DI.IN))
 					{
 						if (DI.O < 23800.00)
 						{
-							messages.Add(VZK.R(UZK.MBF6122Zero));
+							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBF6122Zero));
 						}
 					}
 				}
@@ -301,78 +301,78 @@ namespace A
 			}
 		}
 
-		protected override StringCollection BG
+		protected override StringCollection NetfileErrors
 		{
 			get
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.MQM form479A = O.TS.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MQM;
-				StringCollection messages = base.BG;
-				if (ISI(form479A.P))
+				ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = O.DataCache.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
+				StringCollection messages = base.NetfileErrors;
+				if (Nzero(form479A.P))
 				{
-					if (ISI(ZI.TD))
+					if (Nzero(ZI.TD))
 					{
-						messages.Add(VZK.R(UZK.MBL6145_6086_SANITY));
+						messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBL6145_6086_SANITY));
 					}
 				}
 				if (form479A.P > EI.S)
 				{
-					messages.Add(VZK.R(UZK.MBL6145_SANITY));
+					messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBL6145_SANITY));
 				}
-				if (ISI(DI.RS))
+				if (Nzero(DI.RS))
 				{
-					if (NSI(II.CI + II.HI + II.BI))
+					if (Zero(II.Line122 + II.Line135N + II.Line137N))
 					{
-						messages.Add(VZK.R(UZK.MBL6148_SANITY));
+						messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBL6148_SANITY));
 					}
 				}
-				if (O.YE)
+				if (O.IsLinkedReturns)
 				{
 					// XQ is set before KCE and DCE, whose limits GQ and YQ are compared just
 					// after.
 					this.XQ = 17;
 					KCE();
-					if (O.VM(O.CN, GMD.N(16289), GMD.N(385434)) + ZI.IN > this.GQ)
+					if (O.GetValue(O.SpouseReturnId, GMD.N(16289), GMD.N(385434)) + ZI.IN > this.GQ)
 					{
-						messages.Add(VZK.T(UZK.LNK_L365, GMD.N(31439)));
+						messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.LNK_L365, GMD.N(31439)));
 					}
 					DCE();
-					if (O.VM(O.CN, GMD.N(16289), GMD.N(385445)) + ZI.MN > this.YQ)
+					if (O.GetValue(O.SpouseReturnId, GMD.N(16289), GMD.N(385445)) + ZI.MN > this.YQ)
 					{
-						messages.Add(VZK.T(UZK.LNK_L370, GMD.N(31439)));
+						messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.LNK_L370, GMD.N(31439)));
 					}
 				}
-				if (O.YE)
+				if (O.IsLinkedReturns)
 				{
-					if (TMI(DI, GMD.N(8128)))
+					if (IsChecked(DI, GMD.N(8128)))
 					{
-						ZenleRex.TaxEngine2018.TaxDataRep.TVM schedule2 = DZI.TS.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
-						if (ISI(schedule2.N) || ISI(schedule2.M))
+						ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = DZI.DataCache.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+						if (Nzero(schedule2.N) || Nzero(schedule2.M))
 						{
-							if (ISI(schedule2.A))
+							if (Nzero(schedule2.A))
 							{
-								messages.Add(VZK.R(UZK.MB779S2Error));
+								messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB779S2Error));
 							}
 						}
 					}
 				}
-				if (O.YE)
+				if (O.IsLinkedReturns)
 				{
-					if (TMI(FI, GMD.N(8128)))
+					if (IsChecked(FI, GMD.N(8128)))
 					{
-						ZenleRex.TaxEngine2018.TaxDataRep.TVM schedule2 = O.TS.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
-						if (ISI(schedule2.N) || ISI(schedule2.M))
+						ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = O.DataCache.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+						if (Nzero(schedule2.N) || Nzero(schedule2.M))
 						{
-							messages.Add(VZK.R(UZK.MB779S2Error2));
+							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB779S2Error2));
 						}
 					}
 				}
-				if (O.YE)
+				if (O.IsLinkedReturns)
 				{
-					if (TMI(DI, GMD.N(7604)))
+					if (IsChecked(DI, GMD.N(7604)))
 					{
-						if (ISI(RI.HE))
+						if (Nzero(RI.HE))
 						{
-							messages.Add(VZK.R(UZK.MB479ClmF5812));
+							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB479ClmF5812));
 						}
 					}
 				}
@@ -388,11 +388,11 @@ namespace A
 			}
 		}
 
-		protected override bool QG
+		protected override bool PromptForSPUCCB
 		{
 			get
 			{
-				return TMI(DI, GMD.N(7604));
+				return IsChecked(DI, GMD.N(7604));
 			}
 		}
 
@@ -511,53 +511,53 @@ namespace A
 		/// </summary>
 		protected override double HCI()
 		{
-			if (O.YE)
+			if (O.IsLinkedReturns)
 			{
-				if (TMI(FI, GMD.N(8128)))
+				if (IsChecked(FI, GMD.N(8128)))
 				{
 					return 0.0;
 				}
 			}
-			return DZI.VM(DZI.TS.P428, GMD.N(5541));
+			return DZI.GetValue(DZI.DataCache.P428, GMD.N(5541));
 		}
 
 		protected override double WCI()
 		{
-			if (O.YE)
+			if (O.IsLinkedReturns)
 			{
-				if (TMI(FI, GMD.N(8128)))
+				if (IsChecked(FI, GMD.N(8128)))
 				{
 					return 0.0;
 				}
 			}
-			return DZI.VM(DZI.TS.P428, GMD.N(4823));
+			return DZI.GetValue(DZI.DataCache.P428, GMD.N(4823));
 		}
 
 		protected override double OCI()
 		{
-			double income = UI.AI;
+			double income = UI.Line260;
 			// Above ZI.O, the amount is RI.IM times 9.259..., which is 1/0.108. This converts the
 			// lowest-rate amount back to an income figure.
 			if (income > ZI.O)
 			{
-				return this.NMI(RI.IM, 9.25925925925926) + UI.WI;
+				return this.DolMultiply(RI.IM, 9.25925925925926) + UI.Line260TOSI;
 			}
-			return income + UI.WI;
+			return income + UI.Line260TOSI;
 		}
 
 		protected override double PCI()
 		{
-			return RI.DE + RI.HN + RI.WN + RI.PN + RI.YE + RI.IN + RI.IS + DZI.VM(DZI.TS.UserFederalTax, GMD.N(385456)) + DZI.VM(DZI.TS.UserFederalTax, GMD.N(385471)) + DZI.VM(DZI.TS.UserFederalTax, GMD.N(385486)) + RI.MN + DZI.VM(DZI.TS.RC269, GMD.N(13219));
+			return RI.DE + RI.Line14 + RI.WN + RI.PN + RI.YE + RI.IN + RI.IS + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385456)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385471)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385486)) + RI.MN + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
 		}
 
 		public override void VX(bool C)
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.CVM form479 = O.TS.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CVM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P479Row form479 = O.DataCache.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row;
 			// When neither flag is set, the choice follows form479's own 8128 option and also sets
 			// B. Otherwise it follows the parameter C and leaves B untouched.
-			if (!form479.AD() && !form479.WD())
+			if (!form479.IsPNull() && !form479.IsBNull())
 			{
-				if (TMI(form479, GMD.N(8128)))
+				if (IsChecked(form479, GMD.N(8128)))
 				{
 					form479.V = GMD.N(995);
 					form479.CI = GMD.N(995);
@@ -600,14 +600,14 @@ namespace A
 			// This sums worksheet lines 9 to 20 inclusive, named with the 8185 prefix.
 			for (int i = 9; i <= 20; i++)
 			{
-				total += this.XNI(GMD.N(16289), GMD.N(8185) + Convert.ToString(i));
+				total += this.GetValue(GMD.N(16289), GMD.N(8185) + Convert.ToString(i));
 			}
 			total += ZI.YE;
 			total += ZI.IN;
-			total += this.XNI(GMD.N(8312), GMD.N(13219));
-			total += L.ZE;
-			total += L.RE;
-			total += L.TE;
+			total += this.GetValue(GMD.N(8312), GMD.N(13219));
+			total += L.Line317;
+			total += L.Line362;
+			total += L.Line395;
 			total += ZI.MN;
 			return total;
 		}
@@ -617,11 +617,11 @@ namespace A
 			get
 			{
 				// This is the same back-conversion as OCI, using ZI.IM divided by the 10.8% rate.
-				if (V.AI > ZI.O)
+				if (V.Line260 > ZI.O)
 				{
-					return this.NMI(ZI.IM, 9.25925925925926) + V.WI;
+					return this.DolMultiply(ZI.IM, 9.25925925925926) + V.Line260TOSI;
 				}
-				return V.AI + V.WI;
+				return V.Line260 + V.Line260TOSI;
 			}
 		}
 
@@ -630,18 +630,18 @@ namespace A
 			base.SII();
 			// Schedule 2 and the user's copy of it are cleared only when FI has the 8128 option
 			// and both schedule2.A and L.ZN are unset.
-			if (O.YE)
+			if (O.IsLinkedReturns)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.TVM schedule2 = O.TS.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
-				if (TMI(FI, GMD.N(8128)))
+				ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = O.DataCache.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+				if (IsChecked(FI, GMD.N(8128)))
 				{
-					if (NSI(schedule2.A))
+					if (Zero(schedule2.A))
 					{
-						if (NSI(L.ZN))
+						if (Zero(L.Line326))
 						{
-							ZenleRex.TaxEngine2018.TaxDataRep.SCK userSchedule2 = O.TS.UserSchedule2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.SCK;
+							ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule2Row userSchedule2 = O.DataCache.UserSchedule2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule2Row;
 							schedule2.N = (schedule2.M = (schedule2.S = (schedule2.K = (schedule2.D = (schedule2.Z = (schedule2.R = (schedule2.A = (schedule2.T = 0.00))))))));
-							userSchedule2.N = (userSchedule2.S = (userSchedule2.M = (userSchedule2.K = (userSchedule2.Z = (userSchedule2.R = (userSchedule2.W = 0.00))))));
+							userSchedule2.Line1 = (userSchedule2.Line2 = (userSchedule2.Line3 = (userSchedule2.Line4 = (userSchedule2.Line6 = (userSchedule2.Line7 = (userSchedule2.L361 = 0.00))))));
 						}
 					}
 				}
@@ -651,13 +651,13 @@ namespace A
 
 		private void YGI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.SQM form428A = O.TS.MB428A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.SQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow form428A = O.DataCache.MB428A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow;
 			if (form428A == null)
 			{
 				return;
 			}
 			form428A.S = 2065.00;
-			if (KMI && (TMI(form428A, GMD.N(385501)) || ISI(ZI.HE)))
+			if (IsMaried && (IsChecked(form428A, GMD.N(385501)) || Nzero(ZI.HE)))
 			{
 				form428A.K = 2065.00;
 			}
@@ -673,7 +673,7 @@ namespace A
 			{
 				form428A.Z = 0.00;
 			}
-			if (this.BNI() >= 65)
+			if (this.UserAge() >= 65)
 			{
 				form428A.R = 2065.00;
 			}
@@ -681,10 +681,10 @@ namespace A
 			{
 				form428A.R = 0.00;
 			}
-			double amount = VSI(GMD.N(5254), GMD.N(5030));
+			double amount = GetMultiValue(GMD.N(5254), GMD.N(5030));
 			if (amount > 0.00)
 			{
-				if (amount > VSI(GMD.N(5254), GMD.N(4971)))
+				if (amount > GetMultiValue(GMD.N(5254), GMD.N(4971)))
 				{
 					form428A.T = 2065.00;
 				}
@@ -697,10 +697,10 @@ namespace A
 			{
 				form428A.T = 0.00;
 			}
-			amount = VSI(GMD.N(5254), GMD.N(5350));
+			amount = GetMultiValue(GMD.N(5254), GMD.N(5350));
 			if (amount > 0.00)
 			{
-				if (VSI(GMD.N(5254), GMD.N(7726)) > VSI(GMD.N(5254), GMD.N(5065)))
+				if (GetMultiValue(GMD.N(5254), GMD.N(7726)) > GetMultiValue(GMD.N(5254), GMD.N(5065)))
 				{
 					form428A.A = 2752.00;
 				}
@@ -713,27 +713,27 @@ namespace A
 			{
 				form428A.A = 0.00;
 			}
-			if (O.YE)
+			if (O.IsLinkedReturns)
 			{
 				this.EXI(form428A);
 			}
 			// W, O and P are the counts B, L and U multiplied by 2752 each. Q totals every amount.
 			// The credit CI is Q less 9% of net income, then scaled by XZI.
-			form428A.W = this.NMI(form428A.B, 2752.00);
-			form428A.O = this.NMI(form428A.L, 2752.00);
-			form428A.P = this.NMI(form428A.U, 2752.00);
+			form428A.W = this.DolMultiply(form428A.B, 2752.00);
+			form428A.O = this.DolMultiply(form428A.L, 2752.00);
+			form428A.P = this.DolMultiply(form428A.U, 2752.00);
 			form428A.Q = form428A.S + form428A.K + form428A.Z + form428A.R + form428A.T + form428A.A + form428A.W + form428A.O + form428A.P;
-			double netIncome = B.NE;
-			if (O.UE)
+			double netIncome = B.Line236;
+			if (O.IsBankrupt)
 			{
-				netIncome += CI.AI;
+				netIncome += CI.PostBankruptInc;
 			}
-			if (II.MI < 0.00)
+			if (II.Line127 < 0.00)
 			{
-				netIncome -= II.MI;
+				netIncome -= II.Line127;
 			}
-			form428A.V = this.NMI(netIncome, 0.09);
-			form428A.CI = this.EMI(form428A.Q, form428A.V);
+			form428A.V = this.DolMultiply(netIncome, 0.09);
+			form428A.CI = this.Sub(form428A.Q, form428A.V);
 			form428A.CI *= XZI;
 			ZI.FN = form428A.CI;
 			return;
@@ -742,7 +742,7 @@ namespace A
 		protected override void JCI()
 		{
 			this.MII();
-			ZenleRex.TaxEngine2018.TaxDataRep.XQM form428 = O.TS.P428.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.XQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428Row form428 = O.DataCache.P428.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
 			if (form428 == null)
 			{
 				return;
@@ -752,48 +752,48 @@ namespace A
 			form428.L = 3439.00;
 			form428.CI = 68821.00;
 			form428.NI = 8154.00;
-			bool prorated = O.UE;
+			bool prorated = O.IsBankrupt;
 			double factor = XZI;
-			form428.DE = this.NMI(9382.00, factor);
+			form428.DE = this.DolMultiply(9382.00, factor);
 			double amount = 0;
-			form428.N = V.AI;
-			form428.ZE = KI.R;
-			form428.WE = KI.O;
-			if (!TMI(form428, GMD.N(385094)))
+			form428.N = V.Line260;
+			form428.ZE = KI.Line5808_7;
+			form428.WE = KI.Line5816_3;
+			if (!IsChecked(form428, GMD.N(385094)))
 			{
-				if (!MSI(form428.BE, KI.V))
+				if (!DblEqual(form428.BE, KI.Line5820_5))
 				{
-					form428.BE = KI.V;
+					form428.BE = KI.Line5820_5;
 				}
 			}
-			else if (form428.BE > KI.V && !O.FS)
+			else if (form428.BE > KI.Line5820_5 && !O.Loading)
 			{
-				form428.BE = KI.V;
+				form428.BE = KI.Line5820_5;
 			}
-			if (!TMI(form428, GMD.N(385113)))
+			if (!IsChecked(form428, GMD.N(385113)))
 			{
-				if (!MSI(form428.UN, KI.HI))
+				if (!DblEqual(form428.UN, KI.Line5840_5))
 				{
-					form428.UN = KI.HI;
+					form428.UN = KI.Line5840_5;
 				}
 			}
-			else if (form428.UN > KI.HI && !O.FS)
+			else if (form428.UN > KI.Line5840_5 && !O.Loading)
 			{
-				form428.UN = KI.HI;
+				form428.UN = KI.Line5840_5;
 			}
-			if (this.BNI() < 18)
+			if (this.UserAge() < 18)
 			{
-				amount = KI.UI;
+				amount = KI.Line5844_5;
 				if (amount > 0.00)
 				{
-					amount += KI.QI;
-					if (amount <= KI.VI)
+					amount += KI.Line5844_M1;
+					if (amount <= KI.Line5844_M2)
 					{
 						form428.VN = amount;
 					}
 					else
 					{
-						form428.VN = KI.VI;
+						form428.VN = KI.Line5844_M2;
 					}
 				}
 				else
@@ -801,40 +801,40 @@ namespace A
 					form428.VN = 0.00;
 				}
 			}
-			else if (L.VE > 0.00)
+			else if (L.Line316 > 0.00)
 			{
-				form428.VN = KI.QI;
+				form428.VN = KI.Line5844_M1;
 			}
 			else
 			{
 				form428.VN = 0.00;
 			}
-			form428.VN = this.NMI(form428.VN, this.GZI);
-			if (!TMI(form428, GMD.N(385153)))
+			form428.VN = this.DolMultiply(form428.VN, this.GZI);
+			if (!IsChecked(form428, GMD.N(385153)))
 			{
-				if (!MSI(form428.XN, KI.DE))
+				if (!DblEqual(form428.XN, KI.Line5848_9))
 				{
-					form428.XN = KI.DE;
+					form428.XN = KI.Line5848_9;
 				}
 			}
-			else if (form428.XN > KI.DE && !O.FS)
+			else if (form428.XN > KI.Line5848_9 && !O.Loading)
 			{
-				form428.XN = KI.DE;
+				form428.XN = KI.Line5848_9;
 			}
-			form428.FS = KI.TE;
-			form428.HN = L.SE;
-			form428.WN = L.KE;
-			form428.PN = L.DE;
-			form428.JN = L.QE;
+			form428.FS = KI.Line5872_3;
+			form428.Line14 = L.Line308;
+			form428.WN = L.Line310;
+			form428.PN = L.Line312;
+			form428.JN = L.Line314;
 			if (form428.JN > HQ.N)
 			{
 				form428.JN = HQ.N;
 			}
 			form428.CS = L.CN;
-			form428.IS = this.XNI(O.TS.PS11, GMD.N(4993));
-			form428.MS = this.NMI(this.XNI(O.TS.PS2, GMD.N(7726)), O.UE ? factor : 1.00);
-			form428.BS = this.XNI(O.TS.UserSchedule9, GMD.N(3894));
-			form428.JS = this.XNI(O.TS.UserSchedule9, GMD.N(4797));
+			form428.IS = this.GetValue(O.DataCache.PS11, GMD.N(4993));
+			form428.MS = this.DolMultiply(this.GetValue(O.DataCache.PS2, GMD.N(7726)), O.IsBankrupt ? factor : 1.00);
+			form428.BS = this.GetValue(O.DataCache.UserSchedule9, GMD.N(3894));
+			form428.JS = this.GetValue(O.DataCache.UserSchedule9, GMD.N(4797));
 			// Bracket tax uses the fixed thresholds O=31843 and CI=68821 and the base amounts
 			// L=3439 and NI=8154 set above. Example: N=40000 gives (40000-31843)*0.1275 + 3439 =
 			// 4479.02.
@@ -842,7 +842,7 @@ namespace A
 			{
 				form428.M = form428.N;
 				form428.D = form428.M - form428.K;
-				form428.Z = this.NMI(form428.D, 0.108);
+				form428.Z = this.DolMultiply(form428.D, 0.108);
 				form428.T = form428.Z + form428.R;
 				form428.IM = form428.T;
 			}
@@ -852,7 +852,7 @@ namespace A
 				{
 					form428.W = form428.N;
 					form428.P = form428.W - form428.O;
-					form428.B = this.NMI(form428.P, 0.1275);
+					form428.B = this.DolMultiply(form428.P, 0.1275);
 					form428.U = form428.B + form428.L;
 					form428.IM = form428.U;
 				}
@@ -860,7 +860,7 @@ namespace A
 				{
 					form428.V = form428.N;
 					form428.II = form428.V - form428.CI;
-					form428.EI = this.NMI(form428.II, 0.174);
+					form428.EI = this.DolMultiply(form428.II, 0.174);
 					form428.MI = form428.EI + form428.NI;
 					form428.IM = form428.MI;
 				}
@@ -869,19 +869,19 @@ namespace A
 			// prorated, the full 9134 is kept and the factor is applied to HE afterwards.
 			if (!prorated)
 			{
-				form428.RE = this.NMI(9134.00, factor);
+				form428.RE = this.DolMultiply(9134.00, factor);
 			}
 			else
 			{
 				form428.RE = 9134.00;
 			}
-			if (KMI)
+			if (IsMaried)
 			{
 				form428.FE = L.QI;
-				form428.TE = (form428.HE = this.EMI(form428.RE, form428.FE));
+				form428.TE = (form428.HE = this.Sub(form428.RE, form428.FE));
 				if (prorated)
 				{
-					form428.HE = this.NMI(form428.TE, factor);
+					form428.HE = this.DolMultiply(form428.TE, factor);
 				}
 				if (!AM)
 				{
@@ -894,7 +894,7 @@ namespace A
 			}
 			// Only one of WE and HE survives. WE is kept only when it is larger and L.GI exceeds
 			// L.UI; otherwise WE is zeroed.
-			if (form428.WE > form428.HE && L.GI > L.UI)
+			if (form428.WE > form428.HE && L.Line305 > L.Line303)
 			{
 				form428.HE = 0.00;
 			}
@@ -902,11 +902,11 @@ namespace A
 			{
 				form428.WE = 0.00;
 			}
-			double maxDeduction = KI.AE;
-			amount = B.NE;
-			if (II.MI < 0.00)
+			double maxDeduction = KI.Line5872_2M;
+			amount = B.Line236;
+			if (II.Line127 < 0.00)
 			{
-				amount -= II.MI;
+				amount -= II.Line127;
 			}
 			// This is 3% of net income with a negative MI added back, capped at KI.AE (1728).
 			// Example: 40000 gives 1200; 80000 gives 2400, which is capped to 1728.
@@ -919,31 +919,31 @@ namespace A
 			{
 				form428.ZS = amount;
 			}
-			form428.KS = L.RN;
-			form428.RS = this.EMI(form428.KS, form428.ZS);
+			form428.KS = L.Line330;
+			form428.RS = this.Sub(form428.KS, form428.ZS);
 			form428.TS = form428.RS + form428.FS;
-			if (!TMI(form428, GMD.N(385193)) || !KMI)
+			if (!IsChecked(form428, GMD.N(385193)) || !IsMaried)
 			{
-				bool savedState = O.YS;
-				O.YS = true;
+				bool savedState = O.EnableInMemDbNotification;
+				O.EnableInMemDbNotification = true;
 				this.CCE(form428, this.ECE());
-				if (O.YE && !this.CTI)
+				if (O.IsLinkedReturns && !this.CTI)
 				{
 					this.CCE(form428, 0.00);
 				}
-				O.YS = savedState;
+				O.EnableInMemDbNotification = savedState;
 			}
-			if (form428.BH() || !TMI(form428.EN))
+			if (form428.IsENNull() || !IsChecked(form428.EN))
 			{
 				bool allowCredit = true;
 				// The inner O.YE check is already true whenever this block runs, so the else
 				// branch never executes. With KMI set, the credit is allowed only when B.NE
 				// exceeds CI.XI.
-				if (this.KMI && O.YE)
+				if (this.IsMaried && O.IsLinkedReturns)
 				{
-					if (O.YE)
+					if (O.IsLinkedReturns)
 					{
-						allowCredit = B.NE > CI.XI;
+						allowCredit = B.Line236 > CI.SpouceNetIncome;
 					}
 					else
 					{
@@ -951,26 +951,26 @@ namespace A
 					}
 				}
 				double dependantAmount = this.ZXI();
-				bool savedState2 = O.YS;
-				O.YS = true;
+				bool savedState2 = O.EnableInMemDbNotification;
+				O.EnableInMemDbNotification = true;
 				if (allowCredit)
 				{
-					if (!this.MSI(form428.IN, dependantAmount))
+					if (!this.DblEqual(form428.IN, dependantAmount))
 					{
 						form428.IN = dependantAmount;
 					}
 				}
-				else if (!this.MSI(form428.IN, 0.00))
+				else if (!this.DblEqual(form428.IN, 0.00))
 				{
 					form428.IN = 0.00;
 				}
-				O.YS = savedState2;
+				O.EnableInMemDbNotification = savedState2;
 			}
 			else if (form428.IN > 500.00)
 			{
 				if (this.WK.Equals(GMD.N(385434)))
 				{
-					O.VK(JZK.C, UZK.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(385523));
+					O.ReportError2(TaxEngineSeverity.Warning, MSGID.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(385523));
 					this.WK = "";
 				}
 			}
@@ -980,14 +980,14 @@ namespace A
 			amount += form428.HE;
 			amount += form428.WE;
 			amount += form428.BE;
-			amount += form428.HN;
+			amount += form428.Line14;
 			amount += form428.WN;
 			amount += form428.PN;
 			amount += form428.YE;
-			amount += L.ZE;
+			amount += L.Line317;
 			amount += form428.MN;
-			amount += L.RE;
-			amount += L.TE;
+			amount += L.Line362;
+			amount += L.Line395;
 			amount += form428.IN;
 			amount += form428.JN;
 			amount += form428.UN;
@@ -1002,43 +1002,43 @@ namespace A
 			// same value as form428.FN.
 			this.YGI();
 			amount += form428.FN;
-			amount += this.XNI(GMD.N(8312), GMD.N(13219));
+			amount += this.GetValue(GMD.N(8312), GMD.N(13219));
 			form428.HS = amount;
-			form428.PS = this.NMI(amount, 0.108);
-			form428.LS = this.NMI(form428.BS, 0.108);
-			form428.QS = this.NMI(form428.JS, 0.174);
+			form428.PS = this.DolMultiply(amount, 0.108);
+			form428.LS = this.DolMultiply(form428.BS, 0.108);
+			form428.QS = this.DolMultiply(form428.JS, 0.174);
 			form428.GS = form428.LS + form428.QS;
 			form428.YS = (form428.KM = form428.PS + form428.GS);
 			form428.NM = form428.IM + form428.EM;
 			form428.RM = this.U.D;
 			form428.TM = this.U.Z;
 			form428.ZM = this.SCE(0.08, 0.007835);
-			form428.AM = this.NMI(form428.TM, 0.50);
+			form428.AM = this.DolMultiply(form428.TM, 0.50);
 			form428.WM = form428.KM + form428.ZM + form428.AM;
-			form428.OM = this.EMI(form428.NM, form428.WM);
-			if (ISI(this.XNI(GMD.N(4951), GMD.N(5995))))
+			form428.OM = this.Sub(form428.NM, form428.WM);
+			if (Nzero(this.GetValue(GMD.N(4951), GMD.N(5995))))
 			{
-				form428.BM = this.EMI(this.XNI(GMD.N(4951), GMD.N(385212)), this.XNI(GMD.N(4951), GMD.N(385221)));
+				form428.BM = this.Sub(this.GetValue(GMD.N(4951), GMD.N(385212)), this.GetValue(GMD.N(4951), GMD.N(385221)));
 			}
 			else
 			{
 				form428.BM = 0.00;
 			}
-			form428.PM = this.NMI(form428.BM, 0.50);
+			form428.PM = this.DolMultiply(form428.BM, 0.50);
 			form428.JM = form428.OM + form428.PM;
-			form428.UK = KI.BE;
-			form428.VK = this.EMI(form428.JM, form428.UK);
+			form428.UK = KI.Line20;
+			form428.VK = this.Sub(form428.JM, form428.UK);
 			if (form428.GK > WL)
 			{
 				form428.GK = WL;
 			}
-			form428.CD = this.EMI(form428.VK, form428.GK);
+			form428.CD = this.Sub(form428.VK, form428.GK);
 			form428.ED = 0.00;
 			// CXI runs twice. The first pass produces HD, which PTI consumes. ED is then read back
 			// from the worksheet, and the second pass redoes the chain with that ED.
 			this.CXI(form428);
 			// When that worksheet field is set, PTI is given 0.00 rather than HD.
-			if (ISI(this.XNI(GMD.N(4951), GMD.N(5995))))
+			if (Nzero(this.GetValue(GMD.N(4951), GMD.N(5995))))
 			{
 				this.PTI(0.00);
 			}
@@ -1046,9 +1046,9 @@ namespace A
 			{
 				this.PTI(form428.HD);
 			}
-			form428.ED = this.XNI(GMD.N(3822), GMD.N(385230));
+			form428.ED = this.GetValue(GMD.N(3822), GMD.N(385230));
 			this.CXI(form428);
-			if (this.BNI() <= 17)
+			if (this.UserAge() <= 17)
 			{
 				this.VTI();
 			}
@@ -1062,56 +1062,56 @@ namespace A
 		/// updates a ZI field that the next subtraction reads. MD is capped at 27000 and DD at
 		/// 67500 before it is subtracted.
 		/// </summary>
-		private void CXI(ZenleRex.TaxEngine2018.TaxDataRep.XQM C)
+		private void CXI(ZenleRex.TaxEngine2018.TaxDataRep.P428Row C)
 		{
-			C.ND = this.EMI(C.CD, C.ED);
+			C.ND = this.Sub(C.CD, C.ED);
 			this.DXI();
 			if (C.MD > 27000.00)
 			{
 				C.MD = 27000.00;
 			}
-			C.KD = this.EMI(C.ND, C.MD);
+			C.KD = this.Sub(C.ND, C.MD);
 			this.KXI();
 			if (C.DD > 67500.00)
 			{
 				C.DD = 67500.00;
 			}
-			C.ZD = this.EMI(C.KD, C.DD);
+			C.ZD = this.Sub(C.KD, C.DD);
 			this.MXI();
-			C.FD = this.EMI(C.ZD, C.RD);
+			C.FD = this.Sub(C.ZD, C.RD);
 			this.SXI();
-			C.HD = this.EMI(C.FD, C.TD);
+			C.HD = this.Sub(C.FD, C.TD);
 			this.VTI();
 			return;
 		}
 
 		private void IXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.KQM dependantForm = O.TS.MBDep.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.KQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow dependantForm = O.DataCache.MBDep.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow;
 			if (dependantForm == null)
 			{
 				return;
 			}
 			int index = 1;
-			foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows)
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows)
 			{
 				// Dependant rows 1 to 4 of the form are filled in the order they appear, and any
 				// later qualifying dependant is left out. Age is taken by year only, as the tax
 				// year minus the birth year.
-				if (!dependant.TE() && dependant.M.Length == 8)
+				if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 				{
-					int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-					if (PSD.E - birthYear <= 18 && index <= 4 && (dependant.XE() || dependant.T.Length == 0))
+					int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+					if (TaxEngineManager.TAX_YEAR - birthYear <= 18 && index <= 4 && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 					{
 						// The index is incremented only when a row is written, so the slots stay
 						// contiguous from 1.
 						string suffix = Convert.ToString(index++);
 						dependantForm[GMD.N(10189) + suffix] = dependant.S;
-						dependantForm[GMD.N(385528) + suffix] = dependant.M.Substring(0, 4);
-						dependantForm[GMD.N(385533) + suffix] = dependant.M.Substring(4, 2);
-						dependantForm[GMD.N(385538) + suffix] = dependant.M.Substring(6, 2);
-						dependantForm[GMD.N(385543) + suffix] = (dependant.UE() ? "" : dependant.Z);
-						dependantForm[GMD.N(24341) + suffix] = (dependant.ZN() ? "" : dependant.P);
+						dependantForm[GMD.N(385528) + suffix] = dependant.dob.Substring(0, 4);
+						dependantForm[GMD.N(385533) + suffix] = dependant.dob.Substring(4, 2);
+						dependantForm[GMD.N(385538) + suffix] = dependant.dob.Substring(6, 2);
+						dependantForm[GMD.N(385543) + suffix] = (dependant.IsZNull() ? "" : dependant.Z);
+						dependantForm[GMD.N(24341) + suffix] = (dependant.relat() ? "" : dependant.relat);
 					}
 				}
 			}
@@ -1130,25 +1130,25 @@ namespace A
 			return;
 		}
 
-		private void EXI(ZenleRex.TaxEngine2018.TaxDataRep.SQM C)
+		private void EXI(ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow C)
 		{
 			C.U = 0;
 			DI.XI = 0.00;
 			// The count stays 0 when KMI is set, unless DI carries the code-7604 option.
-			if (!KMI || TMI(DI, GMD.N(7604)))
+			if (!IsMaried || IsChecked(DI, GMD.N(7604)))
 			{
 				int count = 0;
-				foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows)
+				foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows)
 				{
-					if (!dependant.TE())
+					if (!dependant.IsdobNull())
 					{
-						if (dependant.M.Length == 8)
+						if (dependant.dob.Length == 8)
 						{
-							int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+							int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
 							// This uses the same year-only age test and the same XE() or empty-T
 							// rule as IXI. Keep both in step, or the dependant count and the
 							// listed dependants will disagree.
-							if (PSD.E - birthYear <= 18 && (dependant.XE() || dependant.T.Length == 0))
+							if (TaxEngineManager.TAX_YEAR - birthYear <= 18 && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 							{
 								count++;
 							}
@@ -1165,20 +1165,20 @@ namespace A
 		{
 			get
 			{
-				return O.WE || (CI.WI.Equals(GMD.N(481)) && TMI(PI, GMD.N(1157))) || YNI(DI, GMD.N(5376)).Length != 0 || YNI(DI, GMD.N(5387)).Length != 0 || YNI(DI, GMD.N(5398)).Length != 0 || PI.OI == 1;
+				return O.IsDeceased || (CI.MaritalStatus.Equals(GMD.N(481)) && IsChecked(PI, GMD.N(1157))) || GetString(DI, GMD.N(5376)).Length != 0 || GetString(DI, GMD.N(5387)).Length != 0 || GetString(DI, GMD.N(5398)).Length != 0 || PI.L5527 == 1;
 			}
 		}
 
 		protected override void QCI()
 		{
 			this.MII();
-			ZenleRex.TaxEngine2018.TaxDataRep.MQM form479A = O.TS.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MQM;
-			ZenleRex.TaxEngine2018.TaxDataRep.CVM form479 = O.TS.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.CVM;
+			ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = O.DataCache.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
+			ZenleRex.TaxEngine2018.TaxDataRep.P479Row form479 = O.DataCache.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row;
 			if (form479 == null)
 			{
 				return;
 			}
-			if (O.YE)
+			if (O.IsLinkedReturns)
 			{
 				if (this.HK.Equals(GMD.N(5428)))
 				{
@@ -1186,7 +1186,7 @@ namespace A
 					{
 						if (this.WK.Equals(GMD.N(8128)))
 						{
-							if (TMI(form479, GMD.N(8128)))
+							if (IsChecked(form479, GMD.N(8128)))
 							{
 								form479.V = GMD.N(995);
 								form479.CI = GMD.N(995);
@@ -1198,15 +1198,15 @@ namespace A
 								if (this.BL)
 								{
 									this.BL = false;
-									DZI.KM(GMD.N(5428), GMD.N(8128), GMD.N(7217));
-									DZI.KM(GMD.N(5428), GMD.N(385237), GMD.N(995));
+									DZI.SetData(GMD.N(5428), GMD.N(8128), GMD.N(7217));
+									DZI.SetData(GMD.N(5428), GMD.N(385237), GMD.N(995));
 									this.BL = true;
 								}
 							}
 						}
 						if (this.WK.Equals(GMD.N(385237)))
 						{
-							if (TMI(form479, GMD.N(385237)))
+							if (IsChecked(form479, GMD.N(385237)))
 							{
 								form479.V = GMD.N(385389);
 								form479.CI = GMD.N(385389);
@@ -1215,8 +1215,8 @@ namespace A
 								if (this.BL)
 								{
 									this.BL = false;
-									DZI.KM(GMD.N(5428), GMD.N(385237), GMD.N(7217));
-									DZI.KM(GMD.N(5428), GMD.N(8128), GMD.N(995));
+									DZI.SetData(GMD.N(5428), GMD.N(385237), GMD.N(7217));
+									DZI.SetData(GMD.N(5428), GMD.N(8128), GMD.N(995));
 									this.BL = true;
 								}
 							}
@@ -1224,15 +1224,15 @@ namespace A
 					}
 				}
 			}
-			double netIncome = this.EMI(B.NE, this.QRI);
+			double netIncome = this.Sub(B.Line236, this.S3Line124Offset);
 			bool spouseIncomeExcluded = false;
-			if (!this.VGI && PI.OI == 0)
+			if (!this.VGI && PI.L5527 == 0)
 			{
-				form479.Z = CI.XI;
-				form479.R = CI.CE + CI.EE;
+				form479.Z = CI.SpouceNetIncome;
+				form479.R = CI.SpouceUCCR + CI.SpouceRDSPR;
 				form479.T = form479.Z + form479.R;
-				form479.A = CI.YI + CI.IE;
-				form479.W = this.EMI(form479.T, form479.A);
+				form479.A = CI.SpouceUCCB + CI.SpouceRDSPI;
+				form479.W = this.Sub(form479.T, form479.A);
 			}
 			else
 			{
@@ -1240,21 +1240,21 @@ namespace A
 				form479.Z = (form479.R = (form479.T = (form479.A = (form479.W = 0.00))));
 			}
 			form479.N = netIncome;
-			form479.S = B.B + B.GI;
+			form479.S = B.Line213 + B.Line232_9;
 			form479.M = form479.N + form479.S;
-			form479.K = II.P + II.II;
-			form479.D = this.EMI(form479.M, form479.K);
+			form479.K = II.Line117 + II.Line125;
+			form479.D = this.Sub(form479.M, form479.K);
 			form479.O = form479.W + form479.D;
 			// Under 19 with no KMI, the 7604 field is forced through O.KM before the 7604 test
 			// below.
-			if (!KMI && this.BNI() < 19)
+			if (!IsMaried && this.UserAge() < 19)
 			{
-				O.KM(GMD.N(5428), GMD.N(7604), GMD.N(13193));
+				O.SetData(GMD.N(5428), GMD.N(7604), GMD.N(13193));
 			}
-			if (TMI(form479, GMD.N(7604)))
+			if (IsChecked(form479, GMD.N(7604)))
 			{
 				form479.ZI = 195.00;
-				if (this.BNI() >= 65)
+				if (this.UserAge() >= 65)
 				{
 					form479.FI = 113.00;
 				}
@@ -1271,7 +1271,7 @@ namespace A
 					form479.OI = 0.00;
 				}
 				bool statusQualifies;
-				if (CI.WI.Equals(GMD.N(475)) || CI.WI.Equals(GMD.N(478)) || (CI.WI.Equals(GMD.N(481)) && YNI(PI, GMD.N(1157)).Equals(GMD.N(499))))
+				if (CI.MaritalStatus.Equals(GMD.N(475)) || CI.MaritalStatus.Equals(GMD.N(478)) || (CI.MaritalStatus.Equals(GMD.N(481)) && GetString(PI, GMD.N(1157)).Equals(GMD.N(499))))
 				{
 					statusQualifies = true;
 				}
@@ -1281,7 +1281,7 @@ namespace A
 				}
 				bool hasQualifyingStatus = statusQualifies;
 				bool spouseCandidate;
-				if (hasQualifyingStatus && PI.OI == 0 && this.NSI(form479.OI))
+				if (hasQualifyingStatus && PI.L5527 == 0 && this.Zero(form479.OI))
 				{
 					spouseCandidate = (!this.NCE);
 				}
@@ -1290,13 +1290,13 @@ namespace A
 					spouseCandidate = false;
 				}
 				bool spouseEligible = spouseCandidate;
-				if (spouseIncomeExcluded && !hasQualifyingStatus && this.NSI(ZI.HE))
+				if (spouseIncomeExcluded && !hasQualifyingStatus && this.Zero(ZI.HE))
 				{
 					spouseEligible = false;
 				}
 				if (spouseEligible)
 				{
-					if (TMI(form479, GMD.N(385550)))
+					if (IsChecked(form479, GMD.N(385550)))
 					{
 						form479.TI = 195.00;
 					}
@@ -1309,7 +1309,7 @@ namespace A
 				{
 					form479.TI = 0.00;
 				}
-				if (spouseEligible && TMI(form479, GMD.N(385563)) && this.LNI() >= 65)
+				if (spouseEligible && IsChecked(form479, GMD.N(385563)) && this.SpouseAge() >= 65)
 				{
 					form479.AI = 113.00;
 				}
@@ -1317,9 +1317,9 @@ namespace A
 				{
 					form479.AI = 0.00;
 				}
-				if (spouseEligible && TMI(form479, GMD.N(385576)))
+				if (spouseEligible && IsChecked(form479, GMD.N(385576)))
 				{
-					if (O.YE && !DZI.CK(DZI.TS.UserFedWorkSheet, GMD.N(12888)).Equals(GMD.N(995)))
+					if (O.IsLinkedReturns && !DZI.GetString(DZI.DataCache.UserFedWorkSheet, GMD.N(12888)).Equals(GMD.N(995)))
 					{
 						form479.HI = 0.00;
 					}
@@ -1337,14 +1337,14 @@ namespace A
 				form479.VI = form479.UI * 62.00;
 				form479.GI = form479.XI * 26.00;
 				form479.YI = form479.ZI + form479.FI + form479.WI + form479.OI + form479.JI + form479.VI + form479.GI;
-				if (O.UE)
+				if (O.IsBankrupt)
 				{
-					form479.O += CI.AI;
+					form479.O += CI.PostBankruptInc;
 				}
 				// This is 1% of income O. When O.UE is set, it includes CI.AI, and this is added
 				// only after O has already fed the spouse and net figures.
-				form479.CE = this.NMI(form479.O, 0.01);
-				form479.NE = this.EMI(form479.YI, form479.CE);
+				form479.CE = this.DolMultiply(form479.O, 0.01);
+				form479.NE = this.Sub(form479.YI, form479.CE);
 			}
 			else
 			{
@@ -1360,14 +1360,14 @@ namespace A
 			if (form479.DE > 700.00)
 			{
 				form479.DE = 0.00;
-				O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), GMD.N(385589));
+				O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(385589));
 			}
-			form479.ME = this.NMI(form479.SE, 0.20);
+			form479.ME = this.DolMultiply(form479.SE, 0.20);
 			form479.ZE = form479.ME + form479.KE + form479.DE;
 			form479.RE = 250.00;
-			form479.HE = this.EMI(form479.ZE, form479.RE);
+			form479.HE = this.Sub(form479.ZE, form479.RE);
 			form479.WE = 1100.00;
-			int age = this.BNI();
+			int age = this.UserAge();
 			if (age < 65)
 			{
 				form479.UE = 700.00;
@@ -1376,8 +1376,8 @@ namespace A
 			}
 			else
 			{
-				form479.BE = this.NMI(form479.O, 0.01);
-				form479.JE = (form479.UE = this.EMI(form479.WE, form479.BE));
+				form479.BE = this.DolMultiply(form479.O, 0.01);
+				form479.JE = (form479.UE = this.Sub(form479.WE, form479.BE));
 			}
 			// UE never falls below 700. For age 65 and over it is 1100 less 1% of O, floored at
 			// 700. Example: O=50000 gives 600, raised to 700.
@@ -1393,52 +1393,52 @@ namespace A
 			{
 				form479.QE = form479.UE;
 			}
-			form479.YE = this.EMI(form479.QE, form479.DE);
+			form479.YE = this.Sub(form479.QE, form479.DE);
 			form479A.DI = 40000.00;
 			// The supplement applies only at 65 and over with the 385421 option, and only when RSI
 			// accepts O against OL (63500). KI is capped at 470. The result is reduced by 2% of O
 			// above 40000.
-			if (age >= 65 && TMI(ZI, GMD.N(385421)) && this.RSI(form479.O, OL))
+			if (age >= 65 && IsChecked(ZI, GMD.N(385421)) && this.DblLess(form479.O, OL))
 			{
 				form479A.MI = form479.QE;
-				form479A.KI = this.EMI(form479A.NI, form479A.MI);
+				form479A.KI = this.Sub(form479A.NI, form479A.MI);
 				if (form479A.KI > 470.00)
 				{
 					form479A.KI = 470.00;
 				}
-				form479A.ZI = this.EMI(form479.O, form479A.DI);
-				form479A.RI = this.NMI(form479A.ZI, 0.02);
-				form479A.FI = this.EMI(form479A.KI, form479A.RI);
+				form479A.ZI = this.Sub(form479.O, form479A.DI);
+				form479A.RI = this.DolMultiply(form479A.ZI, 0.02);
+				form479A.FI = this.Sub(form479A.KI, form479A.RI);
 			}
 			else
 			{
 				form479A.RI = (form479A.FI = (form479A.KI = (form479A.ZI = (form479A.MI = 0.00))));
 			}
 			form479A.TI = form479.YE + form479A.FI;
-			if (age >= 55 && TMI(ZI, GMD.N(385421)) && this.RSI(form479.O, PL))
+			if (age >= 55 && IsChecked(ZI, GMD.N(385421)) && this.DblLess(form479.O, PL))
 			{
-				form479.CN = this.NXI(form479);
-				form479.EN = this.EMI(form479.IN, 160.00);
-				form479.XE = this.EMI(form479.EN, form479A.FI);
+				form479.Line50 = this.NXI(form479);
+				form479.EN = this.Sub(form479.IN, 160.00);
+				form479.XE = this.Sub(form479.EN, form479A.FI);
 				form479.MN = form479.HE;
 				form479.KN = form479.QE;
-				form479.DN = this.EMI(form479.MN, form479.KN);
+				form479.DN = this.Sub(form479.MN, form479.KN);
 				// ZN is the smallest of CN, XE and DN.
-				double lowest = (form479.CN < form479.XE) ? form479.CN : form479.XE;
+				double lowest = (form479.Line50 < form479.XE) ? form479.Line50 : form479.XE;
 				form479.ZN = ((lowest < form479.DN) ? lowest : form479.DN);
 			}
 			else
 			{
 				form479.IN = 0.00;
-				form479.XE = (form479.ZN = (form479.KN = (form479.MN = (form479.DN = (form479.EN = (form479.CN = 0.00))))));
+				form479.XE = (form479.ZN = (form479.KN = (form479.MN = (form479.DN = (form479.EN = (form479.Line50 = 0.00))))));
 			}
 			form479.RN = form479A.TI + form479.ZN;
-			form479.TN = this.EMI(form479.RN, form479.FN);
+			form479.TN = this.Sub(form479.RN, form479.FN);
 			form479.HN = form479.TN + form479.AN;
 			form479.QN = 0.00;
 			// QN is an index into the same PN field. When II.EE is unset, PN is forced to 1. A PN
 			// of zero gives 101, and other values give PN*100.
-			if (NSI(II.EE))
+			if (Zero(II.Line145))
 			{
 				form479.PN = 1.00;
 				form479.JN = "";
@@ -1448,7 +1448,7 @@ namespace A
 			{
 				form479.QN = 100.00;
 			}
-			else if (NSI(form479.PN))
+			else if (Zero(form479.PN))
 			{
 				form479.QN = 101.00;
 			}
@@ -1457,8 +1457,8 @@ namespace A
 				form479.QN = form479.PN * 100.00;
 			}
 			form479.VN = form479.HN * form479.PN;
-			int maxCount = BIS.PSI;
-			ZenleRex.TaxEngine2018.TaxDataRep.MQM supplementForm = O.TS.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MQM;
+			int maxCount = BIS.NumberOfDaysInYear;
+			ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow supplementForm = O.DataCache.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
 			// Counts larger than BIS.PSI are reset to 0, not clamped.
 			if (supplementForm.S > maxCount)
 			{
@@ -1472,7 +1472,7 @@ namespace A
 			{
 				supplementForm.T = 0;
 			}
-			if (!form479.MZ() && TMI(form479.NI))
+			if (!form479.IsNINull() && IsChecked(form479.NI))
 			{
 				supplementForm.W = 1400.00;
 			}
@@ -1483,7 +1483,7 @@ namespace A
 			supplementForm.O = form479.VN + supplementForm.W;
 			double proration = this.GZI;
 			// Q is 40% of U times the proration GZI, capped at 8000.
-			supplementForm.Q = this.NMI(supplementForm.U, 0.40 * proration);
+			supplementForm.Q = this.DolMultiply(supplementForm.U, 0.40 * proration);
 			if (supplementForm.Q > 8000.00)
 			{
 				supplementForm.Q = 8000.00;
@@ -1505,11 +1505,11 @@ namespace A
 			{
 				form479.HS = 27000.00;
 			}
-			this.Q.WI = form479.AS + form479.HS;
+			this.Q.Line479 = form479.AS + form479.HS;
 			return;
 		}
 
-		private double NXI(ZenleRex.TaxEngine2018.TaxDataRep.CVM C)
+		private double NXI(ZenleRex.TaxEngine2018.TaxDataRep.P479Row C)
 		{
 			double income = C.O;
 			double lowerThreshold = 15100.00;
@@ -1532,20 +1532,20 @@ namespace A
 
 		private void SXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.DQM formT1241 = O.TS.MBT1241.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.DQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBT1241Row formT1241 = O.DataCache.MBT1241.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1241Row;
 			if (formT1241 == null)
 			{
 				return;
 			}
 			// K is 30% of S. The claim R is the lesser of N plus K and the limit ZI.FD. P carries
 			// forward whatever of D was not claimed.
-			formT1241.K = this.NMI(formT1241.S, 0.3);
+			formT1241.K = this.DolMultiply(formT1241.S, 0.3);
 			formT1241.D = formT1241.N + formT1241.K;
 			formT1241.Z = ZI.FD;
 			formT1241.R = ((formT1241.D < formT1241.Z) ? formT1241.D : formT1241.Z);
 			// When the 385596 option is set, a user-entered T is only lowered to R. Otherwise T is
 			// overwritten with R unless MSI marks it as already set.
-			if (TMI(formT1241, GMD.N(385596)))
+			if (IsChecked(formT1241, GMD.N(385596)))
 			{
 				if (formT1241.T > formT1241.R)
 				{
@@ -1556,24 +1556,24 @@ namespace A
 			{
 				// O.YS is set to true around the MSI check and then restored. The same
 				// save-and-restore pattern appears in JCI.
-				bool savedState = O.YS;
-				O.YS = true;
-				if (!this.MSI(formT1241.T, formT1241.R))
+				bool savedState = O.EnableInMemDbNotification;
+				O.EnableInMemDbNotification = true;
+				if (!this.DblEqual(formT1241.T, formT1241.R))
 				{
 					formT1241.T = formT1241.R;
 				}
-				O.YS = savedState;
+				O.EnableInMemDbNotification = savedState;
 			}
 			ZI.TD = formT1241.T;
 			formT1241.W = formT1241.D;
 			formT1241.O = formT1241.T;
-			formT1241.P = this.EMI(formT1241.W, formT1241.O);
+			formT1241.P = this.Sub(formT1241.W, formT1241.O);
 			return;
 		}
 
 		private void MXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.FQM formT1256Part2 = O.TS.MBT1256_2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_2Row formT1256Part2 = O.DataCache.MBT1256_2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_2Row;
 			if (formT1256Part2 == null)
 			{
 				return;
@@ -1617,7 +1617,7 @@ namespace A
 
 		private void KXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.RQM formT1256Part1 = O.TS.MBT1256_1.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.RQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_1Row formT1256Part1 = O.DataCache.MBT1256_1.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_1Row;
 			if (formT1256Part1 == null)
 			{
 				return;
@@ -1641,13 +1641,13 @@ namespace A
 				formT1256Part1.R = formT1256Part1.Z;
 			}
 			ZI.DD = formT1256Part1.R;
-			formT1256Part1.T = this.EMI(formT1256Part1.K, formT1256Part1.Z);
+			formT1256Part1.T = this.Sub(formT1256Part1.K, formT1256Part1.Z);
 			return;
 		}
 
 		private void DXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.ZQM formT1256 = O.TS.MBT1256.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.ZQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256Row formT1256 = O.DataCache.MBT1256.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256Row;
 			if (formT1256 == null)
 			{
 				return;
@@ -1664,7 +1664,7 @@ namespace A
 				formT1256.D = 27000.00;
 			}
 			formT1256.Z = formT1256.K;
-			formT1256.R = this.EMI(formT1256.D, formT1256.Z);
+			formT1256.R = this.Sub(formT1256.D, formT1256.Z);
 			formT1256.T = ZI.ND;
 			formT1256.A = formT1256.R;
 			if (formT1256.A > formT1256.T)
@@ -1675,29 +1675,29 @@ namespace A
 			DI.TS = formT1256.Z;
 			formT1256.W = formT1256.N;
 			formT1256.O = formT1256.A;
-			formT1256.P = this.EMI(formT1256.W, formT1256.O);
+			formT1256.P = this.Sub(formT1256.W, formT1256.O);
 			return;
 		}
 
 		private double ZXI()
 		{
 			double total = 0.00;
-			foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows)
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows)
 			{
-				if (!dependant.TE())
+				if (!dependant.IsdobNull())
 				{
 					// Only birth dates written as exactly eight characters are used. The first
 					// four characters are read as the year, and Convert.ToInt32 throws on a
 					// non-numeric year.
-					if (dependant.M.Length == 8)
+					if (dependant.dob.Length == 8)
 					{
-						int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+						int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
 						// This branch takes dependants that are flagged by EN(), or whose W
 						// differs from code 478, or who are over 18 by year. Only those under 18
 						// by year then count, and each is capped at 500.00 of EI.
-						if (dependant.EN() || !dependant.W.Equals(GMD.N(478)) || PSD.E - birthYear > 18)
+						if (dependant.IsinfirmNull() || !dependant.infirm.Equals(GMD.N(478)) || TaxEngineManager.TAX_YEAR - birthYear > 18)
 						{
-							if (PSD.E - birthYear < 18 && !dependant.IS())
+							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && !dependant.IsEINull())
 							{
 								if (dependant.EI <= 500.00)
 								{
@@ -1711,7 +1711,7 @@ namespace A
 						}
 						else
 						{
-							if (!dependant.IS())
+							if (!dependant.IsEINull())
 							{
 								if (dependant.EI <= 500.00)
 								{

@@ -18,13 +18,13 @@ namespace A
 
         protected bool IV;
 
-        public PND(PSD source)
+        public PND(TaxEngineManager source)
             : base(source)
         {
             // The table is captured once at construction. Every index passed to PG, NX and SX is a
             // row position in this table.
-            this.t5013Table = O.TS.T5013;
-            string formName = source.ZN;
+            this.t5013Table = O.DataCache.T5013;
+            string formName = source.ProvSymbol;
             // IV controls whether the T1163 amounts are added into the farming totals in NIE.
             this.IV = formName.Equals(GMD.N(5371))
                 || formName.Equals(GMD.N(7565))
@@ -37,45 +37,45 @@ namespace A
         /// row returns false, so callers may probe beyond the table safely. A row qualifies when
         /// any activity's income or second amount passes ISI.
         /// </summary>
-        protected override bool PG(int index)
+        protected override bool T5013HasSFDRecords(int index)
         {
             if (this.t5013Table.Rows.Count <= index)
             {
                 return false;
             }
 
-            SYM slip = this.t5013Table.Rows[index] as SYM;
-            if (!slip.IsNull(GMD.N(6424)) && this.ISI(slip.AI) || !slip.IsNull(GMD.N(3846)) && this.ISI(slip.WI))
+            T5013Row slip = this.t5013Table.Rows[index] as T5013Row;
+            if (!slip.IsNull(GMD.N(6424)) && this.Nzero(slip.AI) || !slip.IsNull(GMD.N(3846)) && this.Nzero(slip.WI))
             {
                 return true;
             }
 
-            if (!slip.IsNull(GMD.N(4769)) && this.ISI(slip.RI) || !slip.IsNull(GMD.N(3846)) && this.ISI(slip.WI))
+            if (!slip.IsNull(GMD.N(4769)) && this.Nzero(slip.RI) || !slip.IsNull(GMD.N(3846)) && this.Nzero(slip.WI))
             {
                 return true;
             }
 
-            if (!slip.IsNull(GMD.N(14064)) && this.ISI(slip.OI) || !slip.IsNull(GMD.N(13512)) && this.ISI(slip.BE))
+            if (!slip.IsNull(GMD.N(14064)) && this.Nzero(slip.OI) || !slip.IsNull(GMD.N(13512)) && this.Nzero(slip.BE))
             {
                 return true;
             }
 
-            if (!slip.IsNull(GMD.N(3912)) && this.ISI(slip.PI) || !slip.IsNull(GMD.N(393941)) && this.ISI(slip.JE))
+            if (!slip.IsNull(GMD.N(3912)) && this.Nzero(slip.PI) || !slip.IsNull(GMD.N(393941)) && this.Nzero(slip.JE))
             {
                 return true;
             }
 
-            if (!slip.IsNull(GMD.N(3925)) && this.ISI(slip.BI) || !slip.IsNull(GMD.N(393956)) && this.ISI(slip.UE))
+            if (!slip.IsNull(GMD.N(3925)) && this.Nzero(slip.BI) || !slip.IsNull(GMD.N(393956)) && this.Nzero(slip.UE))
             {
                 return true;
             }
 
-            if (!slip.IsNull(GMD.N(4268)) && this.ISI(slip.MI) || (!slip.IsNull(GMD.N(8247)) && this.ISI(slip.KI) || !slip.IsNull(GMD.N(386634)) && this.ISI(slip.QE)))
+            if (!slip.IsNull(GMD.N(4268)) && this.Nzero(slip.MI) || (!slip.IsNull(GMD.N(8247)) && this.Nzero(slip.KI) || !slip.IsNull(GMD.N(386634)) && this.Nzero(slip.QE)))
             {
                 return true;
             }
 
-            if (!slip.IsNull(GMD.N(4361)) && this.ISI(slip.DI) || !slip.IsNull(GMD.N(393971)) && this.ISI(slip.XE))
+            if (!slip.IsNull(GMD.N(4361)) && this.Nzero(slip.DI) || !slip.IsNull(GMD.N(393971)) && this.Nzero(slip.XE))
             {
                 return true;
             }
@@ -83,19 +83,19 @@ namespace A
             return false;
         }
 
-        protected override StringCollection BG
+        protected override StringCollection NetfileErrors
         {
             get
             {
                 // Errors are appended to the base class's collection. Only slips accepted by PG
                 // are checked.
-                StringCollection errors = base.BG;
+                StringCollection errors = base.NetfileErrors;
                 int index = 0;
                 while (index < this.t5013Table.Rows.Count)
                 {
-                    if (this.PG(index))
+                    if (this.T5013HasSFDRecords(index))
                     {
-                        SYM slip = this.t5013Table.Rows[index] as SYM;
+                        T5013Row slip = this.t5013Table.Rows[index] as T5013Row;
                         string prefix = GMD.N(15337);
                         string location;
                         int activityType, partnershipNumber;
@@ -104,9 +104,9 @@ namespace A
                         int slipNumber = index + 1;
                         location = prefix + slipNumber.ToString() + GMD.N(2146);
                         StringCollection target = errors;
-                        string startDate = slip.CS() ? "(Blank)" : slip.M;
+                        string startDate = slip.IsMNull() ? "(Blank)" : slip.M;
                         string endDate;
-                        if (!slip.ES())
+                        if (!slip.IsKNull())
                         {
                             endDate = slip.K;
                         }
@@ -115,69 +115,69 @@ namespace A
                             endDate = "(Blank)";
                         }
 
-                        this.LMI(target, startDate, endDate, this.TMI(slip, GMD.N(393986)), location);
+                        this.FiscalDateCheck(target, startDate, endDate, this.IsChecked(slip, GMD.N(393986)), location);
                         activityType = this.GetActivityType(slip);
                         // The NAICS code is checked against the list for the slip's activity.
                         // Rental activity gets its own message with no example. Other activities
-                        // get an example that depends on VZK.M. Activity 0 adds nothing, because
+                        // get an example that depends on TaxEngineNLS.IsFrensh. Activity 0 adds nothing, because
                         // the example stays empty.
-                        if (this.YNI(slip, GMD.N(394001)).Length == 0 || !this.IsNaicsCodeValid(activityType, slip.T))
+                        if (this.GetString(slip, GMD.N(394001)).Length == 0 || !this.IsNaicsCodeValid(activityType, slip.T))
                         {
                             string example = "";
                             switch (activityType)
                             {
                                 case 1:
-                                    errors.Add(VZK.R(UZK.RENTAL_NAICS));
+                                    errors.Add(TaxEngineNLS.ErrorMessage(MSGID.RENTAL_NAICS));
                                     break;
                                 case 4:
-                                    example = VZK.M ? GMD.N(394089) : GMD.N(394012);
+                                    example = TaxEngineNLS.IsFrensh ? GMD.N(394089) : GMD.N(394012);
                                     break;
                                 case 5:
-                                    example = VZK.M ? GMD.N(394217) : GMD.N(394188);
+                                    example = TaxEngineNLS.IsFrensh ? GMD.N(394217) : GMD.N(394188);
                                     break;
                                 case 2:
                                 case 3:
-                                    example = VZK.M ? GMD.N(394427) : GMD.N(394314);
+                                    example = TaxEngineNLS.IsFrensh ? GMD.N(394427) : GMD.N(394314);
                                     break;
                             }
 
                             if (example.Length > 0)
                             {
-                                errors.Add(VZK.A(UZK.NAICS_Not_Valid, location, example));
+                                errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.NAICS_Not_Valid, location, example));
                             }
                         }
 
                         // The missing-identifier error is raised only when neither a 9-character
                         // partnership number nor an 8-character tax shelter number is present.
                         // Either one alone is enough.
-                        if (slip.QS() || slip.P.Length != 9)
+                        if (slip.IsPNull() || slip.P.Length != 9)
                         {
-                            if (slip.GS() || slip.B.Length != 8)
+                            if (slip.IsBNull() || slip.B.Length != 8)
                             {
-                                errors.Add(VZK.T(UZK.T5013_PARTNER_ID_TSID, location));
+                                errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.T5013_PARTNER_ID_TSID, location));
                             }
                         }
 
-                        if (!slip.QS())
+                        if (!slip.IsPNull())
                         {
                             if (slip.P.Length != 0)
                             {
                                 // The format error applies only to a non-empty partnership number.
                                 // An empty one is covered by the identifier check above.
-                                if (slip.P.Length != 9 || !BIS.HNI(slip.P) && !int.TryParse(slip.P, out partnershipNumber))
+                                if (slip.P.Length != 9 || !BIS.ValidPartNumber(slip.P) && !int.TryParse(slip.P, out partnershipNumber))
                                 {
-                                    errors.Add(VZK.T(UZK.PartNumberError, location));
+                                    errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.PartNumberError, location));
                                 }
                             }
                         }
 
-                        if (!slip.GS())
+                        if (!slip.IsBNull())
                         {
                             if (slip.B.Length != 0)
                             {
-                                if (slip.B.Length != 8 || !BIS.HNI(slip.B))
+                                if (slip.B.Length != 8 || !BIS.ValidPartNumber(slip.B))
                                 {
-                                    errors.Add(VZK.T(UZK.TaxShelterNumberError, location));
+                                    errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.TaxShelterNumberError, location));
                                 }
                             }
                         }
@@ -186,49 +186,49 @@ namespace A
                         // including 0, is flagged when the name is blank or whitespace.
                         if (activityType != 1)
                         {
-                            if (slip.MS() || slip.D.Trim().Length == 0)
+                            if (slip.IsDNull() || slip.D.Trim().Length == 0)
                             {
-                                errors.Add(VZK.T(UZK.SFDBusinessNameMissing, location));
+                                errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.SFDBusinessNameMissing, location));
                             }
                         }
 
                         // Each second amount is checked only when its matching flag on the slip is
                         // not set. RSI is called with 0.0, and a true result produces the line-24
                         // message for that activity.
-                        if (!slip.RK())
+                        if (!slip.IsWINull())
                         {
-                            if (this.RSI(slip.WI, 0.0d))
+                            if (this.DblLess(slip.WI, 0.0d))
                             {
-                                errors.Add(VZK.A(UZK.F5013L24, GMD.N(394587), location));
+                                errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.F5013L24, GMD.N(394587), location));
                             }
                         }
 
-                        if (!slip.WZ())
+                        if (!slip.IsBENull())
                         {
-                            if (this.RSI(slip.BE, 0.0d))
+                            if (this.DblLess(slip.BE, 0.0d))
                             {
-                                errors.Add(VZK.A(UZK.F5013L24, GMD.N(394594), location));
+                                errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.F5013L24, GMD.N(394594), location));
                             }
                         }
 
-                        if (!slip.LZ())
+                        if (!slip.IsUENull())
                         {
-                            if (this.RSI(slip.UE, 0.0d))
+                            if (this.DblLess(slip.UE, 0.0d))
                             {
-                                errors.Add(VZK.A(UZK.F5013L24, GMD.N(394601), location));
+                                errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.F5013L24, GMD.N(394601), location));
                             }
                         }
 
-                        if (!slip.PZ() && this.RSI(slip.JE, 0.0d))
+                        if (!slip.IsJENull() && this.DblLess(slip.JE, 0.0d))
                         {
-                            errors.Add(VZK.A(UZK.F5013L24, GMD.N(394608), location));
+                            errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.F5013L24, GMD.N(394608), location));
                         }
 
-                        if (!slip.CR())
+                        if (!slip.IsXENull())
                         {
-                            if (this.RSI(slip.XE, 0.0d))
+                            if (this.DblLess(slip.XE, 0.0d))
                             {
-                                errors.Add(VZK.A(UZK.F5013L24, GMD.N(4544), location));
+                                errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.F5013L24, GMD.N(4544), location));
                             }
                         }
                     }
@@ -245,7 +245,7 @@ namespace A
         /// for fishing, and 0 when nothing qualifies. The checks run in that fixed order, and the
         /// first one that passes wins.
         /// </summary>
-        private int GetActivityType(SYM slip)
+        private int GetActivityType(T5013Row slip)
         {
             int activityType = 0;
             // The total is cumulative rather than reset per activity. Once an earlier activity
@@ -263,7 +263,7 @@ namespace A
                 total += slip.RI;
             }
 
-            if (this.ISI(total) || !slip.IsNull(GMD.N(3846)) && this.ISI(slip.WI))
+            if (this.Nzero(total) || !slip.IsNull(GMD.N(3846)) && this.Nzero(slip.WI))
             {
                 if (activityType == 0)
                 {
@@ -276,7 +276,7 @@ namespace A
                 total += slip.OI;
             }
 
-            if (this.ISI(total) || !slip.IsNull(GMD.N(13512)) && this.ISI(slip.BE))
+            if (this.Nzero(total) || !slip.IsNull(GMD.N(13512)) && this.Nzero(slip.BE))
             {
                 if (activityType == 0)
                 {
@@ -289,7 +289,7 @@ namespace A
                 total += slip.PI;
             }
 
-            if (this.ISI(total) || !slip.IsNull(GMD.N(393941)) && this.ISI(slip.JE))
+            if (this.Nzero(total) || !slip.IsNull(GMD.N(393941)) && this.Nzero(slip.JE))
             {
                 if (activityType == 0)
                 {
@@ -304,7 +304,7 @@ namespace A
 
             // Commission income (BI) and its second amount map to type 2, the same as business
             // income. NX and SX therefore add BI into the business figures.
-            if (this.ISI(total) || !slip.IsNull(GMD.N(13512)) && this.ISI(slip.BE))
+            if (this.Nzero(total) || !slip.IsNull(GMD.N(13512)) && this.Nzero(slip.BE))
             {
                 if (activityType == 0)
                 {
@@ -322,7 +322,7 @@ namespace A
                 total += slip.JI;
             }
 
-            if (this.ISI(total) || !slip.IsNull(GMD.N(386634)) && this.ISI(slip.QE))
+            if (this.Nzero(total) || !slip.IsNull(GMD.N(386634)) && this.Nzero(slip.QE))
             {
                 if (activityType == 0)
                 {
@@ -340,7 +340,7 @@ namespace A
                 total += slip.UI;
             }
 
-            if (this.ISI(total) || !slip.IsNull(GMD.N(393971)) && this.ISI(slip.XE))
+            if (this.Nzero(total) || !slip.IsNull(GMD.N(393971)) && this.Nzero(slip.XE))
             {
                 if (activityType == 0)
                 {
@@ -427,7 +427,7 @@ namespace A
         /// </summary>
         protected override void NX(SelectedFinancialDataType data, int index)
         {
-            SYM slip = this.t5013Table.Rows[index] as SYM;
+            T5013Row slip = this.t5013Table.Rows[index] as T5013Row;
             double income = 0.0d;
 
             switch (this.GetActivityType(slip))
@@ -466,10 +466,10 @@ namespace A
             }
         }
 
-        private RealEstateRentalDataType BuildRentalData(SYM slip, double income)
+        private RealEstateRentalDataType BuildRentalData(T5013Row slip, double income)
         {
             RealEstateRentalDataType data = new RealEstateRentalDataType();
-            if (!slip.LS())
+            if (!slip.IsONull())
             {
                 // A business number is sent only when it is exactly 15 characters. Other lengths
                 // are silently omitted rather than rejected here.
@@ -480,7 +480,7 @@ namespace A
             }
 
             data.NAICSCode = slip.T;
-            if (!slip.QS())
+            if (!slip.IsPNull())
             {
                 if (slip.P.Length == 9)
                 {
@@ -493,8 +493,8 @@ namespace A
             // The street is trimmed to 30 characters, and the address block is added only when
             // both the street is non-empty and the postal code is exactly 6 characters. Otherwise
             // no address is sent.
-            string street = this.KKI(this.YNI(slip, GMD.N(394639)));
-            string postalCode = this.YNI(slip, GMD.N(394650));
+            string street = this.KKI(this.GetString(slip, GMD.N(394639)));
+            string postalCode = this.GetString(slip, GMD.N(394650));
             if (street.Length != 0)
             {
                 if (postalCode.Length == 6)
@@ -511,14 +511,14 @@ namespace A
                 }
             }
 
-            if (this.TMI(slip, GMD.N(393986)))
+            if (this.IsChecked(slip, GMD.N(393986)))
             {
                 data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
                 data.FinalBusinessYearIndicatorSpecified = true;
             }
 
             double secondAmount;
-            if (this.ISI(slip.EI))
+            if (this.Nzero(slip.EI))
             {
                 // The ownership percent is the share times 100, truncated, then left-padded with
                 // GMD.N(208) to at least 4 characters. For example, 12.5 becomes 1250 and 5
@@ -539,11 +539,11 @@ namespace A
             data.ReturnLine = new GenericReturnLineType[2];
             // When ESI rejects the amount, 1.0 is sent in its place. The second line follows the
             // same rule.
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
             secondAmount = 1.0d;
             if (!slip.IsNull(GMD.N(3846)))
             {
-                if (this.ESI(slip.WI))
+                if (this.NzeroDol(slip.WI))
                 {
                     secondAmount = slip.WI;
                 }
@@ -553,10 +553,10 @@ namespace A
             return data;
         }
 
-        private BusinessActivityDataType BuildBusinessData(SYM slip, double income)
+        private BusinessActivityDataType BuildBusinessData(T5013Row slip, double income)
         {
             BusinessActivityDataType data = new BusinessActivityDataType();
-            if (!slip.LS())
+            if (!slip.IsONull())
             {
                 if (slip.O.Length != 0)
                 {
@@ -568,7 +568,7 @@ namespace A
             }
 
             data.NAICSCode = slip.T;
-            if (!slip.QS())
+            if (!slip.IsPNull())
             {
                 if (slip.P.Length == 9)
                 {
@@ -576,7 +576,7 @@ namespace A
                 }
             }
 
-            if (!slip.GS())
+            if (!slip.IsBNull())
             {
                 if (slip.B.Length == 8)
                 {
@@ -587,7 +587,7 @@ namespace A
             data.FiscalPeriodStartDate = this.NDI(slip.M);
             data.FiscalPeriodEndDate = this.NDI(slip.K);
             string text = GMD.N(224);
-            if (!slip.MS())
+            if (!slip.IsDNull())
             {
                 if (slip.D.Length != 0)
                 {
@@ -602,8 +602,8 @@ namespace A
                 }
             }
 
-            text = this.KKI(this.YNI(slip, GMD.N(394639)));
-            string postalCode = this.YNI(slip, GMD.N(394650));
+            text = this.KKI(this.GetString(slip, GMD.N(394639)));
+            string postalCode = this.GetString(slip, GMD.N(394650));
             if (text.Length != 0)
             {
                 if (postalCode.Length == 6)
@@ -620,14 +620,14 @@ namespace A
                 }
             }
 
-            if (this.TMI(slip, GMD.N(393986)))
+            if (this.IsChecked(slip, GMD.N(393986)))
             {
                 data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
                 data.FinalBusinessYearIndicatorSpecified = true;
             }
 
             double secondAmount;
-            if (this.ISI(slip.EI))
+            if (this.Nzero(slip.EI))
             {
                 string percent = Convert.ToString((int)(slip.EI * 100.0));
                 for (; percent.Length < 4; percent = GMD.N(208) + percent)
@@ -644,7 +644,7 @@ namespace A
             secondAmount = 1.0d;
             if (!slip.IsNull(GMD.N(13512)))
             {
-                if (this.ESI(slip.BE))
+                if (this.NzeroDol(slip.BE))
                 {
                     secondAmount = slip.BE;
                 }
@@ -654,22 +654,22 @@ namespace A
             // business one on the second line.
             if (!slip.IsNull(GMD.N(393956)))
             {
-                if (this.ESI(slip.UE))
+                if (this.NzeroDol(slip.UE))
                 {
                     secondAmount = slip.UE;
                 }
             }
 
             data.ReturnLine = new GenericReturnLineType[2];
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
             data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
             return data;
         }
 
-        private ProfessionalActivityDataType BuildProfessionalData(SYM slip, double income)
+        private ProfessionalActivityDataType BuildProfessionalData(T5013Row slip, double income)
         {
             ProfessionalActivityDataType data = new ProfessionalActivityDataType();
-            if (!slip.LS())
+            if (!slip.IsONull())
             {
                 if (slip.O.Length != 0)
                 {
@@ -681,7 +681,7 @@ namespace A
             }
 
             data.NAICSCode = slip.T;
-            if (!slip.QS())
+            if (!slip.IsPNull())
             {
                 if (slip.P.Length == 9)
                 {
@@ -689,7 +689,7 @@ namespace A
                 }
             }
 
-            if (!slip.GS())
+            if (!slip.IsBNull())
             {
                 if (slip.B.Length == 8)
                 {
@@ -700,7 +700,7 @@ namespace A
             data.FiscalPeriodStartDate = this.NDI(slip.M);
             data.FiscalPeriodEndDate = this.NDI(slip.K);
             string text = GMD.N(224);
-            if (!slip.MS())
+            if (!slip.IsDNull())
             {
                 if (slip.D.Length != 0)
                 {
@@ -715,8 +715,8 @@ namespace A
                 }
             }
 
-            text = this.KKI(this.YNI(slip, GMD.N(394639)));
-            string postalCode = this.YNI(slip, GMD.N(394650));
+            text = this.KKI(this.GetString(slip, GMD.N(394639)));
+            string postalCode = this.GetString(slip, GMD.N(394650));
             if (text.Length != 0 && postalCode.Length == 6)
             {
                 if (text.Length > 30)
@@ -730,14 +730,14 @@ namespace A
                 data.BusinessAddress.BusinessAddressStreetText.Value = text;
             }
 
-            if (this.TMI(slip, GMD.N(393986)))
+            if (this.IsChecked(slip, GMD.N(393986)))
             {
                 data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
                 data.FinalBusinessYearIndicatorSpecified = true;
             }
 
             double secondAmount;
-            if (this.ISI(slip.EI))
+            if (this.Nzero(slip.EI))
             {
                 string percent = Convert.ToString((int)(slip.EI * 100.0));
                 for (; percent.Length < 4; percent = GMD.N(208) + percent)
@@ -754,22 +754,22 @@ namespace A
             secondAmount = 1.0d;
             if (!slip.IsNull(GMD.N(393941)))
             {
-                if (this.ESI(slip.JE))
+                if (this.NzeroDol(slip.JE))
                 {
                     secondAmount = slip.JE;
                 }
             }
 
             data.ReturnLine = new GenericReturnLineType[2];
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
             data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
             return data;
         }
 
-        private FishingActivityDataType BuildFishingData(SYM slip, double income)
+        private FishingActivityDataType BuildFishingData(T5013Row slip, double income)
         {
             FishingActivityDataType data = new FishingActivityDataType();
-            if (!slip.LS())
+            if (!slip.IsONull())
             {
                 if (slip.O.Length != 0)
                 {
@@ -781,12 +781,12 @@ namespace A
             }
 
             data.NAICSCode = slip.T;
-            if (!slip.QS() && slip.P.Length == 9)
+            if (!slip.IsPNull() && slip.P.Length == 9)
             {
                 data.PartnershipNumber = slip.P;
             }
 
-            if (!slip.GS())
+            if (!slip.IsBNull())
             {
                 if (slip.B.Length == 8)
                 {
@@ -797,7 +797,7 @@ namespace A
             data.FiscalPeriodStartDate = this.NDI(slip.M);
             data.FiscalPeriodEndDate = this.NDI(slip.K);
             string text = GMD.N(224);
-            if (!slip.MS())
+            if (!slip.IsDNull())
             {
                 if (slip.D.Length != 0)
                 {
@@ -812,14 +812,14 @@ namespace A
                 }
             }
 
-            if (this.TMI(slip, GMD.N(393986)))
+            if (this.IsChecked(slip, GMD.N(393986)))
             {
                 data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
                 data.FinalBusinessYearIndicatorSpecified = true;
             }
 
             double secondAmount;
-            if (this.ISI(slip.EI))
+            if (this.Nzero(slip.EI))
             {
                 string percent = Convert.ToString((int)(slip.EI * 100.0));
                 for (; percent.Length < 4; percent = GMD.N(208) + percent)
@@ -836,22 +836,22 @@ namespace A
             secondAmount = 1.0d;
             if (!slip.IsNull(GMD.N(393971)))
             {
-                if (this.ESI(slip.XE))
+                if (this.NzeroDol(slip.XE))
                 {
                     secondAmount = slip.XE;
                 }
             }
 
             data.ReturnLine = new GenericReturnLineType[2];
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
             data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
             return data;
         }
 
-        private FarmingActivityDataType BuildFarmingData(SYM slip, double income)
+        private FarmingActivityDataType BuildFarmingData(T5013Row slip, double income)
         {
             FarmingActivityDataType data = new FarmingActivityDataType();
-            if (!slip.LS())
+            if (!slip.IsONull())
             {
                 if (slip.O.Length != 0)
                 {
@@ -863,7 +863,7 @@ namespace A
             }
 
             data.NAICSCode = slip.T;
-            if (!slip.QS())
+            if (!slip.IsPNull())
             {
                 if (slip.P.Length == 9)
                 {
@@ -871,7 +871,7 @@ namespace A
                 }
             }
 
-            if (!slip.GS())
+            if (!slip.IsBNull())
             {
                 if (slip.B.Length == 8)
                 {
@@ -882,7 +882,7 @@ namespace A
             data.FiscalPeriodStartDate = this.NDI(slip.M);
             data.FiscalPeriodEndDate = this.NDI(slip.K);
             string text = GMD.N(224);
-            if (!slip.MS())
+            if (!slip.IsDNull())
             {
                 if (slip.D.Length != 0)
                 {
@@ -900,7 +900,7 @@ namespace A
             // The accounting method is taken from the slip's flag, with Item2 when the flag is set
             // and Item1 otherwise. This field is always sent for farming, unlike the optional
             // fields above.
-            if (this.TMI(slip, GMD.N(394664)))
+            if (this.IsChecked(slip, GMD.N(394664)))
             {
                 data.AccountingMethodCode = AccountingMethodCode.Item2;
             }
@@ -909,8 +909,8 @@ namespace A
                 data.AccountingMethodCode = AccountingMethodCode.Item1;
             }
 
-            text = this.KKI(this.YNI(slip, GMD.N(394639)));
-            string postalCode = this.YNI(slip, GMD.N(394650));
+            text = this.KKI(this.GetString(slip, GMD.N(394639)));
+            string postalCode = this.GetString(slip, GMD.N(394650));
             if (text.Length != 0)
             {
                 if (postalCode.Length == 6)
@@ -927,13 +927,13 @@ namespace A
                 }
             }
 
-            if (this.TMI(slip, GMD.N(393986)))
+            if (this.IsChecked(slip, GMD.N(393986)))
             {
                 data.FinalBusinessYearIndicator = FinalBusinessYearIndicator.Item1;
                 data.FinalBusinessYearIndicatorSpecified = true;
             }
 
-            if (this.ISI(slip.EI))
+            if (this.Nzero(slip.EI))
             {
                 string percent = Convert.ToString((int)(slip.EI * 100.0));
                 for (; percent.Length < 4; percent = GMD.N(208) + percent)
@@ -950,13 +950,13 @@ namespace A
             data.ReturnLine = new GenericReturnLineType[2];
             // Farming uses its own code for the second line instead of the one used by the other
             // activities.
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.ESI(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
             GenericReturnLineType[] returnLines = data.ReturnLine;
             int lineIndex = 1;
             string lineCode = GMD.N(394677);
 
             double secondAmount;
-            if (!slip.IsNull(GMD.N(386634)) && this.ESI(slip.QE))
+            if (!slip.IsNull(GMD.N(386634)) && this.NzeroDol(slip.QE))
             {
                 secondAmount = slip.QE;
             }
@@ -975,7 +975,7 @@ namespace A
         /// </summary>
         protected override string SX(int index)
         {
-            SYM slip = this.t5013Table.Rows[index] as SYM;
+            T5013Row slip = this.t5013Table.Rows[index] as T5013Row;
             double amount = 0.0d;
             int activityType = this.GetActivityType(slip);
             switch (activityType)
@@ -1004,7 +1004,7 @@ namespace A
             // The record starts with the activity type, which is a single digit from 0 to 5 here.
             string record = GMD.N(208) + Convert.ToString(activityType);
             record += GMD.N(203);
-            if (this.TMI(slip, GMD.N(394664)))
+            if (this.IsChecked(slip, GMD.N(394664)))
             {
                 record += GMD.N(478);
             }
@@ -1014,22 +1014,22 @@ namespace A
             }
 
             record += this.NKI(slip.T, 6, '0');
-            record += CI.E.ToString();
-            record += this.NKI(this.MKI(this.YNI(slip, GMD.N(25501))), 30);
+            record += CI.SIN.ToString();
+            record += this.NKI(this.MKI(this.GetString(slip, GMD.N(25501))), 30);
             record += this.NKI(GMD.N(224), 30);
             record += this.NKI(GMD.N(224), 6, ' ');
-            record += this.YNI(slip, GMD.N(394686));
-            record += this.YNI(slip, GMD.N(394701));
-            record += this.NKI(this.YNI(slip, GMD.N(5261)), 9, '0');
+            record += this.GetString(slip, GMD.N(394686));
+            record += this.GetString(slip, GMD.N(394701));
+            record += this.NKI(this.GetString(slip, GMD.N(5261)), 9, '0');
             string value = GMD.N(276);
             // The percent field keeps its default unless the flag is unset, the share passes ISI,
             // and MSI reports it as different from 100. For example, a share of 40 is written as
             // 4000, padded to at least 4 characters.
-            if (!slip.AM())
+            if (!slip.IsEINull())
             {
-                if (this.ISI(slip.EI))
+                if (this.Nzero(slip.EI))
                 {
-                    if (!this.MSI(slip.EI, 100.0))
+                    if (!this.DblEqual(slip.EI, 100.0))
                     {
                         value = Convert.ToString((int)(slip.EI * 100.0));
                         for (; value.Length < 4; value = GMD.N(208) + value)
@@ -1040,8 +1040,8 @@ namespace A
             }
 
             record += value;
-            record += this.NKI(this.YNI(slip, GMD.N(5350)), 8, '0');
-            if (this.TMI(slip, GMD.N(393986)))
+            record += this.NKI(this.GetString(slip, GMD.N(5350)), 8, '0');
+            if (this.IsChecked(slip, GMD.N(393986)))
             {
                 record += GMD.N(475);
             }
@@ -1050,7 +1050,7 @@ namespace A
                 record += GMD.N(478);
             }
 
-            string activityCode = this.YNI(slip, GMD.N(394716));
+            string activityCode = this.GetString(slip, GMD.N(394716));
             record += this.NKI(activityCode, 15);
             // Writes three repeated placeholder blocks, each with two 30-wide blank fields and two
             // fixed codes. These keep the record at a fixed length.
@@ -1064,7 +1064,7 @@ namespace A
 
             // The amount is rounded to cents and then truncated to an int, so 1234.567 is written
             // as 1234.
-            if (this.ISI(amount))
+            if (this.Nzero(amount))
             {
                 amount = Math.Round(amount, 2);
                 record = record + GMD.N(12596) + Convert.ToString((int)amount);
@@ -1099,7 +1099,7 @@ namespace A
             }
 
             // When ESI rejects the second amount, the default value set above is written instead.
-            if (this.ESI(amount))
+            if (this.NzeroDol(amount))
             {
                 value = Convert.ToString((int)amount);
             }
@@ -1123,18 +1123,18 @@ namespace A
         /// </summary>
         protected void EIE()
         {
-            double total = this.VSI(O.TS.T776P1, GMD.N(394760));
+            double total = this.GetMultiValue(O.DataCache.T776P1, GMD.N(394760));
             double income, otherAmount;
             for (int i = 0; i < ZMD.YV; i++)
             {
-                total = (O.UK(GMD.N(176), i) as ZMD).UEE(total);
+                total = (O.GetProcessor(GMD.N(176), i) as ZMD).UEE(total);
             }
 
-            income = this.VSI(O.TS.T776P1, GMD.N(14258)) + II.GE;
-            otherAmount = this.VSI(O.TS.T776P1, GMD.N(4281)) + II.XE;
+            income = this.GetMultiValue(O.DataCache.T776P1, GMD.N(14258)) + II.GE;
+            otherAmount = this.GetMultiValue(O.DataCache.T776P1, GMD.N(4281)) + II.XE;
             // A value of 1.0 is stored in place of the other amount when income passes ESI and the
             // other amount passes SSI. A matching rule applies to the income field below.
-            if (this.ESI(income) && this.SSI(otherAmount))
+            if (this.NzeroDol(income) && this.ZeroDol(otherAmount))
             {
                 II.ZE = 1.0d;
             }
@@ -1143,37 +1143,37 @@ namespace A
                 II.ZE = otherAmount;
             }
 
-            if (this.SSI(income) && this.ESI(otherAmount))
+            if (this.ZeroDol(income) && this.NzeroDol(otherAmount))
             {
-                II.NI = 1.0d;
+                II.L126N = 1.0d;
             }
             else
             {
-                II.NI = income;
+                II.L126N = income;
             }
 
-            II.EI = income;
+            II.Line126 = income;
             II.DE = otherAmount;
         }
 
         protected void NIE()
         {
             // The T1163 amounts are included only when IV is set for this form.
-            II.JE = this.VSI(O.TS.T2042P1, GMD.N(394769)) + (this.IV ? this.CSI(O.TS.T1163P1, GMD.N(394780)) : 0.0d) + II.ZN;
-            II.QI = this.VSI(O.TS.T2042P2, GMD.N(14232)) + (this.IV ? this.CSI(O.TS.T1163P1, GMD.N(14232)) : 0.0d) + II.DN;
-            II.GI = this.VSI(O.TS.T2042P2, GMD.N(394791)) + (!this.IV ? 0.0d : this.CSI(O.TS.T1163P1, GMD.N(394791)));
+            II.Line168 = this.GetMultiValue(O.DataCache.T2042P1, GMD.N(394769)) + (this.IV ? this.GetInt(O.DataCache.T1163P1, GMD.N(394780)) : 0.0d) + II.ZN;
+            II.Line141 = this.GetMultiValue(O.DataCache.T2042P2, GMD.N(14232)) + (this.IV ? this.GetInt(O.DataCache.T1163P1, GMD.N(14232)) : 0.0d) + II.T5013FN;
+            II.Line141_1 = this.GetMultiValue(O.DataCache.T2042P2, GMD.N(394791)) + (!this.IV ? 0.0d : this.GetInt(O.DataCache.T1163P1, GMD.N(394791)));
             // A 1.0 is stored in UE only when JE passes SSI and QI passes ESI. In every other case
             // UE takes JE.
-            if (this.SSI(II.JE))
+            if (this.ZeroDol(II.Line168))
             {
-                if (this.ESI(II.QI))
+                if (this.NzeroDol(II.Line141))
                 {
                     II.UE = 1.0d;
                     return;
                 }
             }
 
-            II.UE = II.JE;
+            II.UE = II.Line168;
         }
 
         protected double SIE(int startIndex, DataRowCollection rows, string columnName)
@@ -1204,39 +1204,39 @@ namespace A
         /// </summary>
         protected void MIE()
         {
-            II.FE = this.SIE(0, O.TS.T2124P1.Rows, GMD.N(4281)) + II.CN;
-            II.AI = this.SIE(0, O.TS.T2124P4.Rows, GMD.N(394806)) + II.YE;
-            if (this.ESI(II.FE) && this.SSI(II.AI))
+            II.Line162 = this.SIE(0, O.DataCache.T2124P1.Rows, GMD.N(4281)) + II.CN;
+            II.Line135 = this.SIE(0, O.DataCache.T2124P4.Rows, GMD.N(394806)) + II.YE;
+            if (this.NzeroDol(II.Line162) && this.ZeroDol(II.Line135))
             {
-                II.HI = 1.0d;
+                II.Line135N = 1.0d;
             }
             else
             {
-                II.HI = II.AI;
+                II.Line135N = II.Line135;
             }
 
             // A negative income counts here as well as one that passes SSI.
-            if ((this.SSI(II.FE) || II.FE < 0.0d) && this.ESI(II.AI))
+            if ((this.ZeroDol(II.Line162) || II.Line162 < 0.0d) && this.NzeroDol(II.Line135))
             {
                 II.TE = 1.0d;
             }
             else
             {
-                II.TE = II.FE;
+                II.TE = II.Line162;
             }
 
             // The last step runs after the two assignments above and can change them back to 1.0.
             // If either value fails NSI, any value that passes SSI is replaced by 1.0.
-            if (!this.NSI(II.FE) || !this.NSI(II.AI))
+            if (!this.Zero(II.Line162) || !this.Zero(II.Line135))
             {
-                if (this.SSI(II.FE))
+                if (this.ZeroDol(II.Line162))
                 {
                     II.TE = 1.0d;
                 }
 
-                if (this.SSI(II.AI))
+                if (this.ZeroDol(II.Line135))
                 {
-                    II.HI = 1.0d;
+                    II.Line135N = 1.0d;
                 }
             }
         }
@@ -1246,36 +1246,36 @@ namespace A
         /// </summary>
         protected void KIE()
         {
-            II.WE = this.SIE(6, O.TS.T2124P1.Rows, GMD.N(4281)) + II.EN;
-            II.JI = this.SIE(6, O.TS.T2124P4.Rows, GMD.N(394806)) + II.IN;
-            if (this.ESI(II.WE) && this.SSI(II.JI))
+            II.Line166 = this.SIE(6, O.DataCache.T2124P1.Rows, GMD.N(4281)) + II.EN;
+            II.Line139 = this.SIE(6, O.DataCache.T2124P4.Rows, GMD.N(394806)) + II.IN;
+            if (this.NzeroDol(II.Line166) && this.ZeroDol(II.Line139))
             {
-                II.UI = 1.0d;
+                II.Line139N = 1.0d;
             }
             else
             {
-                II.UI = II.JI;
+                II.Line139N = II.Line139;
             }
 
-            if ((this.SSI(II.WE) || II.WE < 0.0d) && this.ESI(II.JI))
+            if ((this.ZeroDol(II.Line166) || II.Line166 < 0.0d) && this.NzeroDol(II.Line139))
             {
                 II.BE = 1.0d;
             }
             else
             {
-                II.BE = II.WE;
+                II.BE = II.Line166;
             }
 
-            if (!this.NSI(II.WE) || !this.NSI(II.JI))
+            if (!this.Zero(II.Line166) || !this.Zero(II.Line139))
             {
-                if (this.SSI(II.WE))
+                if (this.ZeroDol(II.Line166))
                 {
                     II.BE = 1.0d;
                 }
 
-                if (this.SSI(II.JI))
+                if (this.ZeroDol(II.Line139))
                 {
-                    II.UI = 1.0d;
+                    II.Line139N = 1.0d;
                 }
             }
         }
@@ -1285,36 +1285,36 @@ namespace A
         /// </summary>
         protected void DIE()
         {
-            II.AE = this.SIE(12, O.TS.T2124P1.Rows, GMD.N(4281)) + II.KN;
-            II.PI = this.SIE(12, O.TS.T2124P4.Rows, GMD.N(394806)) + II.MN;
-            if (this.ESI(II.AE) && this.SSI(II.PI))
+            II.Line164 = this.SIE(12, O.DataCache.T2124P1.Rows, GMD.N(4281)) + II.KN;
+            II.Line137 = this.SIE(12, O.DataCache.T2124P4.Rows, GMD.N(394806)) + II.MN;
+            if (this.NzeroDol(II.Line164) && this.ZeroDol(II.Line137))
             {
-                II.BI = 1.0d;
+                II.Line137N = 1.0d;
             }
             else
             {
-                II.BI = II.PI;
+                II.Line137N = II.Line137;
             }
 
-            if ((this.SSI(II.AE) || II.AE < 0.0d) && this.ESI(II.PI))
+            if ((this.ZeroDol(II.Line164) || II.Line164 < 0.0d) && this.NzeroDol(II.Line137))
             {
                 II.HE = 1.0d;
             }
             else
             {
-                II.HE = II.AE;
+                II.HE = II.Line164;
             }
 
-            if (!this.NSI(II.AE) || !this.NSI(II.PI))
+            if (!this.Zero(II.Line164) || !this.Zero(II.Line137))
             {
-                if (this.SSI(II.AE))
+                if (this.ZeroDol(II.Line164))
                 {
                     II.HE = 1.0d;
                 }
 
-                if (this.SSI(II.PI))
+                if (this.ZeroDol(II.Line137))
                 {
-                    II.BI = 1.0d;
+                    II.Line137N = 1.0d;
                 }
             }
         }
@@ -1324,36 +1324,36 @@ namespace A
         /// </summary>
         protected void ZIE()
         {
-            II.QE = this.SIE(18, O.TS.T2124P1.Rows, GMD.N(4281)) + II.FN;
-            II.YI = this.SIE(18, O.TS.T2124P4.Rows, GMD.N(394806)) + II.RN;
-            if (this.ESI(II.QE) && this.SSI(II.YI))
+            II.Line170 = this.SIE(18, O.DataCache.T2124P1.Rows, GMD.N(4281)) + II.FN;
+            II.Line143 = this.SIE(18, O.DataCache.T2124P4.Rows, GMD.N(394806)) + II.RN;
+            if (this.NzeroDol(II.Line170) && this.ZeroDol(II.Line143))
             {
-                II.CE = 1.0d;
+                II.Line143N = 1.0d;
             }
             else
             {
-                II.CE = II.YI;
+                II.Line143N = II.Line143;
             }
 
-            if ((this.SSI(II.QE) || II.QE < 0.0d) && this.ESI(II.YI))
+            if ((this.ZeroDol(II.Line170) || II.Line170 < 0.0d) && this.NzeroDol(II.Line143))
             {
                 II.VE = 1.0d;
             }
             else
             {
-                II.VE = II.QE;
+                II.VE = II.Line170;
             }
 
-            if (!this.NSI(II.QE) || !this.NSI(II.YI))
+            if (!this.Zero(II.Line170) || !this.Zero(II.Line143))
             {
-                if (this.SSI(II.QE))
+                if (this.ZeroDol(II.Line170))
                 {
                     II.VE = 1.0d;
                 }
 
-                if (this.SSI(II.YI))
+                if (this.ZeroDol(II.Line143))
                 {
-                    II.CE = 1.0d;
+                    II.Line143N = 1.0d;
                 }
             }
         }
@@ -1378,12 +1378,12 @@ namespace A
             string changedForm;
             // A slip is not classified here. A slip with amounts in several activities adds to
             // every matching total, unlike NX and SX, which use only the first matching activity.
-            foreach (SYM slip in this.t5013Table.Rows)
+            foreach (T5013Row slip in this.t5013Table.Rows)
             {
                 bool hasRental;
                 if (!slip.IsNull(GMD.N(3846)))
                 {
-                    hasRental = this.ISI(slip.WI);
+                    hasRental = this.Nzero(slip.WI);
                 }
                 else
                 {
@@ -1392,7 +1392,7 @@ namespace A
 
                 if (!slip.IsNull(GMD.N(6424)))
                 {
-                    if (this.ISI(slip.AI))
+                    if (this.Nzero(slip.AI))
                     {
                         rentalIncome += slip.AI;
                         hasRental = true;
@@ -1401,7 +1401,7 @@ namespace A
 
                 if (!slip.IsNull(GMD.N(4769)))
                 {
-                    if (this.ISI(slip.RI))
+                    if (this.Nzero(slip.RI))
                     {
                         rentalIncome += slip.RI;
                         hasRental = true;
@@ -1417,7 +1417,7 @@ namespace A
 
                 if (!slip.IsNull(GMD.N(14064)))
                 {
-                    if (this.ISI(slip.OI))
+                    if (this.Nzero(slip.OI))
                     {
                         businessIncome += slip.OI;
                     }
@@ -1425,7 +1425,7 @@ namespace A
 
                 if (!slip.IsNull(GMD.N(13512)))
                 {
-                    if (this.ISI(slip.BE))
+                    if (this.Nzero(slip.BE))
                     {
                         businessOther += slip.BE;
                     }
@@ -1433,7 +1433,7 @@ namespace A
 
                 if (!slip.IsNull(GMD.N(3912)))
                 {
-                    if (this.ISI(slip.PI))
+                    if (this.Nzero(slip.PI))
                     {
                         professionalIncome += slip.PI;
                     }
@@ -1441,7 +1441,7 @@ namespace A
 
                 if (!slip.IsNull(GMD.N(393941)))
                 {
-                    if (this.ISI(slip.JE))
+                    if (this.Nzero(slip.JE))
                     {
                         professionalOther += slip.JE;
                     }
@@ -1449,20 +1449,20 @@ namespace A
 
                 if (!slip.IsNull(GMD.N(3925)))
                 {
-                    if (this.ISI(slip.BI))
+                    if (this.Nzero(slip.BI))
                     {
                         commissionIncome += slip.BI;
                     }
                 }
 
-                if (!slip.IsNull(GMD.N(393956)) && this.ISI(slip.UE))
+                if (!slip.IsNull(GMD.N(393956)) && this.Nzero(slip.UE))
                 {
                     commissionOther += slip.UE;
                 }
 
                 if (!slip.IsNull(GMD.N(4268)))
                 {
-                    if (this.ISI(slip.MI))
+                    if (this.Nzero(slip.MI))
                     {
                         farmingIncome += slip.MI;
                     }
@@ -1472,20 +1472,20 @@ namespace A
                 // JI instead.
                 if (!slip.IsNull(GMD.N(8247)))
                 {
-                    if (this.ISI(slip.KI))
+                    if (this.Nzero(slip.KI))
                     {
                         farmingIncome += slip.KI;
                     }
                 }
 
-                if (!slip.IsNull(GMD.N(386634)) && this.ISI(slip.QE))
+                if (!slip.IsNull(GMD.N(386634)) && this.Nzero(slip.QE))
                 {
                     farmingOther += slip.QE;
                 }
 
                 if (!slip.IsNull(GMD.N(4361)))
                 {
-                    if (this.ISI(slip.DI))
+                    if (this.Nzero(slip.DI))
                     {
                         fishingIncome += slip.DI;
                     }
@@ -1493,7 +1493,7 @@ namespace A
 
                 if (!slip.IsNull(GMD.N(393971)))
                 {
-                    if (this.ISI(slip.XE))
+                    if (this.Nzero(slip.XE))
                     {
                         fishingOther += slip.XE;
                     }
@@ -1506,79 +1506,79 @@ namespace A
             // Each statement recompute runs after its cached input has been updated. EIE, MIE,
             // KIE, DIE, NIE and ZIE read the II fields, so assigning after the call would use
             // stale values.
-            if (!this.MSI(II.GE, rentalIncome))
+            if (!this.DblEqual(II.GE, rentalIncome))
             {
                 II.GE = rentalIncome;
                 changedForm = GMD.N(4847);
                 this.EIE();
             }
 
-            if (!this.MSI(II.XE, rentalOther))
+            if (!this.DblEqual(II.XE, rentalOther))
             {
                 II.XE = rentalOther;
                 this.EIE();
             }
 
-            if (!this.MSI(II.YE, businessIncome))
+            if (!this.DblEqual(II.YE, businessIncome))
             {
                 II.YE = businessIncome;
                 changedForm = GMD.N(6057);
                 this.MIE();
             }
 
-            if (!this.MSI(II.CN, businessOther))
+            if (!this.DblEqual(II.CN, businessOther))
             {
                 II.CN = businessOther;
                 this.MIE();
             }
 
-            if (!this.MSI(II.IN, commissionIncome))
+            if (!this.DblEqual(II.IN, commissionIncome))
             {
                 II.IN = commissionIncome;
                 this.KIE();
                 changedForm = GMD.N(6057);
             }
 
-            if (!this.MSI(II.EN, commissionOther))
+            if (!this.DblEqual(II.EN, commissionOther))
             {
                 II.EN = commissionOther;
                 this.KIE();
             }
 
-            if (!this.MSI(II.MN, professionalIncome))
+            if (!this.DblEqual(II.MN, professionalIncome))
             {
                 II.MN = professionalIncome;
                 this.DIE();
                 changedForm = GMD.N(6057);
             }
 
-            if (!this.MSI(II.KN, professionalOther))
+            if (!this.DblEqual(II.KN, professionalOther))
             {
                 II.KN = professionalOther;
                 this.DIE();
             }
 
-            if (!this.MSI(II.DN, farmingIncome))
+            if (!this.DblEqual(II.T5013FN, farmingIncome))
             {
-                II.DN = farmingIncome;
+                II.T5013FN = farmingIncome;
                 this.NIE();
                 changedForm = GMD.N(6057);
             }
 
-            if (!this.MSI(II.ZN, farmingOther))
+            if (!this.DblEqual(II.ZN, farmingOther))
             {
                 II.ZN = farmingOther;
                 this.NIE();
             }
 
-            if (!this.MSI(II.RN, fishingIncome))
+            if (!this.DblEqual(II.RN, fishingIncome))
             {
                 II.RN = fishingIncome;
                 this.ZIE();
                 changedForm = GMD.N(6057);
             }
 
-            if (!this.MSI(II.FN, fishingOther))
+            if (!this.DblEqual(II.FN, fishingOther))
             {
                 II.FN = fishingOther;
                 this.ZIE();

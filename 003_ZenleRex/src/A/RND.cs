@@ -30,11 +30,11 @@ namespace A {
         protected int XQ = 16;
 
         /// <summary>
-        /// Registers this instance on the engine as XI and sets O.ZN from IX.
+        /// Registers this instance on the engine as XI and sets O.ZN from ProvSymbol.
         /// </summary>
-        public RND(PSD engine, int index) : base(engine, index) {
-            engine.XI = this;
-            O.ZN = IX;
+        public RND(TaxEngineManager engine, int index) : base(engine, index) {
+            engine.Processor = this;
+            O.ProvSymbol = ProvSymbol;
         }
 
         public override double YX {
@@ -48,20 +48,20 @@ namespace A {
         }
 
         protected virtual void NII(bool include) {
-            ZenleRex.TaxEngine2018.TaxDataRep.TVM row = HI;
+            ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row = HI;
             double value;
             if (!include) {
                 value = 0;
             }
             else {
-                value = OI.S;
+                value = OI.Line2;
             }
             row.S = value;
         }
 
         protected virtual double IEI() {
-            if (DZI.CK(DZI.TS.PS11, GMD.N(8247)).Equals(GMD.N(995))) {
-                return DZI.VM(DZI.TS.PS11, GMD.N(4268));
+            if (DZI.GetString(DZI.DataCache.PS11, GMD.N(8247)).Equals(GMD.N(995))) {
+                return DZI.GetValue(DZI.DataCache.PS11, GMD.N(4268));
             }
             return 0;
         }
@@ -82,11 +82,11 @@ namespace A {
             }
         }
 
-        protected virtual void HII(ZenleRex.TaxEngine2018.TaxDataRep.TVM row, bool calculate) {
+        protected virtual void HII(ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row, bool calculate) {
             if (calculate) {
                 // Amounts are computed only when the user schedule flag is unset; otherwise S and
                 // every claim column go to 0.
-                if (!TMI(O.TS.UserSchedule2, GMD.N(14395))) {
+                if (!IsChecked(O.DataCache.UserSchedule2, GMD.N(14395))) {
                     NII(true);
                     var test = XZI;
                     row.N = HCI();
@@ -106,8 +106,8 @@ namespace A {
             row.R = 0;
         }
 
-        protected void CCE(ZenleRex.TaxEngine2018.TaxDataRep.XQM row, double value) {
-            if (!MSI(row.YE, value)) {
+        protected void CCE(ZenleRex.TaxEngine2018.TaxDataRep.P428Row row, double value) {
+            if (!DblEqual(row.YE, value)) {
                 row.YE = value;
             }
         }
@@ -119,22 +119,22 @@ namespace A {
         }
 
         protected void ICE(StringCollection errors) {
-            if (!O.YE) {
+            if (!O.IsLinkedReturns) {
                 return;
             }
-            ZenleRex.TaxEngine2018.TaxDataRep.XQM previous = DZI.TS.P428.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.XQM;
+            ZenleRex.TaxEngine2018.TaxDataRep.P428Row previous = DZI.DataCache.P428.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
             double limit = ECE();
             // Warns when this year's YE plus the previous return's YE exceeds the dependants'
             // total capped at UCI each.
             if ((ZI.YE + previous.YE) > limit) {
-                errors.Add(VZK.A(UZK.L5833TotalError, string.Format(GMD.N(3430), ZI.YE + previous.YE), string.Format(GMD.N(3430), limit)));
+                errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.L5833TotalError, string.Format(GMD.N(3430), ZI.YE + previous.YE), string.Format(GMD.N(3430), limit)));
             }
         }
 
         protected double ECE() {
             double total = 0;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                if (!dependant.FN()) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                if (!dependant.IsBNull()) {
                     if ((dependant.B > UCI)) {
                         total += UCI;
                     }
@@ -147,11 +147,11 @@ namespace A {
         }
 
         protected virtual void SII() {
-            ZenleRex.TaxEngine2018.TaxDataRep.TVM row = O.TS.PS2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
+            ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row = O.DataCache.PS2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
             if (row == null) {
                 return;
             }
-            if (O.YE) {
+            if (O.IsLinkedReturns) {
                 HII(row, true);
             }
             ApplyLimits(row);
@@ -159,7 +159,7 @@ namespace A {
 
         protected bool NCE {
             get {
-                return TMI(PI, GMD.N(385729));
+                return IsChecked(PI, GMD.N(385729));
             }
         }
 
@@ -167,20 +167,20 @@ namespace A {
             // When L is unset and Q is set, only the first rate applies to L and the split fields
             // are zeroed. In every other case Q takes the second rate and the rest of L, as
             // computed by EMI, takes the first.
-            if (!NSI(II.L)) {
-                if (NSI(II.Q)) {
-                    KI.ZS = KI.MS = KI.SS = KI.KS = 0;
-                    KI.ES = NMI(II.L, firstRate);
-                    return KI.ES;
+            if (!Zero(II.Line120)) {
+                if (Zero(II.Line180)) {
+                    KI.Line6152_5 = KI.Line6152_3 = KI.Line6152_2 = KI.Line6152_4 = 0;
+                    KI.Line6152_1 = DolMultiply(II.Line120, firstRate);
+                    return KI.Line6152_1;
                 }
             }
 
-            KI.ES = 0;
-            KI.MS = NMI(II.Q, secondRate);
-            KI.SS = EMI(II.L, II.Q);
-            KI.KS = NMI(KI.SS, firstRate);
-            KI.ZS = KI.MS + KI.KS;
-            return KI.ZS;
+            KI.Line6152_1 = 0;
+            KI.Line6152_3 = DolMultiply(II.Line180, secondRate);
+            KI.Line6152_2 = Sub(II.Line120, II.Line180);
+            KI.Line6152_4 = DolMultiply(KI.Line6152_2, firstRate);
+            KI.Line6152_5 = KI.Line6152_3 + KI.Line6152_4;
+            return KI.Line6152_5;
         }
 
         protected void MCE() {
@@ -190,23 +190,23 @@ namespace A {
             ZI.PI = ZI.JI = ZI.UI = ZI.VI = ZI.YI = ZI.GI = 0;
         }
 
-        private void ApplyLimits(ZenleRex.TaxEngine2018.TaxDataRep.TVM row) {
-            bool excluded = O.XE(GMD.N(7283), GMD.N(7711)) && !O.XE(GMD.N(7283), GMD.N(7582));
-            bool useSpouseValues = IX.Equals(GMD.N(5361)) && TMI(DI, GMD.N(7604));
-            if (!DMI && !excluded) {
-                if (!O.FS) {
-                    if (!TMI(O.TS.NETFILE, GMD.N(7582))) {
+        private void ApplyLimits(ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row) {
+            bool excluded = O.IsChecked(GMD.N(7283), GMD.N(7711)) && !O.IsChecked(GMD.N(7283), GMD.N(7582));
+            bool useSpouseValues = ProvSymbol.Equals(GMD.N(5361)) && IsChecked(DI, GMD.N(7604));
+            if (!IsMariedNo5522 && !excluded) {
+                if (!O.Loading) {
+                    if (!IsChecked(O.DataCache.NETFILE, GMD.N(7582))) {
                         // Reached only when this is not O.FS and not excluded: if a claim was
                         // entered, a not-married notice may be raised. Every claim column is then
                         // cleared and the limits below are skipped.
-                        if (ISI(row.N + row.S + row.M + row.K) || ISI(row.Z + row.R)) {
+                        if (Nzero(row.N + row.S + row.M + row.K) || Nzero(row.Z + row.R)) {
                             var strFix = GMD.N(388471);
-                            if (VZK.M) {
+                            if (TaxEngineNLS.IsFrensh) {
                                 strFix = GMD.N(388514);
                             }
 
                             if (HK.Equals(GMD.N(5254))) {
-                                O.QK(JZK.N, UZK.NotMarried, strFix);
+                                O.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, strFix);
                             }
                         }
                     }
@@ -221,9 +221,9 @@ namespace A {
             // N is kept only at 65 or more, or when CI.HK() is true, or the date is not eight
             // characters. In that case spouse values replace it; otherwise an amount above HQ.E is
             // cleared rather than capped.
-            if (LNI() >= 65 || CI.HK() || CI.VI.Length != 8) {
+            if (SpouseAge() >= 65 || CI.IsSpouseDOBNull() || CI.SpouseDOB.Length != 8) {
                 if (useSpouseValues) {
-                    row.N = NI.N;
+                    row.N = NI.Line1;
                 }
                 else if (row.N > HQ.E) {
                     row.N = 0;
@@ -235,8 +235,8 @@ namespace A {
 
             // When O.YE is false, S comes from NI and is then capped at HQ.N, unless spouse values
             // are used.
-            if (!O.YE) {
-                row.S = NI.S;
+            if (!O.IsLinkedReturns) {
+                row.S = NI.Line2;
             }
 
             if (row.S > HQ.N && !useSpouseValues) {
@@ -244,18 +244,18 @@ namespace A {
             }
 
             if (useSpouseValues) {
-                row.M = NI.M;
+                row.M = NI.Line3;
             }
             else {
                 // An age of 0 means no age could be worked out; it takes the adult limit KI.QI,
                 // not the minor limit KI.VI.
-                if (LNI() < 18 && LNI() != 0) {
-                    if (row.M > KI.VI) {
+                if (SpouseAge() < 18 && SpouseAge() != 0) {
+                    if (row.M > KI.Line5844_M2) {
                         row.M = 0;
                     }
                 }
                 else {
-                    if (row.M > KI.QI) {
+                    if (row.M > KI.Line5844_M1) {
                         row.M = 0;
                     }
                 }
@@ -268,8 +268,8 @@ namespace A {
             // D totals the claims plus the WII and CEI extras; T and A are taken from EMI of Z/R
             // and then D/T.
             row.D = row.N + row.S + row.M + row.K + WII + CEI;
-            row.T = EMI(row.Z, row.R);
-            row.A = EMI(row.D, row.T);
+            row.T = Sub(row.Z, row.R);
+            row.A = Sub(row.D, row.T);
 
             // When XM is false, every amount, including the WII and CEI extras, is cleared after
             // being computed.
@@ -294,25 +294,25 @@ namespace A {
             GQ = 0;
             // eligible is computed but not used in this method; the totals are accumulated
             // regardless.
-            bool eligible = !KMI || !O.YE || B.NE > CI.XI;
+            bool eligible = !IsMaried || !O.IsLinkedReturns || B.Line236 > CI.SpouceNetIncome;
             var total = 0d;
             var maximum = YII;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                if (dependant.TE()) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                if (dependant.IsdobNull()) {
                     continue;
                 }
 
-                if (dependant.M.Length != 8) {
+                if (dependant.dob.Length != 8) {
                     continue;
                 }
 
-                var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-                if (!dependant.EN()) {
+                var birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+                if (!dependant.IsinfirmNull()) {
                     // A dependant with relation GMD.N(478) aged 18 or under has EI capped at YII,
                     // plus a 500 addition when EI is at least 100. Other dependants are counted
                     // only up to age XQ, with no addition.
-                    if (dependant.W.Equals(GMD.N(478)) && PSD.E - birthYear <= 18) {
-                        if (dependant.IS()) {
+                    if (dependant.infirm.Equals(GMD.N(478)) && TaxEngineManager.TAX_YEAR - birthYear <= 18) {
+                        if (dependant.IsEINull()) {
                             continue;
                         }
 
@@ -343,11 +343,11 @@ namespace A {
                     }
                 }
 
-                if (PSD.E - birthYear > XQ) {
+                if (TaxEngineManager.TAX_YEAR - birthYear > XQ) {
                     continue;
                 }
 
-                if (dependant.IS()) {
+                if (dependant.IsEINull()) {
                     continue;
                 }
 
@@ -368,22 +368,22 @@ namespace A {
         }
 
         protected void DCE() {
-            bool eligible = !KMI || !O.YE || B.NE > CI.XI;
+            bool eligible = !IsMaried || !O.IsLinkedReturns || B.Line236 > CI.SpouceNetIncome;
             var total = 0d;
             YQ = 0;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                if (dependant.TE()) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                if (dependant.IsdobNull()) {
                     continue;
                 }
 
-                if (dependant.M.Length != 8) {
+                if (dependant.dob.Length != 8) {
                     continue;
                 }
 
-                var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-                if (!dependant.EN()) {
-                    if (dependant.W.Equals(GMD.N(478)) && PSD.E - birthYear <= 18) {
-                        if (dependant.SS()) {
+                var birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+                if (!dependant.IsinfirmNull()) {
+                    if (dependant.infirm.Equals(GMD.N(478)) && TaxEngineManager.TAX_YEAR - birthYear <= 18) {
+                        if (dependant.IsNINull()) {
                             continue;
                         }
 
@@ -414,11 +414,11 @@ namespace A {
                 }
 
                 // Other dependants count only up to age 16 and get no 500 addition.
-                if (PSD.E - birthYear > 16) {
+                if (TaxEngineManager.TAX_YEAR - birthYear > 16) {
                     continue;
                 }
 
-                if (dependant.SS()) {
+                if (dependant.IsNINull()) {
                     continue;
                 }
 
@@ -439,57 +439,57 @@ namespace A {
         }
 
         protected void ZCE() {
-            if (ZI.VH() || !TMI(ZI.KN)) {
-                bool eligible = !KMI || !O.YE || B.NE > CI.XI;
+            if (ZI.IsKNNull() || !IsChecked(ZI.KN)) {
+                bool eligible = !IsMaried || !O.IsLinkedReturns || B.Line236 > CI.SpouceNetIncome;
                 DCE();
                 var amount = YQ;
                 // O.YS is forced true while MN is written and restored afterwards; MN is written
                 // only when the new value differs, as judged by MSI.
-                var saved = O.YS;
-                O.YS = true;
+                var saved = O.EnableInMemDbNotification;
+                O.EnableInMemDbNotification = true;
                 if (eligible) {
-                    if (!MSI(ZI.MN, amount)) {
+                    if (!DblEqual(ZI.MN, amount)) {
                         ZI.MN = amount;
                     }
                 }
                 else {
-                    if (!MSI(ZI.MN, 0)) {
+                    if (!DblEqual(ZI.MN, 0)) {
                         ZI.MN = 0;
                     }
                 }
 
-                O.YS = saved;
+                O.EnableInMemDbNotification = saved;
                 return;
             }
 
             // Raises the maximum-claimed notice once, then clears WK so it is not raised again.
             if (ZI.MN > 0 && WK.Equals(GMD.N(388604))) {
-                O.VK(JZK.C, UZK.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(388613));
+                O.ReportError2(TaxEngineSeverity.Warning, MSGID.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(388613));
                 WK = "";
             }
         }
 
         protected int RCE(bool validate) {
-            ZenleRex.TaxEngine2018.TaxDataRep.KQM row = O.TS.MBDep.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.KQM;
-            ZenleRex.TaxEngine2018.TaxDataRep.YCK userRow = O.TS.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YCK;
-            var formRow = O.TS.FS5.Rows[P];
+            ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow row = O.DataCache.MBDep.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow;
+            ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row userRow = O.DataCache.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
+            var formRow = O.DataCache.FS5.Rows[P];
             if (userRow == null || row == null) {
                 return 0;
             }
 
             var total = 0;
             var index = 1;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                if (dependant.HE()) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                if (dependant.IsfnameNull()) {
                     continue;
                 }
 
                 // This repeats the HE() check just above, so it never skips anything further.
-                if (dependant.HE()) {
+                if (dependant.IsfnameNull()) {
                     continue;
                 }
 
-                if (dependant.K.Length == 0) {
+                if (dependant.fname.Length == 0) {
                     continue;
                 }
 
@@ -497,16 +497,16 @@ namespace A {
                     continue;
                 }
 
-                if (dependant.TE()) {
+                if (dependant.IsdobNull()) {
                     continue;
                 }
 
-                if (dependant.M.Length != 8) {
+                if (dependant.dob.Length != 8) {
                     continue;
                 }
 
-                var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-                if (PSD.E - birthYear > 6) {
+                var birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+                if (TaxEngineManager.TAX_YEAR - birthYear > 6) {
                     continue;
                 }
 
@@ -516,23 +516,23 @@ namespace A {
                     continue;
                 }
 
-                if (!(dependant.XE() || dependant.T.Length == 0)) {
+                if (!(dependant.IsaddrNull() || dependant.addr.Length == 0)) {
                     continue;
                 }
 
                 var suffix = Convert.ToString(index++);
                 row[GMD.N(10189) + suffix] = dependant.S;
-                row[GMD.N(385528) + suffix] = dependant.M.Substring(0, 4);
-                row[GMD.N(385533) + suffix] = dependant.M.Substring(4, 2);
-                row[GMD.N(385538) + suffix] = dependant.M.Substring(6, 2);
-                row[GMD.N(24341) + suffix] = dependant.ZN() ? "" : dependant.P;
+                row[GMD.N(385528) + suffix] = dependant.dob.Substring(0, 4);
+                row[GMD.N(385533) + suffix] = dependant.dob.Substring(4, 2);
+                row[GMD.N(385538) + suffix] = dependant.dob.Substring(6, 2);
+                row[GMD.N(24341) + suffix] = dependant.relat() ? "" : dependant.relat;
                 if (validate) {
                     try {
                         var months = 12;
-                        if ((PSD.E == birthYear)) {
-                            // For a child born in PSD.E, months run from the birth month to
+                        if ((TaxEngineManager.TAX_YEAR == birthYear)) {
+                            // For a child born in TaxEngineManager.E, months run from the birth month to
                             // December inclusive; for example, a birth month of 03 gives 10.
-                            months = 12 - Convert.ToInt32(dependant.M.Substring(4, 2)) + 1;
+                            months = 12 - Convert.ToInt32(dependant.dob.Substring(4, 2)) + 1;
                         }
 
                         var claimed = 0;
@@ -547,7 +547,7 @@ namespace A {
                         // A claim above the allowed months raises a notice and resets the stored
                         // value to 0, but the original claim is still added to total.
                         if ((claimed > months)) {
-                            O.VK(JZK.N, UZK.Min_To_Max, GMD.N(208), Convert.ToString(months));
+                            O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString(months));
                             row[GMD.N(388618) + suffix] = 0;
                         }
 
@@ -558,7 +558,7 @@ namespace A {
                 }
                 else {
                     // Without validation, total counts the filled slots rather than months.
-                    row[GMD.N(388618) + suffix] = dependant.UE() ? "" : dependant.Z;
+                    row[GMD.N(388618) + suffix] = dependant.IsZNull() ? "" : dependant.Z;
                     total++;
                 }
             }
@@ -580,14 +580,14 @@ namespace A {
             get {
                 // Returns -1 when the count does not apply. The && binds first, so the test is
                 // !KMI || (O.YE && CTI).
-                if (!KMI || O.YE && CTI) {
+                if (!IsMaried || O.IsLinkedReturns && CTI) {
                     int count = 0;
-                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                        if (dependant.EN()) {
+                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                        if (dependant.IsinfirmNull()) {
                             continue;
                         }
 
-                        if (!dependant.W.Equals(GMD.N(478))) {
+                        if (!dependant.infirm.Equals(GMD.N(478))) {
                             continue;
                         }
 
@@ -603,14 +603,14 @@ namespace A {
 
         protected int TCE {
             get {
-                if (!KMI || O.YE && CTI) {
+                if (!IsMaried || O.IsLinkedReturns && CTI) {
                     var count = 0;
-                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                        if (dependant.EN()) {
+                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                        if (dependant.IsinfirmNull()) {
                             continue;
                         }
 
-                        if (!(dependant.W.Equals(GMD.N(478)) || dependant.W.Equals(GMD.N(475)))) {
+                        if (!(dependant.infirm.Equals(GMD.N(478)) || dependant.infirm.Equals(GMD.N(475)))) {
                             continue;
                         }
 
@@ -626,11 +626,11 @@ namespace A {
 
         protected override void TY(int column) {
             var index = column - 1;
-            var noLimit = TMI(GMD.N(3689), GMD.N(385960), index);
-            var first = XNI(GMD.N(3689), GMD.N(385973), index);
-            var second = XNI(GMD.N(3689), GMD.N(385982), index);
-            var third = XNI(GMD.N(3689), GMD.N(385991), index);
-            var fourth = XNI(GMD.N(3689), GMD.N(386000), index);
+            var noLimit = IsChecked(GMD.N(3689), GMD.N(385960), index);
+            var first = GetValue(GMD.N(3689), GMD.N(385973), index);
+            var second = GetValue(GMD.N(3689), GMD.N(385982), index);
+            var third = GetValue(GMD.N(3689), GMD.N(385991), index);
+            var fourth = GetValue(GMD.N(3689), GMD.N(386000), index);
 
             if (!noLimit) {
                 // Only the first amount has a skip flag for its 10000 cap; the second and third
@@ -648,47 +648,47 @@ namespace A {
                 third = 2000;
             }
 
-            IMI(GMD.N(3689), GMD.N(386009), index, first + second + third + fourth);
+            SetValue(GMD.N(3689), GMD.N(386009), index, first + second + third + fourth);
         }
 
-        private void CalculateDependantAmounts(ZenleRex.TaxEngine2018.TaxDataRep.AVM row) {
-            var userRow = O.TS.UserT778.Rows[P];
-            row.DE = 0;
+        private void CalculateDependantAmounts(ZenleRex.TaxEngine2018.TaxDataRep.PWSRow row) {
+            var userRow = O.DataCache.UserT778.Rows[P];
+            row.Line5848_9 = 0;
             double baseFactor = 1;
             var amountFactor = 1d;
             // Only one factor applies: with O.UE the result is scaled by GZI, otherwise the base
             // is scaled by XZI.
-            if (O.UE) {
+            if (O.IsBankrupt) {
                 amountFactor = GZI;
             }
             else {
                 baseFactor = XZI;
             }
 
-            row.YI = NMI(EII, (!YZI ? 1 : baseFactor));
-            var baseAmount = row.YI;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+            row.Line5848_1 = DolMultiply(EII, (!YZI ? 1 : baseFactor));
+            var baseAmount = row.Line5848_1;
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
                 if (dependant is null) {
                     continue;
                 }
 
-                if (dependant.BE()) {
+                if (dependant.IsDNull()) {
                     continue;
                 }
 
-                if (dependant.HE()) {
+                if (dependant.IsfnameNull()) {
                     continue;
                 }
 
-                if (dependant.EN()) {
+                if (dependant.IsinfirmNull()) {
                     continue;
                 }
 
-                if (!dependant.W.Equals(GMD.N(478))) {
+                if (!dependant.infirm.Equals(GMD.N(478))) {
                     continue;
                 }
 
-                if (dependant.KN()) {
+                if (dependant.IsONull()) {
                     continue;
                 }
 
@@ -701,12 +701,12 @@ namespace A {
                 // Income adds CE to SE scaled by OY/PY; a PY of zero gives infinity or NaN in
                 // double arithmetic, not an exception.
                 var income = dependant.CE + dependant.SE * OY / PY;
-                if (!dependant.TE()) {
-                    if (dependant.M.Length > 4) {
-                        var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-                        // Amount is zeroed for dependants aged 18 or more in PSD.E; extra still
+                if (!dependant.IsdobNull()) {
+                    if (dependant.dob.Length > 4) {
+                        var birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+                        // Amount is zeroed for dependants aged 18 or more in TaxEngineManager.E; extra still
                         // applies.
-                        if (PSD.E - birthYear >= 18) {
+                        if (TaxEngineManager.TAX_YEAR - birthYear >= 18) {
                             amount = 0;
                         }
                     }
@@ -720,17 +720,17 @@ namespace A {
                 var difference = total - income;
                 var excess = difference > 0 ? difference : 0;
                 var allowed = subtotal < excess ? subtotal : excess;
-                row.DE += NMI(allowed, amountFactor);
+                row.Line5848_9 += DolMultiply(allowed, amountFactor);
                 // These per-dependant columns are overwritten on each pass, so they keep the
                 // figures of the last qualifying dependant only, while DE accumulates across all
                 // of them.
-                row.CE = amount;
-                row.IE = subtotal;
-                row.EE = extra;
-                row.NE = total;
-                row.SE = income;
-                row.ME = excess;
-                row.KE = allowed;
+                row.Line5848_2 = amount;
+                row.Line5848_3 = subtotal;
+                row.Line5848_4 = extra;
+                row.Line5848_5 = total;
+                row.Line5848_6 = income;
+                row.Line5848_7 = excess;
+                row.Line5848_8 = allowed;
             }
         }
 
@@ -808,13 +808,13 @@ namespace A {
 
         protected virtual double DII {
             get {
-                return B.ME;
+                return B.Line236TOSI;
             }
         }
 
         protected virtual void MII() {
-            ZenleRex.TaxEngine2018.TaxDataRep.FUM formRow = O.TS.FS5.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
-            ZenleRex.TaxEngine2018.TaxDataRep.AVM row = O.TS.PWS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.AVM;
+            ZenleRex.TaxEngine2018.TaxDataRep.FS5Row formRow = O.DataCache.FS5.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.PWSRow row = O.DataCache.PWS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PWSRow;
             if (row == null) {
                 return;
             }
@@ -822,7 +822,7 @@ namespace A {
             var temp = 0d;
             var factor = 1d;
             var otherFactor = 1d;
-            var useOtherFactor = O.UE;
+            var useOtherFactor = O.IsBankrupt;
             if (useOtherFactor) {
                 otherFactor = GZI;
             }
@@ -831,18 +831,18 @@ namespace A {
             }
 
             ZII(factor, otherFactor);
-            row.N = NMI(VCI, (!YZI ? 1 : factor));
-            row.M = NMI(GCI, !YZI ? 1 : factor);
-            row.K = row.R = row.Z = row.S = 0;
+            row.Line5808_1 = DolMultiply(VCI, (!YZI ? 1 : factor));
+            row.Line5808_3 = DolMultiply(GCI, !YZI ? 1 : factor);
+            row.Line5808_4 = row.Line5808_7 = row.Line5808_6 = row.Line5808_2 = 0;
             // The age-based part applies from 65. K is how far S is above M, floored at 0, and R
             // is N less K × D, floored at 0, then scaled by otherFactor.
-            if (BNI() >= 65) {
-                row.S = EMI(DII + CI.AI, QRI);
-                temp = row.S - row.M;
-                row.K = temp < 0 ? 0 : temp;
-                row.Z = row.K * row.D;
-                temp = row.N - row.Z;
-                row.R = NMI(temp < 0 ? 0 : temp, otherFactor);
+            if (UserAge() >= 65) {
+                row.Line5808_2 = Sub(DII + CI.PostBankruptInc, S3Line124Offset);
+                temp = row.Line5808_2 - row.Line5808_3;
+                row.Line5808_4 = temp < 0 ? 0 : temp;
+                row.Line5808_6 = row.Line5808_4 * row.Line5808_5;
+                temp = row.Line5808_1 - row.Line5808_6;
+                row.Line5808_7 = DolMultiply(temp < 0 ? 0 : temp, otherFactor);
                 FII(factor, otherFactor);
             }
             else {
@@ -853,18 +853,18 @@ namespace A {
                 AII(factor, otherFactor);
             }
             else {
-                row.O = row.W = 0;
+                row.Line5816_3 = row.Line5816_2 = 0;
                 try {
-                    row.A = NMI(XCI, (!YZI ? 1 : factor));
+                    row.Line5816_1 = DolMultiply(XCI, (!YZI ? 1 : factor));
                     // W and O are filled only when formRow has a U value, RY is true and PAI
                     // accepts it; any exception leaves them at the zero set above.
-                    if (!formRow.CN() && formRow.U.Length != 0 && RY && PAI(O, formRow.U)) {
-                        row.W = formRow.CI;
-                        row.O = NMI(EMI(row.A, row.W), otherFactor);
+                    if (!formRow.IsL305FNNull() && formRow.L305FN.Length != 0 && RY && PAI(O, formRow.L305FN)) {
+                        row.Line5816_2 = formRow.CI;
+                        row.Line5816_3 = DolMultiply(Sub(row.Line5816_1, row.Line5816_2), otherFactor);
                     }
                     else {
-                        row.W = 0;
-                        row.O = 0;
+                        row.Line5816_2 = 0;
+                        row.Line5816_3 = 0;
                     }
                 }
                 catch (Exception) {
@@ -873,35 +873,35 @@ namespace A {
 
             try {
                 if (!useOtherFactor) {
-                    row.B = NMI(CII, !YZI ? 1 : factor);
+                    row.Line5820_1 = DolMultiply(CII, !YZI ? 1 : factor);
                 }
                 else {
-                    row.B = CII;
+                    row.Line5820_1 = CII;
                 }
 
-                row.L = row.U = row.V = row.Q = 0;
+                row.Line5820_2 = row.Line5820_3 = row.Line5820_5 = row.Line5820_4 = 0;
                 var index = 0;
-                while ((index < O.TS.Dependant.Rows.Count)) {
-                    ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant = O.TS.Dependant.Rows[index] as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
+                while ((index < O.DataCache.Dependant.Rows.Count)) {
+                    ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant = O.DataCache.Dependant.Rows[index] as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
                     if (dependant != null) {
                         var age = 0;
-                        if (!dependant.TE()) {
-                            if (dependant.M.Length == 8) {
-                                age = PSD.E - Convert.ToInt32(dependant.M.Substring(0, 4));
+                        if (!dependant.IsdobNull()) {
+                            if (dependant.dob.Length == 8) {
+                                age = TaxEngineManager.TAX_YEAR - Convert.ToInt32(dependant.dob.Substring(0, 4));
                             }
                         }
 
-                        if (!dependant.NK()) {
+                        if (!dependant.IsNENull()) {
                             // row.L and row.Q are reset for each matching dependant, but V
                             // accumulates across them, so V is the sum of each dependant's capped
                             // amount less its Q.
                             if (dependant.NE.StartsWith(GMD.N(995)) && age >= 18) {
-                                row.L = dependant.MI;
-                                row.Q = 0;
+                                row.Line5820_2 = dependant.MI;
+                                row.Line5820_4 = 0;
                                 try {
-                                    if (dependant.K.Equals(formRow.U)) {
-                                        if (dependant.D.Equals(formRow.L)) {
-                                            row.Q = YCI;
+                                    if (dependant.fname.Equals(formRow.L305FN)) {
+                                        if (dependant.D.Equals(formRow.L305LN)) {
+                                            row.Line5820_4 = YCI;
                                         }
                                     }
                                 }
@@ -913,14 +913,14 @@ namespace A {
                                 // afterwards.
                                 var limit = OQ;
                                 if (!useOtherFactor) {
-                                    limit = NMI(OQ, (!YZI ? 1 : factor));
+                                    limit = DolMultiply(OQ, (!YZI ? 1 : factor));
                                 }
 
-                                temp = row.B - row.L;
+                                temp = row.Line5820_1 - row.Line5820_2;
                                 temp = temp > limit ? limit : temp;
-                                row.U = temp < 0 ? 0 : temp;
-                                temp = row.U - row.Q;
-                                row.V += temp < 0 ? 0 : temp;
+                                row.Line5820_3 = temp < 0 ? 0 : temp;
+                                temp = row.Line5820_3 - row.Line5820_4;
+                                row.Line5820_5 += temp < 0 ? 0 : temp;
                             }
                         }
                     }
@@ -929,7 +929,7 @@ namespace A {
                 }
 
                 if (useOtherFactor) {
-                    row.V = NMI(row.V, otherFactor);
+                    row.Line5820_5 = DolMultiply(row.Line5820_5, otherFactor);
                 }
             }
             catch (Exception) {
@@ -937,36 +937,36 @@ namespace A {
 
             try {
                 if (!useOtherFactor) {
-                    row.RI = NMI(III, !YZI ? 1 : factor);
+                    row.Line5840_1 = DolMultiply(III, !YZI ? 1 : factor);
                 }
                 else {
-                    row.RI = III;
+                    row.Line5840_1 = III;
                 }
 
-                row.AI = row.HI = row.TI = row.FI = 0;
-                foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
+                row.Line5840_4 = row.Line5840_5 = row.Line5840_3 = row.Line5840_2 = 0;
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
                     if (dependant == null) {
                         continue;
                     }
 
-                    if (dependant.YM()) {
+                    if (dependant.IsIENull()) {
                         continue;
                     }
 
-                    if (!TMI(dependant.IE)) {
+                    if (!IsChecked(dependant.IE)) {
                         continue;
                     }
 
                     var age = 0;
-                    if (!dependant.TE()) {
-                        if (dependant.M.Length == 8) {
-                            age = PSD.E - Convert.ToInt32(dependant.M.Substring(0, 4));
+                    if (!dependant.IsdobNull()) {
+                        if (dependant.dob.Length == 8) {
+                            age = TaxEngineManager.TAX_YEAR - Convert.ToInt32(dependant.dob.Substring(0, 4));
                         }
                     }
 
                     // When PII is true, dependants that match the earlier loop are skipped here,
                     // so no dependant is counted in both V and HI.
-                    if (PII && !dependant.NK() && dependant.NE.StartsWith(GMD.N(995))) {
+                    if (PII && !dependant.IsNENull() && dependant.NE.StartsWith(GMD.N(995))) {
                         continue;
                     }
 
@@ -977,7 +977,7 @@ namespace A {
                     // Adults under 65 count only with relation GMD.N(475) or GMD.N(478); at 65 or
                     // more any relation counts, unless BII is true.
                     if ((age < 65 || BII)) {
-                        var strTestRelation = !dependant.EN() ? dependant.W : "";
+                        var strTestRelation = !dependant.IsinfirmNull() ? dependant.infirm : "";
                         if (string.IsNullOrEmpty(strTestRelation)) {
                             continue;
                         }
@@ -987,14 +987,14 @@ namespace A {
                         }
                     }
 
-                    row.FI = dependant.MI;
-                    row.AI = 0;
+                    row.Line5840_2 = dependant.MI;
+                    row.Line5840_4 = 0;
                     try {
-                        if (!formRow.CN()) {
-                            if (!formRow.XE()) {
-                                if (dependant.K.Equals(formRow.U)) {
-                                    if (dependant.D.Equals(formRow.L)) {
-                                        row.AI = YCI;
+                        if (!formRow.IsL305FNNull()) {
+                            if (!formRow.IsL305LNNull()) {
+                                if (dependant.fname.Equals(formRow.L305FN)) {
+                                    if (dependant.D.Equals(formRow.L305LN)) {
+                                        row.Line5840_4 = YCI;
                                     }
                                 }
                             }
@@ -1003,32 +1003,32 @@ namespace A {
                     catch (Exception) {
                     }
 
-                    temp = row.RI - row.FI;
+                    temp = row.Line5840_1 - row.Line5840_2;
                     temp = temp < 0 ? 0 : temp;
-                    var limit = NMI(BQ, !YZI ? 1 : factor);
-                    row.TI = temp > limit ? limit : temp;
-                    temp = EMI(row.TI, row.AI);
-                    row.HI += temp < 0 ? 0 : temp;
+                    var limit = DolMultiply(BQ, !YZI ? 1 : factor);
+                    row.Line5840_3 = temp > limit ? limit : temp;
+                    temp = Sub(row.Line5840_3, row.Line5840_4);
+                    row.Line5840_5 += temp < 0 ? 0 : temp;
                 }
             }
             catch (Exception) {
             }
 
             try {
-                if (YNI(GMD.N(16479), GMD.N(12888)).ToString().Equals(GMD.N(995))) {
-                    if (BNI() < 18) {
-                        temp = row.PI - row.BI;
-                        row.JI = temp < 0 ? 0 : temp;
-                        temp = row.OI - row.JI;
-                        row.UI = temp < 0 ? 0 : temp;
+                if (GetString(GMD.N(16479), GMD.N(12888)).ToString().Equals(GMD.N(995))) {
+                    if (UserAge() < 18) {
+                        temp = row.Line5844_2 - row.Line5844_3;
+                        row.Line5844_4 = temp < 0 ? 0 : temp;
+                        temp = row.Line5844_1 - row.Line5844_4;
+                        row.Line5844_5 = temp < 0 ? 0 : temp;
                     }
                     else {
                         // UI appears twice in the chain; PI, JI and UI end as 0.
-                        row.PI = row.JI = row.UI = row.UI = 0;
+                        row.Line5844_2 = row.Line5844_4 = row.Line5844_5 = row.Line5844_5 = 0;
                     }
                 }
                 else {
-                    row.PI = row.JI = row.UI = row.UI = 0;
+                    row.Line5844_2 = row.Line5844_4 = row.Line5844_5 = row.Line5844_5 = 0;
                 }
             }
             catch (Exception) {
@@ -1039,7 +1039,7 @@ namespace A {
             ACE(row, income);
         }
 
-        protected void ACE(ZenleRex.TaxEngine2018.TaxDataRep.AVM row, double income) {
+        protected void ACE(ZenleRex.TaxEngine2018.TaxDataRep.PWSRow row, double income) {
             // Clears the 3 by 6 grid of band cells first, so only the band matched below keeps
             // values from this run.
             for (int line = 1; line < 4; line++) {
@@ -1052,39 +1052,39 @@ namespace A {
             // and above AQ.C uses the flat AQ.E. Each band applies its rate to the amount over its
             // lower bound and adds a fixed base.
             if (income <= AQ.K) {
-                row.JE = income;
-                row.UE = AQ.N;
-                row.QE = row.JE - row.UE;
-                row.VE = row.QE * AQ.S;
-                row.GE = AQ.M;
-                row.BE = row.XE = row.VE + row.GE;
+                row.Line20_1_1 = income;
+                row.Line20_1_2 = AQ.N;
+                row.Line20_1_3 = row.Line20_1_1 - row.Line20_1_2;
+                row.Line20_1_4 = row.Line20_1_3 * AQ.S;
+                row.Line20_1_5 = AQ.M;
+                row.Line20 = row.Line20_1_6 = row.Line20_1_4 + row.Line20_1_5;
                 return;
             }
 
             if (income > AQ.K && income <= AQ.R) {
-                row.YE = income;
-                row.CN = AQ.K;
-                row.IN = row.YE - row.CN;
-                row.EN = row.IN * AQ.D;
-                row.MN = AQ.Z;
-                row.BE = row.KN = row.EN + row.MN;
+                row.Line20_2_1 = income;
+                row.Line20_2_2 = AQ.K;
+                row.Line20_2_3 = row.Line20_2_1 - row.Line20_2_2;
+                row.Line20_2_4 = row.Line20_2_3 * AQ.D;
+                row.Line20_2_5 = AQ.Z;
+                row.Line20 = row.Line20_2_6 = row.Line20_2_4 + row.Line20_2_5;
                 return;
             }
 
             if (income > AQ.R && income <= AQ.C) {
-                row.DN = income;
-                row.ZN = AQ.R;
-                row.RN = row.DN - row.ZN;
-                row.FN = row.RN * AQ.T;
-                row.TN = AQ.A;
-                row.BE = row.AN = row.FN + row.TN;
+                row.Line20_3_1 = income;
+                row.Line20_3_2 = AQ.R;
+                row.Line20_3_3 = row.Line20_3_1 - row.Line20_3_2;
+                row.Line20_3_4 = row.Line20_3_3 * AQ.T;
+                row.Line20_3_5 = AQ.A;
+                row.Line20 = row.Line20_3_6 = row.Line20_3_4 + row.Line20_3_5;
                 return;
             }
 
-            row.BE = AQ.E;
+            row.Line20 = AQ.E;
         }
 
-        protected virtual void OII(ZenleRex.TaxEngine2018.TaxDataRep.DVM row) {
+        protected virtual void OII(ZenleRex.TaxEngine2018.TaxDataRep.PS11Row row) {
             row.Z = row.M * WQ.C;
             row.W = row.R * WQ.E;
         }
@@ -1114,19 +1114,19 @@ namespace A {
         }
 
         protected virtual void KII() {
-            var row = O.TS.PS11.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.DVM;
-            var userRow = O.TS.UserSchedule11.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.NCK;
+            var row = O.DataCache.PS11.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PS11Row;
+            var userRow = O.DataCache.UserSchedule11.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule11Row;
             if (row == null) {
                 return;
             }
 
-            row.S = EMI(userRow.S, JII);
-            row.M = userRow.R - UII;
+            row.S = Sub(userRow.S, JII);
+            row.M = userRow.Line3_1 - UII;
             if (row.M < 0) {
                 row.M = 0;
             }
 
-            row.R = userRow.P - QII;
+            row.R = userRow.Line6_1 - QII;
             if (row.R < 0) {
                 row.R = 0;
             }
@@ -1143,9 +1143,9 @@ namespace A {
 
             // When VI is set, months from userRow.R are folded into R and M is cleared, so R can
             // carry both counts up to maxMonths.
-            if (!userRow.DM()) {
-                if (TMI(userRow.VI)) {
-                    row.R += userRow.R - UII;
+            if (!userRow.IsVINull()) {
+                if (IsChecked(userRow.VI)) {
+                    row.R += userRow.Line3_1 - UII;
                     if (row.R > maxMonths) {
                         row.R = maxMonths;
                     }
@@ -1189,30 +1189,30 @@ namespace A {
             row.ZI = temp > 0 ? temp : 0;
             // The amount left after DI is scaled by GZI to give the ceiling for RI; that ceiling
             // is skipped when O.FS is true.
-            temp = NMI(row.ZI, GZI);
-            if (!O.FS) {
+            temp = DolMultiply(row.ZI, GZI);
+            if (!O.Loading) {
                 if (row.RI > temp) {
                     row.RI = temp;
                 }
             }
 
-            row.FI = EMI(row.MI, row.RI);
+            row.FI = Sub(row.MI, row.RI);
         }
 
         protected bool HCE {
             get {
                 var count = 0;
-                foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                    if (dependant.TE()) {
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                    if (dependant.IsdobNull()) {
                         continue;
                     }
 
-                    if (dependant.M.Length != 8) {
+                    if (dependant.dob.Length != 8) {
                         continue;
                     }
 
-                    var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-                    if (PSD.E - birthYear <= 6) {
+                    var birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+                    if (TaxEngineManager.TAX_YEAR - birthYear <= 6) {
                         count++;
                     }
                 }
@@ -1224,17 +1224,17 @@ namespace A {
         protected int WCE {
             get {
                 var count = 0;
-                foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                    if (dependant.TE()) {
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                    if (dependant.IsdobNull()) {
                         continue;
                     }
 
-                    if (dependant.M.Length != 8) {
+                    if (dependant.dob.Length != 8) {
                         continue;
                     }
 
-                    var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-                    var age = PSD.E - birthYear;
+                    var birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+                    var age = TaxEngineManager.TAX_YEAR - birthYear;
                     if (age >= 4 && age < 18) {
                         count++;
                     }
@@ -1258,14 +1258,14 @@ namespace A {
         }
 
         protected double TXI() {
-            ZenleRex.TaxEngine2018.TaxDataRep.ZVM row = O.TS.PS12.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.ZVM;
+            ZenleRex.TaxEngine2018.TaxDataRep.PS12Row row = O.DataCache.PS12.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PS12Row;
             if (row == null) {
                 return 0;
             }
 
             double total = 0;
             double overAge = 0;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.RVM attachment in O.TS.PS12Att.Rows) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.PS12AttRow attachment in O.DataCache.PS12Att.Rows) {
                 total += attachment.Z;
                 // Only attachments with N above 15 add to the over-age figure, while all of them
                 // add to the total; the net amount is capped at 10000 before D is applied.
@@ -1276,35 +1276,35 @@ namespace A {
 
             row.N = overAge;
             row.S = total;
-            row.K = EMI(row.S, row.M);
+            row.K = Sub(row.S, row.M);
             if (row.K > 10000) {
                 row.K = 10000;
             }
 
-            row.Z = EMI(row.K, row.D);
+            row.Z = Sub(row.K, row.D);
             return row.Z;
         }
 
         private int MinorDependantCount {
             get {
                 var count = 0;
-                foreach (ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant in O.TS.Dependant.Rows) {
-                    if (dependant.TE()) {
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                    if (dependant.IsdobNull()) {
                         continue;
                     }
 
-                    if (dependant.M.Length != 8) {
+                    if (dependant.dob.Length != 8) {
                         continue;
                     }
 
                     // Counts minors under 18 with a usable P value (ZN() or GAI accepts it); this
                     // count feeds row.T in SY.
-                    if (!dependant.ZN() && !GAI(dependant.P)) {
+                    if (!dependant.relat() && !GAI(dependant.relat)) {
                         continue;
                     }
 
-                    var birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
-                    if (PSD.E - birthYear < 18) {
+                    var birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+                    if (TaxEngineManager.TAX_YEAR - birthYear < 18) {
                         count++;
                     }
                 }
@@ -1317,9 +1317,9 @@ namespace A {
         /// Zeroes every computed amount on the row and keeps T unless PI() is true or A is unset;
         /// always returns 0 so callers can return it as the claim.
         /// </summary>
-        private double ClearRow(ZenleRex.TaxEngine2018.TaxDataRep.FVM row) {
+        private double ClearRow(ZenleRex.TaxEngine2018.TaxDataRep.PS14Row row) {
             row.M = row.K = row.R = row.W = row.O = row.B = row.L = 0;
-            if (row.PI() || !TMI(row.A)) {
+            if (row.IsANull() || !IsChecked(row.A)) {
                 row.T = 0;
             }
 
@@ -1327,29 +1327,29 @@ namespace A {
         }
 
         protected override double SY() {
-            ZenleRex.TaxEngine2018.TaxDataRep.FVM row = O.TS.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.FVM;
-            if ((!row.II() && TMI(row.S)) || (O.UE)) {
+            ZenleRex.TaxEngine2018.TaxDataRep.PS14Row row = O.DataCache.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.PS14Row;
+            if ((!row.IsSNull() && IsChecked(row.S)) || (O.IsBankrupt)) {
                 return ClearRow(row);
             }
 
-            if (BNI() < 18 && !KMI && !RY) {
+            if (UserAge() < 18 && !IsMaried && !RY) {
                 return ClearRow(row);
             }
 
-            if ((!CI.PD() && CI.RE.Length >= 4) || (!CI.JD() && CI.FE.Length >= 4)) {
+            if ((!CI.IsEntryDateNull() && CI.EntryDate.Length >= 4) || (!CI.IsFENull() && CI.FE.Length >= 4)) {
                 return ClearRow(row);
             }
 
-            // The cutoff is a yyyymmdd-style integer one year past PSD.E with 332 added, compared
+            // The cutoff is a yyyymmdd-style integer one year past TaxEngineManager.E with 332 added, compared
             // directly against the eight-character date strings; a parsed date below it clears the
             // whole row.
-            var cutoff = (PSD.E + 1) * 10000 + 332;
+            var cutoff = (TaxEngineManager.TAX_YEAR + 1) * 10000 + 332;
             string dateValue;
-            if (CI.PM() || CI.FI.Length != 8) {
+            if (CI.IsDateOfDeathNull() || CI.DateOfDeath.Length != 8) {
                 dateValue = "";
             }
             else {
-                dateValue = CI.FI;
+                dateValue = CI.DateOfDeath;
             }
 
             var date = dateValue;
@@ -1361,26 +1361,26 @@ namespace A {
             }
 
             var eligible = false;
-            if (!KMI) {
+            if (!IsMaried) {
                 eligible = true;
             }
-            else if (O.YE) {
-                ZenleRex.TaxEngine2018.TaxDataRep.FVM previousRow = DZI.TS.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.FVM;
-                if (!row.V() && WK.Equals(GMD.N(5490)) && HK.Equals(GMD.N(5702)) && TMI(row.N)) {
-                    DZI.KM(GMD.N(5702), GMD.N(5490), GMD.N(27248));
+            else if (O.IsLinkedReturns) {
+                ZenleRex.TaxEngine2018.TaxDataRep.PS14Row previousRow = DZI.DataCache.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.PS14Row;
+                if (!row.IsNNull() && WK.Equals(GMD.N(5490)) && HK.Equals(GMD.N(5702)) && IsChecked(row.N)) {
+                    DZI.SetData(GMD.N(5702), GMD.N(5490), GMD.N(27248));
                 }
 
-                if (!row.V() && TMI(row.N)) {
+                if (!row.IsNNull() && IsChecked(row.N)) {
                     eligible = true;
                 }
-                else if (row.V() || previousRow.V() || !TMI(previousRow.N)) {
-                    double income = B.NE;
+                else if (row.IsNNull() || previousRow.IsNNull() || !IsChecked(previousRow.N)) {
+                    double income = B.Line236;
                     double threshold = FZI;
                     bool above = income > threshold;
                     if (!above) {
                         // A tie between income and threshold, as judged by MSI, counts as above
                         // only when CI.E exceeds CI.JI.
-                        above = MSI(threshold, income) && CI.E > CI.JI;
+                        above = DblEqual(threshold, income) && CI.SIN > CI.SpouseSIN;
                     }
 
                     eligible = above;
@@ -1388,8 +1388,8 @@ namespace A {
 
                 // A previous-year row with S set and II() false makes the return eligible whatever
                 // the income test decided above.
-                if (!previousRow.II()) {
-                    if (TMI(previousRow.S)) {
+                if (!previousRow.IsSNull()) {
+                    if (IsChecked(previousRow.S)) {
                         eligible = true;
                     }
                 }
@@ -1398,14 +1398,14 @@ namespace A {
                 eligible = true;
             }
 
-            if (!eligible || TMI(PI, GMD.N(15022))) {
+            if (!eligible || IsChecked(PI, GMD.N(15022))) {
                 return ClearRow(row);
             }
 
             row.M = JQ;
             var count = MinorDependantCount;
             string otherDateValue;
-            if (CI.PK() || CI.GI.Length != 8) {
+            if (CI.IsGINull() || CI.GI.Length != 8) {
                 otherDateValue = "";
             }
             else {
@@ -1414,10 +1414,10 @@ namespace A {
 
             var otherDate = otherDateValue;
             row.K = 0;
-            if (DMI) {
+            if (IsMariedNo5522) {
                 bool candidate;
-                if ((PI.TF() || !TMI(PI.IN)) && !TMI(PI, GMD.N(15037))) {
-                    candidate = row.ZI() || !TMI(row.D);
+                if ((PI.IsSpIncarNull() || !IsChecked(PI.SpIncar)) && !IsChecked(PI, GMD.N(15037))) {
+                    candidate = row.IsDNull() || !IsChecked(row.D);
                 }
                 else {
                     candidate = false;
@@ -1442,14 +1442,14 @@ namespace A {
             else if (count > 0) {
                 // Only the first minor dependant can fill row.R here, and count is decremented so
                 // that dependant is not counted again in row.T.
-                row.R = !row.FI() && TMI(row.Z) ? 0 : QQ;
+                row.R = !row.IsZNull() && IsChecked(row.Z) ? 0 : QQ;
                 count--;
             }
 
             // row.T is overwritten with the remaining count only in this case; otherwise it keeps
             // its stored value, which row.W then multiplies by VQ. For example, 3 minors with
             // row.R filled leave row.T = 2.
-            if (row.PI() || !TMI(row.A)) {
+            if (row.IsANull() || !IsChecked(row.A)) {
                 row.T = count;
             }
 
@@ -1458,7 +1458,7 @@ namespace A {
             // The assignment inside the conditional writes row.B and then assigns the same value
             // again, so row.B ends as 10% of row.O only when row.GI() is false and row.P matches;
             // otherwise it is 0.
-            row.B = !row.GI() && row.P.Equals(GMD.N(475)) ? row.B = NMI(row.O, 0.1) : 0;
+            row.B = !row.IsPNull() && row.P.Equals(GMD.N(475)) ? row.B = DolMultiply(row.O, 0.1) : 0;
             row.L = row.O + row.B;
             return row.L;
         }

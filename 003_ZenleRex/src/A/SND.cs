@@ -16,7 +16,7 @@ namespace A
         /// <summary>
         /// Seeds the shared amount tables used by the base class before any calculation runs.
         /// </summary>
-        public SND(PSD engine, int page) : base(engine, page)
+        public SND(TaxEngineManager engine, int page) : base(engine, page)
         {
             AQ.C = 1275;
             AQ.E = 650;
@@ -29,14 +29,14 @@ namespace A
             AQ.R = 750;
             AQ.T = 0.3333;
             AQ.A = 475;
-            KI.D = 0.15;
+            KI.Line5808_5 = 0.15;
             OQ = 9464.0;
             BQ = 9464.0;
-            KI.OI = 9464.0;
-            KI.BI = 2772.0;
-            KI.QI = 9464.0;
-            KI.VI = 18928.0;
-            KI.AE = 2268.0;
+            KI.Line5844_1 = 9464.0;
+            KI.Line5844_3 = 2772.0;
+            KI.Line5844_M1 = 9464.0;
+            KI.Line5844_M2 = 18928.0;
+            KI.Line5872_2M = 2268.0;
             HQ.C = 36430.0;
             HQ.E = 4894.0;
             HQ.N = 1000.0;
@@ -47,7 +47,7 @@ namespace A
             UQ = 152;
             QQ = 152;
             VQ = 76;
-            Q.WI = 0;
+            Q.Line479 = 0;
         }
 
 
@@ -135,7 +135,7 @@ namespace A
 
             XX = 0;
 
-            var transferRow = O.TS.PS2.Rows[P] as TaxDataRep.TVM;
+            var transferRow = O.DataCache.PS2.Rows[P] as TaxDataRep.PS2Row;
             if (transferRow == null)
                 return;
             transferRow.N = transferRow.S = transferRow.M = transferRow.K = transferRow.D = transferRow.Z = 0;
@@ -170,7 +170,7 @@ namespace A
             return rate + baseValue;
         }
 
-        public override string IX
+        public override string ProvSymbol
         {
             get { return "Saskatchewan"; }
         }
@@ -196,11 +196,11 @@ namespace A
             double total = 0;
             for (int line = 9; line <= 22; line++)
             {
-                total += XNI("TL2", "E" + Convert.ToString(line));
+                total += GetValue("TL2", "E" + Convert.ToString(line));
             }
-            total += XNI("C404", "P");
+            total += GetValue("C404", "P");
             total += ZI.GN;
-            total += L.ZE;
+            total += L.Line317;
             return total;
         }
 
@@ -216,7 +216,7 @@ namespace A
         {
             get
             {
-                return ((TaxDataRep.NCK)O.TS.UserSchedule11.Rows[0]).S;
+                return ((TaxDataRep.UserSchedule11Row)O.DataCache.UserSchedule11.Rows[0]).S;
             }
         }
 
@@ -224,7 +224,7 @@ namespace A
         {
             get
             {
-                return ((TaxDataRep.NCK)O.TS.UserSchedule11.Rows[0]).R;
+                return ((TaxDataRep.UserSchedule11Row)O.DataCache.UserSchedule11.Rows[0]).Line3_1;
             }
         }
 
@@ -232,7 +232,7 @@ namespace A
         {
             get
             {
-                return ((TaxDataRep.NCK)O.TS.UserSchedule11.Rows[0]).P;
+                return ((TaxDataRep.UserSchedule11Row)O.DataCache.UserSchedule11.Rows[0]).Line6_1;
             }
         }
 
@@ -378,11 +378,11 @@ namespace A
         {
             get
             {
-                if (V.AI > ZI.O)
+                if (V.Line260 > ZI.O)
                 {
-                    return NMI(ZI.NM, 9.523809523809524) + V.WI;
+                    return DolMultiply(ZI.NM, 9.523809523809524) + V.Line260TOSI;
                 }
-                return V.AI + V.WI;
+                return V.Line260 + V.Line260TOSI;
             }
         }
 
@@ -391,44 +391,44 @@ namespace A
         /// amount is entered or a second amount is entered. A warning is added when the type is 0
         /// or either amount is missing.
         /// </summary>
-        protected override StringCollection BG
+        protected override StringCollection NetfileErrors
         {
             get
             {
-                var rebate = O.TS.SK479A.Rows[P] as TaxDataRep.NGM;
+                var rebate = O.DataCache.SK479A.Rows[P] as TaxDataRep.SK479ARow;
 
-                StringCollection messages = base.BG;
-                if (!(rebate.S == 0 && !ISI(rebate.M)) || ISI(rebate.K))
+                StringCollection messages = base.NetfileErrors;
+                if (!(rebate.S == 0 && !Nzero(rebate.M)) || Nzero(rebate.K))
                 {
-                    if ((rebate.S == 0) || (NSI(rebate.M) || NSI(rebate.K)))
-                        messages.Add(VZK.T(UZK.SKEduRebateIncomple, "808"));
+                    if ((rebate.S == 0) || (Zero(rebate.M) || Zero(rebate.K)))
+                        messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.SKEduRebateIncomple, "808"));
                 }
 
-                if (!(rebate.D == 0 && !ISI(rebate.Z)) || ISI(rebate.R))
+                if (!(rebate.D == 0 && !Nzero(rebate.Z)) || Nzero(rebate.R))
                 {
-                    if ((rebate.D == 0) || NSI(rebate.Z) || NSI(rebate.R))
-                        messages.Add(VZK.T(UZK.SKEduRebateIncomple, "817"));
+                    if ((rebate.D == 0) || Zero(rebate.Z) || Zero(rebate.R))
+                        messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.SKEduRebateIncomple, "817"));
 
                 }
 
-                if (!(rebate.T == 0 && !ISI(rebate.A)) || ISI(rebate.W))
+                if (!(rebate.T == 0 && !Nzero(rebate.A)) || Nzero(rebate.W))
                 {
-                    if (rebate.T == 0 || (NSI(rebate.A) || NSI(rebate.W)))
-                        messages.Add(VZK.T(UZK.SKEduRebateIncomple, "826"));
+                    if (rebate.T == 0 || (Zero(rebate.A) || Zero(rebate.W)))
+                        messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.SKEduRebateIncomple, "826"));
                 }
 
                 // A program conflict is reported when a later row has a type but an earlier row
                 // does not (for example, row 2 set while row 1 is 0).
                 if ((rebate.S == 0 && (rebate.D != 0 || rebate.T != 0)) || (rebate.D == 0 && rebate.T != 0))
                 {
-                    messages.Add(VZK.R(UZK.SKEduRebateProgConflict));
+                    messages.Add(TaxEngineNLS.ErrorMessage(MSGID.SKEduRebateProgConflict));
                 }
 
                 return messages;
             }
         }
 
-        protected override StringCollection JG
+        protected override StringCollection NetfileWarnings
         {
             get
             {
@@ -446,12 +446,12 @@ namespace A
             string limit = "";
             bool valid = true;
 
-            if (MSI(amount, 0))
+            if (DblEqual(amount, 0))
                 return true;
 
             if (programType == 1)
             {
-                if (!MSI(amount, 3000))
+                if (!DblEqual(amount, 3000))
                 {
                     limit = "3000";
                     valid = false;
@@ -460,7 +460,7 @@ namespace A
 
             if (programType == 2)
             {
-                if (!MSI(amount, 6400))
+                if (!DblEqual(amount, 6400))
                 {
                     limit = "6400";
                     valid = false;
@@ -469,7 +469,7 @@ namespace A
 
             if (programType == 3)
             {
-                if (!MSI(amount, 15000))
+                if (!DblEqual(amount, 15000))
                 {
                     limit = "15000";
                     valid = false;
@@ -478,7 +478,7 @@ namespace A
 
             if (programType == 4)
             {
-                if (!MSI(amount, 20000))
+                if (!DblEqual(amount, 20000))
                 {
                     limit = "20000";
                     valid = false;
@@ -486,7 +486,7 @@ namespace A
             }
 
             if (!valid)
-                O.VK(JZK.N, UZK.SKEduRebateError, lineNumber, limit);
+                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduRebateError, lineNumber, limit);
 
             return valid;
         }
@@ -499,24 +499,24 @@ namespace A
         protected override void QCI()
         {
 
-            var rebate = O.TS.SK479A.Rows[P] as TaxDataRep.NGM;
+            var rebate = O.DataCache.SK479A.Rows[P] as TaxDataRep.SK479ARow;
             if (rebate == null)
                 return;
             if (rebate.S < 0 || rebate.S > 4)
             {
                 rebate.S = 0;
-                O.VK(JZK.N, UZK.SKEduTypeError, "", "843");
+                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "843");
             }
             if (rebate.D < 0 || rebate.D > 4)
             {
                 rebate.D = 0;
-                O.VK(JZK.N, UZK.SKEduTypeError, "", "852");
+                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "852");
             }
 
             if (rebate.T < 0 || rebate.T > 4)
             {
                 rebate.T = 0;
-                O.VK(JZK.N, UZK.SKEduTypeError, "", "861");
+                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "861");
             }
 
             if (!ValidateEducationAmount(rebate.S, rebate.M, "886"))
@@ -545,7 +545,7 @@ namespace A
             rebate.L = rebate.O + rebate.P + rebate.B;
 
             // The rebate is 10% of the capped total; 2500 gives 250. N is added to it.
-            rebate.U = NMI(rebate.L, 0.1);
+            rebate.U = DolMultiply(rebate.L, 0.1);
             rebate.Q = rebate.N + rebate.U;
             rebate.V = ZI.RD;
             // Only the lesser of ZI.RD and the available rebate Q is used. II carries the unused
@@ -555,7 +555,7 @@ namespace A
                 rebate.CI = rebate.Q;
 
 
-            rebate.II = EMI(rebate.Q, rebate.CI);
+            rebate.II = Sub(rebate.Q, rebate.CI);
         }
 
         /// <summary>
@@ -566,7 +566,7 @@ namespace A
         {
             MII();
 
-            XQM calc = O.TS.P428.Rows[P] as TaxDataRep.XQM;
+            P428Row calc = O.DataCache.P428.Rows[P] as TaxDataRep.P428Row;
             if (calc == null)
                 return;
 
@@ -579,7 +579,7 @@ namespace A
             calc.L = 4749;
             calc.CI = 129214;
             calc.NI = 15247;
-            bool prorate = O.UE;
+            bool prorate = O.IsBankrupt;
             double prorateFactor = 1.0;
             if (prorate)
                 prorateFactor = GZI;
@@ -587,32 +587,32 @@ namespace A
             // Part-year factor. prorateFactor is used only when O.UE is set and is otherwise 1.0.
             float factor = XZI;
 
-            calc.DE = NMI(BasicAmount, factor);
+            calc.DE = DolMultiply(BasicAmount, factor);
             double amount = 0;
 
-            calc.N = V.AI;
+            calc.N = V.Line260;
 
-            amount = KI.O;
-            double maxAmount = NMI(DependantMaxAmount, factor);
+            amount = KI.Line5816_3;
+            double maxAmount = DolMultiply(DependantMaxAmount, factor);
             calc.WE = (amount > maxAmount) ? maxAmount : amount;
             // When the PQDR flag is not set, BE is always limited to KI.V. When it is set, BE is
             // limited only if O.FS is false. The same pattern is used for XN and IS below.
-            if (!TMI(calc, "'PQDR'"))
+            if (!IsChecked(calc, "'PQDR'"))
             {
-                 if (!MSI(calc.BE, KI.V))
-                    calc.BE = KI.V;
+                 if (!DblEqual(calc.BE, KI.Line5820_5))
+                    calc.BE = KI.Line5820_5;
             }
-            else if (calc.BE > (KI.V))
-                 if (!O.FS)
-                    calc.BE = KI.V;
+            else if (calc.BE > (KI.Line5820_5))
+                 if (!O.Loading)
+                    calc.BE = KI.Line5820_5;
 
             // The count also fills the dependant row slots, so it must run before JE is compared
             // with it.
             int childCount = CountDependantChildren();
-            if (!TMI(DI, "L"))
+            if (!IsChecked(DI, "L"))
             {
                 calc.JE = 0;
-                if ((!O.YE) || (O.YE && B.NE < CI.XI))
+                if ((!O.IsLinkedReturns) || (O.IsLinkedReturns && B.Line236 < CI.SpouceNetIncome))
                     calc.JE = childCount;
             }
 
@@ -621,82 +621,82 @@ namespace A
             if (calc.JE > childCount)
                 calc.JE = childCount;
 
-            if (O.WE)
+            if (O.IsDeceased)
                 calc.JE = 0;
 
-            calc.HN = calc.JE * ChildAmount;
-            calc.HN = NMI(calc.HN, (YZI == false ? 1.0 : factor));
-            if (BNI() >= 65)
+            calc.Line14 = calc.JE * ChildAmount;
+            calc.Line14 = DolMultiply(calc.Line14, (YZI == false ? 1.0 : factor));
+            if (UserAge() >= 65)
             {
                 if (prorate)
-                    calc.WN = NMI(SeniorSupplementAmount, prorateFactor);
+                    calc.WN = DolMultiply(SeniorSupplementAmount, prorateFactor);
                 else
-                    calc.WN = NMI(SeniorSupplementAmount, (YZI == false ? 1.0 : factor));
+                    calc.WN = DolMultiply(SeniorSupplementAmount, (YZI == false ? 1.0 : factor));
             }
             else
             {
                 calc.WN = 0;
             }
-            calc.ZE = KI.R;
-            calc.PN = L.SE;
-            calc.JN = L.KE;
-            calc.UN = L.DE;
-            calc.VN = L.QE;
+            calc.ZE = KI.Line5808_7;
+            calc.PN = L.Line308;
+            calc.JN = L.Line310;
+            calc.UN = L.Line312;
+            calc.VN = L.Line314;
             if (calc.VN > HQ.N)
                 calc.VN = HQ.N;
             // GN is capped at 10000.
             if (calc.GN > 10000)
                 calc.GN = 10000;
-            if (!TMI(calc, "'ATTI'"))
+            if (!IsChecked(calc, "'ATTI'"))
             {
-                if (!MSI(calc.XN, KI.HI))
-                    calc.XN = KI.HI;
+                if (!DblEqual(calc.XN, KI.Line5840_5))
+                    calc.XN = KI.Line5840_5;
             }
-            else if (calc.XN > (KI.HI))
-                if (!O.FS)
-                    calc.XN = KI.HI;
+            else if (calc.XN > (KI.Line5840_5))
+                if (!O.Loading)
+                    calc.XN = KI.Line5840_5;
 
             double dblCredit = 0;
 
             // Under 18: the credit is KI.UI plus KI.QI, capped at KI.VI, or 0 when KI.UI is not
             // positive. Otherwise the credit is KI.QI only when L.VE > 0. The result is then
             // scaled by GZI.
-            if (BNI() < 18)
+            if (UserAge() < 18)
             {
-                dblCredit = KI.UI;
+                dblCredit = KI.Line5844_5;
 
                 if (dblCredit > 0)
                 {
-                    dblCredit += KI.QI;
-                    calc.CS = (dblCredit > KI.VI) ? KI.VI : dblCredit;
+                    dblCredit += KI.Line5844_M1;
+                    calc.CS = (dblCredit > KI.Line5844_M2) ? KI.Line5844_M2 : dblCredit;
                 }
                 else
                 {
                     calc.CS = 0;
                 }
             }
-            else if (L.VE > 0)
+            else if (L.Line316 > 0)
             {
-                calc.CS = KI.QI;
+                calc.CS = KI.Line5844_M1;
             }
             else
             {
                 calc.CS = 0;
             }
-            calc.CS = NMI(calc.CS, GZI);
-            if (!TMI(calc, "'ILTI'"))
+            calc.CS = DolMultiply(calc.CS, GZI);
+            if (!IsChecked(calc, "'ILTI'"))
             {
-                if (!MSI(calc.IS, KI.DE))
-                    calc.IS = KI.DE;
+                if (!DblEqual(calc.IS, KI.Line5848_9))
+                    calc.IS = KI.Line5848_9;
             }
-            else if (calc.IS > (KI.DE))
-                 if (!O.FS)
-                    calc.IS = KI.DE;
+            else if (calc.IS > (KI.Line5848_9))
+                 if (!O.Loading)
+                    calc.IS = KI.Line5848_9;
             calc.ES = L.CN;
-            calc.MS = VSI((DataTable)O.TS.PS11, "'PS11_NLS'");
-            calc.ZS = NMI(XNI((DataTable)O.TS.PS2, "'N_P_fedprovterrprevius'"), O.UE == true ? factor : 1);
-            calc.VS = XNI((DataTable)O.TS.UserSchedule9, "'QPP_etc_belowall'");
-            calc.XS = XNI((DataTable)O.TS.UserSchedule9, "'QAR_above_emp'");
+            calc.MS = GetMultiValue((DataTable)O.DataCache.PS11, "'PS11_NLS'");
+            calc.ZS = DolMultiply(GetValue((DataTable)O.DataCache.PS2, "'N_P_fedprovterrprevius'"), O.IsBankrupt == true ? factor : 1);
+            calc.VS = GetValue((DataTable)O.DataCache.UserSchedule9, "'QPP_etc_belowall'");
+            calc.XS = GetValue((DataTable)O.DataCache.UserSchedule9, "'QAR_above_emp'");
 
             // Bracket tax. For example, N = 50000 falls in the middle band: (50000 - 45225) *
             // 0.125 + 4749 = 5345.88.
@@ -729,11 +729,11 @@ namespace A
             // When prorating, the spouse base amount stays full here and the capped result is
             // scaled afterwards, so the factor is applied only once.
             if (!prorate)
-                calc.RE = NMI(SpouseBaseAmount, factor);
+                calc.RE = DolMultiply(SpouseBaseAmount, factor);
             else
                 calc.RE = (SpouseBaseAmount);
 
-            if (KMI)
+            if (IsMaried)
             {
                 calc.FE = L.QI;
                 amount = calc.RE - calc.FE;
@@ -741,7 +741,7 @@ namespace A
                 calc.TE = amount;
                 calc.HE = ((amount > SpouseMaxAmount) ? SpouseMaxAmount : amount);
                 if (prorate)
-                    calc.HE = NMI(calc.HE, factor);
+                    calc.HE = DolMultiply(calc.HE, factor);
 
 
                 // Without AM the spouse amount is dropped even when it was computed.
@@ -758,9 +758,9 @@ namespace A
             // dropped.
             if (calc.HE > 0)
             {
-                if (L.UI > 0)
+                if (L.Line303 > 0)
                 {
-                    if (calc.WE > calc.HE && L.GI > L.UI)
+                    if (calc.WE > calc.HE && L.Line305 > L.Line303)
                     {
                         calc.HE = 0;
                     }
@@ -774,26 +774,26 @@ namespace A
             calc.HS = L.RS;
             // A negative II.MI is added back before taking 3%. The result is capped at KI.AE; for
             // example, 50000 gives 1500 and 100000 gives 2268.
-            amount = B.NE;
-            if (II.MI < 0)
+            amount = B.Line236;
+            if (II.Line127 < 0)
             {
-                amount -= II.MI;
+                amount -= II.Line127;
             }
 
             amount *= 0.03;
-            calc.FS = ((amount < KI.AE) ? amount : KI.AE);
-            calc.RS = L.RN;
-            calc.TS = EMI(calc.RS, calc.FS);
+            calc.FS = ((amount < KI.Line5872_2M) ? amount : KI.Line5872_2M);
+            calc.RS = L.Line330;
+            calc.TS = Sub(calc.RS, calc.FS);
             calc.OS = calc.TS + calc.HS;
             amount = calc.DE;
             amount += calc.ZE;
             amount += calc.HE;
             amount += calc.WE;
             amount += calc.BE;
-            amount += calc.HN;
+            amount += calc.Line14;
             amount += calc.WN;
             amount += calc.PN;
-            amount += L.ZE;
+            amount += L.Line317;
             amount += calc.JN;
             amount += calc.UN;
             amount += calc.VN;
@@ -807,12 +807,12 @@ namespace A
             amount += calc.ZS;
             amount += calc.OS;
             // The sum of all credit amounts is taken at 10.5%.
-            amount += XNI((DataTable)O.TS.RC269, "'TL2'");
+            amount += GetValue((DataTable)O.DataCache.RC269, "'TL2'");
 
             calc.PS = amount;
-            calc.QS = NMI(amount, 0.105);
-            calc.GS = NMI(calc.VS, 0.105);
-            calc.YS = NMI(calc.XS, 0.145);
+            calc.QS = DolMultiply(amount, 0.105);
+            calc.GS = DolMultiply(calc.VS, 0.105);
+            calc.YS = DolMultiply(calc.XS, 0.145);
             calc.IM = calc.GS + calc.YS;
             calc.EM = calc.QS + calc.IM;
             CalculateMinimumTax();
@@ -824,19 +824,19 @@ namespace A
             // SCE receives the 11% and 3.333% rates used by this province.
             calc.OM = SCE(0.11, 0.03333);
             calc.LM = U.Z;
-            calc.JM = NMI(calc.LM, 0.5);
+            calc.JM = DolMultiply(calc.LM, 0.5);
             calc.UM = calc.WM + calc.OM + calc.JM;
-            calc.QM = EMI(calc.AM, calc.UM);
-            if (ISI(XNI((DataTable)O.TS.T691, "'EDI'")))
+            calc.QM = Sub(calc.AM, calc.UM);
+            if (Nzero(GetValue((DataTable)O.DataCache.T691, "'EDI'")))
             {
-                calc.VM = EMI(XNI((DataTable)O.TS.T691, "'EDI_E'"), XNI((DataTable)O.TS.T691, "'EDI_DB'"));
+                calc.VM = Sub(GetValue((DataTable)O.DataCache.T691, "'EDI_E'"), GetValue((DataTable)O.DataCache.T691, "'EDI_DB'"));
             }
             else
             {
                 calc.VM = 0;
             }
-            calc.GM = NMI(calc.VM, 0.5);
-            calc.XM = calc.QM + calc.GM;
+            calc.GM = DolMultiply(calc.VM, 0.5);
+            calc.Line51 = calc.QM + calc.GM;
 
             // The first pass runs with CK = 0 so that ND exists for PTI. CK is then read from
             // T2209 and the credits are applied again, so the final values include that credit.
@@ -844,13 +844,13 @@ namespace A
             ApplyCredits(calc);
 
             PTI(calc.ND);
-            calc.CK = XNI((DataTable)O.TS.T2209, "'TLF'"); 
+            calc.CK = GetValue((DataTable)O.DataCache.T2209, "'TLF'"); 
 
             ApplyCredits(calc);
 
             // VTI also runs inside ApplyCredits. This extra call is made only for filers aged 17
             // or under.
-            if (BNI() <= 17)
+            if (UserAge() <= 17)
             {
                 VTI();
             }
@@ -862,33 +862,33 @@ namespace A
         /// Reduces tax step by step. Each EMI leaves the remaining amount. It also recomputes the
         /// education rebate through QCI before using rebate.CI.
         /// </summary>
-        private void ApplyCredits(XQM calc)
+        private void ApplyCredits(P428Row calc)
         {
-            calc.NK = EMI(calc.XM, calc.CK);
-            calc.TK = KI.BE;
-            calc.AK = EMI(calc.NK, calc.TK);
+            calc.Line53 = Sub(calc.Line51, calc.CK);
+            calc.TK = KI.Line20;
+            calc.AK = Sub(calc.Line53, calc.TK);
             // Each of the two amounts is capped at 875, and so is their sum; 600 + 500 gives 875.
             if (calc.WK > 875) calc.WK = 875;
             if (calc.PK > 875) calc.PK = 875;
             calc.BK = calc.WK + calc.PK;
             if (calc.BK > 875) calc.BK = 875;
-            calc.UK = EMI(calc.AK, calc.BK);
-            calc.GK = EMI(calc.UK, calc.VK);
+            calc.UK = Sub(calc.AK, calc.BK);
+            calc.GK = Sub(calc.UK, calc.VK);
 
             calc.ZD = calc.KD + calc.DD;
 
-            calc.RD = EMI(calc.GK, calc.ZD);
+            calc.RD = Sub(calc.GK, calc.ZD);
 
-            var rebate = O.TS.SK479A.Rows[P] as TaxDataRep.NGM;
+            var rebate = O.DataCache.SK479A.Rows[P] as TaxDataRep.SK479ARow;
             QCI();
 
-            calc.ND = EMI(calc.RD, rebate.CI);
+            calc.ND = Sub(calc.RD, rebate.CI);
             calc.MD = calc.ED;
-            calc.FD = EMI(calc.ZD, calc.MD);
+            calc.FD = Sub(calc.ZD, calc.MD);
             VTI();
             // Unless O.FS is set, TD + AD + HD is brought within FD. HD is cut first, then AD,
             // then TD. For example, FD 100 with TD 60, AD 30, HD 50 gives HD = 10.
-            if (!O.FS)
+            if (!O.Loading)
             {
                 if (calc.TD + calc.AD + calc.HD > calc.FD)
                 {
@@ -918,60 +918,60 @@ namespace A
             }
         }
         /// <summary>
-        /// Counts dependants aged 18 or under at PSD.E who pass the checks, and fills up to four
+        /// Counts dependants aged 18 or under at TaxEngineManager.E who pass the checks, and fills up to four
         /// slots in the dependant row. Dependants past the fourth are still counted.
         /// </summary>
         int CountDependantChildren()
         {
-            var dependantRow = O.TS.MBDep.Rows[P] as TaxDataRep.KQM;
-            var t778Row = O.TS.UserT778.Rows[P] as TaxDataRep.YCK;
-            var fs5Row = O.TS.FS5.Rows[P] as TaxDataRep.FUM;
+            var dependantRow = O.DataCache.MBDep.Rows[P] as TaxDataRep.MBDepRow;
+            var t778Row = O.DataCache.UserT778.Rows[P] as TaxDataRep.UserT778Row;
+            var fs5Row = O.DataCache.FS5.Rows[P] as TaxDataRep.FS5Row;
             if (t778Row == null || dependantRow == null)
                 return 0;
 
             int count = 0;
             int slot = 1;
-            foreach (DataRow row in O.TS.Dependant.Rows)
+            foreach (DataRow row in O.DataCache.Dependant.Rows)
             {
-                var dependant = row as TaxDataRep.GJM;
-                if (dependant.HE())
+                var dependant = row as TaxDataRep.DependantRow;
+                if (dependant.IsfnameNull())
                     continue;
-                if (dependant.HE())
+                if (dependant.IsfnameNull())
                     continue;
                 // Entries with an empty K or D are skipped, as is the dependant whose PD/PQR match
                 // the FS5 row when L.GI is nonzero.
-                if (dependant.K.Length == 0)
+                if (dependant.fname.Length == 0)
                     continue;
                 if (dependant.D.Length == 0)
                     continue;
 
-                if (YNI(fs5Row, "'PD'").Equals(dependant.K) &&
-                    YNI(fs5Row, "'PQR'").Equals(dependant.D) && ISI(L.GI))
+                if (GetString(fs5Row, "'PD'").Equals(dependant.fname) &&
+                    GetString(fs5Row, "'PQR'").Equals(dependant.D) && Nzero(L.Line305))
                 {
                     continue;
                 }
 
-                if (dependant.TE())
+                if (dependant.IsdobNull())
                     continue;
                 // M is read as a date in the form yyyyMMdd. Entries of any other length are
                 // skipped, so Substring below cannot run past the end.
-                if (dependant.M.Length != 8)
+                if (dependant.dob.Length != 8)
                     continue;
-                int birthYear = Convert.ToInt32(dependant.M.Substring(0, 4));
+                int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
 
-                if (PSD.E - birthYear > 18)
+                if (TaxEngineManager.TAX_YEAR - birthYear > 18)
                     continue;
-                if (dependant.XE() || dependant.T.Length == 0)
+                if (dependant.IsaddrNull() || dependant.addr.Length == 0)
                 {
                     if (slot <= 4)
                     {
                         string suffix = Convert.ToString(slot++);
                         dependantRow["QNM" + suffix] = dependant.S;
-                        dependantRow["QUM" + suffix] = dependant.M.Substring(0, 4);
-                        dependantRow["QPM" + suffix] = dependant.M.Substring(4, 2);
-                        dependantRow["QQM" + suffix] = dependant.M.Substring(6, 2);
-                        dependantRow["QRM" + suffix] = dependant.UE() == true ? "" : dependant.Z;
-                        dependantRow["QSM" + suffix] = dependant.ZN() == true ? "" : dependant.P;
+                        dependantRow["QUM" + suffix] = dependant.dob.Substring(0, 4);
+                        dependantRow["QPM" + suffix] = dependant.dob.Substring(4, 2);
+                        dependantRow["QQM" + suffix] = dependant.dob.Substring(6, 2);
+                        dependantRow["QRM" + suffix] = dependant.IsZNull() == true ? "" : dependant.Z;
+                        dependantRow["QSM" + suffix] = dependant.relat() == true ? "" : dependant.relat;
                     }
                     count++;
                 }
@@ -995,33 +995,33 @@ namespace A
         /// With fill set and no designation flag, copies the spouse's credit amounts into the
         /// transfer row. Otherwise the entered amounts are zeroed.
         /// </summary>
-        void FillSpouseTransfer(TaxDataRep.TVM transferRow, bool fill)
+        void FillSpouseTransfer(TaxDataRep.PS2Row transferRow, bool fill)
         {
             if (fill)
             {
-                if (!TMI(O.TS.UserSchedule2, "'ThereAreDesig777Numbers'"))
+                if (!IsChecked(O.DataCache.UserSchedule2, "'ThereAreDesig777Numbers'"))
                 {
                     
 
                     float factor = XZI;
 
-                    transferRow.K = 0 + XNI("A2", "A24");
-                    transferRow.N = RI.HN;
+                    transferRow.K = 0 + GetValue("A2", "A24");
+                    transferRow.N = RI.Line14;
                     transferRow.S = RI.ZE;
 
                     transferRow.M = RI.WN;
 
                     transferRow.D = RI.CS;
                     transferRow.Z = IEI();
-                    double income = UI.AI;
+                    double income = UI.Line260;
                     if (income > ZI.O)
                     {
-                        income = NMI(RI.NM, 9.523809523809524) + UI.WI;
+                        income = DolMultiply(RI.NM, 9.523809523809524) + UI.Line260TOSI;
                     }
 
-                    transferRow.T = income + UI.WI;
+                    transferRow.T = income + UI.Line260TOSI;
 
-                    transferRow.A = RI.DE + RI.PN + RI.JN + RI.UN + RI.MS + DZI.VM((DataTable)DZI.TS.RC269, "TL2");
+                    transferRow.A = RI.DE + RI.PN + RI.JN + RI.UN + RI.MS + DZI.GetValue((DataTable)DZI.DataCache.RC269, "TL2");
                     return;
                 }
             }
@@ -1038,7 +1038,7 @@ namespace A
         {
             get
             {
-                return XNI((DataTable)O.TS.PS2, "'N_P_fedprovterrprevius'");
+                return GetValue((DataTable)O.DataCache.PS2, "'N_P_fedprovterrprevius'");
             }
         }
 
@@ -1047,35 +1047,35 @@ namespace A
         /// </summary>
         protected override void SII()
         {
-            var transferRow = O.TS.PS2.Rows[P] as TaxDataRep.TVM;
+            var transferRow = O.DataCache.PS2.Rows[P] as TaxDataRep.PS2Row;
             if (transferRow == null)
                 return;
 
-            if (O.YE)
+            if (O.IsLinkedReturns)
             {
                 FillSpouseTransfer(transferRow, true);
             }
 
             ValidateSpouseTransfer(transferRow);
         }
-        void ValidateSpouseTransfer(TaxDataRep.TVM transferRow)
+        void ValidateSpouseTransfer(TaxDataRep.PS2Row transferRow)
         {
 
             // Without a spouse, or when the NETFILE flag is set, every transfer field is zeroed.
             // The not-married warning is raised only when the flag is not set and something had
             // been entered.
-            if (!KMI || TMI(O.TS.NETFILE, "'UNITED_KINGDOM'"))
+            if (!IsMaried || IsChecked(O.DataCache.NETFILE, "'UNITED_KINGDOM'"))
             {
-                if (!TMI(O.TS.NETFILE, "'UNITED_KINGDOM'"))
+                if (!IsChecked(O.DataCache.NETFILE, "'UNITED_KINGDOM'"))
                 {
-                    if (ISI(transferRow.N + transferRow.S + transferRow.M + transferRow.K + transferRow.D + transferRow.Z) || ISI(transferRow.T + transferRow.A))
+                    if (Nzero(transferRow.N + transferRow.S + transferRow.M + transferRow.K + transferRow.D + transferRow.Z) || Nzero(transferRow.T + transferRow.A))
                     {
                         var messageKey = "JI";
-                        if (VZK.M)
+                        if (TaxEngineNLS.IsFrensh)
                         {
                             messageKey = "CJ";
                         }
-                        O.QK(JZK.N, UZK.NotMarried, messageKey);
+                        O.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, messageKey);
                     }
                 }
 
@@ -1088,17 +1088,17 @@ namespace A
             // The age and senior amounts are kept only when the spouse is 65 or over, or when
             // F_tuitionS_e is empty. Values over their caps are zeroed with a warning rather than
             // reduced to the cap.
-            if (LNI() >= 65 || YNI(CI, "'F_tuitionS_e'").Length == 0)
+            if (SpouseAge() >= 65 || GetString(CI, "'F_tuitionS_e'").Length == 0)
             {
                 if (transferRow.S > HQ.E)
                 {
                     transferRow.S = 0;
-                    O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString(HQ.E));
+                    O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString(HQ.E));
                 }
                 if (transferRow.M > SeniorSupplementAmount)
                 {
                     transferRow.M = 0;
-                    O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString((SeniorSupplementAmount)));
+                    O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((SeniorSupplementAmount)));
                 }
             }
             else
@@ -1106,41 +1106,41 @@ namespace A
                 transferRow.S = transferRow.M = 0;
             }
 
-            if (!O.YE)
-                transferRow.K = XNI((DataTable)O.TS.UserSchedule2, "'QUR_MergedPensionPlans'");
+            if (!O.IsLinkedReturns)
+                transferRow.K = GetValue((DataTable)O.DataCache.UserSchedule2, "'QUR_MergedPensionPlans'");
             // K is reduced to HQ.N without a warning, unlike the other fields.
             if (transferRow.K > HQ.N)
                 transferRow.K = HQ.N;
 
             // Spouse age 0 takes the adult limit.
-            if (LNI() < 18 && LNI() != 0)
+            if (SpouseAge() < 18 && SpouseAge() != 0)
             {
-                if (transferRow.D > KI.VI)
+                if (transferRow.D > KI.Line5844_M2)
                 {
                     transferRow.D = 0;
-                    O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString((KI.VI)));
+                    O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((KI.Line5844_M2)));
                 }
             }
             else
             {
-                if (transferRow.D > KI.QI)
+                if (transferRow.D > KI.Line5844_M1)
                 {
                     transferRow.D = 0;
-                    O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString((KI.QI)));
+                    O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((KI.Line5844_M1)));
                 }
             }
 
             if (transferRow.Z > WQ.N)
             {
                 transferRow.Z = 0;
-                O.VK(JZK.N, UZK.Min_To_Max, (string)"", System.Convert.ToString((WQ.N)));
+                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((WQ.N)));
             }
 
             // The transfer is the total claimed (R) less the spouse's unused room (W = T - A, kept
             // at or above 0 by EMI).
             transferRow.R = transferRow.N + transferRow.S + transferRow.M + transferRow.K + transferRow.D + transferRow.Z;
-            transferRow.W = EMI(transferRow.T, transferRow.A);
-            transferRow.O = EMI(transferRow.R, transferRow.W);
+            transferRow.W = Sub(transferRow.T, transferRow.A);
+            transferRow.O = Sub(transferRow.R, transferRow.W);
             // Without XM, the whole transfer row is cleared after it has been computed.
             if (!XM)
             {
@@ -1155,8 +1155,8 @@ namespace A
         /// </summary>
         void CalculateMinimumTax()
         {
-            var minTax = O.TS.T1237.Rows[P] as TaxDataRep.EXM;
-            var schedule3 = O.TS.UserSchedule3.Rows[P] as TaxDataRep.MCK;
+            var minTax = O.DataCache.T1237.Rows[P] as TaxDataRep.T1237Row;
+            var schedule3 = O.DataCache.UserSchedule3.Rows[P] as TaxDataRep.UserSchedule3Row;
             // minTax is checked for null but schedule3 is read directly.
             if (minTax == null)
                 return;
@@ -1173,19 +1173,19 @@ namespace A
             minTax.TI = 4749;
             minTax.WI = 129214;
             minTax.BI = 15247;
-            minTax.N = V.AI;
-            minTax.S = schedule3.CI + schedule3.GI + schedule3.BE;
-            minTax.M = (XNI((DataTable)O.TS.T2017, "'E6221'") + XNI((DataTable)O.TS.T2017, "'E6222'"));
+            minTax.N = V.Line260;
+            minTax.S = schedule3.Line107 + schedule3.Line110 + schedule3.BE;
+            minTax.M = (GetValue((DataTable)O.DataCache.T2017, "'E6221'") + GetValue((DataTable)O.DataCache.T2017, "'E6222'"));
             minTax.K = (minTax.S + minTax.M);
             // Half of the combined amounts, limited by A - P and then reduced by U.
             minTax.Z = (minTax.K * 0.5);
-            minTax.A = (II.MI);
+            minTax.A = (II.Line127);
             minTax.W = (minTax.R);
-            minTax.P = (V.Q);
+            minTax.P = (V.Line253);
             minTax.B = (minTax.A - minTax.P);
             minTax.L = (minTax.Z < minTax.B ? minTax.Z : minTax.B);
             minTax.U = (V.V);
-            minTax.Q = (EMI(minTax.L, minTax.U));
+            minTax.Q = (Sub(minTax.L, minTax.U));
             // When nothing remains, minimum tax income and YI are 0, so KM ends up as 0 minus the
             // bracket base.
             if (minTax.Q <= 0)
@@ -1195,7 +1195,7 @@ namespace A
             }
             else
             {
-                minTax.V = EMI(minTax.N, minTax.Q);
+                minTax.V = Sub(minTax.N, minTax.Q);
                 minTax.YI = ZI.NM;
             }
             minTax.UI = 0;
@@ -1228,7 +1228,7 @@ namespace A
             }
 
             minTax.QI = minTax.Q;
-            minTax.GI = NMI(minTax.QI, 0.105);
+            minTax.GI = DolMultiply(minTax.QI, 0.105);
             minTax.XI = minTax.UI + minTax.GI;
             minTax.CE = (minTax.XI);
             minTax.IE = (minTax.YI - minTax.CE);
@@ -1249,30 +1249,30 @@ namespace A
                     QCI();
                     return true;
                 case "TL2":
-                    if (O.YE)
+                    if (O.IsLinkedReturns)
                     {
                         if (field.Equals("'PQDR'"))
                         {
                             // O.YS is set while the PQDR flag is switched and then restored, so
                             // the writes through O.IN behave as when YS is set. Turning the flag
                             // off also clears JE and C404 field l.
-                            bool previous = O.YS;
-                            O.YS = true;
-                            if (TMI(DI, "'PQDR'"))
+                            bool previous = O.EnableInMemDbNotification;
+                            O.EnableInMemDbNotification = true;
+                            if (IsChecked(DI, "'PQDR'"))
                             {
-                                O.IN.KM("TL2", "'PQDR'", "NO");
+                                O.SpouseEngineMgr.KM("TL2", "'PQDR'", "NO");
                                 if (ZI.JE != 0)
                                 {
                                     ZI.JE = 0;
                                 }
-                                O.IN.KM("C404", "l'", 0);
+                                O.SpouseEngineMgr.KM("C404", "l'", 0);
                             }
                             else
                             {
-                                O.IN.KM("TL2", "'PQDR'", "YES");
+                                O.SpouseEngineMgr.KM("TL2", "'PQDR'", "YES");
                             }
 
-                            O.YS = previous;
+                            O.EnableInMemDbNotification = previous;
                         }
                     }
 

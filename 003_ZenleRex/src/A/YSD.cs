@@ -5,10 +5,10 @@ using static ZenleRex.TaxEngine2018.TaxDataRep;
 namespace A
 {
     public class YSD : BIS    {
-        private JYM capitalGainRow;
-        public YSD(PSD C)
+        private UserCapitalGainRow capitalGainRow;
+        public YSD(TaxEngineManager C)
             : base(C) {
-            capitalGainRow = O.TS.UserCapitalGain.Rows[P] as JYM;
+            capitalGainRow = O.DataCache.UserCapitalGain.Rows[P] as UserCapitalGainRow;
         }
         /// <summary>
         /// Totals proceeds, cost and expenses of the qualifying dispositions into the capital gain
@@ -19,7 +19,7 @@ namespace A
             double cost = 0;
             double expenses = 0;
             double gain = 0;
-            DataTable table = O.WS(GMD.N(14518));
+            DataTable table = O.FindTable(GMD.N(14518));
             // When the table is missing, only TE and WE are reset to 0. AE and HE keep their
             // earlier values.
             if (table == null) {
@@ -50,9 +50,9 @@ namespace A
         /// then fills the eight computed gain lines and sums them.
         /// </summary>
         private double ComputeCapitalGains() {
-            JYM row = O.TS.UserCapitalGain.Rows[P] as JYM;
+            UserCapitalGainRow row = O.DataCache.UserCapitalGain.Rows[P] as UserCapitalGainRow;
             if (row == null) return 0;
-            DataTable table = O.TS.Tables[GMD.N(31092)];
+            DataTable table = O.DataCache.Tables[GMD.N(31092)];
             double totalProceeds = 0; double totalGain = 0;
             if (table != null) {
                 try {
@@ -91,7 +91,7 @@ namespace A
             // When ZN is positive and RN tests true in NSI, RN is set to a tiny nonzero value so
             // that it still counts as present.
             if (row.ZN > 0) {
-                if (NSI(row.RN)) {
+                if (Zero(row.RN)) {
                     row.RN = 0.000005;
                 }
             }
@@ -102,50 +102,50 @@ namespace A
         /// at zero.
         /// </summary>
         private void ComputeScheduleTotals() {
-            MCK schedule = O.TS.UserSchedule3.Rows[P] as MCK;
+            UserSchedule3Row schedule = O.DataCache.UserSchedule3.Rows[P] as UserSchedule3Row;
             if (schedule == null)
                 return;
-            schedule.A = schedule.R + schedule.T;
+            schedule.Line106 = schedule.R + schedule.T;
             schedule.U = schedule.R - schedule.O - schedule.B;
             schedule.Q = schedule.T - schedule.P - schedule.L;
-            schedule.V = UNI(GMD.N(13251)) + VSI(GMD.N(135), GMD.N(1396));
-            schedule.CI = schedule.U + schedule.Q + schedule.V;
-            schedule.HI = schedule.TI + schedule.AI;
+            schedule.V = GetT3Value(GMD.N(13251)) + GetMultiValue(GMD.N(135), GMD.N(1396));
+            schedule.Line107 = schedule.U + schedule.Q + schedule.V;
+            schedule.Line109 = schedule.TI + schedule.AI;
             schedule.UI = schedule.TI - schedule.OI - schedule.BI;
-            schedule.QI = schedule.AI - schedule.PI - schedule.JI;
-            schedule.VI = UNI(GMD.N(15598)) + VSI(GMD.N(135), GMD.N(13946));
-            schedule.GI = schedule.UI + schedule.QI + schedule.VI;
-            schedule.DE = schedule.ME + schedule.KE;
+            schedule.Line110_2 = schedule.AI - schedule.PI - schedule.JI;
+            schedule.VI = GetT3Value(GMD.N(15598)) + GetMultiValue(GMD.N(135), GMD.N(13946));
+            schedule.Line110 = schedule.UI + schedule.Line110_2 + schedule.VI;
+            schedule.Line123 = schedule.ME + schedule.KE;
             schedule.HE = schedule.ME - schedule.RE - schedule.TE;
             schedule.WE = schedule.KE - schedule.FE - schedule.AE;
             schedule.BE = schedule.HE + schedule.WE;
-            schedule.UE = schedule.CI + schedule.GI + schedule.BE;
-            schedule.RN = schedule.MN + schedule.KN + schedule.DN + schedule.ZN;
+            schedule.UE = schedule.Line107 + schedule.Line110 + schedule.BE;
+            schedule.Line136 = schedule.MN + schedule.KN + schedule.DN + schedule.ZN;
             schedule.VN = schedule.MN - schedule.TN - schedule.PN;
             schedule.GN = schedule.KN - schedule.AN - schedule.JN;
             schedule.XN = schedule.DN - schedule.HN - schedule.UN;
             schedule.YN = schedule.ZN - schedule.WN - schedule.QN;
             schedule.CS = schedule.VN + schedule.GN + schedule.XN + schedule.YN;
-            schedule.OS = schedule.AS + schedule.HS + schedule.WS;
+            schedule.Line151 = schedule.AS + schedule.HS + schedule.WS;
             schedule.VS = schedule.AS - schedule.BS - schedule.JS;
             schedule.GS = schedule.HS - schedule.LS - schedule.QS;
-            schedule.YS = schedule.VS + schedule.GS + schedule.XS;
-            schedule.ZM = schedule.KM + schedule.DM;
+            schedule.YS = schedule.VS + schedule.GS + schedule.Line153_3;
+            schedule.Line154 = schedule.KM + schedule.DM;
             schedule.WM = schedule.KM - schedule.FM - schedule.AM;
             schedule.OM = schedule.DM - schedule.TM - schedule.HM;
             schedule.BM = schedule.WM + schedule.OM;
-            schedule.XM = schedule.QM - schedule.VM - schedule.GM;
+            schedule.XM = schedule.Line158Pd - schedule.VM - schedule.GM;
             schedule.CK = schedule.XM + schedule.YM;
             if (schedule.CK < 0)
                 schedule.CK = 0;
-            schedule.DK = schedule.NK - schedule.MK - schedule.KK;
+            schedule.DK = schedule.Line159Pd - schedule.MK - schedule.KK;
             schedule.RK = schedule.DK - schedule.ZK;
             if (schedule.RK < 0)
                 schedule.RK = 0;
             // Includes RN from the capital gain row, not from the schedule.
-            schedule.FK = schedule.CI + schedule.GI + schedule.BE + capitalGainRow.RN + schedule.CS + schedule.YS + schedule.BM + schedule.CK + schedule.RK;
+            schedule.FK = schedule.Line107 + schedule.Line110 + schedule.BE + capitalGainRow.RN + schedule.CS + schedule.YS + schedule.BM + schedule.CK + schedule.RK;
         }
-        public override string AG() {
+        public override string ProcessForm() {
             return AG(false);
         }
         /// <summary>
@@ -153,17 +153,17 @@ namespace A
         /// FK is reused.
         /// </summary>
         public string AG(bool C) {
-            MCK schedule = O.TS.UserSchedule3.Rows[P] as MCK;
+            UserSchedule3Row schedule = O.DataCache.UserSchedule3.Rows[P] as UserSchedule3Row;
             if (schedule == null) return GMD.N(6057);
             if (!C) {
                 ComputeCapitalGains();
                 ComputeScheduleTotals();
             }
             schedule.TK = schedule.FK - schedule.AK;
-            schedule.BK = VSI(GMD.N(135), GMD.N(25611)) + GNI(GMD.N(4810)) + VSI(GMD.N(5668), GMD.N(3846));
+            schedule.BK = GetMultiValue(GMD.N(135), GMD.N(25611)) + GetT5Value(GMD.N(4810)) + GetMultiValue(GMD.N(5668), GMD.N(3846));
             double gainTotal = 0, lossTotal = 0, otherTotal = 0;
             bool hasAmount = false;
-            DataTable slipTable = O.TS.UserT3;
+            DataTable slipTable = O.DataCache.UserT3;
             if (slipTable != null) {
                 double share = 1, amount = 0;
                 foreach (DataRow dataRow in slipTable.Rows) {
@@ -177,7 +177,7 @@ namespace A
                             share = slip.K / 100;
                         if (share < 0)
                             share = 0;
-                        else if (MSI(share, 0) || share > 1) {
+                        else if (DblEqual(share, 0) || share > 1) {
                             share = 1;
                         }
                         if (!slip.VI()) {
@@ -185,25 +185,25 @@ namespace A
                             // hasAmount records whether any slip carried a nonzero amount, even
                             // when the totals cancel out.
                             if (!hasAmount)
-                                hasAmount = !SSI(amount);
+                                hasAmount = !ZeroDol(amount);
                             gainTotal = gainTotal + amount;
                         }
                         if (!slip.AE()) {
                             amount = slip.B * share;
                             if (!hasAmount)
-                                hasAmount = !SSI(amount);
+                                hasAmount = !ZeroDol(amount);
                             lossTotal = lossTotal + amount;
                         }
                         if (!slip.WE()) {
                             amount = slip.L * share;
                             if (!hasAmount)
-                                hasAmount = !SSI(amount);
+                                hasAmount = !ZeroDol(amount);
                             lossTotal = lossTotal + amount;
                         }
                         if (!slip.IN()) {
                             amount = slip.II * share;
                             if (!hasAmount)
-                                hasAmount = !SSI(amount);
+                                hasAmount = !ZeroDol(amount);
                             otherTotal = otherTotal + amount;
                         }
                     } catch (Exception) {
@@ -212,34 +212,34 @@ namespace A
             }
             schedule.UK = schedule.JK = gainTotal - lossTotal - otherTotal;
             // A zero net with real entries stores UK = 1 as a marker, while JK stays 0.
-            if (SSI(schedule.JK) & hasAmount)
+            if (ZeroDol(schedule.JK) & hasAmount)
                 schedule.UK = 1;
             schedule.HK = schedule.TK + schedule.BK + schedule.JK;
             schedule.GK = schedule.HK - schedule.VK;
             schedule.YK = schedule.GK + schedule.XK;
             // The taxable half of the net gain, YK times 0.5. For example, 3000 gives 1500.
-            schedule.CD = NMI(schedule.YK, 0.5);
+            schedule.CD = DolMultiply(schedule.YK, 0.5);
             // A negative half is passed on only when O.WE is set. Otherwise 0 is passed.
-            if (schedule.CD > 0 || O.WE) II.MI = schedule.CD; else II.MI = 0;
-            SXM t1aRow = O.TS.T1A.Rows[P] as SXM;
+            if (schedule.CD > 0 || O.IsDeceased) II.Line127 = schedule.CD; else II.Line127 = 0;
+            T1ARow t1aRow = O.DataCache.T1A.Rows[P] as T1ARow;
             // The dependent form is recomputed only when the amount differs from what T1A already
             // holds.
-            if (!MSI(II.MI, t1aRow.B) || (schedule.CD < 0 && !MSI(schedule.CD, -t1aRow.AE))) {
-                BIS dependentForm = O.UK(GMD.N(13479), 0);
+            if (!DblEqual(II.Line127, t1aRow.B) || (schedule.CD < 0 && !DblEqual(schedule.CD, -t1aRow.AE))) {
+                BIS dependentForm = O.GetProcessor(GMD.N(13479), 0);
                 if (dependentForm != null) {
-                    dependentForm.AG();
+                    dependentForm.ProcessForm();
                 }
             }
-            if (O.YE) {
-                O.KM(O.CN, GMD.N(7283), GMD.N(397407), II.MI);
-                O.KM(O.CN, GMD.N(7283), GMD.N(396757), schedule.BE);
-                O.KM(O.CN, GMD.N(7283), GMD.N(396772), schedule.BM);
+            if (O.IsLinkedReturns) {
+                O.SetData(O.SpouseReturnId, GMD.N(7283), GMD.N(397407), II.Line127);
+                O.SetData(O.SpouseReturnId, GMD.N(7283), GMD.N(396757), schedule.BE);
+                O.SetData(O.SpouseReturnId, GMD.N(7283), GMD.N(396772), schedule.BM);
             }
             // The next form always runs last, after the values above are set.
-            BIS nextForm = O.UK(GMD.N(15615), 0);
+            BIS nextForm = O.GetProcessor(GMD.N(15615), 0);
             if (nextForm != null)
             {
-                nextForm.AG();
+                nextForm.ProcessForm();
             }
             return GMD.N(6057);
         }

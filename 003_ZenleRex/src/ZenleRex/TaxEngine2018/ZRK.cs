@@ -3,7 +3,7 @@ using System.Collections.Specialized;
 using System.Data;
 namespace A {
 	public class ZRK : RND {
-		public ZRK (PSD C, int E) : base (C, E) {
+		public ZRK (TaxEngineManager C, int E) : base (C, E) {
 			AQ.C = 0.0;
 			AQ.E = 0.0;
 			AQ.N = 0.0;
@@ -15,15 +15,15 @@ namespace A {
 			AQ.R = 0.0;
 			AQ.T = 0.0;
 			AQ.A = 0.0;
-			KI.D = 0.15;
+			KI.Line5808_5 = 0.15;
 			OQ = 2798.0;
 			BQ = 4898.0;
-			KI.OI = 3449.0;
-			KI.BI = 2346.0;
-			KI.QI = 7341.0;
-			KI.VI = 10790.0;
-			KI.AE = 1637.0;
-			KI.HE = 100000000.0;
+			KI.Line5844_1 = 3449.0;
+			KI.Line5844_3 = 2346.0;
+			KI.Line5844_M1 = 7341.0;
+			KI.Line5844_M2 = 10790.0;
+			KI.Line5872_2M = 1637.0;
+			KI.Line5872_3M = 100000000.0;
 			HQ.C = 36976.0;
 			HQ.E = AgeAmountMax;
 			HQ.N = 1173.0;
@@ -89,7 +89,7 @@ namespace A {
 			DI.U = "";
 			DI.Q = "";
 			XX = 0.0;
-			ZenleRex.TaxEngine2018.TaxDataRep.TVM ourRow = O.TS.PS2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.TVM;
+			ZenleRex.TaxEngine2018.TaxDataRep.PS2Row ourRow = O.DataCache.PS2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 			if (ourRow == null) {
 				return;
 			}
@@ -163,7 +163,7 @@ namespace A {
 			}
 			return rate + baseValue;
 		}
-		public override string IX {
+		public override string ProvSymbol {
 			get {
 				return "NS428";
 			}
@@ -240,47 +240,47 @@ namespace A {
 		}
 		protected override double DII {
 			get {
-				return B.NE;
+				return B.Line236;
 			}
 		}
-		protected override StringCollection BG {
+		protected override StringCollection NetfileErrors {
 			get {
-				StringCollection messages = base.BG;
-				if (ZI.TD > XNI ("3000", "4141")) {
-					messages.Add (VZK.T (UZK.F5898F340, "NS"));
+				StringCollection messages = base.NetfileErrors;
+				if (ZI.TD > GetValue ("3000", "4141")) {
+					messages.Add (VZK.T (MSGID.F5898F340, "NS"));
 				}
-				bool excluded = KMI && !CI.KD () && CI.SE.Equals ("5");
-				double Ser_186 = XNI ((DataTable) O.TS.UserSchedule9, "Ser186Box1p1");
-				if (ISI (ZI.TD)) {
-					if (NSI (II.QI) && !excluded) {
-						if (RSI (Ser_186, ZI.TD)) {
-							messages.Add (VZK.T (UZK.F5898F141, "NS"));
+				bool excluded = IsMaried && !CI.IsSpouseSelfEmployedNull () && CI.SpouseSelfEmployed.Equals ("5");
+				double Ser_186 = GetValue ((DataTable) O.DataCache.UserSchedule9, "Ser186Box1p1");
+				if (Nzero (ZI.TD)) {
+					if (Zero (II.Line141) && !excluded) {
+						if (DblLess (Ser_186, ZI.TD)) {
+							messages.Add (VZK.T (MSGID.F5898F141, "NS"));
 						}
 					}
 				}
 				return messages;
 			}
 		}
-		protected override StringCollection JG {
+		protected override StringCollection NetfileWarnings {
 			get {
 				StringCollection messages = new StringCollection ();
-				if (KMI) {
-					if (!TMI (PI, "LWMK") && ZI.NK > 0) {
-						messages.Add (VZK.T (UZK.WARNING_23, "NS"));
+				if (IsMaried) {
+					if (!IsChecked (PI, "LWMK") && ZI.Line53 > 0) {
+						messages.Add (VZK.T (MSGID.WARNING_23, "NS"));
 					}
 				}
 				if (HCE && ZI.JE == 0) {
-					messages.Add (VZK.A (UZK.YoungChildrenAmount, "NS", "KDS"));
+					messages.Add (VZK.A (MSGID.YoungChildrenAmount, "NS", "KDS"));
 				}
-				if ((ISI (L.RE) || ISI (L.TE)) && NSI (ZI.FD) || NSI (L.RE) && NSI (L.TE) && ISI (ZI.FD)) {
-					messages.Add (VZK.R (UZK.NS428FireFighter));
+				if ((Nzero (L.Line362) || Nzero (L.Line395)) && Zero (ZI.FD) || Zero (L.Line362) && Zero (L.Line395) && Nzero (ZI.FD)) {
+					messages.Add (VZK.R (MSGID.NS428FireFighter));
 				}
 				return messages;
 			}
 		}
-		protected override bool QG {
+		protected override bool PromptForSPUCCB {
 			get {
-				return TMI (ZI, "DQCK");
+				return IsChecked (ZI, "DQCK");
 			}
 		}
 		public override void JX (bool C) {
@@ -291,29 +291,29 @@ namespace A {
 			}
 		}
 		protected override double HCI () {
-			return DZI.VM (DZI.TS.P428, "MPWBH");
+			return DZI.GetValue (DZI.DataCache.P428, "MPWBH");
 		}
 		protected override double WCI () {
-			return DZI.VM (DZI.TS.P428, "MPFAM");
+			return DZI.GetValue (DZI.DataCache.P428, "MPFAM");
 		}
 		protected override double OCI () {
-			double income = UI.AI;
+			double income = UI.Line260;
 			if (income > ZI.O) {
-				return NMI (RI.IM, 11.376564277588168) + UI.WI;
+				return DolMultiply (RI.IM, 11.376564277588168) + UI.Line260TOSI;
 			}
-			return income + UI.WI;
+			return income + UI.Line260TOSI;
 		}
 		protected override double PCI () {
-			return DZI.VM (DZI.TS.P428, "NML") + DZI.VM (DZI.TS.P428, "KMGW") + DZI.VM (DZI.TS.P428, "GWJMK") + DZI.VM (DZI.TS.P428, "GWBNH") + DZI.VM (DZI.TS.P428, "BMMLNST1") + DZI.VM (DZI.TS.UserFederalTax, "GepchPayment") + DZI.VM (DZI.TS.RC269, "QKB");
+			return DZI.GetValue (DZI.DataCache.P428, "NML") + DZI.GetValue (DZI.DataCache.P428, "KMGW") + DZI.GetValue (DZI.DataCache.P428, "GWJMK") + DZI.GetValue (DZI.DataCache.P428, "GWBNH") + DZI.GetValue (DZI.DataCache.P428, "BMMLNST1") + DZI.GetValue (DZI.DataCache.UserFederalTax, "GepchPayment") + DZI.GetValue (DZI.DataCache.RC269, "QKB");
 		}
 		protected override double BCI () {
 			double total = 0.0;
 			for (int line = 9; line < 21; ++line) {
-				total += XNI ("CAGEA1", "KDSZPfym28" + Convert.ToString (line));
+				total += GetValue ("CAGEA1", "KDSZPfym28" + Convert.ToString (line));
 			}
 			total += ZI.QN;
-			total += XNI ("Ser185H", "QKB");
-			total += L.ZE;
+			total += GetValue ("Ser185H", "QKB");
+			total += L.Line317;
 			return total;
 		}
 		public override void VX (bool C) {
@@ -325,25 +325,25 @@ namespace A {
 		}
 		protected override double LCI {
 			get {
-				if (V.AI > ZI.O) {
-					return NMI (ZI.IM, 11.376564277588168) + V.WI;
+				if (V.Line260 > ZI.O) {
+					return DolMultiply (ZI.IM, 11.376564277588168) + V.Line260TOSI;
 				}
-				return V.AI + V.WI;
+				return V.Line260 + V.Line260TOSI;
 			}
 		}
 		private double DependantYouthAmount {
 			get {
 				double total = 0.0;
-				foreach (DataRow row in O.TS.Dependant.Rows) {
-					ZenleRex.TaxEngine2018.TaxDataRep.GJM dependant = row as ZenleRex.TaxEngine2018.TaxDataRep.GJM;
-					if (!dependant.TE ()) {
-						switch (dependant.M.Length) {
+				foreach (DataRow row in O.DataCache.Dependant.Rows) {
+					ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant = row as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
+					if (!dependant.IsdobNull ()) {
+						switch (dependant.dob.Length) {
 						case 8: {
 							// Only 8-character dates are read, with the year in the first four
 							// characters. Age is taken as the year difference alone, so anyone
-							// born 18 years before PSD.E counts.
-							int birthYear = Convert.ToInt32 (dependant.M.Substring (0, 4));
-							if (PSD.E - birthYear <= 18) {
+							// born 18 years before TaxEngineManager.E counts.
+							int birthYear = Convert.ToInt32 (dependant.dob.Substring (0, 4));
+							if (TaxEngineManager.TAX_YEAR - birthYear <= 18) {
 								total += 500.0;
 							}
 						}
@@ -355,53 +355,53 @@ namespace A {
 			}
 		}
 		protected override void ZII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.TS.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
-			worksheet.N = NMI (BasicAmount, YZI ? factor : 1.0);
-			worksheet.S = NMI (BasicSupplement, YZI ? factor : 1.0);
-			worksheet.K = NMI (BasicPhaseOutStart, YZI ? factor : 1.0);
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			worksheet.N = DolMultiply (BasicAmount, YZI ? factor : 1.0);
+			worksheet.S = DolMultiply (BasicSupplement, YZI ? factor : 1.0);
+			worksheet.K = DolMultiply (BasicPhaseOutStart, YZI ? factor : 1.0);
 			// The supplement is cut by 6% of income over 25000, so it reaches zero at 75000 (50000
 			// × 0.06 = 3000). That is why incomes at or past the two ends skip the worksheet. For
 			// example, at income 50000: 25000 × 0.06 = 1500 is cut, leaving 1500, for a total of
 			// 9981.
-			if (V.AI <= BasicPhaseOutStart) {
+			if (V.Line260 <= BasicPhaseOutStart) {
 				worksheet.A = BasicAmountMax;
-			} else if (V.AI >= BasicPhaseOutEnd) {
+			} else if (V.Line260 >= BasicPhaseOutEnd) {
 				worksheet.A = BasicAmount;
 			} else {
-				worksheet.M = V.AI + PI.JS;
-				worksheet.D = EMI (worksheet.M, worksheet.K);
-				worksheet.Z = NMI (worksheet.D, BasicPhaseOutRate);
-				worksheet.R = EMI (worksheet.S, worksheet.Z);
+				worksheet.M = V.Line260 + PI.L5461;
+				worksheet.D = Sub (worksheet.M, worksheet.K);
+				worksheet.Z = DolMultiply (worksheet.D, BasicPhaseOutRate);
+				worksheet.R = Sub (worksheet.S, worksheet.Z);
 				worksheet.T = worksheet.N + worksheet.R;
 				// The cap is scaled by factor even when YZI is false, unlike the amounts above.
 				// The multiplier is applied afterwards to every branch.
-				double cap = NMI (BasicAmountMax, factor);
+				double cap = DolMultiply (BasicAmountMax, factor);
 				if (worksheet.T > cap) {
 					worksheet.T = cap;
 				}
 				worksheet.A = worksheet.T;
 			}
-			worksheet.A = NMI (worksheet.A, multiplier);
+			worksheet.A = DolMultiply (worksheet.A, multiplier);
 		}
 		protected override void RII () {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.TS.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
 			worksheet.B = worksheet.O = worksheet.L = worksheet.U = worksheet.Q = 0.0;
 		}
 		protected override void FII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.TS.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
 			// Age supplement 1465 falls by 2.93% of income over 25000, reaching zero at 75000
 			// (50000 × 0.0293 = 1465). KI.R plus the full supplement equals AgeAmountMax (4141 +
 			// 1465 = 5606).
-			worksheet.W = NMI(AgeSupplement, YZI ? factor : 1.0);
-			worksheet.P = NMI(AgeSupplementThreshold, YZI ? factor : 1.0);
-			worksheet.O = V.AI + PI.JS;
-			worksheet.B = EMI(worksheet.O, worksheet.P);
-			worksheet.L = NMI(worksheet.B, AgeSupplementRate);
-			worksheet.U = EMI(worksheet.W, worksheet.L);
-			worksheet.U = NMI(worksheet.U, multiplier);
+			worksheet.W = DolMultiply(AgeSupplement, YZI ? factor : 1.0);
+			worksheet.P = DolMultiply(AgeSupplementThreshold, YZI ? factor : 1.0);
+			worksheet.O = V.Line260 + PI.L5461;
+			worksheet.B = Sub(worksheet.O, worksheet.P);
+			worksheet.L = DolMultiply(worksheet.B, AgeSupplementRate);
+			worksheet.U = Sub(worksheet.W, worksheet.L);
+			worksheet.U = DolMultiply(worksheet.U, multiplier);
 			// The multiplier scales only the supplement part, not KI.R, before the cap is applied.
-			worksheet.Q = KI.R + worksheet.U;
-			double cap = NMI(AgeAmountMax, factor);
+			worksheet.Q = KI.Line5808_7 + worksheet.U;
+			double cap = DolMultiply(AgeAmountMax, factor);
 			if (worksheet.Q > cap) {
 				worksheet.Q = cap;
 			}
@@ -412,12 +412,12 @@ namespace A {
 			}
 		}
 		private void CalculateSpouseAmount (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.TS.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
 			try {
 				// Here factor and multiplier are both applied to the base amount. The result is
 				// prorated again by GZI when copied to the form.
-				worksheet.V = NMI (SpouseAmount, YZI ? factor * multiplier : 1.0);
-				if (KMI) {
+				worksheet.V = DolMultiply (SpouseAmount, YZI ? factor * multiplier : 1.0);
+				if (IsMaried) {
 					if (AM) {
 						worksheet.CI = L.QI;
 						// Spouse income below 848 is raised to 848, so the base amount is reduced
@@ -425,23 +425,23 @@ namespace A {
 						if (worksheet.CI < SpouseIncomeFloor) {
 							worksheet.CI = SpouseIncomeFloor;
 						}
-						worksheet.II = EMI (worksheet.V, worksheet.CI);
-						double cap = NMI (SpouseAmountCap, factor);
+						worksheet.II = Sub (worksheet.V, worksheet.CI);
+						double cap = DolMultiply (SpouseAmountCap, factor);
 						if (worksheet.II > cap) {
 							worksheet.II = cap;
 						}
-						worksheet.EI = NMI (SpouseSupplement, YZI ? factor : 1.0);
-						worksheet.MI = NMI (SpouseSupplementThreshold, YZI ? factor : 1.0);
-						worksheet.NI = V.AI + PI.JS;
-						worksheet.KI = EMI (worksheet.NI, SpouseSupplementThreshold);
-						worksheet.DI = NMI (worksheet.KI, 0.06);
-						worksheet.ZI = EMI (worksheet.EI, worksheet.DI);
+						worksheet.EI = DolMultiply (SpouseSupplement, YZI ? factor : 1.0);
+						worksheet.MI = DolMultiply (SpouseSupplementThreshold, YZI ? factor : 1.0);
+						worksheet.NI = V.Line260 + PI.L5461;
+						worksheet.KI = Sub (worksheet.NI, SpouseSupplementThreshold);
+						worksheet.DI = DolMultiply (worksheet.KI, 0.06);
+						worksheet.ZI = Sub (worksheet.EI, worksheet.DI);
 						worksheet.RI = L.QI;
-						worksheet.FI = EMI (worksheet.ZI, worksheet.RI);
+						worksheet.FI = Sub (worksheet.ZI, worksheet.RI);
 						// The total is the reduced base plus the income-tested supplement less
 						// spouse income, capped at 11481 scaled by factor.
 						worksheet.TI = worksheet.II + worksheet.FI;
-						double maximum = NMI (SpouseAmountMax, factor);
+						double maximum = DolMultiply (SpouseAmountMax, factor);
 						if (worksheet.TI > maximum) {
 							worksheet.TI = maximum;
 						}
@@ -456,41 +456,41 @@ namespace A {
 			}
 		}
 		protected override void AII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.TS.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
-			ZenleRex.TaxEngine2018.TaxDataRep.FUM dependantRow = O.TS.FS5.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.FUM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.FS5Row dependantRow = O.DataCache.FS5.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
 			worksheet.HI = 0.0;
 			worksheet.WI = 0.0;
 			try {
-				worksheet.AI = NMI (XCI, YZI ? factor : 1.0);
+				worksheet.AI = DolMultiply (XCI, YZI ? factor : 1.0);
 				// The dependant amount is worked only when the row names a dependant that passes
 				// every check. Otherwise all its lines are zeroed.
-				if (!dependantRow.CN () && dependantRow.U.Length != 0 && RY && LIS.PAI (O, dependantRow.U)) {
+				if (!dependantRow.IsL305FNNull () && dependantRow.L305FN.Length != 0 && RY && LIS.PAI (O, dependantRow.L305FN)) {
 					worksheet.HI = dependantRow.CI;
-					double limit = NMI (DependantIncomeFloor, factor);
+					double limit = DolMultiply (DependantIncomeFloor, factor);
 					if (worksheet.HI < limit) {
 						worksheet.HI = limit;
 					}
-					worksheet.WI = EMI (worksheet.AI, worksheet.HI);
-					limit = NMI (DependantAmountCap, factor);
+					worksheet.WI = Sub (worksheet.AI, worksheet.HI);
+					limit = DolMultiply (DependantAmountCap, factor);
 					if (worksheet.WI > limit) {
 						worksheet.WI = limit;
 					}
-					worksheet.OI = NMI (DependantSupplement, YZI ? factor : 1.0);
-					worksheet.BI = NMI (DependantSupplementThreshold, YZI ? factor : 1.0);
-					worksheet.PI = V.AI + PI.JS;
-					worksheet.JI = EMI (worksheet.PI, DependantSupplementThreshold);
-					worksheet.UI = NMI (worksheet.JI, 0.06);
-					worksheet.QI = EMI (worksheet.OI, worksheet.UI);
+					worksheet.OI = DolMultiply (DependantSupplement, YZI ? factor : 1.0);
+					worksheet.BI = DolMultiply (DependantSupplementThreshold, YZI ? factor : 1.0);
+					worksheet.PI = V.Line260 + PI.L5461;
+					worksheet.JI = Sub (worksheet.PI, DependantSupplementThreshold);
+					worksheet.UI = DolMultiply (worksheet.JI, 0.06);
+					worksheet.QI = Sub (worksheet.OI, worksheet.UI);
 					worksheet.GI = dependantRow.CI;
-					worksheet.VI = EMI (worksheet.QI, worksheet.GI);
+					worksheet.VI = Sub (worksheet.QI, worksheet.GI);
 					worksheet.XI = worksheet.WI + worksheet.VI;
-					limit = NMI (DependantAmountMax, factor);
+					limit = DolMultiply (DependantAmountMax, factor);
 					if (worksheet.XI > limit) {
 						worksheet.XI = limit;
 					}
 					// Unlike the spouse amount, the dependant total is scaled by multiplier after
 					// capping.
-					worksheet.XI = NMI (worksheet.XI, multiplier);
+					worksheet.XI = DolMultiply (worksheet.XI, multiplier);
 				} else {
 					worksheet.VI = worksheet.XI = worksheet.GI = worksheet.QI = worksheet.UI = worksheet.JI = worksheet.PI = worksheet.WI = worksheet.HI = 0.0;
 				}
@@ -499,7 +499,7 @@ namespace A {
 			}
 		}
 		protected override void JCI () {
-			bool partYear = O.UE;
+			bool partYear = O.IsBankrupt;
 			double factor = 1.0;
 			float yearFraction = XZI;
 			double amount = 0.0;
@@ -507,13 +507,13 @@ namespace A {
 				factor = GZI;
 				// In a part-year return, PI.JS adds CI.AI to income in every phase-out test below.
 				// Otherwise it contributes nothing.
-				PI.JS = CI.AI;
+				PI.L5461 = CI.PostBankruptInc;
 			} else {
-				PI.JS = 0.0;
+				PI.L5461 = 0.0;
 			}
 			MII ();
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.TS.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
-			ZenleRex.TaxEngine2018.TaxDataRep.XQM form = O.TS.P428.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.XQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428Row form = O.DataCache.P428.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
 			MCE ();
 			// These four pairs are bracket tops and the cumulative tax owed at each top. 29590 ×
 			// 8.79% ≈ 2601. Then 2601 + 29590 × 14.95% ≈ 7025. Then 7025 + 33820 × 16.67% ≈ 12662.
@@ -529,81 +529,81 @@ namespace A {
 			form.BI = 22637.0;
 			// This must run before form.HE is read, since it fills worksheet.TI.
 			CalculateSpouseAmount (yearFraction, factor);
-			form.N = V.AI;
+			form.N = V.Line260;
 			form.DE = worksheet.A;
 			form.ZE = worksheet.Q;
-			form.HE = NMI (worksheet.TI, GZI);
+			form.HE = DolMultiply (worksheet.TI, GZI);
 			form.WE = worksheet.XI;
-			if (!TMI (form, "LYLF")) {
-				if (!MSI (form.BE, KI.V)) {
-					form.BE = KI.V;
+			if (!IsChecked (form, "LYLF")) {
+				if (!DblEqual (form.BE, KI.Line5820_5)) {
+					form.BE = KI.Line5820_5;
 				}
 			} else {
 				// With a user override, the entered value stands unless it exceeds the limit and
 				// O.FS is false.
-				if (form.BE > KI.V && !O.FS) {
-					form.BE = KI.V;
+				if (form.BE > KI.Line5820_5 && !O.Loading) {
+					form.BE = KI.Line5820_5;
 				}
 			}
-			if (!TMI (form, "MDBL")) {
-				if (!MSI (form.UN, KI.HI)) {
-					form.UN = KI.HI;
+			if (!IsChecked (form, "MDBL")) {
+				if (!DblEqual (form.UN, KI.Line5840_5)) {
+					form.UN = KI.Line5840_5;
 				}
 			} else {
-				if (form.UN > KI.HI && !O.FS) {
-					form.UN = KI.HI;
+				if (form.UN > KI.Line5840_5 && !O.Loading) {
+					form.UN = KI.Line5840_5;
 				}
 			}
 			// Under 18, KI.UI plus KI.QI is capped at KI.VI. For example, 1000 + 7341 gives 8341,
 			// and 3449 + 7341 hits the 10790 cap. When KI.UI is zero the amount is zero.
-			if (BNI () < 18) {
-				amount = KI.UI;
+			if (UserAge () < 18) {
+				amount = KI.Line5844_5;
 				if (amount > 0.0) {
-					amount += KI.QI;
-					if (amount > KI.VI) {
-						form.VN = KI.VI;
+					amount += KI.Line5844_M1;
+					if (amount > KI.Line5844_M2) {
+						form.VN = KI.Line5844_M2;
 					} else {
 						form.VN = amount;
 					}
 				} else {
 					form.VN = 0.0;
 				}
-			} else if (L.VE > 0.0) {
-				form.VN = KI.QI;
+			} else if (L.Line316 > 0.0) {
+				form.VN = KI.Line5844_M1;
 			} else {
 				form.VN = 0.0;
 			}
-			form.VN = NMI (form.VN, GZI);
-			if (!TMI (form, "DJIEviction")) {
-				if (!MSI (form.XN, KI.DE)) {
-					form.XN = KI.DE;
+			form.VN = DolMultiply (form.VN, GZI);
+			if (!IsChecked (form, "DJIEviction")) {
+				if (!DblEqual (form.XN, KI.Line5848_9)) {
+					form.XN = KI.Line5848_9;
 				}
 			} else {
-				if (form.XN > KI.DE && !O.FS) {
-					form.XN = KI.DE;
+				if (form.XN > KI.Line5848_9 && !O.Loading) {
+					form.XN = KI.Line5848_9;
 				}
 			}
-			form.HN = L.SE;
-			form.WN = L.KE;
-			form.PN = L.DE;
-			form.JN = L.QE;
+			form.Line14 = L.Line308;
+			form.WN = L.Line310;
+			form.PN = L.Line312;
+			form.JN = L.Line314;
 			// The entered amount is capped at HQ.N (1173).
 			if (form.JN > HQ.N) {
 				form.JN = HQ.N;
 			}
 			form.CS = L.CN;
 			form.TM = U.Z;
-			form.IS = XNI ((DataTable) O.TS.PS11, "EdGg");
-			form.MS = NMI (XNI ((DataTable) O.TS.PS2, "NML"), O.UE ? yearFraction : 1.0);
-			form.BS = XNI ((DataTable) O.TS.UserSchedule9, "GWBNH");
-			form.JS = XNI ((DataTable) O.TS.UserSchedule9, "ToaMkMk");
-			form.DM = II.L;
+			form.IS = GetValue ((DataTable) O.DataCache.PS11, "EdGg");
+			form.MS = DolMultiply (GetValue ((DataTable) O.DataCache.PS2, "NML"), O.IsBankrupt ? yearFraction : 1.0);
+			form.BS = GetValue ((DataTable) O.DataCache.UserSchedule9, "GWBNH");
+			form.JS = GetValue ((DataTable) O.DataCache.UserSchedule9, "ToaMkMk");
+			form.DM = II.Line120;
 			// Only the branch for the income's bracket fills its lines. The others keep whatever
 			// they already held, and only IM carries the result forward.
 			if (form.N <= form.O) {
 				form.M = form.N;
 				form.D = form.M - form.K;
-				form.Z = NMI (form.D, 0.0879);
+				form.Z = DolMultiply (form.D, 0.0879);
 				form.T = form.Z + form.R;
 				form.IM = form.T;
 			} else if (form.N <= form.CI && form.N > form.O) {
@@ -612,60 +612,60 @@ namespace A {
 				// cumulative tax at that top (form.L). For example, income 40000 gives 10410 ×
 				// 14.95% + 2601 ≈ 4157.
 				form.P = form.W - form.O;
-				form.B = NMI (form.P, 0.1495);
+				form.B = DolMultiply (form.P, 0.1495);
 				form.U = form.B + form.L;
 				form.IM = form.U;
 			} else if (form.N <= form.DI && form.N > form.CI) {
 				form.V = form.N;
 				form.II = form.V - form.CI;
-				form.EI = NMI (form.II, 0.1667);
+				form.EI = DolMultiply (form.II, 0.1667);
 				form.MI = form.EI + form.NI;
 				form.IM = form.MI;
 			} else if (form.N <= form.WI && form.N > form.DI) {
 				form.KI = form.N;
 				form.ZI = form.KI - form.DI;
-				form.RI = NMI (form.ZI, 0.175);
+				form.RI = DolMultiply (form.ZI, 0.175);
 				form.TI = form.RI + form.FI;
 				form.IM = form.TI;
 			} else {
 				form.HI = form.N;
 				form.OI = form.HI - form.WI;
-				form.PI = NMI (form.OI, 0.21);
+				form.PI = DolMultiply (form.OI, 0.21);
 				form.JI = form.PI + form.BI;
 				form.IM = form.JI;
 			}
 			// Only one of the spouse or dependant amounts is kept. The dependant amount wins only
 			// when it is larger and L.GI exceeds L.UI.
-			if (form.WE > form.HE && L.GI > L.UI) {
+			if (form.WE > form.HE && L.Line305 > L.Line303) {
 				form.HE = 0.0;
 			} else {
 				form.WE = 0.0;
 			}
-			amount = B.NE;
-			if (II.MI < 0.0) {
-				amount -= II.MI;
+			amount = B.Line236;
+			if (II.Line127 < 0.0) {
+				amount -= II.Line127;
 			}
 			// The threshold is 3% of net income, raised by any negative II.MI, and capped at 1637.
 			// For example, 40000 × 0.03 = 1200.
 			amount *= 0.03;
 			form.ZS = amount < MedicalThresholdMax ? amount : MedicalThresholdMax;
-			form.FS = KI.TE;
-			form.KS = L.RN;
-			form.RS = EMI (form.KS, form.ZS);
+			form.FS = KI.Line5872_3;
+			form.KS = L.Line330;
+			form.RS = Sub (form.KS, form.ZS);
 			form.TS = form.RS + form.FS;
 			int eligibleCount = RCE (true);
-			if (!TMI (DI, "LRME")) {
+			if (!IsChecked (DI, "LRME")) {
 				form.JE = 0;
 				// Without this flag the count is always used. With it, the count is used only when
 				// net income is under CI.XI.
-				if (!this.O.YE || this.O.YE && B.NE < CI.XI) {
+				if (!this.O.IsLinkedReturns || this.O.IsLinkedReturns && B.Line236 < CI.SpouceNetIncome) {
 					form.JE = eligibleCount;
 				}
 			}
-			if (this.O.UE) {
+			if (this.O.IsBankrupt) {
 				// The limit comes from characters 5 and 6 of the stored value. A value shorter
 				// than six characters throws here.
-				int limit = Convert.ToInt32 (this.O.CK (this.O.TS.UserInfo, "LRME").Substring (4, 2));
+				int limit = Convert.ToInt32 (this.O.GetString (this.O.DataCache.UserInfo, "LRME").Substring (4, 2));
 				if (form.JE > limit) {
 					form.JE = limit;
 				}
@@ -678,11 +678,11 @@ namespace A {
 			amount += form.WE;
 			amount += form.BE;
 			amount += form.QN;
-			amount += form.HN;
+			amount += form.Line14;
 			amount += form.WN;
 			amount += form.PN;
 			amount += form.JN;
-			amount += L.ZE;
+			amount += L.Line317;
 			amount += form.UN;
 			amount += form.VN;
 			amount += form.XN;
@@ -692,26 +692,26 @@ namespace A {
 			amount += form.TN;
 			amount += form.MS;
 			amount += form.TS;
-			amount += XNI ((DataTable) O.TS.RC269, "QKB");
+			amount += GetValue ((DataTable) O.DataCache.RC269, "QKB");
 			form.HS = amount;
 			// Credits are taken at the lowest rate, 8.79%. The amount on form.JS is taken at the
 			// top rate, 21%.
-			form.PS = NMI (amount, 0.0879);
-			form.LS = NMI (form.BS, 0.0879);
-			form.QS = NMI (form.JS, 0.21);
+			form.PS = DolMultiply (amount, 0.0879);
+			form.LS = DolMultiply (form.BS, 0.0879);
+			form.QS = DolMultiply (form.JS, 0.21);
 			form.GS = form.LS + form.QS;
 			form.KM = form.YS = form.PS + form.GS;
 			form.NM = form.IM + form.EM;
 			ZI.ZM = SCE (0.0885, 0.0316);
 			// 57.5% of form.TM is added to the reduction total.
-			form.AM = NMI (form.TM, 0.575);
+			form.AM = DolMultiply (form.TM, 0.575);
 			form.WM = form.KM + form.ZM + form.AM;
-			form.OM = EMI (form.NM, form.WM);
-			if (ISI (XNI ((DataTable) O.TS.T691, "NmB")))
-				form.BM = XNI ((DataTable) O.TS.T691, "CYZAK4557");
+			form.OM = Sub (form.NM, form.WM);
+			if (Nzero (GetValue ((DataTable) O.DataCache.T691, "NmB")))
+				form.BM = GetValue ((DataTable) O.DataCache.T691, "CYZAK4557");
 			else
 				form.BM = 0.0;
-			form.PM = NMI (form.BM,0.575);
+			form.PM = DolMultiply (form.BM,0.575);
 			form.JM = form.OM + form.PM;
 			form.GM = 0.0;
 			// This is computed twice. The first pass gives PTI a tax figure with GM at zero. The
@@ -719,57 +719,57 @@ namespace A {
 			// accumulate state between passes.
 			CalculateTaxAfterCredits (form);
 			PTI (form.DD);
-			form.GM = XNI ((DataTable) this.O.TS.T2209, "SLNHG");
+			form.GM = GetValue ((DataTable) this.O.DataCache.T2209, "SLNHG");
 			CalculateTaxAfterCredits (form);
 			VTI ();
 			if (form.FD > 0.0) {
 				// A positive amount is forced to 500 whenever MSI rejects it.
-				if (!MSI (form.FD, 500.0)) {
+				if (!DblEqual (form.FD, 500.0)) {
 					form.FD = 500.0;
 				}
 			}
 			// Part-year returns always end with FD at zero, whatever was computed above.
-			if (O.UE) {
+			if (O.IsBankrupt) {
 				form.FD = 0.0;
 			}
-			Q.WI = form.FD;
+			Q.Line479 = form.FD;
 			ERI ();
 		}
-		private void CalculateTaxAfterCredits (ZenleRex.TaxEngine2018.TaxDataRep.XQM form) {
-			form.XM = EMI (form.JM, form.GM);
-			double netIncome = EMI (B.NE, QRI + DI.FK);
-			DI.Z = EMI (CI.XI, PI.VE);
-			DI.R = CI.CE + CI.EE;
+		private void CalculateTaxAfterCredits (ZenleRex.TaxEngine2018.TaxDataRep.P428Row form) {
+			form.Line51 = Sub (form.JM, form.GM);
+			double netIncome = Sub (B.Line236, S3Line124Offset + DI.FK);
+			DI.Z = Sub (CI.SpouceNetIncome, PI.L5230);
+			DI.R = CI.SpouceUCCR + CI.SpouceRDSPR;
 			DI.T = DI.Z + DI.R;
-			DI.A = CI.YI + CI.IE;
-			DI.W = EMI (DI.T, DI.A);
+			DI.A = CI.SpouceUCCB + CI.SpouceRDSPI;
+			DI.W = Sub (DI.T, DI.A);
 			DI.N = netIncome;
-			DI.S = B.B + B.GI;
+			DI.S = B.Line213 + B.Line232_9;
 			DI.M = DI.N + DI.S;
-			DI.K = II.P + II.II;
-			DI.D = EMI (DI.M, DI.K);
+			DI.K = II.Line117 + II.Line125;
+			DI.D = Sub (DI.M, DI.K);
 			DI.O = DI.W + DI.D;
 			// Under 19, with no spouse and neither amount claimed, the flag is cleared. This
 			// happens before it is read just below.
-			if (BNI () < 19 && !KMI && !ISI (L.GI) && !ISI (ZI.WE)) {
-				O.KM ("CAGEA1", "DQCK", "0");
+			if (UserAge () < 19 && !IsMaried && !Nzero (L.Line305) && !Nzero (ZI.WE)) {
+				O.SetData ("CAGEA1", "DQCK", "0");
 			}
-			if (!KMI && (form.RJ () || form.IK.Length == 0) || TMI (form, "DQCK")) {
-				if (!O.UE) {
+			if (!IsMaried && (form.IsIKNull () || form.IK.Length == 0) || IsChecked (form, "DQCK")) {
+				if (!O.IsBankrupt) {
 					form.CK = 300.0;
-					if (KMI) {
-						if (!TMI (PI, "LWMK")) {
-							form.NK = 300.0;
+					if (IsMaried) {
+						if (!IsChecked (PI, "LWMK")) {
+							form.Line53 = 300.0;
 						} else {
-							form.NK = 0.0;
+							form.Line53 = 0.0;
 						}
 					} else {
-						form.NK = 0.0;
+						form.Line53 = 0.0;
 					}
 					if (RY) {
 						form.KK = 300.0;
-						if (KMI) {
-							form.NK = 0.0;
+						if (IsMaried) {
+							form.Line53 = 0.0;
 						}
 					} else {
 						form.KK = 0.0;
@@ -777,14 +777,14 @@ namespace A {
 					double count = IY;
 					if (count >= 0.0) {
 						form.DK = count;
-					} else if (O.YE) {
+					} else if (O.IsLinkedReturns) {
 						form.DK = 0.0;
 					}
 					// This is 300 each for the taxpayer, spouse and dependant, capped at 600, plus
 					// 165 per counted person. The sum is cut by 5% of family income over 15000.
 					// For example, 300 + 300 + 165 = 765, and at income 20000 it is cut by 250 to
 					// 515.
-					form.TK = form.CK + form.NK + form.KK;
+					form.TK = form.CK + form.Line53 + form.KK;
 					if (form.TK > 600.0) {
 						form.TK = 600.0;
 					}
@@ -792,48 +792,48 @@ namespace A {
 					form.FK = form.TK + form.ZK;
 					form.WK = DI.O;
 					form.PK = 15000.0;
-					form.BK = EMI (form.WK, form.PK);
-					form.UK = NMI (form.BK, 0.05);
-					form.VK = EMI (form.FK, form.UK);
+					form.BK = Sub (form.WK, form.PK);
+					form.UK = DolMultiply (form.BK, 0.05);
+					form.VK = Sub (form.FK, form.UK);
 				} else {
 					// Part-year returns get no reduction.
-					form.TK = form.NK = form.KK = form.CK = form.DK = form.ZK = form.FK = form.WK = form.BK = form.PK = form.UK = form.VK = 0.0;
+					form.TK = form.Line53 = form.KK = form.CK = form.DK = form.ZK = form.FK = form.WK = form.BK = form.PK = form.UK = form.VK = 0.0;
 				}
 			} else {
-				form.TK = form.NK = form.KK = form.CK = form.DK = form.ZK = form.FK = form.WK = form.BK = form.PK = form.UK = form.VK = 0.0;
+				form.TK = form.Line53 = form.KK = form.CK = form.DK = form.ZK = form.FK = form.WK = form.BK = form.PK = form.UK = form.VK = 0.0;
 				form.DK = 0.0;
 			}
-			form.GK = EMI (form.XM, form.VK);
+			form.GK = Sub (form.Line51, form.VK);
 			// 75% of form.WD, capped at 750.
-			form.XK = NMI (form.WD, 0.75);
+			form.XK = DolMultiply (form.WD, 0.75);
 			if (form.XK > 750.0) {
 				form.XK = 750.0;
 			}
-			form.YK = EMI (form.GK, form.XK);
+			form.YK = Sub (form.GK, form.XK);
 			// A quarter of form.TD is taken off.
-			form.ZD = NMI (form.TD, 0.25);
-			form.RD = EMI (form.YK, form.ZD);
+			form.ZD = DolMultiply (form.TD, 0.25);
+			form.RD = Sub (form.YK, form.ZD);
 			// 20% of form.SD, capped at 2000. For example, 8000 gives 1600, and 12000 gives the
 			// 2000 cap.
-			form.CD = NMI (form.SD, 0.2);
+			form.CD = DolMultiply (form.SD, 0.2);
 			if (form.CD > 2000.0) {
 				form.CD = 2000.0;
 			}
-			form.ED = EMI (form.RD, form.CD);
+			form.ED = Sub (form.RD, form.CD);
 			// This sets ZI.ND before it is subtracted on the next line. It reads ZI.ED, which must
 			// already hold the value from the line above.
 			ApplyScheduleCredit ();
-			form.MD = EMI (form.ED, form.ND);
+			form.MD = Sub (form.ED, form.ND);
 			// The senior reduction of 1000 applies only at age 65 or over with income under 24000.
-			if (BNI () >= 65 && V.AI < 24000.0) {
+			if (UserAge () >= 65 && V.Line260 < 24000.0) {
 				form.KD = 1000.0;
 			} else {
 				form.KD = 0.0;
 			}
-			form.DD = EMI (form.MD, form.KD);
+			form.DD = Sub (form.MD, form.KD);
 		}
 		private void ApplyScheduleCredit () {
-			ZenleRex.TaxEngine2018.TaxDataRep.LQM schedule = O.TS.NST1285.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.LQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.LQM schedule = O.DataCache.NST1285.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.LQM;
 			if (schedule == null) {
 				return;
 			}
@@ -852,16 +852,16 @@ namespace A {
 			ZI.ND = schedule.Z;
 			schedule.R = schedule.M;
 			schedule.T = schedule.Z;
-			schedule.A = EMI (schedule.R, schedule.T);
-			if (!O.FS) {
+			schedule.A = Sub (schedule.R, schedule.T);
+			if (!O.Loading) {
 				// Outside the O.FS mode, the three entries are cleared together when FSI rejects
 				// their sum against the unused amount.
-				if (FSI (schedule.W + schedule.O + schedule.P, schedule.A)) {
+				if (DblGreater (schedule.W + schedule.O + schedule.P, schedule.A)) {
 					schedule.W = schedule.O = schedule.P = 0.0;
 				}
 			}
 			schedule.B = schedule.W + schedule.O + schedule.P;
-			schedule.U = EMI (schedule.A, schedule.B);
+			schedule.U = Sub (schedule.A, schedule.B);
 		}
 		protected override void QCI () {
 		}
@@ -874,22 +874,22 @@ namespace A {
 			case "BDSL":
                 // O.YS is forced true around these writes and then restored. Any exit between the
                 // two lines would leave it set.
-                if (O.YE && E.Equals("LRME")) {
-                    bool previous = O.YS;
-                    O.YS = true;
-                    if (TMI(DI, "LRME")) {
-                        O.IN.KM("BMML", "LRME", "1");
+                if (O.IsLinkedReturns && E.Equals("LRME")) {
+                    bool previous = O.EnableInMemDbNotification;
+                    O.EnableInMemDbNotification = true;
+                    if (IsChecked(DI, "LRME")) {
+                        O.SpouseEngineMgr.KM("BMML", "LRME", "1");
                         // Once the flag is set, the counted children are cleared along with the
                         // stored entry.
                         if (ZI.JE != 0) {
                             ZI.JE = 0;
                         }
-                        O.IN.KM("CAGEA1", "DJIIdBtz", 0);
+                        O.SpouseEngineMgr.KM("CAGEA1", "DJIIdBtz", 0);
                     }
                     else {
-                        O.IN.KM("BMML", "LRME", "0");
+                        O.SpouseEngineMgr.KM("BMML", "LRME", "0");
                     }
-                    O.YS = previous;
+                    O.EnableInMemDbNotification = previous;
                 }
 				return base.UX ("CAGEA1");
 			default:
