@@ -39,7 +39,6 @@ namespace ZenleRex.TaxEngine2018
         private static System.Data.DataSet sharedDataSet;
         protected string T2209_TslipInError = "";
 
-        public abstract string ProcessForm ();
 
         public TaxFormProcessor (TaxEngineManager currentEngineMgr) 
         {
@@ -55,7 +54,7 @@ namespace ZenleRex.TaxEngine2018
             // The tax year is written to the typed row and also through SetData, so both paths see
             // the same value.
             this.userInfo.TaxYear = TaxEngineManager.TAX_YEAR;
-            this.engMgr.SetData ("UserInfo", "TaxYear", TaxEngineManager.TAX_YEARST);
+            this.engMgr.SetData (engMgr.DataCache.UserInfo, global::A.GMD.N(420442), TaxEngineManager.TAX_YEARST);
             this.userIncome = engMgr.DataCache.UserIncome.Rows [rowId] as TaxDataRep.UserIncomeRow;
             this.userNetIncome = engMgr.DataCache.UserNetIncome.Rows [rowId] as TaxDataRep.UserNetIncomeRow;
             this.userSchedule2 = engMgr.DataCache.UserSchedule2.Rows [rowId] as TaxDataRep.UserSchedule2Row;
@@ -114,10 +113,10 @@ namespace ZenleRex.TaxEngine2018
 
         public int SFDBarCodeCount {
             get {
-                // The count starts from OI and drops by one when the T5013SUPP processor has SFD
-                // records. Only 1 or 2 are reported. For example, OI = 3 with SUPP records gives
-                // 2, and OI = 3 without them gives 0.
-                int nBarCodes = OI;
+                // The count starts from GetNumberOfSFDs() and drops by one when the T5013SUPP processor has SFD
+                // records. Only 1 or 2 are reported. For example, GetNumberOfSFDs() = 3 with SUPP records gives
+                // 2, and GetNumberOfSFDs() = 3 without them gives 0.
+                int nBarCodes = GetNumberOfSFDs();
                 if (nBarCodes == 0) {
                     return 0;
                 }
