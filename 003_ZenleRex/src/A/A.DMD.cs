@@ -1,14 +1,15 @@
  using System;
+ using ZenleRex.TaxEngine2018;
 
 namespace A
 {
-    public class DMD : BIS
+    public class DMD : TaxFormProcessor
     {
         public DMD(TaxEngineManager PublicOneTax)
             : base(PublicOneTax) { }
         private void PTQE3Calc(ZenleRex.TaxEngine2018.TaxDataRep.T691Row RowU)
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowZ = O.DataCache.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowZ = engMgr.DataCache.T1206.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
             RowU.L108 = RowU.L89;
             RowU.L109 = RowU.L67;
             RowU.L110 = RowZ.II;
@@ -26,7 +27,7 @@ namespace A
         }
         private void PTQE2Calc(ZenleRex.TaxEngine2018.TaxDataRep.T691Row RowU)
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowZ = O.DataCache.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowZ = engMgr.DataCache.T1206.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
             RowU.L119 = RowU.L65;
             RowU.L120 = RowZ.II;
             RowU.L121 = RowU.L119 - RowU.L120;
@@ -47,7 +48,7 @@ namespace A
             // VD is cleared when NSI holds for MD, and is computed again at the end of this
             // method.
             if (Zero(RowU.L140_1)) RowU.L152 = 0.0;
-            RowU.L131 = V.V;
+            RowU.L131 = userTaxableIncome.V;
             RowU.L132 = RowU.L130 - RowU.L131;
             // Each input is multiplied by a factor (2, 3/2, 4/3, 2) before the results are added.
             // For example, GK=300 gives BK=450.
@@ -75,24 +76,24 @@ namespace A
             if (RowU.L152 > 2000) RowU.L152 = 2000;
             RowU.L153 = RowU.L139 * 0.8;
             RowU.L154 = RowU.L152 + RowU.L153;
-            RowU.L155 = V.Line253;
+            RowU.L155 = userTaxableIncome.Line253;
             RowU.L156 = Sub( RowU.L154, RowU.L155 );
         }
         public override String ProcessForm()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowD = O.DataCache.T1206.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
-            ZenleRex.TaxEngine2018.TaxDataRep.T691Row Row1 = O.DataCache.T691.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T691Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T1206Row RowD = engMgr.DataCache.T1206.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1206Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T691Row Row1 = engMgr.DataCache.T691.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T691Row;
             if (Row1 == null) return GMD.N(6057);
             // The state of CM from the previous run decides the early return below.
             bool BigReturned = Zero(Row1.L95);
-            Row1.L1 = B.Line234 - B.Line235 - V.TI;
+            Row1.L1 = userNetIncome.Line234 - userNetIncome.Line235 - userTaxableIncome.TI;
             Row1.L4 = Sub( Row1.L2, Row1.L3 );
             Row1.L7 = Sub( Row1.L5, Row1.L6 );
             Row1.L11 = Row1.L8 + Row1.L9 + Row1.L10;
             Row1.L15 = Row1.L13 + Row1.L14A + Row1.L14B;
             Row1.L16 = Sub( Row1.L12, Row1.L15 );
             Row1.L17A = Row1.L1 + Row1.L4 + Row1.L7 + Row1.L11 + Row1.L16;
-            double AB57 = GetValue(O.DataCache.RC310, GMD.N(5350) );
+            double AB57 = GetValue(engMgr.DataCache.RC310, GMD.N(5350) );
             if (AB57 < 0.0) AB57 = 0.0;
             Row1.L17 = GetValue(GMD.N(1369), GMD.N(403350) ) + AB57;
             Row1.L21 = GetValue(GMD.N(16744), GMD.N(5030) ) + GetValue(GMD.N(16744), GMD.N(5261) );
@@ -102,7 +103,7 @@ namespace A
                 Row1.L23 = 0.0;
                 Row1.L25 = 0.0;
                 Row1.L24 = 0.0;
-                Row1.Lb = II.Line127;
+                Row1.Lb = userIncome.Line127;
                 Row1.La = 0.0;
             }
             else
@@ -110,7 +111,7 @@ namespace A
                 Row1.L23 = Row1.L18 + Row1.L19 + Row1.L21 + Row1.L22;
                 Row1.L24 = Row1.L17 - Row1.L23;
                 Row1.La = Row1.L24 * 0.3;
-                Row1.Lb = II.Line127;
+                Row1.Lb = userIncome.Line127;
                 // A positive FI uses 30% of it directly. Otherwise HI is capped at AI.
                 if (Row1.L24 > 0.0) Row1.L25 = Row1.La;
                 else
@@ -119,7 +120,7 @@ namespace A
                     if (Row1.L25 > Row1.Lb) Row1.L25 = Row1.Lb;
                 }
             }
-            Row1.L26 = V.S;
+            Row1.L26 = userTaxableIncome.S;
             Row1.L29 = GetMultiValue(GMD.N(1185), GMD.N(3925) ) + GetValue(GMD.N(5054), GMD.N(5065) ) * 0.5;
             Row1.L31 = Row1.L29;
             Row1.L32 = Row1.L30;
@@ -132,13 +133,13 @@ namespace A
             Row1.L41 = Row1.L40 * 0.6;
             Row1.L42 = Row1.L6792e + Row1.L6792f;
             Row1.L43 = Row1.L17A + Row1.L25 + Row1.L26 + Row1.L36 + Row1.L41 + Row1.L42;
-            Row1.L44_1 = II.Line120;
-            Row1.Le_1 = II.Line180;
+            Row1.L44_1 = userIncome.Line120;
+            Row1.Le_1 = userIncome.Line180;
             Row1.Le = Row1.Le_1 * 0.137931;
             Row1.Lf_1 = Sub( Row1.L44_1, Row1.Le_1 );
             Row1.Lf = Row1.Lf_1 * 0.275362;
             Row1.L44 = Row1.Le + Row1.Lf;
-            Row1.L45_1 = B.V;
+            Row1.L45_1 = userNetIncome.V;
             Row1.L45 = Row1.L45_1 * 0.6;
             // PTQE1Calc must run before VE reads CZ.
             PTQE1Calc(Row1);
@@ -151,15 +152,15 @@ namespace A
             Row1.L50 = Sub( Row1.L48, Row1.L49 );
             Row1.L51 = Row1.L50;
             Row1.L53 = Row1.L51 * 0.15;
-            Row1.L54 = L.OS;
-            Row1.L55 = L.Line314 + L.Line318 + L.DN + L.Line326;
+            Row1.L54 = userFederalTax.OS;
+            Row1.L55 = userFederalTax.Line314 + userFederalTax.Line318 + userFederalTax.DN + userFederalTax.Line326;
             Row1.L57 = Row1.L55 * 0.15;
-            Row1.L58 = Row1.L54 - Row1.L57 + U.B;
+            Row1.L58 = Row1.L54 - Row1.L57 + userNetFederalTax.B;
             Row1.L59 = Sub( Row1.L53, Row1.L58 );
-            Row1.L60 = U.S;
-            Row1.L61 = L.OS;
-            Row1.L62 = U.K;
-            Row1.L63 = U.D;
+            Row1.L60 = userNetFederalTax.S;
+            Row1.L61 = userFederalTax.OS;
+            Row1.L62 = userNetFederalTax.K;
+            Row1.L63 = userNetFederalTax.D;
             Row1.L64 = Row1.L61 + Row1.L62 + Row1.L63;
             Row1.L65 = Sub( Row1.L60, Row1.L64 );
             // PTQE2Calc fills KK, which is read on the next line. It calls PTQE3Calc, which reads
@@ -173,12 +174,12 @@ namespace A
             Row1.L69 = Row1.L67 + Row1.L68 + Row1.L68_1;
             Row1.L72 = Row1.L70 + Row1.L71;
             Row1.L73 = Sub( Row1.L69, Row1.L72 );
-            Row1.L74 = U.Line410;
-            if (CI.ResDec31.Equals(GMD.N(394891) ) )
+            Row1.L74 = userNetFederalTax.Line410;
+            if (userInfo.ResDec31.Equals(GMD.N(394891) ) )
                 Row1.L75 = 0.0;
             else
                 Row1.L75 = GetValue(GMD.N(7835), GMD.N(15428) );
-            Row1.L76 = U.EI;
+            Row1.L76 = userNetFederalTax.EI;
             Row1.L77 = Row1.L74 + Row1.L75 + Row1.L76;
             Row1.L78 = Sub( Row1.L73, Row1.L77 );
             Row1.L79 = GetValue(GMD.N(3822), GMD.N(403376) );
@@ -201,7 +202,7 @@ namespace A
             Row1.L94 = Sub( Row1.L92, Row1.L93 );
             Row1.L95 = Sub( Row1.L91, Row1.L94 );
             // When O.WE is set, CM is forced to zero.
-            if (O.IsDeceased) Row1.L95 = 0.0;
+            if (engMgr.IsDeceased) Row1.L95 = 0.0;
             if (Zero(Row1.L95))
             {
                 // Twelve columns, with suffixes 96 to 107, are zeroed when NSI holds for CM.
@@ -231,7 +232,7 @@ namespace A
                 if (Row1.L107 < Row1.L106) Row1.L107 = Row1.L106;
                 if (Nzero(Row1.L95))
                 {
-                    U.KI = Row1.L107;
+                    userNetFederalTax.KI = Row1.L107;
                     return GMD.N(6057);
                 }
             }

@@ -1,19 +1,20 @@
  using System;
+ using ZenleRex.TaxEngine2018;
 
 namespace A
 {
-    public class KMD : BIS
+    public class KMD : TaxFormProcessor
     {
         public KMD(TaxEngineManager PublicOneTax)
             : base(PublicOneTax) { }
         public override String ProcessForm()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row RowX = O.DataCache.UserSchedule3.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row;
-            ZenleRex.TaxEngine2018.TaxDataRep.T657P1Row RowU = O.DataCache.T657P1.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T657P1Row;
-            ZenleRex.TaxEngine2018.TaxDataRep.T657P2Row Ruw = O.DataCache.T657P2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T657P2Row;
-            ZenleRex.TaxEngine2018.TaxDataRep.T657P2_1Row RtU = O.DataCache.T657P2_1.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T657P2_1Row;
-            ZenleRex.TaxEngine2018.TaxDataRep.T657P3Row Rvw = O.DataCache.T657P3.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T657P3Row;
-            ZenleRex.TaxEngine2018.TaxDataRep.T2017Row RowD = O.DataCache.T2017.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T2017Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row RowX = engMgr.DataCache.UserSchedule3.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T657P1Row RowU = engMgr.DataCache.T657P1.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T657P1Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T657P2Row Ruw = engMgr.DataCache.T657P2.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T657P2Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T657P2_1Row RtU = engMgr.DataCache.T657P2_1.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T657P2_1Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T657P3Row Rvw = engMgr.DataCache.T657P3.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T657P3Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T2017Row RowD = engMgr.DataCache.T2017.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T2017Row;
             if (RowU == null || Ruw == null || Rvw == null) return GMD.N(6057);
             // Items 5 to 14 are each computed with EMI from a pair of columns whose names are
             // built by concatenation. The results are stored and summed into WI.
@@ -44,7 +45,7 @@ namespace A
             RowU.D = RowU.S + RowU.K;
             // The half-share of combined gains never goes below zero.
             if (RowU.D < 0.0) RowU.D = 0.0;
-            double AB57 = GetValue(O.DataCache.RC310, GMD.N(403322));
+            double AB57 = GetValue(engMgr.DataCache.RC310, GMD.N(403322));
             if (AB57 < 0.0) AB57 = 0.0;
             RowU.Z = RowX.CD + AB57;
             RowU.T = RowX.JK;
@@ -56,12 +57,12 @@ namespace A
             if (RowU.O < 0.0) RowU.O = 0.0;
             // P takes the smaller of D and O.
             RowU.P = RowU.D < RowU.O ? RowU.D : RowU.O;
-            RowU.L = V.Line253;
+            RowU.L = userTaxableIncome.Line253;
             if (RowU.L > RowU.A) RowU.L = RowU.A;
             if (RowU.L < 0.0) RowU.L = 0.0;
             RowU.U = GetValue(GMD.N(4847), GMD.N(4982) );
             RowU.B = Sub(RowU.L, RowU.U);
-            RowU.Q = B.V;
+            RowU.Q = userNetIncome.V;
             RowU.V = RowU.B + RowU.Q;
             RowU.CI = Sub(RowU.P, RowU.V);
             RowU.RI = RowU.P + RowU.FI;
@@ -239,9 +240,9 @@ namespace A
                 dEndChange = RtU.W;
             }
             // A block runs only if ASI holds for each of the three amounts against RtU.M.
-            if (ASI(RowU.CI, RtU.M) &&
-                ASI(RowU.UI, RtU.M) &&
-                ASI(RtU.W, RtU.M))
+            if (DblGtEq1(RowU.CI, RtU.M) &&
+                DblGtEq1(RowU.UI, RtU.M) &&
+                DblGtEq1(RtU.W, RtU.M))
             {
                 RtU.O = 500000;
                 RtU.P = Rvw.Lk;
@@ -288,9 +289,9 @@ namespace A
                 Ruw.KN = dEndChange;
                 Ruw.DN = Ruw.MN + Ruw.KN;
             }
-            if (ASI(RowU.CI, Ruw.JE) &&
-                ASI(RowU.UI, Ruw.JE) &&
-                ASI(Ruw.DN, Ruw.JE))
+            if (DblGtEq1(RowU.CI, Ruw.JE) &&
+                DblGtEq1(RowU.UI, Ruw.JE) &&
+                DblGtEq1(Ruw.DN, Ruw.JE))
             {
                 Ruw.ZN = 500000;
                 Ruw.RN = Rvw.Lk;
@@ -312,7 +313,7 @@ namespace A
                 // smallest of CI, UI and the running total. When O.FS is false, RI is also never
                 // allowed above that minimum.
                 if (!IsChecked(Ruw, GMD.N(403333) )) Ruw.RI = Total;
-                if (!O.Loading && Total < Ruw.RI) Ruw.RI = Total;
+                if (!engMgr.Loading && Total < Ruw.RI) Ruw.RI = Total;
             }
             else
             {
@@ -322,9 +323,9 @@ namespace A
                 if (Total > RowU.UI) Total = RowU.UI;
                 if (Total > Ruw.DN) Total = Ruw.DN;
                 if (!IsChecked(Ruw, GMD.N(403333) )) Ruw.RI = Total;
-                if (!O.Loading && Ruw.RI > Total) Ruw.RI = Total;
+                if (!engMgr.Loading && Ruw.RI > Total) Ruw.RI = Total;
             }
-            V.V = Ruw.RI;
+            userTaxableIncome.V = Ruw.RI;
             return GMD.N(6057);
         }
     }

@@ -1,22 +1,23 @@
  using System;
+ using ZenleRex.TaxEngine2018;
 using System.Data;
 
 namespace A
 {
-    public class MMD : BIS
+    public class MMD : TaxFormProcessor
     {
         public MMD(TaxEngineManager PublicOneTax)
             : base(PublicOneTax) { }
         private void BadNumberCheck(ZenleRex.TaxEngine2018.TaxDataRep.T2222Row PrintSet5)
         {
             // Exits with no totals written when there is no attachment row at the current index P.
-            ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow RowX = O.DataCache.T2222Att.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow;
+            ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow RowX = engMgr.DataCache.T2222Att.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow;
             if (RowX == null) return;
             double ChildATotal = 0.0;
             double ChildBTotal = 0.0;
             // If the attachment table is missing, both totals stay zero and are still written to
             // PrintSet5 below.
-            DataTable dtAttch = O.FindTable(GMD.N(6471));
+            DataTable dtAttch = engMgr.FindTable(GMD.N(6471));
             if (dtAttch != null)
             {
                 try
@@ -26,7 +27,7 @@ namespace A
                     // gathered so far.
                     for (int i = 0; i < dtAttch.Rows.Count; i++)
                     {
-                        RowX = O.DataCache.T2222Att.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow;
+                        RowX = engMgr.DataCache.T2222Att.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.T2222AttRow;
                         if (RowX != null)
                         {
                             // Only runs when V() returns false. The code is normalised to upper
@@ -87,16 +88,16 @@ namespace A
         }
         public override String ProcessForm()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.T2222Row RowX = O.DataCache.T2222.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T2222Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T2222Row RowX = engMgr.DataCache.T2222.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T2222Row;
             if (RowX == null) return GMD.N(6057);
             int Year, Day;
             Year = TaxEngineManager.TAX_YEAR;
             // Periods are clipped at 31 December of year TaxEngineManager.E unless O.UE supplies a different
             // end date in O.QE.
             DateTime dtTrial = new DateTime(Year, 12, 31);
-            if (O.IsBankrupt)
+            if (engMgr.IsBankrupt)
             {
-                dtTrial = O.PreBankruptDate;
+                dtTrial = engMgr.PreBankruptDate;
             }
             int LongChildA = 0;
             int LongChildB = 0;
@@ -176,18 +177,18 @@ namespace A
                                     if ((bi - ai + 1 + SkipMonth) < 6)
                                     {
                                         LongChildA = 0;
-                                        O.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_SPAN_LESS6Months);
+                                        engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_SPAN_LESS6Months);
                                         // O.YS is raised only while the marker is written and is
                                         // then restored to its earlier value. The same pattern is
                                         // used in every branch below.
-                                        bool WasBlock = O.EnableInMemDbNotification;
-                                        O.EnableInMemDbNotification = true;
+                                        bool WasBlock = engMgr.EnableInMemDbNotification;
+                                        engMgr.EnableInMemDbNotification = true;
                                         if (!RowX.IsANull())
                                         {
                                             if (!RowX.A.Equals(GMD.N(6168)))
                                                 RowX.A = GMD.N(6168);
                                         }
-                                        O.EnableInMemDbNotification = WasBlock;
+                                        engMgr.EnableInMemDbNotification = WasBlock;
                                     }
                                 }
                             }
@@ -196,14 +197,14 @@ namespace A
                         {
                             LongChildA = 0;
                             RowX.A = GMD.N(6168);
-                            O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
+                            engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                         }
                     }
                     catch (System.Exception exN)
                     {
                         LongChildA = 0;
                         RowX.R = GMD.N(6168);
-                        O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
+                        engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                     }
                 }
             }
@@ -255,15 +256,15 @@ namespace A
                                 if ((bi - ai + 1 + SkipMonth) < 6)
                                 {
                                     LongChildB = 0;
-                                    O.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_SPAN_LESS6Months);
-                                    bool WasBlock = O.EnableInMemDbNotification;
-                                    O.EnableInMemDbNotification = true;
+                                    engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_SPAN_LESS6Months);
+                                    bool WasBlock = engMgr.EnableInMemDbNotification;
+                                    engMgr.EnableInMemDbNotification = true;
                                     if (!RowX.IsWNull())
                                     {
                                         if (!RowX.W.Equals(GMD.N(6168)))
                                             RowX.W = GMD.N(6168);
                                     }
-                                    O.EnableInMemDbNotification = WasBlock;
+                                    engMgr.EnableInMemDbNotification = WasBlock;
                                 }
                             }
                         }
@@ -271,29 +272,29 @@ namespace A
                     catch (System.Exception exN)
                     {
                         LongChildB = 0;
-                        bool WasBlock = O.EnableInMemDbNotification;
-                        O.EnableInMemDbNotification = true;
+                        bool WasBlock = engMgr.EnableInMemDbNotification;
+                        engMgr.EnableInMemDbNotification = true;
                         if (!RowX.IsWNull())
                         {
                             if (!RowX.W.Equals(GMD.N(6168)))
                                 RowX.W = GMD.N(6168);
                         }
-                        O.EnableInMemDbNotification = WasBlock;
-                        O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
+                        engMgr.EnableInMemDbNotification = WasBlock;
+                        engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                     }
                 }
                 catch (System.Exception exN)
                 {
                     LongChildB = 0;
-                    bool WasBlock = O.EnableInMemDbNotification;
-                    O.EnableInMemDbNotification = true;
+                    bool WasBlock = engMgr.EnableInMemDbNotification;
+                    engMgr.EnableInMemDbNotification = true;
                     if (!RowX.IsTNull())
                     {
                         if (!RowX.T.Equals(GMD.N(6168)))
                             RowX.T = GMD.N(6168);
                     }
-                    O.EnableInMemDbNotification = WasBlock;
-                    O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
+                    engMgr.EnableInMemDbNotification = WasBlock;
+                    engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                 }
             }
             // Overlap is only checked when both periods produced a month span. An overlap zeroes
@@ -306,12 +307,12 @@ namespace A
                     (dtChildB1 > dtChildA1 && dtChildB1 < dtChildA2))
                 {
                     LongChildA = 0; LongChildB = 0;
-                    O.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_AandBOverlap);
-                    bool WasBlock = O.EnableInMemDbNotification;
-                    O.EnableInMemDbNotification = true;
+                    engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_AandBOverlap);
+                    bool WasBlock = engMgr.EnableInMemDbNotification;
+                    engMgr.EnableInMemDbNotification = true;
                     RowX.A = GMD.N(6168);
                     RowX.W = GMD.N(6168);
-                    O.EnableInMemDbNotification = WasBlock;
+                    engMgr.EnableInMemDbNotification = WasBlock;
                 }
             }
             // Each period's days go to the first or second category according to a separately
@@ -349,15 +350,15 @@ namespace A
             RowX.B = RowX.O + RowX.P;
             RowX.Q = RowX.L + RowX.U;
             // Each category total is capped at BIS.PSI, with a message that names the category.
-            int Max = BIS.NumberOfDaysInYear;
+            int Max = TaxFormProcessor.NumberOfDaysInYear;
             if (RowX.B > Max)
             {
-                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.T2222DaysError, GMD.N(1901), Convert.ToString(Max));
+                engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.T2222DaysError, GMD.N(1901), Convert.ToString(Max));
                 RowX.B = Max;
             }
             if (RowX.Q > Max)
             {
-                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.T2222DaysError, GMD.N(1904), Convert.ToString(Max));
+                engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.T2222DaysError, GMD.N(1904), Convert.ToString(Max));
                 RowX.Q = Max;
             }
             // Attachment totals must be written into MN and KN before they are read below.
@@ -377,7 +378,7 @@ namespace A
             RowX.JE = Sub(RowX.WE, RowX.BE);
 
             RowX.UE = RowX.RE + RowX.JE;
-            RowX.VE = B.Line236;
+            RowX.VE = userNetIncome.Line236;
             // The combined day-based amount is capped at 20% of B.NE. For example, B.NE=50000
             // gives a cap of 10000.
             RowX.QE = RowX.VE * 0.20;
@@ -389,7 +390,7 @@ namespace A
             RowX.YE = RowX.CN * 0.5;
             RowX.IN = RowX.XE + RowX.YE;
             RowX.EN = RowX.GE + RowX.IN;
-            V.CI = RowX.EN;
+            userTaxableIncome.CI = RowX.EN;
             return GMD.N(5847);
         }
     }

@@ -264,8 +264,8 @@ namespace A {
          record += GMD.N(208);
          record += GMD.N(211);
          record += CI.SIN.ToString();
-         record += NKI(GMD.N(224), 30);
-         record += NKI(GMD.N(224), 30);
+         record += FixStrSize(GMD.N(224), 30);
+         record += FixStrSize(GMD.N(224), 30);
          record += GMD.N(227);
          record += GMD.N(240);
          record += GMD.N(240);
@@ -273,16 +273,16 @@ namespace A {
          record += GMD.N(276);
          record += GMD.N(285);
          record += GMD.N(208);
-         record += NKI(GMD.N(224), 15);
+         record += FixStrSize(GMD.N(224), 15);
          record += GMD.N(302);
-         record += NKI(GMD.N(224), 96);
-         record += NKI(GMD.N(224), 96);
+         record += FixStrSize(GMD.N(224), 96);
+         record += FixStrSize(GMD.N(224), 96);
          record += GMD.N(311);
          bool first;
          string amount;
          for(int i = 0; i < 3; i++) {
-            record += NKI(GMD.N(224), 30);
-            record += NKI(GMD.N(224), 30);
+            record += FixStrSize(GMD.N(224), 30);
+            record += FixStrSize(GMD.N(224), 30);
             record += GMD.N(240);
             record += GMD.N(211);
          }
@@ -349,8 +349,8 @@ namespace A {
          record += GMD.N(208);
          record += GMD.N(211);
          record += CI.SIN.ToString();
-         record += NKI(GMD.N(224), 30);
-         record += NKI(KKI(description), 30);
+         record += FixStrSize(GMD.N(224), 30);
+         record += FixStrSize(MakeValidAddress(description), 30);
          record += date;
          record += GMD.N(240);
          record += GMD.N(240);
@@ -358,16 +358,16 @@ namespace A {
          record += GMD.N(276);
          record += GMD.N(285);
          record += GMD.N(208);
-         record += NKI(GMD.N(224), 15);
+         record += FixStrSize(GMD.N(224), 15);
          record += GMD.N(302);
-         record += NKI(GMD.N(224), 96);
-         record += NKI(GMD.N(224), 96);
+         record += FixStrSize(GMD.N(224), 96);
+         record += FixStrSize(GMD.N(224), 96);
          record += GMD.N(311);
          bool first;
          string amount;
          for(int i = 0; i < 3; i++) {
-            record += NKI(GMD.N(224), 30);
-            record += NKI(GMD.N(224), 30);
+            record += FixStrSize(GMD.N(224), 30);
+            record += FixStrSize(GMD.N(224), 30);
             record += GMD.N(240);
             record += GMD.N(211);
          }
@@ -457,7 +457,7 @@ namespace A {
             if(SSD.WI != 0) {
                exemptCode = GMD.N(452);
                if(Nzero(GetValue("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"))) {
-                  transaction = NKI(SSD.D.P, 8);
+                  transaction = FixStrSize(SSD.D.P, 8);
                }
             }
             #endregion
@@ -484,7 +484,7 @@ namespace A {
                if(ppin.Length == 0) {
                   ppin = GMD.N(302);
                } else {
-                  ppin = NKI(ppin, 4);
+                  ppin = FixStrSize(ppin, 4);
                }
             }
             record += ssn;
@@ -493,15 +493,15 @@ namespace A {
             if(!CI.IsInitialNull()) {
                suffix = CI.Initial;
             }
-            record += NKI(CI.FirstName + GMD.N(224) + suffix, 30);
-            record += NKI(CI.LastName, 30);
+            record += FixStrSize(CI.FirstName + GMD.N(224) + suffix, 30);
+            record += FixStrSize(CI.LastName, 30);
             middle = "";
             if(!CI.IsCareOfNull()) {
                if(CI.CareOf.Length != 0) {
                   middle = CI.CareOf;
                }
             }
-            record += NKI(middle, 26);
+            record += FixStrSize(middle, 26);
             address = "";
             // The apartment text gets an "APT" prefix unless it already contains "APT" in any
             // letter case.
@@ -515,7 +515,7 @@ namespace A {
             street = "";
             if(!CI.IsRRNull()) {
                if(CI.PoBox.Length != 0) {
-                  street = KKI(CI.PoBox);
+                  street = MakeValidAddress(CI.PoBox);
                   if(!street.ToUpper().Contains("Alabama")) {
                      if(!street.ToUpper().Contains("AL")) {
                         if(TaxApplication.taxFormLanguage == TaxFormLanguage.English) {
@@ -547,11 +547,11 @@ namespace A {
             if(cityLine.Length != 0) {
                address = address + GMD.N(224) + cityLine;
             }
-            record += NKI(KKI(address.Trim()), 60);
-            record += NKI(KKI(CI.City), 50);
+            record += FixStrSize(MakeValidAddress(address.Trim()), 60);
+            record += FixStrSize(MakeValidAddress(CI.City), 50);
             record += CI.ProvTerr;
             record += CI.PostalCode;
-            record += NKI(!CI.IsEmailNull() ? CI.Email : GMD.N(224), 75);
+            record += FixStrSize(!CI.IsEmailNull() ? CI.Email : GMD.N(224), 75);
             phone = GMD.N(240);
             if(!CI.IsMovDtNull()) {
                if(CI.MovDt.Length == 8) {
@@ -582,8 +582,8 @@ namespace A {
             // TNI runs before the form lists are built, and both lists pass through ANI before any
             // of them are written into the record.
             ResetSupportFieldSet();
-            firstForms = VMI();
-            lastForms = GMI();
+            firstForms = GetFedNetFileTable();
+            lastForms = GetProvNetFileTable();
             SetSupportFieldForTable(firstForms);
             SetSupportFieldForTable(lastForms);
             agi = "";
@@ -591,7 +591,7 @@ namespace A {
             withheld = "";
             // These three totals are filled only when YMI is true. When it is false, they are
             // written as nine zeros.
-            if(YMI) {
+            if(IsSpouseInfoRequired) {
                if(!GetString(CI, "2022_MarriedOnDifferentTimes").Equals("X")) {
                   if(!Zero(CI.SpouceNetIncome)) {
                      // The int cast drops the fraction. The value is then cut to its first nine
@@ -673,9 +673,9 @@ namespace A {
                   text = preparer;
                }
                description = text;
-               record += NKI(description, 37);
+               record += FixStrSize(description, 37);
             } else {
-               record += NKI(GMD.N(224), 37);
+               record += FixStrSize(GMD.N(224), 37);
             }
             record += K;
             // The IPPIN flag is read only when the IPPIN column is not null in this row.
@@ -837,7 +837,7 @@ namespace A {
             // The first-form records go after the fixed fields, followed by the tagged optional
             // values.
             record += GMD.N(327);
-            record += HKI(firstForms);
+            record += GenNetFile(firstForms);
             refund = GetMultiValue("LocalStateRefundGroup", "ScheduleARefund");
             // The refund tag takes precedence. The tag for PI.NE is used only under MFJANDHOH and
             // only when PI.EE is absent.
@@ -871,7 +871,7 @@ namespace A {
                }
             }
             string value;
-            if(QMI()) {
+            if(HasDirectDeposit()) {
                value = GetString(GMD.N(1432), GMD.N(1441));
                if(value.Length != 0) {
                   record = record + GMD.N(1456) + value;
@@ -887,12 +887,12 @@ namespace A {
             }
             if(SSD.WI != 0) {
                if(Nzero(GetValue("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"))) {
-                  record = record + GMD.N(1513) + AKI(Q.Line484);
-                  record = record + GMD.N(1524) + AKI(GetValue("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"));
+                  record = record + GMD.N(1513) + ToDolCents(Q.Line484);
+                  record = record + GMD.N(1524) + ToDolCents(GetValue("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"));
                   record = record + GMD.N(1535) + GetString("FinancialTransactionIndicatorGrp", GMD.N(1546)) + GetString("FinancialTransactionIndicatorGrp", GMD.N(1559)) + GetString("FinancialTransactionIndicatorGrp", GMD.N(1572));
                }
             }
-            lastRecords = HKI(lastForms);
+            lastRecords = GenNetFile(lastForms);
             // The separator and the last-form records are added only when there is at least one
             // last-form record.
             if(lastRecords.Length != 0) {

@@ -1,10 +1,11 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Data;
 
 using static ZenleRex.TaxEngine2018.TaxDataRep;
 namespace A
 {
-    public class BSD : BIS    {
+    public class BSD : TaxFormProcessor    {
         public BSD(TaxEngineManager C)
             : base(C) {
         }
@@ -13,11 +14,11 @@ namespace A
         /// same index P, and copies the net result to Q.FI.
         /// </summary>
         public override string ProcessForm() {
-            GST370Row gstRow = O.DataCache.GST370.Rows[P] as GST370Row;
-            DataRow hst12Row = O.DataCache.HST370_12.Rows[P];
-            HST370_13Row hst13Row = O.DataCache.HST370_13.Rows[P] as HST370_13Row;
-            HST370_14Row hst14Row = O.DataCache.HST370_14.Rows[P] as HST370_14Row;
-            gstRow.Fname = CI.FirstName + GMD.N(224) + GetString((DataRow)CI, GMD.N(16298));
+            GST370Row gstRow = engMgr.DataCache.GST370.Rows[rowId] as GST370Row;
+            DataRow hst12Row = engMgr.DataCache.HST370_12.Rows[rowId];
+            HST370_13Row hst13Row = engMgr.DataCache.HST370_13.Rows[rowId] as HST370_13Row;
+            HST370_14Row hst14Row = engMgr.DataCache.HST370_14.Rows[rowId] as HST370_14Row;
+            gstRow.Fname = userInfo.FirstName + GMD.N(224) + GetString((DataRow)userInfo, GMD.N(16298));
             gstRow.year = TaxEngineManager.TAX_YEARST;
             double amount = 0;
             double total = 0;
@@ -101,7 +102,7 @@ namespace A
             // Total of the 5% tax, the tax for the 12 to 15 percent rates and the rate-based
             // rebates. It is passed on through Q.FI.
             gstRow.Line15 = gstRow.Line4 + gstRow.Line13 + gstRow.Line14;
-            Q.Line457 = gstRow.Line15;
+            userTaxResult.Line457 = gstRow.Line15;
             return GMD.N(3447);
         }
     }

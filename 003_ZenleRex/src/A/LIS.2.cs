@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Data;
 
 namespace A
@@ -12,7 +13,7 @@ namespace A
 		/// </summary>
 		private void MZI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row schedule = this.O.DataCache.UserSchedule3.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row schedule = this.engMgr.DataCache.UserSchedule3.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule3Row;
 			int[] rowIndexes = null;
 			int rowCount = 0;
 			if (!this.BK && this.PK != -1)
@@ -25,7 +26,7 @@ namespace A
 			}
 			else
 			{
-				rowCount = this.O.DataCache.T2091.Rows.Count;
+				rowCount = this.engMgr.DataCache.T2091.Rows.Count;
 				rowIndexes = new int[rowCount];
 				for (int i = 0; i < rowCount; i++)
 				{
@@ -41,7 +42,7 @@ namespace A
 			}
 			for (int j = 0; j < rowCount; j++)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.T2091Row row = this.O.DataCache.T2091.Rows[rowIndexes[j]] as ZenleRex.TaxEngine2018.TaxDataRep.T2091Row;
+				ZenleRex.TaxEngine2018.TaxDataRep.T2091Row row = this.engMgr.DataCache.T2091.Rows[rowIndexes[j]] as ZenleRex.TaxEngine2018.TaxDataRep.T2091Row;
 				if (row != null)
 				{
 					// Year counts are capped at the number of years from 1982 through the tax year
@@ -213,9 +214,9 @@ namespace A
 			}
 			// Reset before summing so repeated runs don't accumulate.
 			schedule.YM = 0.0;
-			for (int k = 0; k < this.O.DataCache.T2091.Rows.Count; k++)
+			for (int k = 0; k < this.engMgr.DataCache.T2091.Rows.Count; k++)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.T2091Row totalRow = this.O.DataCache.T2091.Rows[k] as ZenleRex.TaxEngine2018.TaxDataRep.T2091Row;
+				ZenleRex.TaxEngine2018.TaxDataRep.T2091Row totalRow = this.engMgr.DataCache.T2091.Rows[k] as ZenleRex.TaxEngine2018.TaxDataRep.T2091Row;
 				if (totalRow != null)
 				{
 					schedule.YM += totalRow.KN;
@@ -260,16 +261,16 @@ namespace A
 		public void RZI()
 		{
 			this.InitMarriedStatus();
-			if (this.O.SpouseReturnId != -1)
+			if (this.engMgr.SpouseReturnId != -1)
 			{
 				this.SM = true;
-				this.NM = this.O.SpouseEngineMgr;
-				this.JI = (this.NM.DataCache.UserFederalTax.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserFederalTaxRow);
-				this.RI = (this.NM.DataCache.P428.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row);
-				this.FI = (this.NM.DataCache.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row);
-				this.TI = (this.NM.DataCache.UserInfo.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserInfoRow);
-				this.AI = (this.NM.DataCache.UserNetIncome.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserNetIncomeRow);
-				this.UI = (this.NM.DataCache.UserTaxableIncome.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserTaxableIncomeRow);
+				this.NM = this.engMgr.SpouseEngineMgr;
+				this.spUserFederalTax = (this.NM.DataCache.UserFederalTax.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserFederalTaxRow);
+				this.SP428 = (this.NM.DataCache.P428.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row);
+				this.SP479 = (this.NM.DataCache.P479.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row);
+				this.SPuserInfo = (this.NM.DataCache.UserInfo.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserInfoRow);
+				this.SPuserNetIncome = (this.NM.DataCache.UserNetIncome.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserNetIncomeRow);
+				this.spUserTaxableIncome = (this.NM.DataCache.UserTaxableIncome.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserTaxableIncomeRow);
 				return;
 			}
 			this.SM = false;
@@ -284,11 +285,11 @@ namespace A
 		{
 			get
 			{
-				if (this.AI != null)
+				if (this.SPuserNetIncome != null)
 				{
-					this.CI.SpouceNetIncome = this.AI.Line236;
+					this.userInfo.SpouceNetIncome = this.SPuserNetIncome.Line236;
 				}
-				return this.CI.SpouceNetIncome;
+				return this.userInfo.SpouceNetIncome;
 			}
 		}
 
@@ -296,11 +297,11 @@ namespace A
 		{
 			get
 			{
-				if (this.AI != null)
+				if (this.SPuserNetIncome != null)
 				{
-					return this.AI.Line236TOSI;
+					return this.SPuserNetIncome.Line236TOSI;
 				}
-				return this.CI.SpouceNetIncome + this.PI.L5368;
+				return this.userInfo.SpouceNetIncome + this.Netfile.L5368;
 			}
 		}
 
@@ -329,10 +330,10 @@ namespace A
 		/// </summary>
 		public void HZI()
 		{
-			this.O.B -= this.DM;
+			this.engMgr.B -= this.DM;
 			SSD.MI -= this.KM;
-			this.O.Q -= this.ZM;
-			this.O.EI -= this.TM;
+			this.engMgr.Q -= this.ZM;
+			this.engMgr.EI -= this.TM;
 			this.GS = false;
 		}
 
@@ -379,7 +380,7 @@ namespace A
 
 		public virtual void GX()
 		{
-			this.Q.Z = 0.0;
+			this.userTaxResult.Z = 0.0;
 		}
 
 		/// <summary>
@@ -388,9 +389,9 @@ namespace A
 		/// </summary>
 		protected void BZI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.T1163P1Row part1 = this.O.DataCache.T1163P1.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P1Row;
-			ZenleRex.TaxEngine2018.TaxDataRep.T1163P2Row part2 = this.O.DataCache.T1163P2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P2Row;
-			ZenleRex.TaxEngine2018.TaxDataRep.T1163P3Row part3 = this.O.DataCache.T1163P3.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P3Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.T1163P1Row part1 = this.engMgr.DataCache.T1163P1.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P1Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.T1163P2Row part2 = this.engMgr.DataCache.T1163P2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P2Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.T1163P3Row part3 = this.engMgr.DataCache.T1163P3.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P3Row;
 			foreach (DataColumn dataColumn in part1.Table.Columns)
 			{
 				if (dataColumn.DataType.ToString().Equals(GMD.N(12778)))
@@ -433,7 +434,7 @@ namespace A
 					}
 				}
 			}
-			BIS page = this.O.GetProcessor(GMD.N(120), 0);
+			TaxFormProcessor page = this.engMgr.GetProcessor(GMD.N(120), 0);
 			if (page != null)
 			{
 				page.ProcessForm();
@@ -450,26 +451,26 @@ namespace A
 		/// </summary>
 		private void LZI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.UserNetFederalTaxRow netTax = this.O.DataCache.UserNetFederalTax.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserNetFederalTaxRow;
+			ZenleRex.TaxEngine2018.TaxDataRep.UserNetFederalTaxRow netTax = this.engMgr.DataCache.UserNetFederalTax.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserNetFederalTaxRow;
 			if (netTax == null)
 			{
 				return;
 			}
 			this.VTI();
-			netTax.S = this.L.S + netTax.N;
-			netTax.M = this.L.OS;
+			netTax.S = this.userFederalTax.S + netTax.N;
+			netTax.M = this.userFederalTax.OS;
 			double amount = 0.0;
-			netTax.K = this.DolMultiply(II.Line180, JS) + this.DolMultiply(this.Sub(II.Line120, II.Line180), QS);
-			amount = this.GetValue(this.O.DataCache.T691, GMD.N(12830));
+			netTax.K = this.DolMultiply(userIncome.Line180, JS) + this.DolMultiply(this.Sub(userIncome.Line120, userIncome.Line180), QS);
+			amount = this.GetValue(this.engMgr.DataCache.T691, GMD.N(12830));
 			// YS is turned on only for the Z adjustment and restored in the finally block, even if
 			// an exception is thrown.
-			bool savedFlag = this.O.EnableInMemDbNotification;
-			this.O.EnableInMemDbNotification = true;
+			bool savedFlag = this.engMgr.EnableInMemDbNotification;
+			this.engMgr.EnableInMemDbNotification = true;
 			try
 			{
 				if (this.IsChecked(netTax, GMD.N(12839)))
 				{
-					if (netTax.Z > amount && !this.O.Loading)
+					if (netTax.Z > amount && !this.engMgr.Loading)
 					{
 						netTax.Z = amount;
 					}
@@ -484,7 +485,7 @@ namespace A
 			}
 			finally
 			{
-				this.O.EnableInMemDbNotification = savedFlag;
+				this.engMgr.EnableInMemDbNotification = savedFlag;
 			}
 			amount = 0.0;
 			amount += netTax.M;
@@ -506,7 +507,7 @@ namespace A
 			// EI is 15% of II, capped at 750; for example, 6,000 gives 900, which is capped to
 			// 750.
 			netTax.EI = ((amount > 750.0) ? 750.0 : amount);
-			if (this.Nzero(this.U.Line409) || this.Nzero(this.U.Line410))
+			if (this.Nzero(this.userNetFederalTax.Line409) || this.Nzero(this.userNetFederalTax.Line410))
 			{
 				this.IFI();
 			}
@@ -522,14 +523,14 @@ namespace A
 			if (this.Nzero(netTax.U) && this.Zero(netTax.L))
 			{
 				netTax.U = 0.0;
-				this.O.ReportError(TaxEngineSeverity.ERROR, MSGID.LoggingTaxNotLogInc);
+				this.engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.LoggingTaxNotLogInc);
 			}
 			else
 			{
 				if (netTax.U > netTax.L)
 				{
 					netTax.L = (netTax.U = 0.0);
-					this.O.ReportError(TaxEngineSeverity.ERROR, MSGID.LoggingTaxGTLogInc);
+					this.engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.LoggingTaxGTLogInc);
 				}
 			}
 			// B is the smaller of about two-thirds of U and about 6.67% of L. For example, U = 300
@@ -545,10 +546,10 @@ namespace A
 				netTax.B = limit;
 			}
 			amount = netTax.P - netTax.MI - netTax.B;
-			this.O.GetProcessor(GMD.N(4951), 0).AG();
+			this.engMgr.GetProcessor(GMD.N(4951), 0).AG();
 			// KI is updated only when the T691 flag is unset. It holds the balance, floored at
 			// zero.
-			if (this.Zero(this.GetValue(this.O.DataCache.T691, GMD.N(5995))))
+			if (this.Zero(this.GetValue(this.engMgr.DataCache.T691, GMD.N(5995))))
 			{
 				if (amount < 0.0)
 				{
@@ -561,16 +562,16 @@ namespace A
 			}
 			if (this.YS)
 			{
-				netTax.RI = this.GetMultiValue(this.O.DataCache.UserT5006, GMD.N(4316));
+				netTax.RI = this.GetMultiValue(this.engMgr.DataCache.UserT5006, GMD.N(4316));
 			}
 			else
 			{
 				netTax.RI = 0.0;
 			}
-			netTax.FI = netTax.DI + netTax.ZI + netTax.RI + this.GetMultiValue(this.O.DataCache.UserT5006, GMD.N(12856));
+			netTax.FI = netTax.DI + netTax.ZI + netTax.RI + this.GetMultiValue(this.engMgr.DataCache.UserT5006, GMD.N(12856));
 			netTax.TI = netTax.NI + netTax.KI + netTax.FI;
 			this.VTI();
-			this.Q.N = netTax.TI;
+			this.userTaxResult.N = netTax.TI;
 			this.QX();
 			this.ERI();
 		}
@@ -583,7 +584,7 @@ namespace A
 		{
 			get
 			{
-				if (this.O.IsBankrupt)
+				if (this.engMgr.IsBankrupt)
 				{
 					return VE;
 				}
@@ -598,9 +599,9 @@ namespace A
 		/// </summary>
 		private void UZI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.O.DataCache.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.engMgr.DataCache.FS5.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
 			this.AM = true;
-			bool partYear = this.O.IsBankrupt;
+			bool partYear = this.engMgr.IsBankrupt;
 			double startFraction = 1.0;
 			double endFraction = 1.0;
 			if (partYear)
@@ -616,13 +617,13 @@ namespace A
 			{
 				if (!this.IsChecked(worksheet, GMD.N(12873)))
 				{
-					if (this.O.IsLinkedReturns && this.IsChecked(this.DZI.DataCache.UserFedWorkSheet, GMD.N(12888)))
+					if (this.engMgr.IsLinkedReturns && this.IsChecked(this.DZI.DataCache.UserFedWorkSheet, GMD.N(12888)))
 					{
 						worksheet.K = YE;
 					}
 					else
 					{
-						if (!this.Zero(this.O.GetValue(this.O.DataCache.UserSchedule2, GMD.N(5350))))
+						if (!this.Zero(this.engMgr.GetValue(this.engMgr.DataCache.UserSchedule2, GMD.N(5350))))
 						{
 							worksheet.K = YE;
 						}
@@ -640,30 +641,30 @@ namespace A
 					}
 				}
 				worksheet.R = this.DolMultiply(worksheet.K + worksheet.M, this.YZI ? startFraction : 1.0);
-				this.L.QI = this.Sub(this.TZI, this.YZI ? II.L5267 : 0.0);
-				this.L.Line303 = this.Sub(worksheet.R, this.L.QI);
-				this.L.Line303 = this.DolMultiply(this.L.Line303, endFraction);
+				this.userFederalTax.QI = this.Sub(this.TZI, this.YZI ? userIncome.L5267 : 0.0);
+				this.userFederalTax.Line303 = this.Sub(worksheet.R, this.userFederalTax.QI);
+				this.userFederalTax.Line303 = this.DolMultiply(this.userFederalTax.Line303, endFraction);
 				// The UI amount is cleared, and AM turned off, when the required flag is missing
 				// or L has the flag set.
-				if (this.O.IsLinkedReturns && !this.CTI)
+				if (this.engMgr.IsLinkedReturns && !this.CTI)
 				{
 					if (!this.IsChecked(this.DZI.DataCache.UserFederalTax, GMD.N(12903)))
 					{
 						this.AM = false;
-						this.L.Line303 = 0.0;
+						this.userFederalTax.Line303 = 0.0;
 					}
 				}
-				if (this.IsChecked(this.L, GMD.N(12903)))
+				if (this.IsChecked(this.userFederalTax, GMD.N(12903)))
 				{
 					this.AM = false;
-					this.L.Line303 = 0.0;
+					this.userFederalTax.Line303 = 0.0;
 					return;
 				}
 			}
 			else
 			{
 				this.AM = false;
-				this.L.Line303 = 0.0;
+				this.userFederalTax.Line303 = 0.0;
 			}
 		}
 
@@ -674,7 +675,7 @@ namespace A
 				// True when any valid dependant born within the last five years is found. Only
 				// birth dates of length 8 are used, and the year is taken from the first four
 				// characters.
-				foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
+				foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.engMgr.DataCache.Dependant.Rows)
 				{
 					if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 					{
@@ -693,16 +694,16 @@ namespace A
 		{
 			get
 			{
-				double netIncome = this.B.Line236;
+				double netIncome = this.userNetIncome.Line236;
 				double threshold = this.FZI;
 				// Returns -1 when no count applies. Dependants whose last and first names both
 				// match the named person are left out.
-				if (!this.IsMaried || (this.O.IsLinkedReturns && netIncome > threshold))
+				if (!this.IsMaried || (this.engMgr.IsLinkedReturns && netIncome > threshold))
 				{
 					int count = 0;
 					string lastName = this.GetString(GMD.N(4148), GMD.N(8194));
 					string firstName = this.GetString(GMD.N(4148), GMD.N(8207));
-					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.engMgr.DataCache.Dependant.Rows)
 					{
 						if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 						{
@@ -723,13 +724,13 @@ namespace A
 		{
 			get
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.O.DataCache.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
-				double netIncome = this.B.Line236;
+				ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.engMgr.DataCache.FS5.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
+				double netIncome = this.userNetIncome.Line236;
 				double threshold = this.FZI;
-				if (!this.O.IsLinkedReturns || (this.O.IsLinkedReturns && netIncome > threshold))
+				if (!this.engMgr.IsLinkedReturns || (this.engMgr.IsLinkedReturns && netIncome > threshold))
 				{
 					int count = 0;
-					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.engMgr.DataCache.Dependant.Rows)
 					{
 						if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 						{
@@ -758,13 +759,13 @@ namespace A
 		{
 			get
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.O.DataCache.FS5.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
-				double netIncome = this.B.Line236;
+				ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.engMgr.DataCache.FS5.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
+				double netIncome = this.userNetIncome.Line236;
 				double threshold = this.FZI;
-				if (!this.O.IsLinkedReturns || (this.O.IsLinkedReturns && netIncome > threshold))
+				if (!this.engMgr.IsLinkedReturns || (this.engMgr.IsLinkedReturns && netIncome > threshold))
 				{
 					int count = 0;
-					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
+					foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.engMgr.DataCache.Dependant.Rows)
 					{
 						if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 						{
@@ -799,7 +800,7 @@ namespace A
 			bool apply = true;
 			double firstTotal = 0.0;
 			double secondTotal = 0.0;
-			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.O.DataCache.Dependant.Rows)
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in this.engMgr.DataCache.Dependant.Rows)
 			{
 				bool included = dependant.IsVNull() || !dependant.V.Equals(GMD.N(576));
 				if ((dependant.IsIINull() || !dependant.II.Equals(GMD.N(576))) && !dependant.IsCINull())
@@ -825,30 +826,30 @@ namespace A
 					}
 				}
 			}
-			bool savedFlag = this.O.EnableInMemDbNotification;
-			this.O.EnableInMemDbNotification = true;
+			bool savedFlag = this.engMgr.EnableInMemDbNotification;
+			this.engMgr.EnableInMemDbNotification = true;
 			if (apply)
 			{
-				this.L.DN = firstTotal;
-				this.L.EN = this.DolMultiply(firstTotal, C);
+				this.userFederalTax.DN = firstTotal;
+				this.userFederalTax.EN = this.DolMultiply(firstTotal, C);
 			}
 			else
 			{
-				this.L.DN = 0.0;
-				this.L.EN = 0.0;
+				this.userFederalTax.DN = 0.0;
+				this.userFederalTax.EN = 0.0;
 			}
 			if (apply)
 			{
 				secondTotal = this.DolMultiply(secondTotal, C);
 				this.XX = secondTotal;
-				this.ZI.TN = secondTotal;
+				this.P428.TN = secondTotal;
 			}
 			else
 			{
 				this.XX = 0.0;
-				this.ZI.TN = 0.0;
+				this.P428.TN = 0.0;
 			}
-			this.O.EnableInMemDbNotification = savedFlag;
+			this.engMgr.EnableInMemDbNotification = savedFlag;
 		}
 
 		protected float GZI
@@ -893,9 +894,9 @@ namespace A
 				this.BM = false;
 				if (!C)
 				{
-					if (!this.CI.IsEntryDateNull())
+					if (!this.userInfo.IsEntryDateNull())
 					{
-						entryDate = this.GetString(this.CI, GMD.N(3238));
+						entryDate = this.GetString(this.userInfo, GMD.N(3238));
 						// Dates are read as MMDD in the first four characters; the year always
 						// comes from TaxEngineManager.E, so 0315 means March 15 of the tax year.
 						if (entryDate.Length >= 4)
@@ -906,15 +907,15 @@ namespace A
 							// The raw values are kept before the stored copies are floored to 1
 							// below, so the percentage uses the real figures and a zero is not
 							// replaced by 1.
-							double insideIncome = II.VN = II.HN;
-							double outsideIncome = II.GN = II.WN;
-							if ((int)II.VN == 0)
+							double insideIncome = userIncome.VN = userIncome.HN;
+							double outsideIncome = userIncome.GN = userIncome.WN;
+							if ((int)userIncome.VN == 0)
 							{
-								II.VN = 1.0;
+								userIncome.VN = 1.0;
 							}
-							if ((int)II.GN == 0)
+							if ((int)userIncome.GN == 0)
 							{
-								II.GN = 1.0;
+								userIncome.GN = 1.0;
 							}
 							double percentInside = 100.0;
 							if (this.Nzero(outsideIncome))
@@ -926,7 +927,7 @@ namespace A
 							if (percentInside >= 90.0)
 							{
 								mostlyInside = true;
-								this.PI.RL90P = GMD.N(995);
+								this.Netfile.RL90P = GMD.N(995);
 							}
 							else
 							{
@@ -934,50 +935,50 @@ namespace A
 							}
 							if (this.IsMaried)
 							{
-								II.XN = II.L5263;
-								II.YN = II.L5267;
-								if ((int)II.XN == 0)
+								userIncome.XN = userIncome.L5263;
+								userIncome.YN = userIncome.L5267;
+								if ((int)userIncome.XN == 0)
 								{
-									II.XN = 1.0;
+									userIncome.XN = 1.0;
 								}
-								if ((int)II.YN == 0)
+								if ((int)userIncome.YN == 0)
 								{
-									II.YN = 1.0;
+									userIncome.YN = 1.0;
 								}
 							}
 							else
 							{
-								II.XN = 0.0;
-								II.YN = 0.0;
+								userIncome.XN = 0.0;
+								userIncome.YN = 0.0;
 							}
 						}
 						else
 						{
-							II.VN = (II.HN = 0.0);
-							II.GN = (II.WN = 0.0);
-							II.XN = (II.L5263 = 0.0);
-							II.YN = (II.L5267 = 0.0);
+							userIncome.VN = (userIncome.HN = 0.0);
+							userIncome.GN = (userIncome.WN = 0.0);
+							userIncome.XN = (userIncome.L5263 = 0.0);
+							userIncome.YN = (userIncome.L5267 = 0.0);
 						}
 					}
 					else
 					{
-						II.VN = (II.HN = 0.0);
-						II.GN = (II.WN = 0.0);
-						II.XN = (II.L5263 = 0.0);
-						II.YN = (II.L5267 = 0.0);
+						userIncome.VN = (userIncome.HN = 0.0);
+						userIncome.GN = (userIncome.WN = 0.0);
+						userIncome.XN = (userIncome.L5263 = 0.0);
+						userIncome.YN = (userIncome.L5267 = 0.0);
 					}
-					if (!this.CI.IsFENull())
+					if (!this.userInfo.IsFENull())
 					{
-						exitDate = this.GetString(this.CI, GMD.N(8220));
+						exitDate = this.GetString(this.userInfo, GMD.N(8220));
 					}
 				}
 				// A full year is returned without caching when there is no exit date, the year is
 				// not part-year, and either there is no entry date or income was mostly inside.
-				if ((entryDate.Length == 0 || mostlyInside) && exitDate.Length == 0 && !this.O.IsBankrupt)
+				if ((entryDate.Length == 0 || mostlyInside) && exitDate.Length == 0 && !this.engMgr.IsBankrupt)
 				{
 					return 1f;
 				}
-				string otherDate = this.GetString(this.CI, GMD.N(8332));
+				string otherDate = this.GetString(this.userInfo, GMD.N(8332));
 				if (exitDate.Length > 0 && entryDate.Length == 0 && otherDate.Length == 0)
 				{
 					this.BM = true;
@@ -1006,9 +1007,9 @@ namespace A
 					end = new DateTime(TaxEngineManager.TAX_YEAR, month, day);
 				}
 				DateTime yearEnd = new DateTime(TaxEngineManager.TAX_YEAR, 12, 31);
-				if (this.O.IsBankrupt)
+				if (this.engMgr.IsBankrupt)
 				{
-					yearEnd = this.O.PreBankruptDate;
+					yearEnd = this.engMgr.PreBankruptDate;
 				}
 				TimeSpan period = end.Subtract(start);
 				// On a part-year return ending before the exit date, the period is cut at that
@@ -1020,7 +1021,7 @@ namespace A
 						period = yearEnd.Subtract(start);
 					}
 				}
-				float daysInYear = (float)BIS.NumberOfDaysInYear;
+				float daysInYear = (float)TaxFormProcessor.NumberOfDaysInYear;
 				// Both ends are inclusive, so Jan 1 to Dec 31 is 364 days + 1 = 365. For example,
 				// July 2 to Dec 31 gives 183/365 ≈ 0.501 when PSI is 365.
 				float fraction = (float)(period.Days + 1) / daysInYear;

@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Collections;
 using System.Data;
 using static ZenleRex.TaxEngine2018.TaxDataRep;
@@ -14,7 +15,7 @@ namespace A
     {
       get
       {
-        return GetValue(O.DataCache.PS2, GMD.N(7726));
+        return GetValue(engMgr.DataCache.PS2, GMD.N(7726));
       }
     }
 
@@ -33,7 +34,7 @@ namespace A
     /// </summary>
     private void CFI()
     {
-      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
+      UserFedWorkSheetRow row = engMgr.DataCache.UserFedWorkSheet.Rows[rowId] as UserFedWorkSheetRow;
       try
       {
         double amount;
@@ -74,7 +75,7 @@ namespace A
     /// </summary>
     private void IFI()
     {
-      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
+      UserFedWorkSheetRow row = engMgr.DataCache.UserFedWorkSheet.Rows[rowId] as UserFedWorkSheetRow;
       // Clears the generated tier columns 1..3 by 1..7 so values from a previous run do not
       // survive when a different tier applies. Column 4 of each group is left untouched.
       for (int index1 = 1; index1 < 4; ++index1)
@@ -90,14 +91,14 @@ namespace A
       row.Line410_2_6 = 300.0;
       row.Line410_3_2 = 750.0;
       row.Line410_3_6 = 475.0;
-      double amount = U.Line409;
+      double amount = userNetFederalTax.Line409;
       if (amount > 0.0 && amount < 1275.0)
       {
         if (amount <= row.Line410_2_2)
         {
           row.Line410_1_1 = row.Line410_1_3 = amount;
           row.Line410_1_5 = row.Line410_1_7 = DolMultiply(row.Line410_1_3, 0.75);
-          U.Line410 = row.Line410_1_7;
+          userNetFederalTax.Line410 = row.Line410_1_7;
         }
         else
         {
@@ -107,80 +108,80 @@ namespace A
             row.Line410_2_3 = row.Line410_2_1 - row.Line410_2_2;
             row.Line410_2_5 = DolMultiply(row.Line410_2_3, 0.5);
             row.Line410_2_7 = row.Line410_2_5 + row.Line410_2_6;
-            U.Line410 = row.Line410_2_7;
+            userNetFederalTax.Line410 = row.Line410_2_7;
             return;
           }
           row.Line410_3_1 = amount;
           row.Line410_3_3 = row.Line410_3_1 - row.Line410_3_2;
           row.Line410_3_5 = DolMultiply(row.Line410_3_3, 0.3333);
           row.Line410_3_7 = row.Line410_3_5 + row.Line410_3_6;
-          U.Line410 = row.Line410_3_7;
+          userNetFederalTax.Line410 = row.Line410_3_7;
           return;
         }
       }
       else if (amount >= 1275.0)
       {
-        U.Line410 = 650.0;
+        userNetFederalTax.Line410 = 650.0;
       }
       else
       {
-        U.Line410 = 0.0;
+        userNetFederalTax.Line410 = 0.0;
       }
     }
 
     private void EFI()
     {
-      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
+      UserFedWorkSheetRow row = engMgr.DataCache.UserFedWorkSheet.Rows[rowId] as UserFedWorkSheetRow;
       // Net income starts from II.M plus II.Z less the excluded slip box and the B deductions. It
       // is floored at zero before the positive add-backs, so a loss never offsets them.
-      double income = II.Line101 + II.Line104 - GetMultiValue(O.DataCache.UserT4A, GMD.N(7789)) - B.Line207 - B.Line212 - B.Line229 - B.Line231;
+      double income = userIncome.Line101 + userIncome.Line104 - GetMultiValue(engMgr.DataCache.UserT4A, GMD.N(7789)) - userNetIncome.Line207 - userNetIncome.Line212 - userNetIncome.Line229 - userNetIncome.Line231;
       if (income < 0.0)
         income = 0.0;
-      if (II.Line135 > 0.0)
-        income += II.Line135;
-      if (II.Line137 > 0.0)
-        income += II.Line137;
-      if (II.Line139 > 0.0)
-        income += II.Line139;
-      if (II.Line141 > 0.0)
-        income += II.Line141;
-      if (II.Line143 > 0.0)
-        income += II.Line143;
-      bool flag = !PI.IsL9905Null() && IsChecked(PI.L9905);
+      if (userIncome.Line135 > 0.0)
+        income += userIncome.Line135;
+      if (userIncome.Line137 > 0.0)
+        income += userIncome.Line137;
+      if (userIncome.Line139 > 0.0)
+        income += userIncome.Line139;
+      if (userIncome.Line141 > 0.0)
+        income += userIncome.Line141;
+      if (userIncome.Line143 > 0.0)
+        income += userIncome.Line143;
+      bool flag = !Netfile.IsL9905Null() && IsChecked(Netfile.L9905);
       // The first test already covers the second whenever L.FS is not negative, so in that case
       // the outcome depends only on B.U + L.FS.
-      if (B.Line215 + L.Line332 > 0.0 || B.Line215 > 0.0)
+      if (userNetIncome.Line215 + userFederalTax.Line332 > 0.0 || userNetIncome.Line215 > 0.0)
       {
         if (UserAge() >= 18 && income >= LS && !flag)
         {
-          row.Line452_1 = Sub(B.Line236TOSI, S3Line124Offset);
-          if (IsChecked(PI, GMD.N(14380)))
+          row.Line452_1 = Sub(userNetIncome.Line236TOSI, S3Line124Offset);
+          if (IsChecked(Netfile, GMD.N(14380)))
             row.Line452_2 = 0.0;
           else
-            row.Line452_2 = Sub(TZI, PI.L5230);
+            row.Line452_2 = Sub(TZI, Netfile.L5230);
           row.Line452_3 = row.Line452_1 + row.Line452_2;
-          double credit = II.Line117;
-          if (row.Line452_1 < II.Line117)
+          double credit = userIncome.Line117;
+          if (row.Line452_1 < userIncome.Line117)
             credit = row.Line452_1;
-          if (Zero(II.Line117))
+          if (Zero(userIncome.Line117))
           {
-            credit = CI.SpouceUCCB;
+            credit = userInfo.SpouceUCCB;
             if (row.Line452_2 < credit)
               credit = row.Line452_2;
           }
           row.Line452_4 = credit;
-          row.Line452_5 = II.Line125 + CI.SpouceRDSPI;
+          row.Line452_5 = userIncome.Line125 + userInfo.SpouceRDSPI;
           row.Line452_6 = row.Line452_4 + row.Line452_5;
           row.Line452_7 = Sub(row.Line452_3, row.Line452_6);
-          row.Line452_8 = CI.SpouceUCCR + B.Line213;
-          row.Line452_9 = CI.SpouceRDSPR + B.Line232_9;
+          row.Line452_8 = userInfo.SpouceUCCR + userNetIncome.Line213;
+          row.Line452_9 = userInfo.SpouceRDSPR + userNetIncome.Line232_9;
           row.Line452_10 = row.Line452_8 + row.Line452_9;
           row.Line452_11 = row.Line452_7 + row.Line452_10;
           row.Line452_13 = Sub(row.Line452_11, row.Line452_12);
           // The credit is 25% of B.U + L.FS, capped at BS, then reduced by 5% of the adjusted
           // income TS. For example, with a base of 4000 the amount is 1000, and with TS of 30000
           // the reduction is 1500, which leaves WS at 0 through EMI.
-          row.Line452_14 = DolMultiply(B.Line215 + L.Line332, 0.25);
+          row.Line452_14 = DolMultiply(userNetIncome.Line215 + userFederalTax.Line332, 0.25);
           if (row.Line452_14 > BS)
             row.Line452_14 = BS;
           row.Line452_15 = DolMultiply(row.Line452_13, 0.05);
@@ -196,9 +197,9 @@ namespace A
 
     private void NFI()
     {
-      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
+      UserFedWorkSheetRow row = engMgr.DataCache.UserFedWorkSheet.Rows[rowId] as UserFedWorkSheetRow;
       double value = 0.0;
-      DataTable userT4E = O.DataCache.UserT4E;
+      DataTable userT4E = engMgr.DataCache.UserT4E;
       // Scans the T4E rows until one makes MSI(value, 30.0) true. A row that fails to read is
       // skipped, and value keeps the last one read.
       for (int index = 0; index < userT4E.Rows.Count; ++index)
@@ -214,20 +215,20 @@ namespace A
         {
         }
       }
-      double total = B.Line234;
-      if (DblGreater(B.Line236TOSI, B.Line236))
+      double total = userNetIncome.Line234;
+      if (DblGreater(userNetIncome.Line236TOSI, userNetIncome.Line236))
       {
-        T1206Row detail = O.DataCache.T1206.Rows[0] as T1206Row;
+        T1206Row detail = engMgr.DataCache.T1206.Rows[0] as T1206Row;
         total += detail.L6836;
       }
       // The repayment lines are filled only when that match was found, a box amount is present,
       // and the adjusted total exceeds threshold KN.
-      if (DblEqual(value, 30.0) && (Nzero(GetMultiValue(O.DataCache.UserT4E, GMD.N(3881))) && total - II.Line117 - II.Line125 + B.Line213 + B.Line232_9 > KN))
+      if (DblEqual(value, 30.0) && (Nzero(GetMultiValue(engMgr.DataCache.UserT4E, GMD.N(3881))) && total - userIncome.Line117 - userIncome.Line125 + userNetIncome.Line213 + userNetIncome.Line232_9 > KN))
       {
-        row.Line235_1_1 = Sub(GetMultiValue(O.DataCache.UserT4E, GMD.N(3881)), GetMultiValue(O.DataCache.UserT4E, GMD.N(13251)));
+        row.Line235_1_1 = Sub(GetMultiValue(engMgr.DataCache.UserT4E, GMD.N(3881)), GetMultiValue(engMgr.DataCache.UserT4E, GMD.N(13251)));
         row.Line235_1_2 = Sub(total, KN);
-        row.Line235_1_2 = Sub(row.Line235_1_2, II.Line117);
-        row.Line235_1_2 = Sub(row.Line235_1_2, II.Line125);
+        row.Line235_1_2 = Sub(row.Line235_1_2, userIncome.Line117);
+        row.Line235_1_2 = Sub(row.Line235_1_2, userIncome.Line125);
         row.Line235_1_3 = row.Line235_1_1;
         if (row.Line235_1_3 > row.Line235_1_2)
           row.Line235_1_3 = row.Line235_1_2;
@@ -236,19 +237,19 @@ namespace A
       }
       else
         row.Line235_1_4 = row.Line235_1_3 = (row.Line235_1_1 = (row.Line235_1_2 = 0.0));
-      row.Line235_1 = II.Line113;
-      row.Line235_2 = II.Line146;
+      row.Line235_1 = userIncome.Line113;
+      row.Line235_2 = userIncome.Line146;
       row.Line235_3 = row.Line235_1 + row.Line235_2;
-      row.Line235_4 = GetMultiValue(O.DataCache.UserT4AOAS, GMD.N(4268)) + B.Line232_7;
+      row.Line235_4 = GetMultiValue(engMgr.DataCache.UserT4AOAS, GMD.N(4268)) + userNetIncome.Line232_7;
       row.Line235_5 = Sub(row.Line235_3, row.Line235_4);
       row.Line235_6 = Sub(total, S3Line124Offset);
       row.Line235_7 = row.Line235_1_4;
-      row.Line235_8 = II.Line117;
-      row.Line235_9 = II.Line125;
+      row.Line235_8 = userIncome.Line117;
+      row.Line235_9 = userIncome.Line125;
       row.Line235_10 = row.Line235_7 + row.Line235_8 + row.Line235_9;
       row.Line235_11 = Sub(row.Line235_6, row.Line235_10);
-      row.Line235_12 = B.Line213;
-      row.Line235_13 = B.Line232_9;
+      row.Line235_12 = userNetIncome.Line213;
+      row.Line235_13 = userNetIncome.Line232_9;
       row.Line235_14 = row.Line235_12 + row.Line235_13;
       row.Line235_15 = row.Line235_11 + row.Line235_14;
       row.Line235_17 = Sub(row.Line235_15, row.Line235_16);
@@ -265,12 +266,12 @@ namespace A
     /// </summary>
     private void MII()
     {
-      UserFedWorkSheetRow row = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
+      UserFedWorkSheetRow row = engMgr.DataCache.UserFedWorkSheet.Rows[rowId] as UserFedWorkSheetRow;
       if (row == null)
         return;
-      row.Line1 = Q.Line435;
-      row.Line2 = Q.Line482;
-      row.Line3 = Q.Line448 + Q.Line450 + Q.Line457 + Q.Line476;
+      row.Line1 = userTaxResult.Line435;
+      row.Line2 = userTaxResult.Line482;
+      row.Line3 = userTaxResult.Line448 + userTaxResult.Line450 + userTaxResult.Line457 + userTaxResult.Line476;
       double amount = row.Line2 - row.Line3;
       row.Line4 = amount > 0.0 ? amount : 0.0;
       amount = row.Line1 - row.Line4;
@@ -289,25 +290,25 @@ namespace A
       if (E && !IsChecked(C, GMD.N(14395)))
       {
         // The rate depends on O.UE and is chosen before any amount is computed.
-        float rate = O.IsBankrupt ? GZI : XZI;
+        float rate = engMgr.IsBankrupt ? GZI : XZI;
         C.Line1 = DZI.GetValue(DZI.DataCache.UserFedWorkSheet, GMD.N(14406));
-        C.Line2 = JI.Line314;
-        C.Line3 = JI.Line316;
-        C.L361 = JI.Line367;
+        C.Line2 = spUserFederalTax.Line314;
+        C.Line3 = spUserFederalTax.Line316;
+        C.L361 = spUserFederalTax.Line367;
         if (DZI.GetString(DZI.DataCache.UserSchedule11, GMD.N(3343)).Equals(GMD.N(995)))
           C.Line4 = DZI.GetValue(DZI.DataCache.UserSchedule11, GMD.N(3330));
         else
           C.Line4 = 0.0;
-        double amount = UI.Line260;
+        double amount = spUserTaxableIncome.Line260;
         // When AI exceeds L.W, it is replaced by JI.S times 20/3.
-        if (amount > L.Line3_2)
-          amount = DolMultiply(JI.S, 20.0 / 3.0);
-        C.Line6 = amount + UI.Line260TOSI;
-        C.Line7 = JI.Line300 + JI.Line308 + JI.Line310 + JI.Line312 + JI.Line317 + JI.Line362 + JI.Line395 + JI.Line363 + JI.Line369 + JI.Line398 + JI.Line313 + DZI.GetValue(DZI.DataCache.UserSchedule11, GMD.N(4797)) + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
+        if (amount > userFederalTax.Line3_2)
+          amount = DolMultiply(spUserFederalTax.S, 20.0 / 3.0);
+        C.Line6 = amount + spUserTaxableIncome.Line260TOSI;
+        C.Line7 = spUserFederalTax.Line300 + spUserFederalTax.Line308 + spUserFederalTax.Line310 + spUserFederalTax.Line312 + spUserFederalTax.Line317 + spUserFederalTax.Line362 + spUserFederalTax.Line395 + spUserFederalTax.Line363 + spUserFederalTax.Line369 + spUserFederalTax.Line398 + spUserFederalTax.Line313 + DZI.GetValue(DZI.DataCache.UserSchedule11, GMD.N(4797)) + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
         // The additional amounts from JI.PS, JI.BS and JI.LS are added to C.R only when YS is set.
         if (!YS)
           return;
-        C.Line7 += JI.Line375 + JI.Line376 + JI.Line378;
+        C.Line7 += spUserFederalTax.Line375 + spUserFederalTax.Line376 + spUserFederalTax.Line378;
       }
       else
         C.Line1 = (C.Line2 = (C.Line3 = (C.Line4 = (C.Line6 = (C.Line7 = (C.L361 = 0.0))))));
@@ -315,10 +316,10 @@ namespace A
 
     private void SFI()
     {
-      UserSchedule2Row row = O.DataCache.UserSchedule2.Rows[P] as UserSchedule2Row;
+      UserSchedule2Row row = engMgr.DataCache.UserSchedule2.Rows[rowId] as UserSchedule2Row;
       if (row == null)
         return;
-      if (O.IsLinkedReturns)
+      if (engMgr.IsLinkedReturns)
         HII(row, true);
       KFI(row);
     }
@@ -329,7 +330,7 @@ namespace A
       {
         if (!IsMariedNo5522)
         {
-          if (!CI.MaritalStatus.Equals(GMD.N(481)) || !GetString(PI, GMD.N(1157)).Equals(GMD.N(499)))
+          if (!userInfo.MaritalStatus.Equals(GMD.N(481)) || !GetString(Netfile, GMD.N(1157)).Equals(GMD.N(499)))
             return !F5773;
         }
         return false;
@@ -345,10 +346,10 @@ namespace A
     {
       if (MFI)
       {
-        if (!O.Loading)
+        if (!engMgr.Loading)
         {
-          CI.SpouceUCCB = 0.0;
-          CI.SpouceUCCR = 0.0;
+          userInfo.SpouceUCCB = 0.0;
+          userInfo.SpouceUCCR = 0.0;
           if (Nzero(C.Line9))
             C.Line5 = C.Line8 = (C.Line9 = 0.0);
           if (Nzero(C.Line1 + C.Line2 + C.Line3 + C.Line4) || Nzero(C.Line6 + C.Line7))
@@ -357,50 +358,50 @@ namespace A
             if (TaxEngineNLS.IsFrensh)
               message = GMD.N(14464);
             if (HK.Equals(GMD.N(5272)))
-              O.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, message);
+              engMgr.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, message);
             // O.YS is set to true around the zeroing and then restored, so the flag is unchanged
             // afterwards.
-            bool saved = O.EnableInMemDbNotification;
-            O.EnableInMemDbNotification = true;
+            bool saved = engMgr.EnableInMemDbNotification;
+            engMgr.EnableInMemDbNotification = true;
             C.Line6 = C.Line7 = (C.Line4 = C.Line3 = C.Line2 = C.Line1 = 0.0);
-            O.EnableInMemDbNotification = saved;
+            engMgr.EnableInMemDbNotification = saved;
           }
           return;
         }
       }
-      if (SpouseAge() < 65 && GetString(CI, GMD.N(14499)).Length != 0)
+      if (SpouseAge() < 65 && GetString(userInfo, GMD.N(14499)).Length != 0)
         C.Line1 = 0.0;
       else if (C.Line1 > IS + 0.0001)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) IS));
-        bool saved = O.EnableInMemDbNotification;
-        O.EnableInMemDbNotification = true;
+          engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) IS));
+        bool saved = engMgr.EnableInMemDbNotification;
+        engMgr.EnableInMemDbNotification = true;
         C.Line1 = 0.0;
-        O.EnableInMemDbNotification = saved;
+        engMgr.EnableInMemDbNotification = saved;
       }
       if (C.Line2 > GE)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) GE));
+          engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) GE));
         C.Line2 = 0.0;
       }
       if (C.Line3 > HS && SpouseAge() >= 18)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) HS));
+          engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) HS));
         C.Line3 = 0.0;
       }
       else if (C.Line3 > WS && SpouseAge() < 18)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) WS));
+          engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) WS));
         C.Line3 = 0.0;
       }
       if (C.Line4 > DN)
       {
         if (HK.Equals(GMD.N(5272)))
-          O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) DN));
+          engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) DN));
         C.Line4 = 0.0;
       }
       C.Line5 = C.Line1 + C.Line2 + C.Line3 + C.Line4 + C.L361;
@@ -413,7 +414,7 @@ namespace A
     {
       double total = 0.0;
       double deduction = 0.0;
-      DataTable dataTable = O.FindTable(GMD.N(14518));
+      DataTable dataTable = engMgr.FindTable(GMD.N(14518));
       if (dataTable == null)
         return 0.0;
       IEnumerator enumerator = dataTable.Rows.GetEnumerator();
@@ -447,41 +448,41 @@ namespace A
 
     private void ZFI()
     {
-      UserSchedule4Row row = O.DataCache.UserSchedule4.Rows[P] as UserSchedule4Row;
+      UserSchedule4Row row = engMgr.DataCache.UserSchedule4.Rows[rowId] as UserSchedule4Row;
       if (row == null)
         return;
-      row.N = GetT5Value(GMD.N(4316)) + GetMultiValue(O.DataCache.UserT4PS, GMD.N(3833)) + GetMultiValue(O.DataCache.T5013, GMD.N(14595)) + GetT3Value(GMD.N(5564));
-      row.T = GetT5Value(GMD.N(3833)) + GetMultiValue(O.DataCache.UserT4PS, GMD.N(13974)) + GetMultiValue(O.DataCache.T5013, GMD.N(5623)) + GetT3Value(GMD.N(5600));
+      row.N = GetT5Value(GMD.N(4316)) + GetMultiValue(engMgr.DataCache.UserT4PS, GMD.N(3833)) + GetMultiValue(engMgr.DataCache.T5013, GMD.N(14595)) + GetT3Value(GMD.N(5564));
+      row.T = GetT5Value(GMD.N(3833)) + GetMultiValue(engMgr.DataCache.UserT4PS, GMD.N(13974)) + GetMultiValue(engMgr.DataCache.T5013, GMD.N(5623)) + GetT3Value(GMD.N(5600));
       row.R = row.N + row.M + row.D;
-      II.Line180 = row.R;
+      userIncome.Line180 = row.R;
       row.L = row.R + row.T + row.W + row.P;
-      PI.L9911 = GetT3Value(GMD.N(3833));
-      PI.L9919 = 0.0;
-      PI.L9919 = Sub(GetMultiValue(O.DataCache.UserT3, GMD.N(3833)), PI.L9911);
-      PI.L9909_1 = GetT5Value(GMD.N(4993));
-      PI.L9909 = PI.L9909_1 + PI.L9909_2;
-      PI.L9910 = GetT5Value(GMD.N(14608));
-      PI.L9912 = GetT5Value(GMD.N(14625));
-      double entered = PI.L9909_1 + PI.L9910 + PI.L9912 + GetT5Value(GMD.N(4756)) + GetT5Value(GMD.N(4797)) + GetT5Value(GMD.N(3881)) + GetT5Value(GMD.N(13251));
-      double slips = GetMultiValue(O.DataCache.T5, GMD.N(4993)) + GetMultiValue(O.DataCache.T5, GMD.N(14608)) + GetMultiValue(O.DataCache.T5, GMD.N(14625));
-      NETFILERow person = PI;
-      person.L9919 = person.L9919 + Sub(slips + GetMultiValue(O.DataCache.T5, GMD.N(4756)) + GetMultiValue(O.DataCache.T5, GMD.N(3881)), entered);
-      row.U = entered + PI.L9911 + GetT3Value(GMD.N(3864)) + GetMultiValue(O.DataCache.T5013, GMD.N(5600)) + GetMultiValue(O.DataCache.T5013, GMD.N(3947)) + GetMultiValue(O.DataCache.T5013, GMD.N(14642)) + DFI();
-      if (!RRI())
+      Netfile.L9911 = GetT3Value(GMD.N(3833));
+      Netfile.L9919 = 0.0;
+      Netfile.L9919 = Sub(GetMultiValue(engMgr.DataCache.UserT3, GMD.N(3833)), Netfile.L9911);
+      Netfile.L9909_1 = GetT5Value(GMD.N(4993));
+      Netfile.L9909 = Netfile.L9909_1 + Netfile.L9909_2;
+      Netfile.L9910 = GetT5Value(GMD.N(14608));
+      Netfile.L9912 = GetT5Value(GMD.N(14625));
+      double entered = Netfile.L9909_1 + Netfile.L9910 + Netfile.L9912 + GetT5Value(GMD.N(4756)) + GetT5Value(GMD.N(4797)) + GetT5Value(GMD.N(3881)) + GetT5Value(GMD.N(13251));
+      double slips = GetMultiValue(engMgr.DataCache.T5, GMD.N(4993)) + GetMultiValue(engMgr.DataCache.T5, GMD.N(14608)) + GetMultiValue(engMgr.DataCache.T5, GMD.N(14625));
+      NETFILERow person = Netfile;
+      person.L9919 = person.L9919 + Sub(slips + GetMultiValue(engMgr.DataCache.T5, GMD.N(4756)) + GetMultiValue(engMgr.DataCache.T5, GMD.N(3881)), entered);
+      row.U = entered + Netfile.L9911 + GetT3Value(GMD.N(3864)) + GetMultiValue(engMgr.DataCache.T5013, GMD.N(5600)) + GetMultiValue(engMgr.DataCache.T5013, GMD.N(3947)) + GetMultiValue(engMgr.DataCache.T5013, GMD.N(14642)) + DFI();
+      if (!IsPensionIncomeAge())
         row.U += GetT5Value(GMD.N(4823));
       row.ZI = row.U + row.Line121_2 + row.Line121_3 + row.Line121_4 + row.Line121_5;
-      II.Line121 = row.ZI;
+      userIncome.Line121 = row.ZI;
       // PI.D is marked and PI.Z updated only when the total actually changes, so an unchanged
       // total leaves the mark alone.
-      if (!DblEqual(PI.Old121, row.ZI))
+      if (!DblEqual(Netfile.Old121, row.ZI))
       {
-        PI.L121S = GMD.N(576);
-        PI.Old121 = row.ZI;
+        Netfile.L121S = GMD.N(576);
+        Netfile.Old121 = row.ZI;
       }
-      row.HI = GetMultiValue(O.DataCache.T5013, GMD.N(14655)) + GetMultiValue(O.DataCache.T5013, GMD.N(14668));
-      row.TI = GetDetailedAmount(O.DataCache.L221_2Details);
+      row.HI = GetMultiValue(engMgr.DataCache.T5013, GMD.N(14655)) + GetMultiValue(engMgr.DataCache.T5013, GMD.N(14668));
+      row.TI = GetDetailedAmount(engMgr.DataCache.L221_2Details);
       row.WI = row.RI + row.TI + row.HI;
-      B.Line221 = row.WI;
+      userNetIncome.Line221 = row.WI;
     }
 
     /// <summary>
@@ -492,7 +493,7 @@ namespace A
     {
       if (C < 1)
         return 0;
-      DependantRow row = O.DataCache.Dependant.Rows[C - 1] as DependantRow;
+      DependantRow row = engMgr.DataCache.Dependant.Rows[C - 1] as DependantRow;
       if (!row.IsdobNull() && row.dob.Length == 8)
       {
         try
@@ -512,48 +513,48 @@ namespace A
       string text = "";
       if (E > 0)
         text = Convert.ToString(E);
-      O.SetData(GMD.N(4148), C + GMD.N(14681) + text, 0, O.GetData(O.DataCache.Dependant, GMD.N(6185), slipNo));
-      O.SetData(GMD.N(4148), C + GMD.N(14686) + text, 0, O.GetData(O.DataCache.Dependant, GMD.N(6192), slipNo));
-      O.SetData(GMD.N(4148), C + GMD.N(14691) + text, 0, O.GetData(O.DataCache.Dependant, GMD.N(3708), slipNo));
-      O.SetData(GMD.N(4148), C + GMD.N(14696) + text, 0, O.GetData(O.DataCache.Dependant, GMD.N(14701), slipNo));
-      string address = O.GetData(O.DataCache.Dependant, GMD.N(14716), slipNo).ToString();
+      engMgr.SetData(GMD.N(4148), C + GMD.N(14681) + text, 0, engMgr.GetData(engMgr.DataCache.Dependant, GMD.N(6185), slipNo));
+      engMgr.SetData(GMD.N(4148), C + GMD.N(14686) + text, 0, engMgr.GetData(engMgr.DataCache.Dependant, GMD.N(6192), slipNo));
+      engMgr.SetData(GMD.N(4148), C + GMD.N(14691) + text, 0, engMgr.GetData(engMgr.DataCache.Dependant, GMD.N(3708), slipNo));
+      engMgr.SetData(GMD.N(4148), C + GMD.N(14696) + text, 0, engMgr.GetData(engMgr.DataCache.Dependant, GMD.N(14701), slipNo));
+      string address = engMgr.GetData(engMgr.DataCache.Dependant, GMD.N(14716), slipNo).ToString();
       if (address.Length > 25)
       {
         // An address over 25 characters is split at the first GMD.N(224) found from index 20 on.
         // If none is found, IndexOf returns -1 and Substring throws.
         int split = address.IndexOf(GMD.N(224), 20, address.Length - 20);
-        O.SetData(GMD.N(4148), C + GMD.N(14725) + text, 0, address.Substring(0, split));
-        O.SetData(GMD.N(4148), C + GMD.N(14732) + text, 0, address.Substring(split));
+        engMgr.SetData(GMD.N(4148), C + GMD.N(14725) + text, 0, address.Substring(0, split));
+        engMgr.SetData(GMD.N(4148), C + GMD.N(14732) + text, 0, address.Substring(split));
       }
       else
-        O.SetData(GMD.N(4148), C + GMD.N(14725) + text, 0, address);
+        engMgr.SetData(GMD.N(4148), C + GMD.N(14725) + text, 0, address);
     }
 
     private void TFI(int C, int E)
     {
       int slipNo = E - 1;
-      O.SetData(GMD.N(14739), GMD.N(14754), C, O.GetData(O.DataCache.Dependant, GMD.N(6192), slipNo));
-      string birth = O.GetData(O.DataCache.Dependant, GMD.N(6185), slipNo).ToString();
+      engMgr.SetData(GMD.N(14739), GMD.N(14754), C, engMgr.GetData(engMgr.DataCache.Dependant, GMD.N(6192), slipNo));
+      string birth = engMgr.GetData(engMgr.DataCache.Dependant, GMD.N(6185), slipNo).ToString();
       if (birth.Length == 8)
         birth = birth.Substring(0, 4);
-      O.SetData(GMD.N(14739), GMD.N(14767), C, birth);
-      string address = O.GetData(O.DataCache.Dependant, GMD.N(14716), slipNo).ToString();
+      engMgr.SetData(GMD.N(14739), GMD.N(14767), C, birth);
+      string address = engMgr.GetData(engMgr.DataCache.Dependant, GMD.N(14716), slipNo).ToString();
       if (address.Length > 25)
       {
         int split = address.IndexOf(GMD.N(224), 20, address.Length - 20);
-        O.SetData(GMD.N(14739), GMD.N(14784), C, address.Substring(0, split));
-        O.SetData(GMD.N(14739), GMD.N(14799), C, address.Substring(split));
+        engMgr.SetData(GMD.N(14739), GMD.N(14784), C, address.Substring(0, split));
+        engMgr.SetData(GMD.N(14739), GMD.N(14799), C, address.Substring(split));
       }
       else
-        O.SetData(GMD.N(14739), GMD.N(14799), C, address);
+        engMgr.SetData(GMD.N(14739), GMD.N(14799), C, address);
     }
 
     protected virtual bool FY(string C)
     {
-      DataRow row = O.DataCache.UserFedWorkSheet.Rows[P];
+      DataRow row = engMgr.DataCache.UserFedWorkSheet.Rows[rowId];
       // C must be at least 4 characters long. Its first four characters are compared with TaxEngineManager.N.
-      bool flag = PI.L5529 == 1 && !C.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST);
-      this.YM = this.CK && (flag || (!CI.MaritalStatus.Equals(GMD.N(475)) && !CI.MaritalStatus.Equals(GMD.N(478))));
+      bool flag = Netfile.L5529 == 1 && !C.Substring(0, 4).Equals(TaxEngineManager.TAX_YEARST);
+      this.YM = this.CK && (flag || (!userInfo.MaritalStatus.Equals(GMD.N(475)) && !userInfo.MaritalStatus.Equals(GMD.N(478))));
       return this.YM;
     }
 

@@ -18,8 +18,8 @@ namespace A
             // row is silently left out.
             int[] claimed = new int[20];
             CK = false;
-            TaxDataRep.FS5Row fum = O.DataCache.FS5.Rows[P] as TaxDataRep.FS5Row;
-            TaxDataRep.UserFedWorkSheetRow vym = O.DataCache.UserFedWorkSheet.Rows[P] as TaxDataRep.UserFedWorkSheetRow;
+            TaxDataRep.FS5Row fum = engMgr.DataCache.FS5.Rows[rowId] as TaxDataRep.FS5Row;
+            TaxDataRep.UserFedWorkSheetRow vym = engMgr.DataCache.UserFedWorkSheet.Rows[rowId] as TaxDataRep.UserFedWorkSheetRow;
             if ((fum == null) || (vym == null))
             {
                 return;
@@ -60,7 +60,7 @@ namespace A
                 }
                 if (invalid)
                 {
-                    O.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
+                    engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.DateNotValid);
                     // Clears the bad date after reporting it, so later steps never see it.
                     fum.N = "";
                 }
@@ -71,7 +71,7 @@ namespace A
             // The other therefore stays neutral in every later NMI call.
             double exemption = 1.0;
             double savings = 1.0;
-            if (O.IsBankrupt)
+            if (engMgr.IsBankrupt)
             {
                 exemption = GZI;
             }
@@ -90,13 +90,13 @@ namespace A
                     {
                         if (OAI(fum.L305FN))
                         {
-                            if (PAI(O, fum.L305FN))
+                            if (PAI(engMgr, fum.L305FN))
                             {
                                 FFI(GMD.N(14814), 0, dependantNumber);
                                 CK = true;
                                 // Dependant numbers from PNI are 1-based, and 0 means no match.
                                 int index = dependantNumber - 1;
-                                TaxDataRep.DependantRow gjmDepend = O.DataCache.Dependant.Rows[index] as TaxDataRep.DependantRow;
+                                TaxDataRep.DependantRow gjmDepend = engMgr.DataCache.Dependant.Rows[index] as TaxDataRep.DependantRow;
                                 string source = gjmDepend.IsdobNull() ? "" : gjmDepend.dob;
                                 if (FY(source))
                                 {
@@ -121,7 +121,7 @@ namespace A
                                         fum.KI = GMD.N(499);
                                         // 0x12 is 18. An adult dependant, or the flag on the
                                         // federal tax row, qualifies for the full YE amount.
-                                        if ((years >= 0x12) || IsChecked(O.DataCache.UserFederalTax, GMD.N(13155)))
+                                        if ((years >= 0x12) || IsChecked(engMgr.DataCache.UserFederalTax, GMD.N(13155)))
                                         {
                                             amount = YE;
                                         }
@@ -205,9 +205,9 @@ namespace A
             int matched = 0;
             // First pass. It only decides which rows claim a dependant, and it records those
             // numbers in claimed for the second pass. Rows flagged by NI or II are ignored.
-            for (int i = 0; i < O.DataCache.FS5List.Rows.Count; i++)
+            for (int i = 0; i < engMgr.DataCache.FS5List.Rows.Count; i++)
             {
-                TaxDataRep.FS5ListRow row = O.DataCache.FS5List.Rows[i] as TaxDataRep.FS5ListRow;
+                TaxDataRep.FS5ListRow row = engMgr.DataCache.FS5List.Rows[i] as TaxDataRep.FS5ListRow;
                 if (row != null)
                 {
                     assigned = false;
@@ -222,7 +222,7 @@ namespace A
                             int number = FindT778Index(row.M, row.S);
                             if (number != 0)
                             {
-                                TaxDataRep.DependantRow gjmDepend = O.DataCache.Dependant.Rows[number - 1] as TaxDataRep.DependantRow;
+                                TaxDataRep.DependantRow gjmDepend = engMgr.DataCache.Dependant.Rows[number - 1] as TaxDataRep.DependantRow;
                                 // A dependant is accepted once only, when YM is unset, IE starts
                                 // with GMD.N(995), and the number is not already in claimed. Any
                                 // later row naming the same dependant gets the duplicate message.
@@ -233,14 +233,14 @@ namespace A
                                     assigned = true;
                                     continue;
                                 }
-                                O.ReportError(TaxEngineSeverity.ERROR, MSGID.DuplicateDepend);
+                                engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.DuplicateDepend);
                                 // O.YS is forced true only around the two KM calls and is then
                                 // restored. This keeps the setting from leaking into later steps.
-                                bool yS = O.EnableInMemDbNotification;
-                                O.EnableInMemDbNotification = true;
-                                O.SetData(GMD.N(14739), GMD.N(14838), i, "");
-                                O.SetData(GMD.N(14739), GMD.N(14851), i, "");
-                                O.EnableInMemDbNotification = yS;
+                                bool yS = engMgr.EnableInMemDbNotification;
+                                engMgr.EnableInMemDbNotification = true;
+                                engMgr.SetData(GMD.N(14739), GMD.N(14838), i, "");
+                                engMgr.SetData(GMD.N(14739), GMD.N(14851), i, "");
+                                engMgr.EnableInMemDbNotification = yS;
                             }
                         }
                     }
@@ -252,15 +252,15 @@ namespace A
             double listTotal = 0.0;
             double excessTotal = 0.0;
             double minorTotal = 0.0;
-            KI.Line5872_3 = 0.0;
+            PWS.Line5872_3 = 0.0;
             fum.A = SS;
             fum.OI = DolMultiply(RS, !YZI ? 1.0 : savings);
             double maximum = DolMultiply(FS, savings);
             // Second pass. It fills amounts for rows accepted in the first pass. Rows that fail
             // any test are blanked at the bottom of the iteration.
-            for (int j = 0; j < O.DataCache.FS5List.Rows.Count; j++)
+            for (int j = 0; j < engMgr.DataCache.FS5List.Rows.Count; j++)
             {
-                TaxDataRep.FS5ListRow row2 = O.DataCache.FS5List.Rows[j] as TaxDataRep.FS5ListRow;
+                TaxDataRep.FS5ListRow row2 = engMgr.DataCache.FS5List.Rows[j] as TaxDataRep.FS5ListRow;
                 if (row2 != null)
                 {
                     try
@@ -274,7 +274,7 @@ namespace A
                                 continue;
                             }
                             int index = number - 1;
-                            TaxDataRep.DependantRow gjmDepend = O.DataCache.Dependant.Rows[index] as TaxDataRep.DependantRow;
+                            TaxDataRep.DependantRow gjmDepend = engMgr.DataCache.Dependant.Rows[index] as TaxDataRep.DependantRow;
                             string birthDate = gjmDepend.IsdobNull() ? "" : gjmDepend.dob;
                             string relationship = gjmDepend.IsinfirmNull() ? "" : gjmDepend.infirm;
                             // Without a usable birth date the age stays 0, so the age test below
@@ -293,7 +293,7 @@ namespace A
                             // used by the caregiver row.
                             if (((!string.IsNullOrEmpty(relationship) && (relationship.Equals(GMD.N(475)) || relationship.Equals(GMD.N(478)))) && (age >= 0x12)) && (AFI(claimed, number) && ((!caregiverSet || !fum.L305FN.Equals(row2.M)) || !fum.L305LN.Equals(row2.S))))
                             {
-                                row2.A = O.GetValue(O.DataCache.Dependant, GMD.N(3708), index);
+                                row2.A = engMgr.GetValue(engMgr.DataCache.Dependant, GMD.N(3708), index);
                                 row2.W = Sub(fum.OI, row2.A);
                                 // Each dependant's share is capped at maximum, which is FS scaled
                                 // by savings, before exemption is applied.
@@ -337,12 +337,12 @@ namespace A
             }
             // count includes only rows that received an amount in the second pass.
             fum.Z = count;
-            L.Line330_DP = 0.0;
+            userFederalTax.Line330_DP = 0.0;
             // Third pass over every dependant. It builds the medical totals and leaves
             // per-dependant figures in KI through TY.
-            for (int k = 0; k < O.DataCache.Dependant.Rows.Count; k++)
+            for (int k = 0; k < engMgr.DataCache.Dependant.Rows.Count; k++)
             {
-                TaxDataRep.DependantRow gjmDepend = O.DataCache.Dependant.Rows[k] as TaxDataRep.DependantRow;
+                TaxDataRep.DependantRow gjmDepend = engMgr.DataCache.Dependant.Rows[k] as TaxDataRep.DependantRow;
                 if (gjmDepend != null)
                 {
                     try
@@ -367,7 +367,7 @@ namespace A
                         TY(k + 1);
                         double income = gjmDepend.MI;
                         double expenses = gjmDepend.ZI;
-                        KI.Line5872_1 = gjmDepend.RI;
+                        PWS.Line5872_1 = gjmDepend.RI;
                         // threshold and income both start as 3 % of the dependant's MI. For an MI
                         // of 20000 that is 600. Each is then capped on its own: income at XE and
                         // threshold at KI.AE.
@@ -376,34 +376,34 @@ namespace A
                         {
                             income = XE;
                         }
-                        KI.Line5872_2 = income;
+                        PWS.Line5872_2 = income;
                         double excess = Sub(expenses, income);
                         // Minors for whom JAI holds add only to the minor total and L.ZS. They get
                         // no credit and no excess.
                         if ((years < 0x12) && JAI(gjmDepend.relat))
                         {
                             minorTotal += gjmDepend.RI;
-                            L.Line330_DP += gjmDepend.RI;
+                            userFederalTax.Line330_DP += gjmDepend.RI;
                             continue;
                         }
                         // Adults add to L.ZS only when YS is set, whereas minors above always add.
                         if (YS)
                         {
-                            L.Line330_DP += gjmDepend.RI;
+                            userFederalTax.Line330_DP += gjmDepend.RI;
                         }
                         excessTotal += excess;
-                        if (threshold > KI.Line5872_2M)
+                        if (threshold > PWS.Line5872_2M)
                         {
-                            threshold = KI.Line5872_2M;
+                            threshold = PWS.Line5872_2M;
                         }
-                        double credit = Sub(KI.Line5872_1, threshold);
+                        double credit = Sub(PWS.Line5872_1, threshold);
                         // The credit per dependant is capped at KI.HE before it is added to KI.TE.
-                        if (credit > KI.Line5872_3M)
+                        if (credit > PWS.Line5872_3M)
                         {
-                            credit = KI.Line5872_3M;
+                            credit = PWS.Line5872_3M;
                         }
-                        KI.Line5872_3_1 = credit;
-                        KI.Line5872_3 += credit;
+                        PWS.Line5872_3_1 = credit;
+                        PWS.Line5872_3 += credit;
                     }
                     catch (Exception)
                     {
@@ -417,7 +417,7 @@ namespace A
             {
                 if (fum.PI > listTotal)
                 {
-                    if (!O.Loading)
+                    if (!engMgr.Loading)
                     {
                         fum.PI = listTotal;
                     }
@@ -425,13 +425,13 @@ namespace A
             }
             else
             {
-                bool yS = O.EnableInMemDbNotification;
-                O.EnableInMemDbNotification = true;
+                bool yS = engMgr.EnableInMemDbNotification;
+                engMgr.EnableInMemDbNotification = true;
                 if (!DblEqual(fum.PI, listTotal))
                 {
                     fum.PI = listTotal;
                 }
-                O.EnableInMemDbNotification = yS;
+                engMgr.EnableInMemDbNotification = yS;
             }
             // Computed only when either CK or KMI holds, and either fum.K or fum.RI passes ISI.
             // Otherwise every figure is zeroed.
@@ -447,18 +447,18 @@ namespace A
                     {
                         marginalTaxRateTZI = DolMultiply(TZI, 1.0 / savings);
                     }
-                    fum.W = L.QI;
-                    fum.P = L.Line303;
+                    fum.W = userFederalTax.QI;
+                    fum.P = userFederalTax.Line303;
                 }
-                else if (IsMaried && (fum.HI <= L.Line303))
+                else if (IsMaried && (fum.HI <= userFederalTax.Line303))
                 {
                     marginalTaxRateTZI = TZI;
                     if ((savings < 1.0) && (savings > 0.0))
                     {
                         marginalTaxRateTZI = DolMultiply(TZI, 1.0 / savings);
                     }
-                    fum.W = L.QI;
-                    fum.P = L.Line303;
+                    fum.W = userFederalTax.QI;
+                    fum.P = userFederalTax.Line303;
                 }
                 else
                 {
@@ -489,7 +489,7 @@ namespace A
                 fum.W = fum.P = fum.O = fum.B = 0.0;
             }
             fum.WI = excessTotal;
-            L.KS = minorTotal;
+            userFederalTax.KS = minorTotal;
         }
 
         private void WFI(TaxDataRep.FS6Row C)
@@ -511,7 +511,7 @@ namespace A
         private double OFI()
         {
             double total = 0.0;
-            foreach (TaxDataRep.T5013Row sym in O.DataCache.T5013.Rows)
+            foreach (TaxDataRep.T5013Row sym in engMgr.DataCache.T5013.Rows)
             {
                 if (!sym.IsNull(GMD.N(14064)) && (sym.OI > 0.0))
                 {
@@ -556,7 +556,7 @@ namespace A
         private double PFI(string C, string E)
         {
             double total = 0.0;
-            DataTable table = O.FindTable(C);
+            DataTable table = engMgr.FindTable(C);
             if (table == null)
             {
                 return 0.0;
@@ -596,31 +596,31 @@ namespace A
                 total += IV ? PFI(GMD.N(120), GMD.N(14232)) : 0.0;
                 total += PFI(GMD.N(14972), GMD.N(14258));
                 total += OFI();
-                if (II.Line135 > 0.0)
+                if (userIncome.Line135 > 0.0)
                 {
-                    excluded += II.Line135;
+                    excluded += userIncome.Line135;
                 }
-                if (II.Line137 > 0.0)
+                if (userIncome.Line137 > 0.0)
                 {
-                    excluded += II.Line137;
+                    excluded += userIncome.Line137;
                 }
-                if (II.Line139 > 0.0)
+                if (userIncome.Line139 > 0.0)
                 {
-                    excluded += II.Line139;
+                    excluded += userIncome.Line139;
                 }
-                if (II.Line143 > 0.0)
+                if (userIncome.Line143 > 0.0)
                 {
-                    excluded += II.Line143;
+                    excluded += userIncome.Line143;
                 }
-                if (II.Line141 > 0.0)
+                if (userIncome.Line141 > 0.0)
                 {
-                    excluded += II.Line141;
+                    excluded += userIncome.Line141;
                 }
-                total = Sub(total, PI.L5532_1);
-                PI.L5532 = Sub(total, excluded);
-                if (ZeroDol(PI.L5532) && (!PI.IsL9905Null() && IsChecked(PI.L9905)))
+                total = Sub(total, Netfile.L5532_1);
+                Netfile.L5532 = Sub(total, excluded);
+                if (ZeroDol(Netfile.L5532) && (!Netfile.IsL9905Null() && IsChecked(Netfile.L9905)))
                 {
-                    PI.L5532 = 1.0;
+                    Netfile.L5532 = 1.0;
                 }
                 return total;
             }
@@ -633,28 +633,28 @@ namespace A
                 // Works on a copy of the FS6 table, so the trial run cannot change the stored row.
                 // Q.KI and O.VS are restored before returning. The result only tells whether a
                 // benefit would arise with FI set to GMD.N(499).
-                TaxDataRep.FS6Row data = O.DataCache.FS6.Copy().Rows[0] as TaxDataRep.FS6Row;
+                TaxDataRep.FS6Row data = engMgr.DataCache.FS6.Copy().Rows[0] as TaxDataRep.FS6Row;
                 if (data == null)
                 {
                     return false;
                 }
-                bool vS = O.DisableNotification;
-                O.DisableNotification = true;
+                bool vS = engMgr.DisableNotification;
+                engMgr.DisableNotification = true;
                 string savedValue = !data.IsFINull() ? data.FI : "";
                 data.FI = GMD.N(499);
-                double savedAmount = Q.Line453;
+                double savedAmount = userTaxResult.Line453;
                 LFI(data);
-                double amount = Q.Line453;
-                Q.Line453 = savedAmount;
+                double amount = userTaxResult.Line453;
+                userTaxResult.Line453 = savedAmount;
                 data.FI = savedValue;
-                O.DisableNotification = vS;
+                engMgr.DisableNotification = vS;
                 return Nzero(amount);
             }
         }
 
         private void LFI()
         {
-            TaxDataRep.FS6Row data = O.DataCache.FS6.Rows[P] as TaxDataRep.FS6Row;
+            TaxDataRep.FS6Row data = engMgr.DataCache.FS6.Rows[rowId] as TaxDataRep.FS6Row;
             if (data != null)
             {
                 LFI(data);
@@ -670,13 +670,13 @@ namespace A
             double incomeLimit = 36464.0;
             // Reading BFI also sets PI.XN as a side effect.
             double otherIncome = BFI;
-            bool eligible = !O.IsBankrupt;
+            bool eligible = !engMgr.IsBankrupt;
             if (IsDeceased)
             {
                 // The text is read as year, month and day, with the month at positions 4-5 and the
                 // day at 6-7. Short or non-numeric text throws here, because nothing in this
                 // method catches it.
-                string dateText = O.GetString(O.DataCache.UserInfo, GMD.N(14987));
+                string dateText = engMgr.GetString(engMgr.DataCache.UserInfo, GMD.N(14987));
                 int month = Convert.ToInt32(dateText.Substring(4, 2));
                 int day = Convert.ToInt32(dateText.Substring(6, 2));
                 // A date on or before June 30 of year TaxEngineManager.E makes the return ineligible.
@@ -689,13 +689,13 @@ namespace A
             {
                 string first = "";
                 string second = "";
-                if (!CI.IsEntryDateNull())
+                if (!userInfo.IsEntryDateNull())
                 {
-                    first = GetString(CI, GMD.N(3238));
+                    first = GetString(userInfo, GMD.N(3238));
                 }
-                if (!CI.IsFENull())
+                if (!userInfo.IsFENull())
                 {
-                    second = GetString(CI, GMD.N(8220));
+                    second = GetString(userInfo, GMD.N(8220));
                 }
                 // Eligible only when both of the CI values read here are empty.
                 eligible = first.Length == 0 && second.Length == 0;
@@ -709,15 +709,15 @@ namespace A
                 C.FI = GMD.N(13193);
                 C.TI = GMD.N(13193);
             }
-            int entries = GetInt(O.DataCache.UserSchedule11, GMD.N(5775));
-            if ((C.IsTINull() || (C.TI.Length == 0) || C.TI.StartsWith(GMD.N(15010))) && Nzero(L.Line316))
+            int entries = GetInt(engMgr.DataCache.UserSchedule11, GMD.N(5775));
+            if ((C.IsTINull() || (C.TI.Length == 0) || C.TI.StartsWith(GMD.N(15010))) && Nzero(userFederalTax.Line316))
             {
                 C.TI = GMD.N(499);
             }
             // More than three schedule entries counts only when O.FS is not set.
-            bool manyEntries = (entries > 3) && !O.Loading;
+            bool manyEntries = (entries > 3) && !engMgr.Loading;
             // 0x13 is 19. Choices are reset unless they hold GMD.N(576), which is always kept.
-            if ((((UserAge() < 0x13) && !IsMaried) && !QZI) || ((manyEntries && !IsChecked(C, GMD.N(15013))) || IsChecked(PI, GMD.N(15022))))
+            if ((((UserAge() < 0x13) && !IsMaried) && !QZI) || ((manyEntries && !IsChecked(C, GMD.N(15013))) || IsChecked(Netfile, GMD.N(15022))))
             {
                 if (!C.IsSNull())
                 {
@@ -741,11 +741,11 @@ namespace A
             }
             if (IsMaried && (C.IsSNull() || !C.S.Equals(GMD.N(576))))
             {
-                if (GetString(PI, GMD.N(15037)).Equals(GMD.N(499)))
+                if (GetString(Netfile, GMD.N(15037)).Equals(GMD.N(499)))
                 {
                     C.S = GMD.N(576);
                 }
-                if ((!CI.MaritalStatus.Equals(GMD.N(475)) && !CI.MaritalStatus.Equals(GMD.N(478))) && (IsChecked(PI, GMD.N(1157)) && !IsChecked(PI, GMD.N(14380))))
+                if ((!userInfo.MaritalStatus.Equals(GMD.N(475)) && !userInfo.MaritalStatus.Equals(GMD.N(478))) && (IsChecked(Netfile, GMD.N(1157)) && !IsChecked(Netfile, GMD.N(14380))))
                 {
                     C.S = GMD.N(576);
                     C.AI = GMD.N(576);
@@ -767,7 +767,7 @@ namespace A
                 int years = 99;
                 try
                 {
-                    foreach (DataRow row in O.DataCache.Dependant.Rows)
+                    foreach (DataRow row in engMgr.DataCache.Dependant.Rows)
                     {
                         TaxDataRep.DependantRow gjmDepend = row as TaxDataRep.DependantRow;
                         if (row == null)
@@ -805,27 +805,27 @@ namespace A
             // Single means neither a spouse nor a dependant flag. It selects the single maximum
             // and thresholds below.
             bool isSingle = !hasSpouse && !hasDependant;
-            C.M = II.Line101 + II.Line104;
-            TaxDataRep.UserT1Line130Row ack = O.DataCache.UserT1Line130.Rows[P] as TaxDataRep.UserT1Line130Row;
+            C.M = userIncome.Line101 + userIncome.Line104;
+            TaxDataRep.UserT1Line130Row ack = engMgr.DataCache.UserT1Line130.Rows[rowId] as TaxDataRep.UserT1Line130Row;
             C.K = ack.L105_T;
             C.D = otherIncome;
-            C.L = Sub(B.Line236TOSI, S3Line124Offset);
-            C.Q = B.Line213 + B.Line232_9;
-            C.CI = II.Line117 + II.Line125;
+            C.L = Sub(userNetIncome.Line236TOSI, S3Line124Offset);
+            C.Q = userNetIncome.Line213 + userNetIncome.Line232_9;
+            C.CI = userIncome.Line117 + userIncome.Line125;
             // The spouse's figures come from the FS6 table when O.YE holds, and are otherwise
             // derived from TZI and CI. Without a spouse they are zeroed so the totals below ignore
             // them.
             if (hasSpouse)
             {
-                if (O.IsLinkedReturns)
+                if (engMgr.IsLinkedReturns)
                 {
                     WFI(C);
                 }
                 else
                 {
-                    C.EI = Sub(TZI, PI.L5230);
-                    C.MI = CI.SpouceUCCR + CI.SpouceRDSPR;
-                    C.DI = CI.SpouceUCCB + CI.SpouceRDSPI;
+                    C.EI = Sub(TZI, Netfile.L5230);
+                    C.MI = userInfo.SpouceUCCR + userInfo.SpouceRDSPR;
+                    C.DI = userInfo.SpouceUCCB + userInfo.SpouceRDSPI;
                 }
             }
             else
@@ -1075,11 +1075,11 @@ namespace A
                 C.WE = 0.0;
                 C.BE = 0.0;
                 // Without the supplement, only the benefit CE carries to Q.KI.
-                Q.Line453 = C.CE;
+                userTaxResult.Line453 = C.CE;
                 // Family income above incomeLimit zeroes PI.XN on both paths.
                 if (C.RI > incomeLimit)
                 {
-                    PI.L5532 = 0.0;
+                    Netfile.L5532 = 0.0;
                 }
             }
             else
@@ -1110,10 +1110,10 @@ namespace A
                 C.HE = Sub(C.KE, C.AE);
                 C.WE = C.CE;
                 C.BE = C.HE + C.WE;
-                Q.Line453 = C.BE;
+                userTaxResult.Line453 = C.BE;
                 if (C.RI > incomeLimit)
                 {
-                    PI.L5532 = 0.0;
+                    Netfile.L5532 = 0.0;
                 }
             }
         }

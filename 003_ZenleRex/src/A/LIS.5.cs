@@ -1,6 +1,7 @@
 namespace A
 {
     using System;
+    using ZenleRex.TaxEngine2018;
     using System.Data;
     using static ZenleRex.TaxEngine2018.TaxDataRep;
 
@@ -10,7 +11,7 @@ namespace A
         {
             // The row at index P may be of another type or absent; in that case nothing is
             // computed and no field is changed.
-            UserSchedule7Row schedule = this.O.DataCache.UserSchedule7.Rows[this.P] as UserSchedule7Row;
+            UserSchedule7Row schedule = this.engMgr.DataCache.UserSchedule7.Rows[this.rowId] as UserSchedule7Row;
             if (schedule == null)
             {
                 return;
@@ -20,8 +21,8 @@ namespace A
             // or when L already holds a value; otherwise both are forced to zero.
             if ((this.UserAge() <= 71) || ((this.IsMaried && (this.SpouseAge() <= 71)) || this.Nzero(schedule.L)))
             {
-                schedule.S = this.GetDetailedAmount(this.O.DataCache.RRSP1Details);
-                schedule.M = this.GetDetailedAmount(this.O.DataCache.RRSP2Details);
+                schedule.S = this.GetDetailedAmount(this.engMgr.DataCache.RRSP1Details);
+                schedule.M = this.GetDetailedAmount(this.engMgr.DataCache.RRSP2Details);
             }
             else
             {
@@ -62,19 +63,19 @@ namespace A
                 schedule.W = this.Sub(schedule.T, schedule.A);
                 schedule.O = schedule.A + schedule.W;
             }
-            this.II.Line129_2 = this.Sub(schedule.AI, schedule.A);
-            this.II.Line129_3 = this.Sub(schedule.HI, schedule.W);
+            this.userIncome.Line129_2 = this.Sub(schedule.AI, schedule.A);
+            this.userIncome.Line129_3 = this.Sub(schedule.HI, schedule.W);
             // P is the unused room, floored at zero, e.g. T = 10000 and O = 12000 give P = 0.
             remaining = schedule.T - schedule.O;
             schedule.P = (remaining > 0.0) ? remaining : 0.0;
-            schedule.ZI = this.Sub(schedule.DI, this.B.N);
+            schedule.ZI = this.Sub(schedule.DI, this.userNetIncome.N);
             double limit = this.Sub(schedule.P, schedule.L);
             if (limit > schedule.ZI)
             {
                 limit = schedule.ZI;
             }
             // When FS is set the B amount is kept as entered, even above the limit.
-            if (schedule.B > limit && this.O.Loading == false)
+            if (schedule.B > limit && this.engMgr.Loading == false)
             {
                 schedule.B = limit;
             }
@@ -85,25 +86,25 @@ namespace A
             // raised.
             if (schedule.L > schedule.Q)
             {
-                bool previous = this.O.EnableInMemDbNotification;
-                this.O.EnableInMemDbNotification = true;
+                bool previous = this.engMgr.EnableInMemDbNotification;
+                this.engMgr.EnableInMemDbNotification = true;
                 schedule.L = 0.0;
-                this.O.EnableInMemDbNotification = previous;
+                this.engMgr.EnableInMemDbNotification = previous;
                 schedule.U = schedule.B + schedule.L;
                 schedule.Q = (schedule.U < schedule.P) ? schedule.U : schedule.P;
-                this.O.ReportError(TaxEngineSeverity.ERROR, MSGID.S7Line240);
+                this.engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.S7Line240);
             }
             // Pooled amounts are added after the cap against P, so they are never limited by the
             // unused room; V is floored at zero.
             schedule.Q += pooled;
-            this.B.R = schedule.Q;
+            this.userNetIncome.R = schedule.Q;
             schedule.V = (schedule.P - schedule.Q) - pooled;
             if (schedule.V < 0.0)
             {
                 schedule.V = 0.0;
             }
-            schedule.CI = this.GetMultiValue(this.O.DataCache.UserT4RSP, GMD.N(13813));
-            schedule.EI = this.GetMultiValue(this.O.DataCache.UserT4RSP, GMD.N(3833));
+            schedule.CI = this.GetMultiValue(this.engMgr.DataCache.UserT4RSP, GMD.N(13813));
+            schedule.EI = this.GetMultiValue(this.engMgr.DataCache.UserT4RSP, GMD.N(3833));
         }
 
         /// <summary>
@@ -112,11 +113,11 @@ namespace A
         /// </summary>
         protected void UFI(bool electionMade)
         {
-            FS8QRow schedule = this.O.DataCache.FS8Q.Rows[this.P] as FS8QRow;
-            this.B.NI = 0.0;
-            this.L.Line310 = 0.0;
-            this.Q.S = 0.0;
-            this.Q.Line448 = 0.0;
+            FS8QRow schedule = this.engMgr.DataCache.FS8Q.Rows[this.rowId] as FS8QRow;
+            this.userNetIncome.NI = 0.0;
+            this.userFederalTax.Line310 = 0.0;
+            this.userTaxResult.S = 0.0;
+            this.userTaxResult.Line448 = 0.0;
             // Z is the smaller of K and D; R and later maxima are prorated by N months out of 12,
             // e.g. N = 6 halves them.
             schedule.Z = schedule.K;
@@ -126,50 +127,50 @@ namespace A
             }
             schedule.R = this.DolMultiply(WN, schedule.N / 12.0);
             schedule.T = this.Sub(schedule.Z, schedule.R);
-            this.PI.L5033 = schedule.A = this.O.GetMultiValue(this.O.DataCache.T4, GMD.N(4797));
+            this.Netfile.L5033 = schedule.A = this.engMgr.GetMultiValue(this.engMgr.DataCache.T4, GMD.N(4797));
             schedule.W = this.DolMultiply(schedule.T, FN);
             schedule.O = this.Sub(schedule.A, schedule.W);
-            this.L.Line308 = schedule.A;
+            this.userFederalTax.Line308 = schedule.A;
             // Without an election, the recorded amount is lowered to the required maximum W only
             // when M is empty.
-            if ((this.L.Line308 > schedule.W) && (electionMade == false))
+            if ((this.userFederalTax.Line308 > schedule.W) && (electionMade == false))
             {
                 if (this.Zero(schedule.M))
                 {
-                    this.L.Line308 = schedule.W;
+                    this.userFederalTax.Line308 = schedule.W;
                 }
             }
-            if ((this.O.IsBankrupt == false) && (electionMade == false))
+            if ((this.engMgr.IsBankrupt == false) && (electionMade == false))
             {
                 if (this.Zero(schedule.M))
                 {
-                    this.Q.Line448 = schedule.O;
+                    this.userTaxResult.Line448 = schedule.O;
                 }
                 else
                 {
-                    this.Q.Line448 = 0.0;
+                    this.userTaxResult.Line448 = 0.0;
                 }
             }
             else
             {
-                this.Q.Line448 = 0.0;
+                this.userTaxResult.Line448 = 0.0;
             }
             // Amounts under 0.02 are treated as zero, so rounding residue is never reported as an
             // overpayment.
-            if (this.Q.Line448 < 0.02)
+            if (this.userTaxResult.Line448 < 0.02)
             {
-                this.Q.Line448 = 0.0;
+                this.userTaxResult.Line448 = 0.0;
             }
-            this.SetValue(GMD.N(5944), GMD.N(15072), this.Q.Line448);
-            double excluded = this.GetMultiValue(this.O.DataCache.T4, GMD.N(1190));
+            this.SetValue(GMD.N(5944), GMD.N(15072), this.userTaxResult.Line448);
+            double excluded = this.GetMultiValue(this.engMgr.DataCache.T4, GMD.N(1190));
             schedule.S = this.DolMultiply(this.GetValue(GMD.N(15087), GMD.N(13813)) - excluded, schedule.N / 12.0);
             if (schedule.S < 0.0)
             {
                 schedule.S = 0.0;
             }
             schedule.M = this.GetValue(GMD.N(15096), GMD.N(7905));
-            this.PI.L371 = schedule.S;
-            this.PI.L373 = schedule.M;
+            this.Netfile.L371 = schedule.S;
+            this.Netfile.L373 = schedule.M;
             // When D is empty the simple path uses pensionable earnings capped at the prorated
             // maximum; otherwise the full worksheet below runs.
             if (this.Zero(schedule.D))
@@ -184,8 +185,8 @@ namespace A
                 schedule.L = this.Sub(schedule.P, schedule.B);
                 schedule.U = this.DolMultiply(schedule.L, HN);
                 schedule.Q = this.DolMultiply(schedule.U, 0.5);
-                this.B.NI = schedule.Q;
-                this.L.Line310 = schedule.Q;
+                this.userNetIncome.NI = schedule.Q;
+                this.userFederalTax.Line310 = schedule.Q;
             }
             else
             {
@@ -210,15 +211,15 @@ namespace A
                 schedule.OI = this.Sub(schedule.HI, schedule.WI);
                 // With an election and UE not set, half the excess of WI over HI is recorded as an
                 // overpayment and taken off the recorded contribution.
-                if ((this.O.IsBankrupt == false) && electionMade)
+                if ((this.engMgr.IsBankrupt == false) && electionMade)
                 {
                     double overpayment = this.DolMultiply(this.Sub(schedule.WI, schedule.HI), 0.5);
                     this.SetValue(GMD.N(5944), GMD.N(15072), overpayment);
-                    this.L.Line308 = this.Sub(this.L.Line308, overpayment);
+                    this.userFederalTax.Line308 = this.Sub(this.userFederalTax.Line308, overpayment);
                 }
                 schedule.PI = this.DolMultiply(schedule.OI, 0.5);
-                this.B.NI = schedule.PI;
-                this.L.Line310 = schedule.PI;
+                this.userNetIncome.NI = schedule.PI;
+                this.userFederalTax.Line310 = schedule.PI;
             }
         }
 
@@ -230,8 +231,8 @@ namespace A
         {
             get
             {
-                double excluded = this.GetMultiValue(this.O.DataCache.T4, GMD.N(1190));
-                return (((((this.II.Line122 + this.II.Line135) + this.II.Line137) + this.II.Line139) + this.II.Line141) + this.II.Line143) - excluded;
+                double excluded = this.GetMultiValue(this.engMgr.DataCache.T4, GMD.N(1190));
+                return (((((this.userIncome.Line122 + this.userIncome.Line135) + this.userIncome.Line137) + this.userIncome.Line139) + this.userIncome.Line141) + this.userIncome.Line143) - excluded;
             }
         }
 
@@ -245,13 +246,13 @@ namespace A
 
         private void GFI()
         {
-            FS8Row schedule = this.O.DataCache.FS8.Rows[this.P] as FS8Row;
-            FS8QRow quebecSchedule = this.O.DataCache.FS8Q.Rows[this.P] as FS8QRow;
+            FS8Row schedule = this.engMgr.DataCache.FS8.Rows[this.rowId] as FS8Row;
+            FS8QRow quebecSchedule = this.engMgr.DataCache.FS8Q.Rows[this.rowId] as FS8QRow;
             // Any nonzero key total clears every column of the row except the one named key
             // column, so the row identity survives the reset.
             if ((schedule.KI > 0.0) || ((schedule.Q > 0.0) || (schedule.CI > 0.0)))
             {
-                foreach (DataColumn column in this.O.DataCache.FS8.Columns)
+                foreach (DataColumn column in this.engMgr.DataCache.FS8.Columns)
                 {
                     if (column.ColumnName.Equals(GMD.N(7575)) == false)
                     {
@@ -261,7 +262,7 @@ namespace A
             }
             if ((quebecSchedule.D > 0.0) || ((quebecSchedule.S > 0.0) || (quebecSchedule.M > 0.0)))
             {
-                foreach (DataColumn column in this.O.DataCache.FS8Q.Columns)
+                foreach (DataColumn column in this.engMgr.DataCache.FS8Q.Columns)
                 {
                     if (column.ColumnName.Equals(GMD.N(7575)) == false)
                     {
@@ -273,10 +274,10 @@ namespace A
 
         private void XFI()
         {
-            RC381Row form = this.O.DataCache.RC381.Rows[this.P] as RC381Row;
+            RC381Row form = this.engMgr.DataCache.RC381.Rows[this.rowId] as RC381Row;
             if ((form.D > 0.0) || ((form.Z > 0.0) || ((form.NE > 0.0) || (form.QN > 0.0))))
             {
-                foreach (DataColumn column in this.O.DataCache.RC381.Columns)
+                foreach (DataColumn column in this.engMgr.DataCache.RC381.Columns)
                 {
                     if (column.ColumnName.Equals(GMD.N(7575)) == false)
                     {
@@ -302,12 +303,12 @@ namespace A
             {
                 this.IK = false;
                 this.XFI();
-                FS8Row schedule = this.O.DataCache.FS8.Rows[this.P] as FS8Row;
-                FS8QRow quebecSchedule = this.O.DataCache.FS8Q.Rows[this.P] as FS8QRow;
+                FS8Row schedule = this.engMgr.DataCache.FS8.Rows[this.rowId] as FS8Row;
+                FS8QRow quebecSchedule = this.engMgr.DataCache.FS8Q.Rows[this.rowId] as FS8QRow;
                 bool electionMade = this.HasSelfEmployment;
                 // When YE is set, the stored election marker is rewritten only if it disagrees
                 // with electionMade, so an unchanged value is never written back.
-                if (this.O.IsLinkedReturns)
+                if (this.engMgr.IsLinkedReturns)
                 {
                     bool storedAsZero = this.DZI.GetString(this.DZI.DataCache.UserInfo, GMD.N(724)).Equals(GMD.N(761));
                     if ((electionMade == true) && (storedAsZero == false))
@@ -320,11 +321,11 @@ namespace A
                     }
                 }
                 // Any amount in II.CI forces the election on, after the marker has been stored.
-                electionMade = this.Nzero(this.II.Line122) ? true : electionMade;
-                this.B.NI = 0.0;
-                this.L.Line310 = 0.0;
-                this.Q.S = 0.0;
-                this.Q.Line448 = 0.0;
+                electionMade = this.Nzero(this.userIncome.Line122) ? true : electionMade;
+                this.userNetIncome.NI = 0.0;
+                this.userFederalTax.Line310 = 0.0;
+                this.userTaxResult.S = 0.0;
+                this.userTaxResult.Line448 = 0.0;
                 double otherEarnings = 0.0;
                 double matchedEarnings = 0.0;
                 // Slip earnings are accumulated per row into matched or other totals; a row that
@@ -332,7 +333,7 @@ namespace A
                 // blocks the remaining slips.
                 double slipEarnings = 0.0;
                 double electableEarnings = 0.0;
-                this.PI.L371 = 0.0;
+                this.Netfile.L371 = 0.0;
                 DataRowCollection rows = this.GetRows(GMD.N(1185));
                 for (int index = 0; index < rows.Count; index++)
                 {
@@ -345,17 +346,17 @@ namespace A
                     {
                         continue;
                     }
-                    YXM slip = row as YXM;
+                    T4Row slip = row as T4Row;
                     slipEarnings = 0.0;
                     bool matched = this.ProvicialSymbol(row[GMD.N(5541)].ToString()).Equals(GMD.N(1214));
                     // The parallel table is indexed by the same position as the slip rows, so the
                     // bound check keeps a shorter table from throwing; a lookup that fails still
                     // leaves slipEarnings at zero.
-                    if (matched && (index < this.O.DataCache.RL1.Rows.Count))
+                    if (matched && (index < this.engMgr.DataCache.RL1.Rows.Count))
                     {
                         try
                         {
-                            slipEarnings = (this.O.DataCache.RL1.Rows[index] as RL1Row).P;
+                            slipEarnings = (this.engMgr.DataCache.RL1.Rows[index] as RL1Row).P;
                         }
                         catch (Exception)
                         {
@@ -384,11 +385,11 @@ namespace A
                     }
                     if (slip != null)
                     {
-                        if (slip.GE() == false)
+                        if (slip.IsZNull() == false)
                         {
                             electableEarnings += slip.Z;
                         }
-                        if (slip.DK() == false)
+                        if (slip.IsNENull() == false)
                         {
                             electableEarnings += slip.NE;
                         }
@@ -480,7 +481,7 @@ namespace A
                 }
                 else
                 {
-                    CPT20Row election = this.O.DataCache.CPT20.Rows[this.P] as CPT20Row;
+                    CPT20Row election = this.engMgr.DataCache.CPT20.Rows[this.rowId] as CPT20Row;
                     schedule.Q = election.B;
                     schedule.DI = schedule.MI;
                     if (schedule.DI > schedule.KI)
@@ -489,58 +490,58 @@ namespace A
                     }
                     schedule.ZI = this.DolMultiply(exemption, schedule.NI / 12.0);
                     schedule.RI = this.Sub(schedule.DI, schedule.ZI);
-                    this.PI.L5034 = schedule.FI = this.O.GetMultiValue(this.O.DataCache.T4, GMD.N(3894));
+                    this.Netfile.L5034 = schedule.FI = this.engMgr.GetMultiValue(this.engMgr.DataCache.T4, GMD.N(3894));
                     // With no recorded amount but JI above 1 and an election, 0.01 is stored so
                     // the value is not read as empty.
-                    if (this.Zero(this.PI.L5034) && ((this.PI.L5549 > 1.0) && electionMade))
+                    if (this.Zero(this.Netfile.L5034) && ((this.Netfile.L5549 > 1.0) && electionMade))
                     {
-                        this.PI.L5034 = 0.01;
+                        this.Netfile.L5034 = 0.01;
                     }
                     schedule.TI = this.DolMultiply(schedule.RI, RN);
                     schedule.AI = this.Sub(schedule.FI, schedule.TI);
-                    this.L.Line308 = schedule.FI;
-                    if ((this.L.Line308 > schedule.TI) && !electionMade)
+                    this.userFederalTax.Line308 = schedule.FI;
+                    if ((this.userFederalTax.Line308 > schedule.TI) && !electionMade)
                     {
                         if (this.Zero(schedule.Q) && this.Zero(schedule.CI))
                         {
-                            this.L.Line308 = schedule.TI;
+                            this.userFederalTax.Line308 = schedule.TI;
                         }
                     }
                     // Excess contributions are refunded only without an election, or with zero
                     // months; with zero months the recorded contribution is also dropped.
-                    if ((this.O.IsBankrupt == false) && ((electionMade == false) || (schedule.NI == 0)))
+                    if ((this.engMgr.IsBankrupt == false) && ((electionMade == false) || (schedule.NI == 0)))
                     {
                         if (this.Zero(schedule.Q) && this.Zero(schedule.CI))
                         {
-                            this.Q.Line448 = schedule.AI;
+                            this.userTaxResult.Line448 = schedule.AI;
                             if (schedule.NI == 0)
                             {
-                                this.L.Line308 = 0.0;
+                                this.userFederalTax.Line308 = 0.0;
                             }
                         }
                         else
                         {
-                            this.Q.Line448 = 0.0;
+                            this.userTaxResult.Line448 = 0.0;
                         }
                     }
                     else
                     {
-                        this.Q.Line448 = 0.0;
+                        this.userTaxResult.Line448 = 0.0;
                     }
-                    if (this.Q.Line448 < 0.02)
+                    if (this.userTaxResult.Line448 < 0.02)
                     {
-                        this.Q.Line448 = 0.0;
+                        this.userTaxResult.Line448 = 0.0;
                     }
-                    double pensionableEarnings = ((((this.II.Line122 + this.II.Line135) + this.II.Line137) + this.II.Line139) + this.II.Line141) + this.II.Line143;
+                    double pensionableEarnings = ((((this.userIncome.Line122 + this.userIncome.Line135) + this.userIncome.Line137) + this.userIncome.Line139) + this.userIncome.Line141) + this.userIncome.Line143;
                     double excludedEarnings = 0.0;
-                    DataTable t4Table = this.O.DataCache.T4;
+                    DataTable t4Table = this.engMgr.DataCache.T4;
                     if (t4Table != null)
                     {
                         for (int i = 0; i < t4Table.Rows.Count; i++)
                         {
                             try
                             {
-                                YXM t4Slip = t4Table.Rows[i] as YXM;
+                                T4Row t4Slip = t4Table.Rows[i] as T4Row;
                                 if (t4Slip.NE > 0.0)
                                 {
                                     excludedEarnings += this.NAI(t4Slip.NE);
@@ -558,15 +559,15 @@ namespace A
                     {
                         if (pensionableEarnings > 1.0)
                         {
-                            this.PI.L371 = pensionableEarnings;
+                            this.Netfile.L371 = pensionableEarnings;
                         }
                         else if (this.Zero(pensionableEarnings))
                         {
-                            this.PI.L371 = 1.0;
+                            this.Netfile.L371 = 1.0;
                         }
                     }
-                    this.PI.L373 = 0.0;
-                    this.PI.L399 = 0.0;
+                    this.Netfile.L373 = 0.0;
+                    this.Netfile.L399 = 0.0;
                     // When KI is empty the short form applies and the election worksheet fields
                     // are cleared; otherwise the election worksheet runs and the short form fields
                     // are cleared.
@@ -576,7 +577,7 @@ namespace A
                         // Proration uses 12 months for a full year without a partial flag, else
                         // the schedule months; e.g. 6 months gives half of the earnings.
                         schedule.HI = this.DolMultiply(pensionableEarnings, (fullYear && !partialFlag ? 12.0 : schedule.NI) / 12.0);
-                        this.PI.L373 = schedule.Q;
+                        this.Netfile.L373 = schedule.Q;
                         schedule.WI = schedule.HI + schedule.Q;
                         double maximumEarnings = this.DolMultiply(ZN, (fullYear && !partialFlag ? 12.0 : schedule.NI) / 12.0);
                         if (schedule.WI > maximumEarnings)
@@ -589,9 +590,9 @@ namespace A
                         // half of the result becomes the deduction, e.g. 10000 gives 990 and 495.
                         schedule.BI = this.DolMultiply(schedule.PI, 0.099);
                         schedule.JI = this.DolMultiply(schedule.BI, 0.5);
-                        this.Q.S = schedule.BI;
-                        this.B.NI = schedule.JI;
-                        this.L.Line310 = schedule.JI;
+                        this.userTaxResult.S = schedule.BI;
+                        this.userNetIncome.NI = schedule.JI;
+                        this.userFederalTax.Line310 = schedule.JI;
                         double cleared = 0.0;
                         schedule.FE = cleared;
                         schedule.RE = cleared;
@@ -615,16 +616,16 @@ namespace A
                     else if (electionMade || (!this.Zero(schedule.Q) || !this.Zero(schedule.CI)))
                     {
                         schedule.UI = this.DolMultiply(pensionableEarnings, (fullYear && !partialFlag ? 12.0 : eligibleMonths) / 12.0);
-                        this.PI.L373 = schedule.Q;
+                        this.Netfile.L373 = schedule.Q;
                         // The election amount is computed only when KE equals 5; any other value
                         // clears the election form through ITI.
-                        if (this.PI.L5030 == 5)
+                        if (this.Netfile.L5030 == 5)
                         {
-                            this.PI.L399 = schedule.CI = this.ETI(electableEarnings, schedule.NI, fullYear);
+                            this.Netfile.L399 = schedule.CI = this.ETI(electableEarnings, schedule.NI, fullYear);
                         }
                         else
                         {
-                            this.PI.L399 = schedule.CI = 0.0;
+                            this.Netfile.L399 = schedule.CI = 0.0;
                             this.ITI();
                         }
                         schedule.QI = schedule.UI + schedule.Q;
@@ -649,22 +650,22 @@ namespace A
                         schedule.RE = this.Sub(schedule.DE, schedule.ZE);
                         // A refund under an election is half the excess of ZE over DE and is taken
                         // off the recorded contribution when positive.
-                        if ((this.O.IsBankrupt == false) && ((electionMade && (schedule.NI != 0)) && (this.Zero(schedule.Q) && this.Zero(schedule.CI))))
+                        if ((this.engMgr.IsBankrupt == false) && ((electionMade && (schedule.NI != 0)) && (this.Zero(schedule.Q) && this.Zero(schedule.CI))))
                         {
-                            this.Q.Line448 = this.DolMultiply(this.Sub(schedule.ZE, schedule.DE), 0.5);
-                            if (this.Q.Line448 > 0.0)
+                            this.userTaxResult.Line448 = this.DolMultiply(this.Sub(schedule.ZE, schedule.DE), 0.5);
+                            if (this.userTaxResult.Line448 > 0.0)
                             {
-                                this.L.Line308 = this.Sub(this.L.Line308, this.Q.Line448);
+                                this.userFederalTax.Line308 = this.Sub(this.userFederalTax.Line308, this.userTaxResult.Line448);
                             }
                         }
                         else
                         {
-                            this.Q.Line448 = 0.0;
+                            this.userTaxResult.Line448 = 0.0;
                         }
                         schedule.FE = this.DolMultiply(schedule.RE, 0.5);
-                        this.Q.S = schedule.RE;
-                        this.B.NI = schedule.FE;
-                        this.L.Line310 = schedule.FE;
+                        this.userTaxResult.S = schedule.RE;
+                        this.userNetIncome.NI = schedule.FE;
+                        this.userFederalTax.Line310 = schedule.FE;
                         double cleared = 0.0;
                         schedule.HI = cleared;
                         schedule.WI = cleared;
@@ -684,17 +685,17 @@ namespace A
         {
             get
             {
-                if (this.FZI < this.B.Line236)
+                if (this.FZI < this.userNetIncome.Line236)
                 {
                     return true;
                 }
-                return (((this.FZI == this.B.Line236) && (this.CI.SIN > this.CI.SpouseSIN)) ? true : false);
+                return (((this.FZI == this.userNetIncome.Line236) && (this.userInfo.SIN > this.userInfo.SpouseSIN)) ? true : false);
             }
         }
 
         private void ITI()
         {
-            CPT20Row election = this.O.DataCache.CPT20.Rows[this.P] as CPT20Row;
+            CPT20Row election = this.engMgr.DataCache.CPT20.Rows[this.rowId] as CPT20Row;
             election.NI = 0.0;
             election.AI = 0.0;
             election.N = election.DI = 0.0;
@@ -717,11 +718,11 @@ namespace A
         /// </summary>
         private double ETI(double earnings, int months, bool fullYear)
         {
-            CPT20Row election = this.O.DataCache.CPT20.Rows[this.P] as CPT20Row;
-            FS8Row schedule = this.O.DataCache.FS8.Rows[this.P] as FS8Row;
-            RC381Row form = this.O.DataCache.RC381.Rows[this.P] as RC381Row;
+            CPT20Row election = this.engMgr.DataCache.CPT20.Rows[this.rowId] as CPT20Row;
+            FS8Row schedule = this.engMgr.DataCache.FS8.Rows[this.rowId] as FS8Row;
+            RC381Row form = this.engMgr.DataCache.RC381.Rows[this.rowId] as RC381Row;
             election.NI = earnings;
-            election.AI = this.GetMultiValue(this.O.DataCache.T4, GMD.N(3894));
+            election.AI = this.GetMultiValue(this.engMgr.DataCache.T4, GMD.N(3894));
             election.N = election.DI = (election.NI + election.MI) + election.KI;
             election.S = election.TI = (election.ZI + election.RI) + election.FI;
             election.OI = (election.AI + election.HI) + election.WI;
@@ -751,7 +752,7 @@ namespace A
             // Multiplying by 1/RN and 1/FN turns the recorded amounts back into earnings at those
             // rates.
             election.T = this.DolMultiply(election.W, (1.0 / RN));
-            election.O = this.GetMultiValue(this.O.DataCache.T4, GMD.N(4797));
+            election.O = this.GetMultiValue(this.engMgr.DataCache.T4, GMD.N(4797));
             election.A = this.DolMultiply(election.O, (1.0 / FN));
             election.P = this.Sub(election.R, election.T + election.A);
             election.L = this.Sub(election.P, election.B);
@@ -760,14 +761,14 @@ namespace A
 
         private void NTI()
         {
-            UserSchedule9Row schedule9 = this.O.DataCache.UserSchedule9.Rows[this.P] as UserSchedule9Row;
+            UserSchedule9Row schedule9 = this.engMgr.DataCache.UserSchedule9.Rows[this.rowId] as UserSchedule9Row;
             if (schedule9 != null)
             {
                 // A negative II.MI is added back to the limit, which is then floored at zero.
-                double taxLimit = this.B.Line236;
-                if (this.II.Line127 < 0.0)
+                double taxLimit = this.userNetIncome.Line236;
+                if (this.userIncome.Line127 < 0.0)
                 {
-                    taxLimit -= this.II.Line127;
+                    taxLimit -= this.userIncome.Line127;
                 }
                 if (taxLimit < 0.0)
                 {
@@ -777,14 +778,14 @@ namespace A
                 {
                     schedule9.AE = 0.0;
                 }
-                schedule9.S = (this.GetMultiValue(this.O.DataCache.T4, GMD.N(15112)) + this.GetMultiValue(this.O.DataCache.UserT4A, GMD.N(15112))) + this.GetMultiValue(this.O.DataCache.T5013, GMD.N(15125));
-                double available = this.GetDetailedAmount(this.O.DataCache.S9Details);
+                schedule9.S = (this.GetMultiValue(this.engMgr.DataCache.T4, GMD.N(15112)) + this.GetMultiValue(this.engMgr.DataCache.UserT4A, GMD.N(15112))) + this.GetMultiValue(this.engMgr.DataCache.T5013, GMD.N(15125));
+                double available = this.GetDetailedAmount(this.engMgr.DataCache.S9Details);
                 schedule9.M = available;
-                available = (((schedule9.S + available) + this.GetValue(this.O.DataCache.UserSchedule9, GMD.N(15140))) + this.GetValue(this.O.DataCache.UserSchedule9, GMD.N(15153)));
+                available = (((schedule9.S + available) + this.GetValue(this.engMgr.DataCache.UserSchedule9, GMD.N(15140))) + this.GetValue(this.engMgr.DataCache.UserSchedule9, GMD.N(15153)));
                 // FE and then TE are each capped at what remains, unless FS is set.
                 if (schedule9.FE > available)
                 {
-                    if (this.O.Loading == false)
+                    if (this.engMgr.Loading == false)
                     {
                         schedule9.FE = available;
                     }
@@ -792,14 +793,14 @@ namespace A
                 available = this.Sub(available, schedule9.FE);
                 if (schedule9.TE > available)
                 {
-                    if (this.O.Loading == false)
+                    if (this.engMgr.Loading == false)
                     {
                         schedule9.TE = available;
                     }
                 }
                 schedule9.RE = this.Sub(available, schedule9.TE + schedule9.AE);
                 schedule9.N = schedule9.RE;
-                if (this.O.IsLinkedReturns)
+                if (this.engMgr.IsLinkedReturns)
                 {
                     this.DZI.SetData(this.DZI.DataCache.UserSchedule9, GMD.N(15140), schedule9.FE);
                 }
@@ -807,7 +808,7 @@ namespace A
                 schedule9.B = ((schedule9.N + schedule9.Z) + schedule9.R) + schedule9.T;
                 // Without BE only 75% of the limit applies; above it, a quarter of A + W is added,
                 // but never more than the full limit or B.
-                if (this.O.IsDead)
+                if (this.engMgr.IsDead)
                 {
                     schedule9.L = taxLimit;
                 }
@@ -847,7 +848,7 @@ namespace A
                     schedule9.JI = schedule9.FI;
                 }
                 schedule9.UI = schedule9.BI + schedule9.JI;
-                schedule9.QI = this.V.Line260;
+                schedule9.QI = this.userTaxableIncome.Line260;
                 schedule9.VI = 205842.0;
                 schedule9.GI = this.Sub(schedule9.QI, schedule9.VI);
                 schedule9.XI = schedule9.UI;
@@ -877,25 +878,25 @@ namespace A
         /// </summary>
         private void STI()
         {
-            FS10Row schedule10 = this.O.DataCache.FS10.Rows[this.P] as FS10Row;
+            FS10Row schedule10 = this.engMgr.DataCache.FS10.Rows[this.rowId] as FS10Row;
             if (schedule10 != null)
             {
-                this.PI.L5029 = 0;
-                this.L.Line375 = 0.0;
-                this.L.Line376 = 0.0;
+                this.Netfile.L5029 = 0;
+                this.userFederalTax.Line375 = 0.0;
+                this.userFederalTax.Line376 = 0.0;
                 schedule10.N = 0.0;
                 schedule10.Z = 0.0;
                 schedule10.R = 0.0;
                 schedule10.EI = 0.0;
-                this.L.Line378 = 0.0;
+                this.userFederalTax.Line378 = 0.0;
             }
         }
 
         private void MTI()
         {
-            FS13Row moving = this.O.DataCache.FS13.Rows[this.P] as FS13Row;
-            UserT2204Row declaration = this.O.DataCache.UserT2204.Rows[this.P] as UserT2204Row;
-            this.PI.L5363_2 = 0.0;
+            FS13Row moving = this.engMgr.DataCache.FS13.Rows[this.rowId] as FS13Row;
+            UserT2204Row declaration = this.engMgr.DataCache.UserT2204.Rows[this.rowId] as UserT2204Row;
+            this.Netfile.L5363_2 = 0.0;
             // The alternate rates and income threshold are chosen by whether ProvSymbol equals the
             // compared marker.
             bool usesAlternateRates = this.ProvSymbol.Equals(GMD.N(1214));
@@ -908,40 +909,40 @@ namespace A
                 moving.O = 0.0;
                 moving.P = 0.0;
                 moving.B = 0.0;
-                this.L.Line317 = 0.0;
-                this.Q.D = 0.0;
-                moving.L5494 = moving.L5493 = this.PI.L5363_2 = 0.0;
+                this.userFederalTax.Line317 = 0.0;
+                this.userTaxResult.D = 0.0;
+                moving.L5494 = moving.L5493 = this.Netfile.L5363_2 = 0.0;
                 this.EAI(usesAlternateRates);
             }
             else
             {
                 moving.T = PN;
                 double income = 0.0;
-                income += this.II.Line122;
-                income += this.II.Line135;
-                income += this.II.Line137;
-                income += this.II.Line139;
-                income += this.II.Line141;
-                income += this.II.Line143;
+                income += this.userIncome.Line122;
+                income += this.userIncome.Line135;
+                income += this.userIncome.Line137;
+                income += this.userIncome.Line139;
+                income += this.userIncome.Line141;
+                income += this.userIncome.Line143;
                 moving.S = income;
                 moving.K = this.Sub(moving.S, moving.Line1_2);
                 moving.R = (moving.K + moving.L5493) + moving.L5494;
-                this.PI.L5363_2 = moving.L5494;
+                this.Netfile.L5363_2 = moving.L5494;
                 income = usesAlternateRates ? GN : QN;
                 // Income on the declaration above the selected threshold makes the deduction zero.
                 if (declaration.NI > income)
                 {
                     moving.P = 0.0;
                     moving.B = 0.0;
-                    this.L.Line317 = 0.0;
-                    this.Q.D = 0.0;
+                    this.userFederalTax.Line317 = 0.0;
+                    this.userTaxResult.D = 0.0;
                     this.EAI(usesAlternateRates);
                 }
                 else
                 {
                     // W is capped at PN, and the deductible amount P is the lesser of R and PN
                     // less W.
-                    moving.L5478 = this.Q.II + moving.A;
+                    moving.L5478 = this.userTaxResult.II + moving.A;
                     if (moving.L5478 > PN)
                     {
                         moving.L5478 = PN;
@@ -960,8 +961,8 @@ namespace A
                     {
                         moving.B = this.DolMultiply(moving.P, UN);
                     }
-                    this.L.Line317 = moving.B;
-                    this.Q.D = moving.B;
+                    this.userFederalTax.Line317 = moving.B;
+                    this.userTaxResult.D = moving.B;
                     this.EAI(usesAlternateRates);
                 }
             }

@@ -1,6 +1,7 @@
 namespace A
 {
     using System;
+    using ZenleRex.TaxEngine2018;
     using System.Collections;
     using System.Data;
     using static ZenleRex.TaxEngine2018.TaxDataRep;
@@ -9,7 +10,7 @@ namespace A
     {
         protected void BTI()
         {
-            var row = O.DataCache.T1212.Rows[P] as T1212Row;
+            var row = engMgr.DataCache.T1212.Rows[rowId] as T1212Row;
             if (row == null)
             {
                 return;
@@ -21,7 +22,7 @@ namespace A
 
         protected void LTI()
         {
-            var row = O.DataCache.T1223.Rows[P] as T1223Row;
+            var row = engMgr.DataCache.T1223.Rows[rowId] as T1223Row;
             if (row == null)
             {
                 return;
@@ -62,13 +63,13 @@ namespace A
                 row.CI = row.V;
             }
 
-            B.Line231 = row.CI + row.Z;
+            userNetIncome.Line231 = row.CI + row.Z;
         }
 
         protected void JTI()
         {
-            var row = O.DataCache.T1032.Rows[P] as T1032Row;
-            if (row == null || O.IsLinkedReturns == false)
+            var row = engMgr.DataCache.T1032.Rows[rowId] as T1032Row;
+            if (row == null || engMgr.IsLinkedReturns == false)
             {
                 return;
             }
@@ -76,7 +77,7 @@ namespace A
             // When not elected, or when MFI is set, both filers' election flags are cleared.
             if (IsChecked(row, GMD.N(4562)) == false || MFI)
             {
-                O.SetData(O.DataCache.T1032, GMD.N(4628), GMD.N(13193));
+                engMgr.SetData(engMgr.DataCache.T1032, GMD.N(4628), GMD.N(13193));
                 DZI.SetData(DZI.DataCache.T1032, GMD.N(4562), GMD.N(13193));
                 DZI.SetData(DZI.DataCache.T1032, GMD.N(4628), GMD.N(13193));
                 return;
@@ -112,7 +113,7 @@ namespace A
         /// </summary>
         protected void UTI()
         {
-            var row = O.DataCache.T1032.Rows[P] as T1032Row;
+            var row = engMgr.DataCache.T1032.Rows[rowId] as T1032Row;
             T1032Row otherRow = null;
             if (row == null || KK == true)
             {
@@ -123,20 +124,20 @@ namespace A
             {
                 // KI is forced to 12 while O.YS is held true, and the old flag is restored
                 // afterward, so the write happens under that mode without leaving it on.
-                var savedFlag = O.EnableInMemDbNotification;
-                O.EnableInMemDbNotification = true;
+                var savedFlag = engMgr.EnableInMemDbNotification;
+                engMgr.EnableInMemDbNotification = true;
                 if (row.KI != 12)
                 {
                     row.KI = 12;
                 }
 
-                O.EnableInMemDbNotification = savedFlag;
+                engMgr.EnableInMemDbNotification = savedFlag;
             }
 
-            bool hasOther = O.IsLinkedReturns;
+            bool hasOther = engMgr.IsLinkedReturns;
             if (hasOther)
             {
-                otherRow = DZI.DataCache.T1032.Rows[P] as T1032Row;
+                otherRow = DZI.DataCache.T1032.Rows[rowId] as T1032Row;
             }
 
             bool notElected = !IsChecked(row, GMD.N(4628));
@@ -157,15 +158,15 @@ namespace A
                 row.CE = 0;
                 row.M = (row.K = (row.N = (row.S = string.Empty)));
                 row.D = (row.Z = 0);
-                B.Line210 = 0;
-                II.Line116 = 0;
-                L.Line314 = MI.Line314_8;
-                if (L.Line314 > GE)
+                userNetIncome.Line210 = 0;
+                userIncome.Line116 = 0;
+                userFederalTax.Line314 = userFedWorkSheet.Line314_8;
+                if (userFederalTax.Line314 > GE)
                 {
-                    L.Line314 = GE;
+                    userFederalTax.Line314 = GE;
                 }
 
-                O.SetData(GMD.N(4551), GMD.N(4628), GMD.N(13193));
+                engMgr.SetData(GMD.N(4551), GMD.N(4628), GMD.N(13193));
             }
             else
             {
@@ -184,50 +185,50 @@ namespace A
                 // the spouse fills M/K/Z; when electing, the reverse.
                 if (notElected)
                 {
-                    row.N = CI.FirstName;
-                    row.S = CI.LastName;
-                    row.D = CI.SIN;
+                    row.N = userInfo.FirstName;
+                    row.S = userInfo.LastName;
+                    row.D = userInfo.SIN;
                     row.M = string.Empty;
-                    if (CI.IsSpouseFirstNameNull() == false)
+                    if (userInfo.IsSpouseFirstNameNull() == false)
                     {
-                        row.M = CI.SpouseFirstName;
+                        row.M = userInfo.SpouseFirstName;
                     }
 
-                    if (CI.IsSpouseLastNameNull() == false)
+                    if (userInfo.IsSpouseLastNameNull() == false)
                     {
-                        row.K = CI.SpouseLastName;
+                        row.K = userInfo.SpouseLastName;
                     }
 
-                    row.Z = CI.SpouseSIN;
-                    row.EI = O.GetMultiValue(O.DataCache.UserT4A, GMD.N(15394));
+                    row.Z = userInfo.SpouseSIN;
+                    row.EI = engMgr.GetMultiValue(engMgr.DataCache.UserT4A, GMD.N(15394));
                 }
                 else
                 {
                     row.M = string.Empty;
-                    if (CI.IsFirstNameNull() == false)
+                    if (userInfo.IsFirstNameNull() == false)
                     {
-                        row.M = CI.FirstName;
+                        row.M = userInfo.FirstName;
                     }
 
                     row.K = string.Empty;
-                    if (CI.IsLastNameNull() == false)
+                    if (userInfo.IsLastNameNull() == false)
                     {
-                        row.K = CI.LastName;
+                        row.K = userInfo.LastName;
                     }
 
-                    row.Z = CI.SIN;
+                    row.Z = userInfo.SIN;
                     row.N = string.Empty;
-                    if (CI.IsSpouseFirstNameNull() == false)
+                    if (userInfo.IsSpouseFirstNameNull() == false)
                     {
-                        row.N = CI.SpouseFirstName;
+                        row.N = userInfo.SpouseFirstName;
                     }
 
-                    if (CI.IsSpouseLastNameNull() == false)
+                    if (userInfo.IsSpouseLastNameNull() == false)
                     {
-                        row.S = CI.SpouseLastName;
+                        row.S = userInfo.SpouseLastName;
                     }
 
-                    row.D = CI.SpouseSIN;
+                    row.D = userInfo.SpouseSIN;
                     if (hasOther)
                     {
                         row.EI = DZI.GetMultiValue(DZI.DataCache.UserT4A, GMD.N(15394));
@@ -237,10 +238,10 @@ namespace A
                 if (IsChecked(row, GMD.N(4628)) == false)
                 {
                     ProcessLine314();
-                    row.B = GetValue(O.DataCache.UserFedWorkSheet, GMD.N(15409));
+                    row.B = GetValue(engMgr.DataCache.UserFedWorkSheet, GMD.N(15409));
                     if (UserAge() >= 65)
                     {
-                        row.RI = O.GetMultiValue(O.DataCache.T4ARCA, GMD.N(4797));
+                        row.RI = engMgr.GetMultiValue(engMgr.DataCache.T4ARCA, GMD.N(4797));
                     }
                     else
                     {
@@ -249,21 +250,21 @@ namespace A
                 }
                 else if (hasOther)
                 {
-                    var otherData = O.SpouseEngineMgr;
+                    var otherData = engMgr.SpouseEngineMgr;
                     int age = SpouseAge();
-                    row.B = otherData.VM(otherData.TS.UserFedWorkSheet, GMD.N(15409));
-                    row.L = otherData.RK(otherData.TS.UserT4RIF, GMD.N(3894)) + otherData.RK(otherData.TS.UserT4RIF, GMD.N(4268));
-                    row.U = otherData.RK(otherData.TS.UserT4RSP, GMD.N(3894));
+                    row.B = otherData.GetValue(otherData.DataCache.UserFedWorkSheet, GMD.N(15409));
+                    row.L = otherData.GetMultiValue(otherData.DataCache.UserT4RIF, GMD.N(3894)) + otherData.GetMultiValue(otherData.DataCache.UserT4RIF, GMD.N(4268));
+                    row.U = otherData.GetMultiValue(otherData.DataCache.UserT4RSP, GMD.N(3894));
                     row.V = (row.CI = (row.Q = 0));
                     if (age >= 65)
                     {
-                        row.Q = otherData.RK(otherData.TS.UserT4A, GMD.N(3330));
-                        row.V = otherData.RK(otherData.TS.UserT4A, GMD.N(13798));
+                        row.Q = otherData.GetMultiValue(otherData.DataCache.UserT4A, GMD.N(3330));
+                        row.V = otherData.GetMultiValue(otherData.DataCache.UserT4A, GMD.N(13798));
                         row.CI = otherData.HK(GMD.N(4823));
                     }
 
-                    row.Q += otherData.RK(otherData.TS.UserT4A, GMD.N(3343));
-                    row.CI += otherData.RK(otherData.TS.T5, GMD.N(14019));
+                    row.Q += otherData.GetMultiValue(otherData.DataCache.UserT4A, GMD.N(3343));
+                    row.CI += otherData.GetMultiValue(otherData.DataCache.T5, GMD.N(14019));
                     // otherRow is read only when O.YE is true, and this branch runs only then. It
                     // assumes the spouse's table has a row at P.
                     row.IE = otherRow.IE;
@@ -271,7 +272,7 @@ namespace A
                     row.NE = otherRow.NE;
                     if (SpouseAge() >= 65)
                     {
-                        row.RI = otherData.RK(otherData.TS.T4ARCA, GMD.N(4797));
+                        row.RI = otherData.GetMultiValue(otherData.DataCache.T4ARCA, GMD.N(4797));
                     }
                     else
                     {
@@ -328,7 +329,7 @@ namespace A
                     reductionRate = Sub(row.AI, row.EI) / row.HI;
                 }
 
-                if (O.Loading == false)
+                if (engMgr.Loading == false)
                 {
                     if (IsChecked(row, GMD.N(15374)))
                     {
@@ -358,22 +359,22 @@ namespace A
                 row.QI = Sub(row.BI, DolMultiply(row.BI, reductionRate));
                 if (IsChecked(row, GMD.N(4628)) == false)
                 {
-                    B.Line210 = row.BI;
-                    II.Line116 = 0;
+                    userNetIncome.Line210 = row.BI;
+                    userIncome.Line116 = 0;
                 }
                 else
                 {
-                    II.Line116 = row.BI;
-                    B.Line210 = 0;
+                    userIncome.Line116 = row.BI;
+                    userNetIncome.Line210 = 0;
                 }
 
                 if (IsChecked(row, GMD.N(4628)) == false)
                 {
                     row.UI = Sub(row.B, row.QI);
-                    L.Line314 = row.UI;
-                    if (L.Line314 > GE)
+                    userFederalTax.Line314 = row.UI;
+                    if (userFederalTax.Line314 > GE)
                     {
-                        L.Line314 = GE;
+                        userFederalTax.Line314 = GE;
                     }
 
                     if (hasOther)
@@ -392,13 +393,13 @@ namespace A
                 else
                 {
                     row.UI = (hasOther ? otherRow.UI : 0);
-                    if (Zero(II.Line115) && Zero(II.Line129))
+                    if (Zero(userIncome.Line115) && Zero(userIncome.Line129))
                     {
                         row.VI = 0;
                     }
                     else
                     {
-                        row.VI = MI.Line314_8;
+                        row.VI = userFedWorkSheet.Line314_8;
                     }
 
                     // The recipient uses QI in full unless VI is under 2000, the filer is under 65
@@ -423,10 +424,10 @@ namespace A
                     }
 
                     row.YI = row.VI + row.GI;
-                    L.Line314 = row.YI;
-                    if (L.Line314 > GE)
+                    userFederalTax.Line314 = row.YI;
+                    if (userFederalTax.Line314 > GE)
                     {
-                        L.Line314 = GE;
+                        userFederalTax.Line314 = GE;
                     }
                 }
 
@@ -486,7 +487,7 @@ namespace A
 
         protected void VTI()
         {
-            var row = O.DataCache.T1206.Rows[P] as T1206Row;
+            var row = engMgr.DataCache.T1206.Rows[rowId] as T1206Row;
             if (row == null)
             {
                 return;
@@ -500,18 +501,18 @@ namespace A
             row.YE = UY;
             row.EN = Convert.ToDouble(QY);
             row.L6836 = row.Line1 + row.B;
-            ZRI(true);
-            row.L = B.Line236;
+            ProcessFederalTax(true);
+            row.L = userNetIncome.Line236;
             row.U = row.L6836 + row.L;
-            B.Line236TOSI = row.U;
+            userNetIncome.Line236TOSI = row.U;
             row.CI = row.L6836;
             row.II = DolMultiply(row.CI, 0.33);
-            U.N = row.II;
+            userNetFederalTax.N = row.II;
             // The inverse of 0.15: 6.666… times II grosses the figure back up.
             row.EI = DolMultiply(row.II, 6.666666666666667);
-            V.Line260TOSI = row.EI;
-            row.NI = L.Line316;
-            row.MI = L.Line318;
+            userTaxableIncome.Line260TOSI = row.EI;
+            row.NI = userFederalTax.Line316;
+            row.MI = userFederalTax.Line318;
             row.KI = row.NI + row.MI;
             row.DI = DolMultiply(row.KI, 0.15);
             row.ZI = Sub(row.II, row.DI);
@@ -522,8 +523,8 @@ namespace A
             row.HI = DolMultiply(row.TI, QS);
             row.WI = row.AI + row.HI;
             row.OI = Sub(row.ZI, row.WI);
-            U.W = row.OI;
-            row.PI = U.O;
+            userNetFederalTax.W = row.OI;
+            row.PI = userNetFederalTax.O;
             // BI prorates PI by Q/V; when V is not positive it is 0, which avoids dividing by
             // zero.
             if (row.V > 0)
@@ -536,15 +537,15 @@ namespace A
             }
 
             row.JI = Sub(row.OI, row.BI);
-            row.UI = U.P;
-            row.QI = U.MI;
-            row.VI = Sub(row.UI, row.QI + U.B);
-            if (U.KI > row.VI)
+            row.UI = userNetFederalTax.P;
+            row.QI = userNetFederalTax.MI;
+            row.VI = Sub(row.UI, row.QI + userNetFederalTax.B);
+            if (userNetFederalTax.KI > row.VI)
             {
-                row.VI = U.KI;
+                row.VI = userNetFederalTax.KI;
             }
 
-            row.GI = U.NI;
+            row.GI = userNetFederalTax.NI;
             row.XI = row.VI + row.GI;
             row.YI = row.XI;
             if (row.YI < row.JI)
@@ -552,7 +553,7 @@ namespace A
                 row.YI = row.JI;
             }
 
-            U.TI = U.FI + row.YI;
+            userNetFederalTax.TI = userNetFederalTax.FI + row.YI;
             // Under YS the second part of the worksheet is skipped, and WY is not set.
             if (YS == true)
             {
@@ -563,7 +564,7 @@ namespace A
             row.NE = DolMultiply(row.CE, OY);
             BY = row.NE;
             row.ME = DolMultiply(row.NE, 1 / PY);
-            ZI.PD = Convert.ToDouble(row.ME);
+            P428.PD = Convert.ToDouble(row.ME);
             row.KE = XY;
             row.DE = YY;
             row.ZE = row.KE + row.DE;
@@ -599,13 +600,13 @@ namespace A
         {
             set
             {
-                Q.K = value;
+                userTaxResult.K = value;
             }
         }
 
         private void GTI()
         {
-            var row = O.DataCache.BusLoss.Rows[P] as BusLossRow;
+            var row = engMgr.DataCache.BusLoss.Rows[rowId] as BusLossRow;
             if (row == null)
             {
                 return;
@@ -640,15 +641,15 @@ namespace A
             }
 
             SetValue(GMD.N(1369), GMD.N(15435), row.RI);
-            B.Q = row.N;
-            B.V = row.K;
-            var form = O.GetProcessor(GMD.N(1369), 0);
+            userNetIncome.Q = row.N;
+            userNetIncome.V = row.K;
+            var form = engMgr.GetProcessor(GMD.N(1369), 0);
             if (form != null)
             {
                 form.AG();
             }
 
-            ZRI(false);
+            ProcessFederalTax(false);
         }
 
         private double XTI
@@ -681,7 +682,7 @@ namespace A
             {
                 // The text is read as yyyymm at least. The date is used only when its year equals
                 // TaxEngineManager.E; otherwise useDate is switched off.
-                string dateText = O.GetData(O.DataCache.UserInfo, GMD.N(14987)).ToString();
+                string dateText = engMgr.GetData(engMgr.DataCache.UserInfo, GMD.N(14987)).ToString();
                 int dateYear = Convert.ToInt32(dateText.Substring(0, 4));
                 int dateMonthValue = Convert.ToInt32(dateText.Substring(4, 2));
                 if (dateYear == TaxEngineManager.TAX_YEAR)
@@ -696,10 +697,10 @@ namespace A
             }
 
             amount = WN;
-            string birthDate = O.DataCache.UserInfo.Rows[0][GMD.N(15450)].ToString();
+            string birthDate = engMgr.DataCache.UserInfo.Rows[0][GMD.N(15450)].ToString();
             try
             {
-                var row = O.DataCache.FS8.Rows[P] as FS8Row;
+                var row = engMgr.DataCache.FS8.Rows[rowId] as FS8Row;
                 // Start and stop months entered on the row are cleared outside ages 65 to 70 and
                 // when YS is set. The data row itself is changed, not just local copies.
                 if (age < 65 || age > 70 || YS)
@@ -859,7 +860,7 @@ namespace A
 
                     // Stopped months recorded in the T4AP table are taken off the date-limited
                     // count, and the result is floored at 0.
-                    result -= GetMultiInt(O.DataCache.UserT4AP, GMD.N(4769));
+                    result -= GetMultiInt(engMgr.DataCache.UserT4AP, GMD.N(4769));
                     if (result < 0)
                     {
                         result = 0;
@@ -876,8 +877,8 @@ namespace A
 
                 if (age >= 60 && age <= 70 && skipAmount == false)
                 {
-                    double startedMonths = GetMultiInt(O.DataCache.UserT4AP, GMD.N(4361));
-                    double stoppedMonths = GetMultiInt(O.DataCache.UserT4AP, GMD.N(4769));
+                    double startedMonths = GetMultiInt(engMgr.DataCache.UserT4AP, GMD.N(4361));
+                    double stoppedMonths = GetMultiInt(engMgr.DataCache.UserT4AP, GMD.N(4769));
                     double available = 12 - stoppedMonths;
                     if (useDate)
                     {
@@ -898,7 +899,7 @@ namespace A
                     // The fraction is the share of the year still open. For example, with 2
                     // stopped and 1 started months it is (12-2-1)/12 = 0.75.
                     double fraction = (available - startedMonths) / 12;
-                    double earnings = GetMultiValue(O.DataCache.T4, GMD.N(4756));
+                    double earnings = GetMultiValue(engMgr.DataCache.T4, GMD.N(4756));
                     double extra = QFI;
                     // When earnings fit under ZN times the fraction, the amount is simply
                     // prorated. Otherwise the excess is added, capped by WN times the stopped
@@ -950,7 +951,7 @@ namespace A
 
                 int maxStart = 0;
                 int maxStop = 0;
-                DataTable table = O.DataCache.UserT4AP;
+                DataTable table = engMgr.DataCache.UserT4AP;
                 var startColumn = table.Columns[GMD.N(4361)];
                 var stopColumn = table.Columns[GMD.N(4769)];
                 // table is already dereferenced above for its columns, so this check does not
@@ -987,8 +988,8 @@ namespace A
                     }
                 }
 
-                PI.L5555 = maxStart;
-                PI.L5540 = maxStop;
+                Netfile.L5555 = maxStart;
+                Netfile.L5540 = maxStop;
                 int offset = maxStart;
 
                 // The largest recorded start month is subtracted from the base months, with the
@@ -996,8 +997,8 @@ namespace A
                 // employment income exists or it is not required.
                 if (offset != 0)
                 {
-                    double pension = GetMultiValue(O.DataCache.UserT4AP, GMD.N(4756)) + GetMultiValue(O.DataCache.UserT4AP, GMD.N(3894));
-                    double employment = GetMultiValue(O.DataCache.T4, GMD.N(3894));
+                    double pension = GetMultiValue(engMgr.DataCache.UserT4AP, GMD.N(4756)) + GetMultiValue(engMgr.DataCache.UserT4AP, GMD.N(3894));
+                    double employment = GetMultiValue(engMgr.DataCache.T4, GMD.N(3894));
                     if (Nzero(pension) && (Nzero(employment) || !requireIncome))
                     {
                         // At age 70, with a start index of 0 and fewer than 12 months, the count
@@ -1015,8 +1016,8 @@ namespace A
                     }
                     else
                     {
-                        pension = GetMultiValue(O.DataCache.UserT4AP, GMD.N(3894));
-                        employment = GetMultiValue(O.DataCache.T4, GMD.N(4797));
+                        pension = GetMultiValue(engMgr.DataCache.UserT4AP, GMD.N(3894));
+                        employment = GetMultiValue(engMgr.DataCache.T4, GMD.N(4797));
                         if (Nzero(pension) && (Nzero(employment) || !requireIncome))
                         {
                             months = (result = baseMonths - offset);
@@ -1048,7 +1049,7 @@ namespace A
             bool result;
             // With no stop months recorded and an age under 70, the result is false whatever the
             // two flags are.
-            if (GetMultiValue(O.DataCache.UserT4AP, GMD.N(4769)) <= 0 && UserAge() < 70)
+            if (GetMultiValue(engMgr.DataCache.UserT4AP, GMD.N(4769)) <= 0 && UserAge() < 70)
             {
                 result = false;
             }
@@ -1058,13 +1059,13 @@ namespace A
             }
             else
             {
-                bool hasEmployment = Nzero(GetMultiValue(O.DataCache.T4, GMD.N(3894))) || PI.L5030 == 5;
-                bool hasPension = Nzero(GetMultiValue(O.DataCache.T4, GMD.N(4797)));
-                bool hasOther = Nzero(GetValue(O.DataCache.FS8, GMD.N(1912)));
+                bool hasEmployment = Nzero(GetMultiValue(engMgr.DataCache.T4, GMD.N(3894))) || Netfile.L5030 == 5;
+                bool hasPension = Nzero(GetMultiValue(engMgr.DataCache.T4, GMD.N(4797)));
+                bool hasOther = Nzero(GetValue(engMgr.DataCache.FS8, GMD.N(1912)));
                 // hasIncome and hasRecords compare against 1 rather than 0. Amounts of 1 or less
                 // count as none, unless hasOther is set.
-                bool hasIncome = II.Line135 + II.Line137 + II.Line139 + II.Line141 + II.Line143 > 1 || hasOther;
-                bool hasRecords = GetValue(O.DataCache.FS10, GMD.N(15473)) > 1 || hasOther;
+                bool hasIncome = userIncome.Line135 + userIncome.Line137 + userIncome.Line139 + userIncome.Line141 + userIncome.Line143 > 1 || hasOther;
+                bool hasRecords = GetValue(engMgr.DataCache.FS10, GMD.N(15473)) > 1 || hasOther;
                 if (hasEmployment && hasPension)
                 {
                     result = true;
@@ -1147,16 +1148,16 @@ namespace A
 
         private void EAI(bool alternate)
         {
-            var row = O.DataCache.UserT2204.Rows[P] as UserT2204Row;
+            var row = engMgr.DataCache.UserT2204.Rows[rowId] as UserT2204Row;
             if (row == null)
             {
                 return;
             }
 
-            double amount = GetMultiValue(O.DataCache.T4, GMD.N(3330));
+            double amount = GetMultiValue(engMgr.DataCache.T4, GMD.N(3330));
             if (Zero(amount))
             {
-                amount = GetMultiValue(O.DataCache.T4, GMD.N(4756)) + GetMultiValue(O.DataCache.T4, GMD.N(1190));
+                amount = GetMultiValue(engMgr.DataCache.T4, GMD.N(4756)) + GetMultiValue(engMgr.DataCache.T4, GMD.N(1190));
             }
 
             double total = 0;
@@ -1189,7 +1190,7 @@ namespace A
                 }
 
                 total += amount;
-                if (alternate == false && (excluded == false || (int) GetValue(O.DataCache.FS13, GMD.N(15493)) != 0))
+                if (alternate == false && (excluded == false || (int) GetValue(engMgr.DataCache.FS13, GMD.N(15493)) != 0))
                 {
                     added += Convert.ToDouble(item[GMD.N(3947)]);
                 }
@@ -1198,33 +1199,33 @@ namespace A
             // The per-row total is capped at PN before it is stored, so Q.II and PI.ZE never
             // exceed PN.
             total = ((total > PN) ? PN : total);
-            Q.II = total;
+            userTaxResult.II = total;
             // When the capped total is zero and the last row visited was excluded, PI.ZE is set to
             // 1 rather than 0. Only the last row's flag counts here, because excluded is
             // overwritten on every pass.
             if (Zero(total) & excluded)
             {
-                PI.L5478 = 1;
+                Netfile.L5478 = 1;
             }
             else
             {
-                PI.L5478 = total;
+                Netfile.L5478 = total;
             }
 
-            Q.EI = GetMultiValue(O.DataCache.T4, GMD.N(15480)) + extra;
+            userTaxResult.EI = GetMultiValue(engMgr.DataCache.T4, GMD.N(15480)) + extra;
             // Q.EI is limited to the room left under PN. For example, with PN 3000 and a total of
             // 2500, at most 500 remains.
             if (total >= PN)
             {
-                Q.EI = 0;
+                userTaxResult.EI = 0;
             }
-            else if (PN - total < Q.EI)
+            else if (PN - total < userTaxResult.EI)
             {
-                Q.EI = Sub(PN, total);
+                userTaxResult.EI = Sub(PN, total);
             }
 
             row.U = total;
-            var source = O.DataCache.FS13.Rows[P] as FS13Row;
+            var source = engMgr.DataCache.FS13.Rows[rowId] as FS13Row;
             row.V = source.K;
             row.Q = row.V + row.CI;
             row.II = row.U + row.Q;
@@ -1236,14 +1237,14 @@ namespace A
                 row.U = 0;
             }
 
-            row.EI = (row.ZI = GetMultiValue(O.DataCache.T4, GMD.N(4810)));
-            PI.L5028 = row.EI;
-            PI.L5027 = 0;
+            row.EI = (row.ZI = GetMultiValue(engMgr.DataCache.T4, GMD.N(4810)));
+            Netfile.L5028 = row.EI;
+            Netfile.L5027 = 0;
             if (alternate == false)
             {
                 // Amounts summed from the rows' own column are credited only in this mode; the
                 // alternate mode leaves the row's amount at the T4 total.
-                PI.L5027 = added;
+                Netfile.L5027 = added;
                 row.EI += added;
                 row.ZI = row.EI;
             }
@@ -1289,23 +1290,23 @@ namespace A
 
             double credit = amount;
             // Q.CI is set only when TI exceeds 1 and O.UE is false. It is bounded above by ZI.
-            if (row.TI > 1 && O.IsBankrupt == false)
+            if (row.TI > 1 && engMgr.IsBankrupt == false)
             {
-                Q.Line450 = row.TI;
+                userTaxResult.Line450 = row.TI;
                 if (row.TI > row.ZI)
                 {
-                    Q.Line450 = row.ZI;
+                    userTaxResult.Line450 = row.ZI;
                 }
             }
             else
             {
-                Q.Line450 = 0;
+                userTaxResult.Line450 = 0;
             }
 
             // When the combined amount passes 2000 but DI stays under 2000, Q.CI becomes the part
             // of 2000 not already covered by II minus MI, capped at EI. The credit is then EI less
             // that part.
-            if (row.U > 0 && row.Q > 0 && row.II > 2000 && row.DI < 2000 && O.IsBankrupt == false)
+            if (row.U > 0 && row.Q > 0 && row.II > 2000 && row.DI < 2000 && engMgr.IsBankrupt == false)
             {
                 double limit = Sub(2000, row.II - row.MI);
                 if (limit > row.EI)
@@ -1313,7 +1314,7 @@ namespace A
                     limit = row.EI;
                 }
 
-                Q.Line450 = limit;
+                userTaxResult.Line450 = limit;
                 credit = Sub(row.EI, limit);
             }
 
@@ -1321,31 +1322,31 @@ namespace A
             // Exactly one of PI.DN and PI.ZN carries the credit; the other is always 0.
             if (alternate == false)
             {
-                if (Zero(PI.L5027) == false)
+                if (Zero(Netfile.L5027) == false)
                 {
-                    PI.Line312 = 0;
-                    PI.L5026 = credit;
+                    Netfile.Line312 = 0;
+                    Netfile.L5026 = credit;
                 }
                 else
                 {
-                    PI.Line312 = credit;
-                    PI.L5026 = 0;
+                    Netfile.Line312 = credit;
+                    Netfile.L5026 = 0;
                 }
             }
             else
             {
-                PI.Line312 = credit;
-                PI.L5026 = 0;
-                PI.L5027 = 0;
+                Netfile.Line312 = credit;
+                Netfile.L5026 = 0;
+                Netfile.L5027 = 0;
             }
         }
 
         private double NAI(double key)
         {
-            for (int i = 0; i < O.DataCache.T2124P1.Rows.Count; i++)
+            for (int i = 0; i < engMgr.DataCache.T2124P1.Rows.Count; i++)
             {
-                var first = O.DataCache.T2124P1.Rows[i] as T2124P1Row;
-                var second = O.DataCache.T2124P2.Rows[i] as T2124P2Row;
+                var first = engMgr.DataCache.T2124P1.Rows[i] as T2124P1Row;
+                var second = engMgr.DataCache.T2124P2.Rows[i] as T2124P2Row;
                 if (first == null || second == null)
                 {
                     // Scanning stops at the first index missing from either table, so the two

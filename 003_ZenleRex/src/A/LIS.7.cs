@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Data;
 
 namespace A
@@ -184,7 +185,7 @@ namespace A
 		{
 			get
 			{
-				if (O.IsLinkedReturns || CI.MaritalStatus.Equals(GMD.N(475)) || CI.MaritalStatus.Equals(GMD.N(478)))
+				if (engMgr.IsLinkedReturns || userInfo.MaritalStatus.Equals(GMD.N(475)) || userInfo.MaritalStatus.Equals(GMD.N(478)))
 					return true;
 				else return false;
 			}
@@ -198,14 +199,14 @@ namespace A
 			// Child care expense deduction for the row at P. Only one spouse claims the main
 			// amount: the one with the lower net income, with a tie going to the side where CI.E
 			// exceeds CI.JI.
-			ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row U = O.DataCache.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row U = engMgr.DataCache.UserT778.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
 			if (U == null) return;
 			bool def = false;
-			double other_income = B.Line236 + B.Line214 + B.Line235;
+			double other_income = userNetIncome.Line236 + userNetIncome.Line214 + userNetIncome.Line235;
 			double my_net_income = FZI;
 			// When O.YE is set, two net income lines from DZI are added to this return's figure
 			// before comparing with the other income.
-			if (O.IsLinkedReturns)
+			if (engMgr.IsLinkedReturns)
 			{//if its my family master, then i gotta sum it all up; if not then i dont care about spouse..
 				my_net_income += DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6120));
 				my_net_income += DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6135));
@@ -213,9 +214,9 @@ namespace A
 			bool mo = false;
 			if (my_net_income < other_income)
 				mo = true;
-			else if (my_net_income == other_income && CI.SIN > CI.SpouseSIN)
+			else if (my_net_income == other_income && userInfo.SIN > userInfo.SpouseSIN)
 				mo = true;
-			U.ME = other_income + B.Line235;
+			U.ME = other_income + userNetIncome.Line235;
 			// Any one of these six flags puts the claim on the special path below. That path can
 			// let the higher-income spouse claim instead.
 			bool lowpriority = IsChecked(U, GMD.N(16124)) ||
@@ -229,22 +230,22 @@ namespace A
 			U.M = 0;
 			// Weeks above 52 are impossible, so the value is reset to 0 and a message is raised
 			// instead of failing.
-			foreach (DataRow rw in O.DataCache.DependExp.Rows)
+			foreach (DataRow rw in engMgr.DataCache.DependExp.Rows)
 			{
 				ZenleRex.TaxEngine2018.TaxDataRep.DependExpRow Z = rw as ZenleRex.TaxEngine2018.TaxDataRep.DependExpRow;
 				if (Z.IsWNull()) continue;
 				if (Z.W > 52)
-				{ Z.W = 0; O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16154)); }
+				{ Z.W = 0; engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16154)); }
 			}
 			// This return is the one that does not claim. It clears every form column with the
 			// shared prefix except the two named ones, posts the zero result and jumps past the
 			// calculation.
 			if ((XAI & mo) && !lowpriority)
 			{
-				if (!O.Loading)
+				if (!engMgr.Loading)
 				{
 					def = true;
-					foreach (DataColumn clmn in O.DataCache.UserT778.Columns)
+					foreach (DataColumn clmn in engMgr.DataCache.UserT778.Columns)
 					{
 						if (clmn.ColumnName.Length >= 4)
 							if (clmn.ColumnName.Substring(0, 4).Equals(GMD.N(8185)))
@@ -256,7 +257,7 @@ namespace A
 											U[clmn.ColumnName] = 0;
 
 					}
-					PI.L9903 = PI.L9972 = PI.L9971 = 0;
+					Netfile.L9903 = Netfile.L9972 = Netfile.L9971 = 0;
 					U.W = U.T = U.Z = 0;
 					SetValue(GMD.N(6093), GMD.N(6120), U.EI);
 					goto nested;
@@ -266,10 +267,10 @@ namespace A
 			double tt, t_;
 			try
 			{
-				PI.L9903 = PI.L9972 = PI.L9971 = 0;
+				Netfile.L9903 = Netfile.L9972 = Netfile.L9971 = 0;
 				// Counts dependants by age. Full-time students are counted first and skip the age
 				// brackets through continue, so none is counted twice.
-				foreach (System.Data.DataRow dr_ in O.DataCache.Dependant.Rows)
+				foreach (System.Data.DataRow dr_ in engMgr.DataCache.Dependant.Rows)
 				{
 					ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
 					if (dr_ == null) continue;
@@ -290,7 +291,7 @@ namespace A
 								if (dr.relat() || LAI(dr.relat))
 								{
 									U.T += 1;
-									PI.L9972 += pf;
+									Netfile.L9972 += pf;
 								}
 								continue;
 							}
@@ -301,13 +302,13 @@ namespace A
 					if (age <= 6)
 					{
 						U.Z += 1;
-						PI.L9903 += pf;
+						Netfile.L9903 += pf;
 					}
 					else if (age <= 16 && 6 < age || (17 >= age && !dr.IsinfirmNull() && dr.infirm.Equals(GMD.N(475)))) //part time student
 						if (dr.relat() || LAI(dr.relat))
 						{
 							U.W += 1;
-							PI.L9971 += pf;
+							Netfile.L9971 += pf;
 						}
 
 
@@ -325,7 +326,7 @@ namespace A
 
 
 
-			if (ProvSymbol.Equals(GMD.N(1214))) O.SetData(GMD.N(15733), GMD.N(16203), U.B);
+			if (ProvSymbol.Equals(GMD.N(1214))) engMgr.SetData(GMD.N(15733), GMD.N(16203), U.B);
 			if (Zero(U.M))
 			{
 				U.Z = 0;
@@ -349,9 +350,9 @@ namespace A
 			U.CI = t_;
 			// The lower-income side only subtracts the amount already taken by the other spouse
 			// when that spouse's return has one of the six flags set.
-			if (O.IsLinkedReturns && !mo)
+			if (engMgr.IsLinkedReturns && !mo)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row U_ = O.SpouseEngineMgr.TS.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
+				ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row U_ = engMgr.SpouseEngineMgr.DataCache.UserT778.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
 				if (IsChecked(U_, GMD.N(16124)) || IsChecked(U_, GMD.N(16129)) || IsChecked(U_, GMD.N(16134)) || IsChecked(U_, GMD.N(16139)) || IsChecked(U_, GMD.N(16144)) || IsChecked(U_, GMD.N(16149))) U.II = DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6120));
 				else U.II = 0;
 			}
@@ -383,7 +384,7 @@ namespace A
 			// U.ME and, when def is set, EMI(U.UI, U.V).
 			if (DblEqual(U.V, U.CI))
 			{
-				if (Nzero(GetValue(O.DataCache.UserSchedule11, GMD.N(3881))))
+				if (Nzero(GetValue(engMgr.DataCache.UserSchedule11, GMD.N(3881))))
 				{
 					U.GI = DolMultiply(U.P, 0.025);
 					U.XI = U.YI * U.GI;
@@ -419,20 +420,20 @@ namespace A
 			get
 			{
 				double t = 0;
-				ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row T = O.DataCache.UserT1Line130.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row;
+				ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row T = engMgr.DataCache.UserT1Line130.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row;
 				// Negative values in the optional income parts are ignored; only positive ones add
 				// to earned income.
-				t = II.Line101 + II.Line104 + GetMultiValue(O.DataCache.UserT4A, GMD.N(13663)) + T.L105_T + II.Line152;
-				if (II.Line135 > 0)
-					t += II.Line135;
-				if (II.Line137 > 0)
-					t += II.Line137;
-				if (II.Line139 > 0)
-					t += II.Line139;
-				if (II.Line141 > 0)
-					t += II.Line141;
-				if (II.Line143 > 0)
-					t += II.Line143;
+				t = userIncome.Line101 + userIncome.Line104 + GetMultiValue(engMgr.DataCache.UserT4A, GMD.N(13663)) + T.L105_T + userIncome.Line152;
+				if (userIncome.Line135 > 0)
+					t += userIncome.Line135;
+				if (userIncome.Line137 > 0)
+					t += userIncome.Line137;
+				if (userIncome.Line139 > 0)
+					t += userIncome.Line139;
+				if (userIncome.Line141 > 0)
+					t += userIncome.Line141;
+				if (userIncome.Line143 > 0)
+					t += userIncome.Line143;
 				return t;
 			}
 		}
@@ -442,10 +443,10 @@ namespace A
 			{
 				double t = 0;
 				// With no spouse return, the stored value CI.XI is used instead.
-				if (O.SpouseReturnId == -1 || NM == null)
-					return CI.SpouceNetIncome;
-				ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row T = NM.DataCache.UserT1Line130.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row;
-				ZenleRex.TaxEngine2018.TaxDataRep.UserIncomeRow R = NM.DataCache.UserIncome.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserIncomeRow;
+				if (engMgr.SpouseReturnId == -1 || NM == null)
+					return userInfo.SpouceNetIncome;
+				ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row T = NM.DataCache.UserT1Line130.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserT1Line130Row;
+				ZenleRex.TaxEngine2018.TaxDataRep.UserIncomeRow R = NM.DataCache.UserIncome.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserIncomeRow;
 				t = R.Line101 + R.Line104 + GetMultiValue(NM.DataCache.UserT4A, GMD.N(13663)) + T.L105_T + R.Line152;
 				if (R.Line135 > 0)
 					t += R.Line135;
@@ -465,68 +466,68 @@ namespace A
 		{
 			InitMarriedStatus();
 			if (!IsMaried)
-			{ PI.L5230_2 = PI.L5230_3 = PI.L5230_1 = CI.SpouceUCCB = CI.SpouceUCCR = 0; }
+			{ Netfile.L5230_2 = Netfile.L5230_3 = Netfile.L5230_1 = userInfo.SpouceUCCB = userInfo.SpouceUCCR = 0; }
 			// Half of each contribution. When only one half is positive, it is capped at PI.GE;
 			// otherwise the sum is capped. For example, d=500 and e=0 with GE=300 gives 300.
-			double d = PI.L5230_2 * 0.5;
-			double e = PI.L5230_3 * 0.5;
-			PI.L5230 = 0;
-			if (SSD.HI) PI.L490 = "";
-			else if (PI.IsL490Null() || (PI.L490).Length == 0) PI.L490 = GMD.N(475);
+			double d = Netfile.L5230_2 * 0.5;
+			double e = Netfile.L5230_3 * 0.5;
+			Netfile.L5230 = 0;
+			if (SSD.HI) Netfile.L490 = "";
+			else if (Netfile.IsL490Null() || (Netfile.L490).Length == 0) Netfile.L490 = GMD.N(475);
 
 			if (d <= 0 && e > 0)
 			{
-				if (e < PI.L5230_1)
-					PI.L5230 = e;
+				if (e < Netfile.L5230_1)
+					Netfile.L5230 = e;
 				else
-					PI.L5230 = PI.L5230_1;
+					Netfile.L5230 = Netfile.L5230_1;
 
 
 			}
 			else if (d > 0 && e <= 0)
 			{
-				if (d < PI.L5230_1)
-					PI.L5230 = d;
+				if (d < Netfile.L5230_1)
+					Netfile.L5230 = d;
 				else
-					PI.L5230 = PI.L5230_1;
+					Netfile.L5230 = Netfile.L5230_1;
 
 			}
-			else if (PI.L5230_1 <= (d + e))
-				PI.L5230 = PI.L5230_1;
+			else if (Netfile.L5230_1 <= (d + e))
+				Netfile.L5230 = Netfile.L5230_1;
 			else
-				PI.L5230 = d + e;
+				Netfile.L5230 = d + e;
 			// When both halves are negative, the last branch can produce a negative sum, so it is
 			// clamped here.
-			if (PI.L5230 < 0) PI.L5230 = 0;
+			if (Netfile.L5230 < 0) Netfile.L5230 = 0;
 			// The comparison truncates both values to int.
-			if ((int)PI.L9913 > (int)B.Line221)
-			{ PI.L9913 = 0; O.ReportError(TaxEngineSeverity.ERROR, MSGID.L9913); }
+			if ((int)Netfile.L9913 > (int)userNetIncome.Line221)
+			{ Netfile.L9913 = 0; engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.L9913); }
 
 
-			if (GetString(PI, GMD.N(16210)).Equals(GMD.N(995)))
-				PI.L5030 = 5;
+			if (GetString(Netfile, GMD.N(16210)).Equals(GMD.N(995)))
+				Netfile.L5030 = 5;
 			else
-				PI.L5030 = 0;
+				Netfile.L5030 = 0;
 			if (IsMaried)
-				if (GetString(PI, GMD.N(4133)).Equals(GMD.N(499)))
-					PI.L5529 = 1;
-				else PI.L5529 = 0;
-			else PI.L5529 = 0;
+				if (GetString(Netfile, GMD.N(4133)).Equals(GMD.N(499)))
+					Netfile.L5529 = 1;
+				else Netfile.L5529 = 0;
+			else Netfile.L5529 = 0;
 			if (IsMaried)
-				if (GetString(PI, GMD.N(15037)).Equals(GMD.N(499)))
-					PI.L5527 = 1;
-				else PI.L5527 = 0;
-			else PI.L5527 = 0;
+				if (GetString(Netfile, GMD.N(15037)).Equals(GMD.N(499)))
+					Netfile.L5527 = 1;
+				else Netfile.L5527 = 0;
+			else Netfile.L5527 = 0;
 			// HFI runs once when the flag turns on. When it turns off, SFI runs, L.UI is cleared
 			// and HFI runs again, so totals are rebuilt each time the state changes.
-			if (GetString(PI, GMD.N(1157)).Equals(GMD.N(499)))
+			if (GetString(Netfile, GMD.N(1157)).Equals(GMD.N(499)))
 			{
-				if (PI.L5522 == 0) HFI();
-				PI.L5522 = 1;
+				if (Netfile.L5522 == 0) HFI();
+				Netfile.L5522 = 1;
 				return;
 			}
-			if (PI.L5522 == 1) { SFI(); L.Line303 = 0; HFI(); }
-			PI.L5522 = 0;
+			if (Netfile.L5522 == 1) { SFI(); userFederalTax.Line303 = 0; HFI(); }
+			Netfile.L5522 = 0;
 		}
 
 		private void NHI()
@@ -537,17 +538,17 @@ namespace A
 
 		protected virtual void CCI()
 		{
-			B.CI = 0d;
-			for (int i = 0; i < O.DataCache.T1M.Rows.Count; i++)
-				B.CI += CCI(i);
-			ZRI(false);
+			userNetIncome.CI = 0d;
+			for (int i = 0; i < engMgr.DataCache.T1M.Rows.Count; i++)
+				userNetIncome.CI += CCI(i);
+			ProcessFederalTax(false);
 		}
 		private double CCI(int i)
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.T1MRow W = O.DataCache.T1M.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.T1MRow;
+			ZenleRex.TaxEngine2018.TaxDataRep.T1MRow W = engMgr.DataCache.T1M.Rows[i] as ZenleRex.TaxEngine2018.TaxDataRep.T1MRow;
 			if (W == null) return 0;
-			W.S = CI.FirstName;
-			W.M = CI.LastName;
+			W.S = userInfo.FirstName;
+			W.M = userInfo.LastName;
 			W.MI = Sub(W.EI, W.NI);
 			// When W.MI is below 40, the row contributes nothing and its amounts are cleared.
 			if (W.MI < 40)
@@ -555,7 +556,7 @@ namespace A
 			double R = 0;
 			// Adds up the fifteen numbered columns that share the prefix.
 			for (int t = 1; t <= 15; t++)
-				R += GetValue(O.DataCache.T1M, GMD.N(8185) + t.ToString(), i);
+				R += GetValue(engMgr.DataCache.T1M, GMD.N(8185) + t.ToString(), i);
 			W.ZE = R;
 			W.FE = Sub(W.ZE, W.RE);
 			W.AE = W.FE;
@@ -567,7 +568,7 @@ namespace A
 
 		private void SHI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.T5004Row U = O.DataCache.T5004.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T5004Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.T5004Row U = engMgr.DataCache.T5004.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T5004Row;
 			if (U == null) return;
 			U.N = XS;
 			U.RE = U.PI + U.BI + U.JI + U.UI + U.QI + U.VI + U.GI + U.XI + U.YI;
@@ -594,7 +595,7 @@ namespace A
 		private bool OAI(string dependantId, out int age)
 		{
 			age = 0;
-			foreach (DataRow dr_ in O.DataCache.Dependant.Rows)
+			foreach (DataRow dr_ in engMgr.DataCache.Dependant.Rows)
 			{
 				ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
 				// Returns on the first matching id. The age stays 0 when the date is not 8
@@ -670,7 +671,7 @@ namespace A
 		}
 		protected int RFI(string dependantId)
 		{
-			foreach (DataRow dr_ in O.DataCache.Dependant.Rows)
+			foreach (DataRow dr_ in engMgr.DataCache.Dependant.Rows)
 			{
 				ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
 				if (dr.IsfnameNull())
@@ -704,7 +705,7 @@ namespace A
 
 			bool AO = ProvSymbol.Equals(GMD.N(1214));
 			int i = 0;
-			foreach (DataRow dr_ in O.DataCache.DependExp.Rows)
+			foreach (DataRow dr_ in engMgr.DataCache.DependExp.Rows)
 			{
 				ZenleRex.TaxEngine2018.TaxDataRep.DependExpRow dr = dr_ as ZenleRex.TaxEngine2018.TaxDataRep.DependExpRow;
 				if (dr == null) continue;
@@ -738,7 +739,7 @@ namespace A
 					W = S;
 			}
 			if (AO)
-				O.SetData(GMD.N(15733), GMD.N(15742), S - W);
+				engMgr.SetData(GMD.N(15733), GMD.N(15742), S - W);
 
 			return useSecondAmount ? S : R;
 		}

@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
@@ -14,7 +15,7 @@ namespace A
         /// </summary>
         private void MHI()
         {
-            DataTable table = O.FindTable(GMD.N(4739));
+            DataTable table = engMgr.FindTable(GMD.N(4739));
             if (table == null)
                 return;
             // Each row has its own try, so a row whose month cell cannot be converted is skipped
@@ -26,12 +27,12 @@ namespace A
                     if (Convert.ToInt32(table.Rows[row][GMD.N(4361)]) > 12)
                     {
                         table.Rows[row][GMD.N(4361)] = 0;
-                        O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16225));
+                        engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16225));
                     }
                     if (Convert.ToInt32(table.Rows[row][GMD.N(4769)]) > 12)
                     {
                         table.Rows[row][GMD.N(4769)] = 0;
-                        O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16225));
+                        engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(16225));
                     }
                 }
                 catch (Exception)
@@ -42,7 +43,7 @@ namespace A
 
         private void KHI()
         {
-            BIS slip = O.GetProcessor(GMD.N(146), 18);
+            TaxFormProcessor slip = engMgr.GetProcessor(GMD.N(146), 18);
             if (slip != null)
             {
                 string text = slip.ProcessForm();
@@ -53,7 +54,7 @@ namespace A
         {
             if (columnName.Equals(GMD.N(4268)))
             {
-                BIS slip = O.GetProcessor(GMD.N(146), 6);
+                TaxFormProcessor slip = engMgr.GetProcessor(GMD.N(146), 6);
                 if (slip != null)
                 {
                     string text = slip.ProcessForm();
@@ -62,7 +63,7 @@ namespace A
             }
             else if (columnName.Equals(GMD.N(16230)))
             {
-                BIS slip = O.GetProcessor(GMD.N(146), 0);
+                TaxFormProcessor slip = engMgr.GetProcessor(GMD.N(146), 0);
                 if (slip != null)
                 {
                     string text = slip.ProcessForm();
@@ -71,7 +72,7 @@ namespace A
             }
             else if (columnName.Equals(GMD.N(16243)))
             {
-                BIS slip = O.GetProcessor(GMD.N(146), 12);
+                TaxFormProcessor slip = engMgr.GetProcessor(GMD.N(146), 12);
                 if (slip != null)
                 {
                     string text = slip.ProcessForm();
@@ -80,26 +81,26 @@ namespace A
             }
             else if (columnName.Equals(GMD.N(16258)))
             {
-                if (GetMultiValue(O.DataCache.UserT4A, GMD.N(4268)) > 0d)
+                if (GetMultiValue(engMgr.DataCache.UserT4A, GMD.N(4268)) > 0d)
                 {
-                    BIS slip = O.GetProcessor(GMD.N(146), 6);
+                    TaxFormProcessor slip = engMgr.GetProcessor(GMD.N(146), 6);
                     if (slip != null)
                     {
                         string text = slip.ProcessForm();
                     }
                 }
-                if (GetMultiValue(O.DataCache.UserT4A, GMD.N(16230)) > 0d ||
+                if (GetMultiValue(engMgr.DataCache.UserT4A, GMD.N(16230)) > 0d ||
                     GetMultiValue(GMD.N(4396), GMD.N(3330)) > 0d)
                 {
-                    BIS slip = O.GetProcessor(GMD.N(146), 0);
+                    TaxFormProcessor slip = engMgr.GetProcessor(GMD.N(146), 0);
                     if (slip != null)
                     {
                         string text = slip.ProcessForm();
                     }
                 }
-                if (GetMultiValue(O.DataCache.UserT4A, GMD.N(16243)) > 0d)
+                if (GetMultiValue(engMgr.DataCache.UserT4A, GMD.N(16243)) > 0d)
                 {
-                    BIS slip = O.GetProcessor(GMD.N(146), 12);
+                    TaxFormProcessor slip = engMgr.GetProcessor(GMD.N(146), 12);
                     if (slip != null)
                     {
                         string text = slip.ProcessForm();
@@ -112,7 +113,7 @@ namespace A
         {
             // Returns early when the form row is not of the expected type or SSD.D is missing, so
             // none of the amounts below are written then.
-            ZenleRex.TaxEngine2018.TaxDataRep.RC71Row form = O.DataCache.RC71.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.RC71Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.RC71Row form = engMgr.DataCache.RC71.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.RC71Row;
             if (form == null || SSD.D == null)
                 return;
             form.S = SSD.D.P;
@@ -121,8 +122,8 @@ namespace A
             // run.
             try
             {
-                form.K = CI.IsONull() ? "" : CI.O;
-                form.D = CI.City + GMD.N(224) + CI.ProvTerr + GMD.N(362) + CI.PostalCode.Substring(0, 3) + GMD.N(224) + CI.PostalCode.Substring(3, 3);
+                form.K = userInfo.IsONull() ? "" : userInfo.O;
+                form.D = userInfo.City + GMD.N(224) + userInfo.ProvTerr + GMD.N(362) + userInfo.PostalCode.Substring(0, 3) + GMD.N(224) + userInfo.PostalCode.Substring(3, 3);
             }
             catch (Exception)
             {
@@ -130,7 +131,7 @@ namespace A
 
             // Worked example: income 200 gives A = 170 and W = 0 when EMI floors at zero, so O =
             // 170. Income 400 gives A = 255 and W = 100 * 0.95 = 95, so O = 350.
-            double income = Q.Line484;
+            double income = userTaxResult.Line484;
             // The first part covers income up to 300 at 85%, and 300 * 0.85 = 255. So A runs on
             // without a jump at the 300 boundary.
             if (income < 300d)
@@ -150,7 +151,7 @@ namespace A
             // O, never lowered, and it is left alone while O.FS is set.
             if (IsChecked(form, GMD.N(16265)))
             {
-                if (form.P < form.O && !O.Loading)
+                if (form.P < form.O && !engMgr.Loading)
                 {
                     form.P = form.O;
                 }
@@ -173,33 +174,33 @@ namespace A
 
         private void RHI()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.RC72Row form = O.DataCache.RC72.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.RC72Row;
-            form.S = Sub(form.N, Q.Line484);
+            ZenleRex.TaxEngine2018.TaxDataRep.RC72Row form = engMgr.DataCache.RC72.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.RC72Row;
+            form.S = Sub(form.N, userTaxResult.Line484);
             form.K = Sub(form.S, form.M);
         }
 
         private void FHI()
         {
-            (O.DataCache.T1ADJ.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1ADJRow).M = CI.LastName + GMD.N(224) + CI.FirstName;
+            (engMgr.DataCache.T1ADJ.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1ADJRow).M = userInfo.LastName + GMD.N(224) + userInfo.FirstName;
 
             // The enumerator is walked by hand and disposed in the finally block, just as a
-            // foreach would do. Rows that are not of type KXM are skipped.
-            IEnumerator rows = O.DataCache.T1ADJ_C.Rows.GetEnumerator();
+            // foreach would do. Rows that are not of type T1ADJ_CRow are skipped.
+            IEnumerator rows = engMgr.DataCache.T1ADJ_C.Rows.GetEnumerator();
             try
             {
                 while (rows.MoveNext())
                 {
-                    ZenleRex.TaxEngine2018.TaxDataRep.KXM adjustment = rows.Current as ZenleRex.TaxEngine2018.TaxDataRep.KXM;
+                    ZenleRex.TaxEngine2018.TaxDataRep.T1ADJ_CRow adjustment = rows.Current as ZenleRex.TaxEngine2018.TaxDataRep.T1ADJ_CRow;
                     if (adjustment == null)
                         continue;
 
                     // R is K plus Z or K minus Z depending on the code in D. R is left as it is
                     // when CI() is true or D matches neither code.
-                    if (!adjustment.CI() && adjustment.D.Equals(GMD.N(16286)))
+                    if (!adjustment.IsDNull() && adjustment.D.Equals(GMD.N(16286)))
                     {
                         adjustment.R = adjustment.K + adjustment.Z;
                     }
-                    else if (!adjustment.CI())
+                    else if (!adjustment.IsDNull())
                     {
                         if (adjustment.D.Equals(GMD.N(327)))
                             adjustment.R = adjustment.K - adjustment.Z;
@@ -238,7 +239,7 @@ namespace A
             // passed over.
             if (ProvSymbol.Equals(GMD.N(903)))
             {
-                string code = GetString(CI, GMD.N(943));
+                string code = GetString(userInfo, GMD.N(943));
                 if (code.Length != 0)
                 {
                     if (code == GMD.N(6907) || code == GMD.N(6918) || code == GMD.N(6929) ||
@@ -248,62 +249,62 @@ namespace A
                     {
                         // The edit to UE is skipped when the change came from column 930 itself.
                         if (!columnName.Equals(GMD.N(930)))
-                            CI.UE = GMD.N(499);
+                            userInfo.UE = GMD.N(499);
                     }
                     else
                     {
-                        CI.JE = "";
-                        O.ReportError(TaxEngineSeverity.ERROR, MSGID.InvalidFirstNatID);
+                        userInfo.JE = "";
+                        engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.InvalidFirstNatID);
                     }
                 }
-                O.RefreshTable(GMD.N(16289));
+                engMgr.RefreshTable(GMD.N(16289));
             }
 
-            CI.M = CI.FirstName + GMD.N(224) + GetString(CI, GMD.N(16298));
-            if (CI.IsLNull())
-                CI.L = "";
-            if (CI.IsStreetNameNull())
-                CI.StreetName = "";
+            userInfo.M = userInfo.FirstName + GMD.N(224) + GetString(userInfo, GMD.N(16298));
+            if (userInfo.IsLNull())
+                userInfo.L = "";
+            if (userInfo.IsStreetNameNull())
+                userInfo.StreetName = "";
 
             address = "";
-            if (!CI.IsAptNumbNull())
+            if (!userInfo.IsAptNumbNull())
             {
-                if (CI.AptNumb.Length > 0)
-                    address = address + CI.AptNumb + GMD.N(327);
+                if (userInfo.AptNumb.Length > 0)
+                    address = address + userInfo.AptNumb + GMD.N(327);
             }
-            if (!CI.IsStreetNumbNull())
+            if (!userInfo.IsStreetNumbNull())
             {
-                if (CI.StreetNumb.Length > 0)
-                    address = address + CI.StreetNumb + GMD.N(224);
+                if (userInfo.StreetNumb.Length > 0)
+                    address = address + userInfo.StreetNumb + GMD.N(224);
             }
-            address += CI.StreetName;
-            CI.L = address;
-            if (!CI.IsCareOfNull())
+            address += userInfo.StreetName;
+            userInfo.L = address;
+            if (!userInfo.IsCareOfNull())
             {
-                if (CI.CareOf.Length != 0)
-                    address = GMD.N(16313) + CI.CareOf + GMD.N(224) + address;
+                if (userInfo.CareOf.Length != 0)
+                    address = GMD.N(16313) + userInfo.CareOf + GMD.N(224) + address;
             }
-            CI.O = address.Trim();
-            if (!CI.IsCityNull())
+            userInfo.O = address.Trim();
+            if (!userInfo.IsCityNull())
             {
-                if (CI.City.Length != 0)
-                    address = address + GMD.N(224) + CI.City;
+                if (userInfo.City.Length != 0)
+                    address = address + GMD.N(224) + userInfo.City;
             }
-            if (!CI.IsProvTerrNull())
+            if (!userInfo.IsProvTerrNull())
             {
-                if (CI.ProvTerr.Length != 0)
-                    address = address + GMD.N(224) + CI.ProvTerr;
+                if (userInfo.ProvTerr.Length != 0)
+                    address = address + GMD.N(224) + userInfo.ProvTerr;
             }
-            CI.FullAddress = address;
+            userInfo.FullAddress = address;
 
             if (ProvSymbol.Equals(GMD.N(1214)))
             {
-                string line = CI.StreetName;
-                if (!CI.IsRRNull())
+                string line = userInfo.StreetName;
+                if (!userInfo.IsRRNull())
                 {
-                    if (CI.PoBox.Length != 0)
+                    if (userInfo.PoBox.Length != 0)
                     {
-                        string unit = KKI(CI.PoBox);
+                        string unit = MakeValidAddress(userInfo.PoBox);
                         if (!unit.ToUpper().Contains(GMD.N(542)) &&
                             !unit.ToUpper().Contains(GMD.N(549)) &&
                             !unit.ToUpper().Contains(GMD.N(7231)))
@@ -318,25 +319,25 @@ namespace A
                 }
                 // The separator is left out when the line is still empty, so the line never starts
                 // with one.
-                if (!CI.IsRRNull() && CI.RR.Length != 0)
+                if (!userInfo.IsRRNull() && userInfo.RR.Length != 0)
                 {
                     string separator = GMD.N(362);
                     if (line.Length == 0)
                         separator = "";
-                    line = line + separator + CI.RR;
+                    line = line + separator + userInfo.RR;
                 }
-                O.SetData(GMD.N(5944), GMD.N(16322), line);
+                engMgr.SetData(GMD.N(5944), GMD.N(16322), line);
             }
 
-            if (O.IsLinkedReturns)
+            if (engMgr.IsLinkedReturns)
             {
                 if (DZI != null)
                 {
                     if (DZI.DataCache != null)
                     {
-                        if (!CI.IsZENull())
+                        if (!userInfo.IsZENull())
                         {
-                            if (CI.ZE.Equals(GMD.N(12614)))
+                            if (userInfo.ZE.Equals(GMD.N(12614)))
                             {
                                 if (DZI.GetString(DZI.DataCache.UserInfo, GMD.N(12677)).Equals(GMD.N(12614)))
                                     DZI.SetData(GMD.N(913), GMD.N(12677), GMD.N(16335));
@@ -346,38 +347,38 @@ namespace A
                         // When both amounts are set, P is zeroed under a temporary O.YS = true and
                         // the earlier flag is then put back. The error is raised whether or not P
                         // was changed.
-                        if (Nzero(II.Line117))
+                        if (Nzero(userIncome.Line117))
                         {
-                            if (Nzero(CI.SpouceUCCB))
+                            if (Nzero(userInfo.SpouceUCCB))
                             {
-                                bool saved = O.EnableInMemDbNotification;
-                                O.EnableInMemDbNotification = true;
-                                if (!DblEqual(II.Line117, 0d))
-                                    II.Line117 = 0d;
-                                O.EnableInMemDbNotification = saved;
-                                O.ReportError(TaxEngineSeverity.ERROR, MSGID.UCCBError);
+                                bool saved = engMgr.EnableInMemDbNotification;
+                                engMgr.EnableInMemDbNotification = true;
+                                if (!DblEqual(userIncome.Line117, 0d))
+                                    userIncome.Line117 = 0d;
+                                engMgr.EnableInMemDbNotification = saved;
+                                engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.UCCBError);
                             }
                         }
-                        DZI.SetData(DZI.DataCache.UserIncome, GMD.N(13856), CI.SpouceUCCB);
+                        DZI.SetData(DZI.DataCache.UserIncome, GMD.N(13856), userInfo.SpouceUCCB);
                     }
                 }
             }
 
-            if (columnName.Equals(O.DataCache.UserInfo.SpouceNetIncomeColumn.ColumnName) ||
-                columnName.Equals(O.DataCache.UserInfo.SpouceUCCBColumn.ColumnName) ||
-                columnName.Equals(O.DataCache.UserInfo.SpouceUCCRColumn.ColumnName) ||
-                columnName.Equals(O.DataCache.UserInfo.SpouceRDSPIColumn.ColumnName) ||
-                columnName.Equals(O.DataCache.UserInfo.SpouceRDSPRColumn.ColumnName) ||
+            if (columnName.Equals(engMgr.DataCache.UserInfo.SpouceNetIncomeColumn.ColumnName) ||
+                columnName.Equals(engMgr.DataCache.UserInfo.SpouceUCCBColumn.ColumnName) ||
+                columnName.Equals(engMgr.DataCache.UserInfo.SpouceUCCRColumn.ColumnName) ||
+                columnName.Equals(engMgr.DataCache.UserInfo.SpouceRDSPIColumn.ColumnName) ||
+                columnName.Equals(engMgr.DataCache.UserInfo.SpouceRDSPRColumn.ColumnName) ||
                 columnName.Equals(GMD.N(8220)) ||
                 columnName.Equals(GMD.N(3238)))
             {
                 ProcessIncome();
             }
 
-            if (!CI.IsKENull())
+            if (!userInfo.IsKENull())
             {
-                if (!CI.KE.Equals(GMD.N(816)))
-                    CI.DE = "";
+                if (!userInfo.KE.Equals(GMD.N(816)))
+                    userInfo.DE = "";
             }
 
             if (SSD.WI != 0)
@@ -387,26 +388,26 @@ namespace A
             // set.
             if (!IsMaried)
             {
-                if (Nzero(CI.SpouceUCCB) || Nzero(CI.SpouceUCCR))
+                if (Nzero(userInfo.SpouceUCCB) || Nzero(userInfo.SpouceUCCR))
                 {
-                    CI.SpouceUCCB = 0d;
-                    CI.SpouceUCCR = 0d;
+                    userInfo.SpouceUCCB = 0d;
+                    userInfo.SpouceUCCR = 0d;
                 }
             }
 
             // A 10-character value is split 3 + 3 + 4, for example "1234567890" gives "123", "456"
             // and "7890". DI is tried first and ZI is the fallback.
-            if (!CI.IsPhoneHomeNull() && CI.PhoneHome.Length == 10)
+            if (!userInfo.IsPhoneHomeNull() && userInfo.PhoneHome.Length == 10)
             {
-                Q.GI = CI.PhoneHome.Substring(0, 3);
-                Q.XI = CI.PhoneHome.Substring(3, 3);
-                Q.YI = CI.PhoneHome.Substring(6, 4);
+                userTaxResult.GI = userInfo.PhoneHome.Substring(0, 3);
+                userTaxResult.XI = userInfo.PhoneHome.Substring(3, 3);
+                userTaxResult.YI = userInfo.PhoneHome.Substring(6, 4);
             }
-            else if (!CI.IsPhoneWorkNull() && CI.PhoneWork.Length == 10)
+            else if (!userInfo.IsPhoneWorkNull() && userInfo.PhoneWork.Length == 10)
             {
-                Q.GI = CI.PhoneWork.Substring(0, 3);
-                Q.XI = CI.PhoneWork.Substring(3, 3);
-                Q.YI = CI.PhoneWork.Substring(6, 4);
+                userTaxResult.GI = userInfo.PhoneWork.Substring(0, 3);
+                userTaxResult.XI = userInfo.PhoneWork.Substring(3, 3);
+                userTaxResult.YI = userInfo.PhoneWork.Substring(6, 4);
             }
 
             if (columnName.Equals(GMD.N(12677)))
@@ -415,7 +416,7 @@ namespace A
 
         private void AHI()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.T1135Row form = O.DataCache.T1135.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T1135Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T1135Row form = engMgr.DataCache.T1135.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1135Row;
             // In these three WK states the form is not totalled at all.
             if (WK.Equals(GMD.N(6386)) || WK.Equals(GMD.N(16346)) || WK.Equals(GMD.N(16363)))
                 return;
@@ -430,7 +431,7 @@ namespace A
 
             double first = 0d;
             double second = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT1Row row in O.DataCache.T1135_AT1.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT1Row row in engMgr.DataCache.T1135_AT1.Rows)
             {
                 if (!row.IsCol2Null())
                     first += row.Col2;
@@ -449,7 +450,7 @@ namespace A
             first = 0d;
             second = 0d;
             double third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT2Row row in O.DataCache.T1135_AT2.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT2Row row in engMgr.DataCache.T1135_AT2.Rows)
             {
                 if (!row.IsCol2Null())
                     first += row.Col2;
@@ -466,7 +467,7 @@ namespace A
             first = 0d;
             second = 0d;
             third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT3Row row in O.DataCache.T1135_AT3.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT3Row row in engMgr.DataCache.T1135_AT3.Rows)
             {
                 if (!row.IsCol2Null())
                     first += row.Col2;
@@ -484,7 +485,7 @@ namespace A
             second = 0d;
             third = 0d;
             double fourth = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT4Row row in O.DataCache.T1135_AT4.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT4Row row in engMgr.DataCache.T1135_AT4.Rows)
             {
                 if (!row.IsCol2Null())
                     first += row.Col2;
@@ -504,7 +505,7 @@ namespace A
             first = 0d;
             second = 0d;
             third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT5Row row in O.DataCache.T1135_AT5.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT5Row row in engMgr.DataCache.T1135_AT5.Rows)
             {
                 if (!row.IsCol2Null())
                     first += row.Col2;
@@ -521,7 +522,7 @@ namespace A
             first = 0d;
             second = 0d;
             third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT6Row row in O.DataCache.T1135_AT6.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT6Row row in engMgr.DataCache.T1135_AT6.Rows)
             {
                 if (!row.IsCol2Null())
                     first += row.Col2;
@@ -538,7 +539,7 @@ namespace A
             first = 0d;
             second = 0d;
             third = 0d;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT7Row row in O.DataCache.T1135_AT7.Rows)
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.T1135_AT7Row row in engMgr.DataCache.T1135_AT7.Rows)
             {
                 if (!row.IsCol2Null())
                     first += row.Col2;
@@ -561,20 +562,20 @@ namespace A
                 FK = new StringCollection();
                 FK.AddRange(RK);
             }
-            if (TaxApplication.CurrentEngineManager.PS.Length != 0)
+            if (TaxApplication.CurrentEngineManager.EntryTableName.Length != 0)
             {
-                if (FK.Contains(TaxApplication.CurrentEngineManager.PS))
+                if (FK.Contains(TaxApplication.CurrentEngineManager.EntryTableName))
                 {
                     // A negative value of a listed field is forced to zero.
-                    if (GetValue(TaxApplication.CurrentEngineManager.PS, TaxApplication.CurrentEngineManager.OS, TaxApplication.CurrentEngineManager.BS) < 0d)
-                        SetValue(TaxApplication.CurrentEngineManager.PS, TaxApplication.CurrentEngineManager.OS, TaxApplication.CurrentEngineManager.BS, 0d);
+                    if (GetValue(TaxApplication.CurrentEngineManager.EntryTableName, TaxApplication.CurrentEngineManager.EntryColumnName, TaxApplication.CurrentEngineManager.BS) < 0d)
+                        SetValue(TaxApplication.CurrentEngineManager.EntryTableName, TaxApplication.CurrentEngineManager.EntryColumnName, TaxApplication.CurrentEngineManager.BS, 0d);
                 }
             }
         }
 
         private void WHI()
         {
-            OHI(O, ProvSymbol);
+            OHI(engMgr, ProvSymbol);
         }
 
         public static void OHI(TaxEngineManager data, string mode)
@@ -632,7 +633,7 @@ namespace A
 
         private void PHI()
         {
-            ZenleRex.TaxEngine2018.TaxDataRep.T183Row form = O.DataCache.T183.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.T183Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.T183Row form = engMgr.DataCache.T183.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T183Row;
             // A missing or empty W is replaced by the default.
             if (form.IsWNull() || form.W.Length == 0)
                 form.W = TaxEngineManager.TAX_YEARST;
@@ -651,9 +652,9 @@ namespace A
             {
                 if (form.II.Equals(GMD.N(995)))
                 {
-                    if (!CI.IsEmailNull())
+                    if (!userInfo.IsEmailNull())
                     {
-                        form.V = CI.Email;
+                        form.V = userInfo.Email;
                         return;
                     }
                 }

@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Resources;
 using System.Xml.Serialization;
 using System.Xml.Schema;
@@ -57,40 +58,40 @@ namespace A
 			C.DisableNotification = true;
 			try
 			{
-				base.O = C;
+				base.engMgr = C;
 				this.RZI();
 				// Handlers are attached here and never detached in this class, so this instance
 				// stays reachable from the shared TaxEngineManager and the static SSD.MI event for as long as
 				// those live.
-				base.O.II += this.ZZI;
+				base.engMgr.II += this.ZZI;
 				this.DM = new TaxEngineManager.ZSD(this.THI);
 				this.KM = new SSD.NSD(this.QHI);
 				this.ZM = new TaxEngineManager.FSD(this.VHI);
 				this.RM = new TaxEngineManager.TSD(this.BHI);
 				this.FM = new TaxEngineManager.ASD(this.LHI);
 				this.TM = new TaxEngineManager.WSD(this.GHI);
-				base.O.V += this.RM;
-				base.O.CI += this.FM;
-				base.O.B += this.DM;
+				base.engMgr.V += this.RM;
+				base.engMgr.CI += this.FM;
+				base.engMgr.B += this.DM;
 				SSD.MI += this.KM;
-				base.O.Q += this.ZM;
-				base.O.EI += this.TM;
+				base.engMgr.Q += this.ZM;
+				base.engMgr.EI += this.TM;
 				this.VS = E;
 				// Z is cleared for every ProvSymbol value except one, so Z only survives construction for
 				// that one value.
 				if (!base.ProvSymbol.Equals(GMD.N(903)))
 				{
-					base.Q.Z = 0.0;
+					base.userTaxResult.Z = 0.0;
 				}
 				this.XS = Convert.ToString(TaxEngineManager.TAX_YEAR);
 				this.YS = base.ProvSymbol.Equals(GMD.N(1214));
-				this.BI.Line235_16 = LIS.CS;
-				this.BI.Line316_1 = LIS.TS;
-				this.BI.Line316_3 = LIS.AS;
-				this.BI.Line452_12 = LIS.PS;
-				base.O.SetData(GMD.N(1971), GMD.N(17122), GMD.N(499));
-				base.O.SetData(GMD.N(1971), GMD.N(17135), TaxEngineManager.TAX_YEARST + GMD.N(17144));
-				base.O.SetData(GMD.N(1971), GMD.N(17153), TaxEngineManager.TAX_YEARST + GMD.N(17158));
+				this.FWS.Line235_16 = LIS.CS;
+				this.FWS.Line316_1 = LIS.TS;
+				this.FWS.Line316_3 = LIS.AS;
+				this.FWS.Line452_12 = LIS.PS;
+				base.engMgr.SetData(GMD.N(1971), GMD.N(17122), GMD.N(499));
+				base.engMgr.SetData(GMD.N(1971), GMD.N(17135), TaxEngineManager.TAX_YEARST + GMD.N(17144));
+				base.engMgr.SetData(GMD.N(1971), GMD.N(17153), TaxEngineManager.TAX_YEARST + GMD.N(17158));
 			}
 			finally
 			{
@@ -102,18 +103,18 @@ namespace A
 		{
 			ProfileIncY1Row firstProfile = null;
 			ProfileIncY1Row secondProfile = null;
-			SummeryRow summary = base.O.DataCache.Summery.Rows[this.P] as SummeryRow;
+			SummeryRow summary = base.engMgr.DataCache.Summery.Rows[this.rowId] as SummeryRow;
 			if (summary == null)
 			{
 				return;
 			}
-			if (base.O.DataCache.ProfileIncY1.Rows != null && base.O.DataCache.ProfileIncY1.Rows.Count >= 1)
+			if (base.engMgr.DataCache.ProfileIncY1.Rows != null && base.engMgr.DataCache.ProfileIncY1.Rows.Count >= 1)
 			{
-				firstProfile = (base.O.DataCache.ProfileIncY1.Rows[0] as ProfileIncY1Row);
+				firstProfile = (base.engMgr.DataCache.ProfileIncY1.Rows[0] as ProfileIncY1Row);
 			}
-			if (base.O.DataCache.ProfileIncY1.Rows != null && base.O.DataCache.ProfileIncY1.Rows.Count >= 2)
+			if (base.engMgr.DataCache.ProfileIncY1.Rows != null && base.engMgr.DataCache.ProfileIncY1.Rows.Count >= 2)
 			{
-				secondProfile = (base.O.DataCache.ProfileIncY1.Rows[1] as ProfileIncY1Row);
+				secondProfile = (base.engMgr.DataCache.ProfileIncY1.Rows[1] as ProfileIncY1Row);
 			}
 			if (firstProfile != null)
 			{
@@ -131,12 +132,12 @@ namespace A
 			{
 				secondProfile.HI = secondProfile.ZI + secondProfile.RI + secondProfile.FI;
 			}
-			bool linked = base.O.IsLinkedReturns;
+			bool linked = base.engMgr.IsLinkedReturns;
 			int childCount = 0;
 			int childrenUnder17 = 0;
 			int childrenUnder5 = 0;
 			int flaggedChildren = 0;
-			foreach (object row in base.O.DataCache.Dependant.Rows)
+			foreach (object row in base.engMgr.DataCache.Dependant.Rows)
 			{
 				DependantRow dependant = row as DependantRow;
 				// A dependant counts only when TE() is false and M is exactly 8 characters. The
@@ -172,9 +173,9 @@ namespace A
 			// Only one GST credit form is filled, and the chosen path clears the other two. With
 			// no children QDI fills GSTC2, with children VDI fills GSTC3, and the DMI/PI branch
 			// uses UDI for GSTC1. When the outer condition fails, PDI clears all three.
-			if (this.UserAge() >= 18 && !base.CI.IsZENull() && base.CI.ZE.Equals(GMD.N(12614)))
+			if (this.UserAge() >= 18 && !base.userInfo.IsZENull() && base.userInfo.ZE.Equals(GMD.N(12614)))
 			{
-				if (!this.IsMariedNo5522 || (!base.PI.IsL5527_1Null() && base.PI.L5527_1.StartsWith(GMD.N(995))))
+				if (!this.IsMariedNo5522 || (!base.Netfile.IsL5527_1Null() && base.Netfile.L5527_1.StartsWith(GMD.N(995))))
 				{
 					if (childCount == 0)
 					{
@@ -198,7 +199,7 @@ namespace A
 			// copied from DZI's summary. IZI does not run in that case.
 			if (linked && this.CTI)
 			{
-				CCBRow benefit = base.O.DataCache.CCB.Rows[this.P] as CCBRow;
+				CCBRow benefit = base.engMgr.DataCache.CCB.Rows[this.rowId] as CCBRow;
 				benefit.T = 0.0;
 				benefit.W = 0.0;
 				benefit.O = 0.0;
@@ -228,22 +229,22 @@ namespace A
 					summary.CI = (summary.Z + summary.P + summary.L + summary.Q) / 12.0;
 				}
 			}
-			summary.N = base.CI.FirstName;
+			summary.N = base.userInfo.FirstName;
 			// This guards the division. When V.AI is zero or negative, IE is set to 0 instead of
 			// dividing by it.
-			if (this.V.Line260 > 0.0)
+			if (this.userTaxableIncome.Line260 > 0.0)
 			{
-				base.Q.IE = base.Q.Line435 / this.V.Line260 * 100.0;
+				base.userTaxResult.IE = base.userTaxResult.Line435 / this.userTaxableIncome.Line260 * 100.0;
 			}
 			else
 			{
-				base.Q.IE = 0.0;
+				base.userTaxResult.IE = 0.0;
 			}
-			base.Q.CE = this.PX(this.V.Line260);
+			base.userTaxResult.CE = this.PX(this.userTaxableIncome.Line260);
 			if (linked)
 			{
-				TaxEngineManager other = base.O.SpouseEngineMgr;
-				summary.S = base.CI.SpouseFirstName;
+				TaxEngineManager other = base.engMgr.SpouseEngineMgr;
+				summary.S = base.userInfo.SpouseFirstName;
 				summary.TI = other.GetValue(other.DataCache.UserTaxResult, GMD.N(12647));
 				summary.AI = other.GetValue(other.DataCache.UserTaxResult, GMD.N(12662));
 				summary.K = other.GetString(other.DataCache.UserInfo, GMD.N(12677));
@@ -321,8 +322,8 @@ namespace A
 
 		private void ODI()
 		{
-			RRSPLimitRow limit = base.O.DataCache.RRSPLimit.Rows[this.P] as RRSPLimitRow;
-			UserSchedule7Row schedule7 = base.O.DataCache.UserSchedule7.Rows[this.P] as UserSchedule7Row;
+			RRSPLimitRow limit = base.engMgr.DataCache.RRSPLimit.Rows[this.rowId] as RRSPLimitRow;
+			UserSchedule7Row schedule7 = base.engMgr.DataCache.UserSchedule7.Rows[this.rowId] as UserSchedule7Row;
 			// The check is strictly greater than 70, so a filer aged exactly 70 still gets the
 			// full calculation.
 			if (this.UserAge() > 70)
@@ -330,71 +331,71 @@ namespace A
 				this.WDI(limit);
 				return;
 			}
-			limit.P = this.II.Line101 + this.II.Line104;
+			limit.P = this.userIncome.Line101 + this.userIncome.Line104;
 			limit.MI = (limit.V = limit.B + limit.L3 + limit.U + limit.L5);
-			limit.CI = (double)this.B.Line212;
-			limit.II = (double)this.B.Line229;
+			limit.CI = (double)this.userNetIncome.Line212;
+			limit.II = (double)this.userNetIncome.Line229;
 			limit.EI = limit.V + limit.CI + limit.II;
 			limit.NI = this.Sub(limit.P, limit.EI);
 			limit.KI = (limit.AI = 0.0);
 			// In each of these pairs, a positive value is added to KI and a negative value is
 			// added to AI as its magnitude. For example, II.AI = -300 raises AI by 300 and leaves
 			// KI unchanged.
-			if (this.II.Line135 > 0.0)
+			if (this.userIncome.Line135 > 0.0)
 			{
-				limit.KI += this.II.Line135;
+				limit.KI += this.userIncome.Line135;
 			}
 			else
 			{
-				limit.AI -= this.II.Line135;
+				limit.AI -= this.userIncome.Line135;
 			}
-			if (this.II.Line137 > 0.0)
+			if (this.userIncome.Line137 > 0.0)
 			{
-				limit.KI += this.II.Line137;
+				limit.KI += this.userIncome.Line137;
 			}
 			else
 			{
-				limit.AI -= this.II.Line137;
+				limit.AI -= this.userIncome.Line137;
 			}
-			if (this.II.Line139 > 0.0)
+			if (this.userIncome.Line139 > 0.0)
 			{
-				limit.KI += this.II.Line139;
+				limit.KI += this.userIncome.Line139;
 			}
 			else
 			{
-				limit.AI -= this.II.Line139;
+				limit.AI -= this.userIncome.Line139;
 			}
-			if (this.II.Line141 > 0.0)
+			if (this.userIncome.Line141 > 0.0)
 			{
-				limit.KI += this.II.Line141;
+				limit.KI += this.userIncome.Line141;
 			}
 			else
 			{
-				limit.AI -= this.II.Line141;
+				limit.AI -= this.userIncome.Line141;
 			}
-			if (this.II.Line143 > 0.0)
+			if (this.userIncome.Line143 > 0.0)
 			{
-				limit.KI += this.II.Line143;
+				limit.KI += this.userIncome.Line143;
 			}
 			else
 			{
-				limit.AI -= this.II.Line143;
+				limit.AI -= this.userIncome.Line143;
 			}
-			limit.DI = this.II.Line152;
+			limit.DI = this.userIncome.Line152;
 			// EI is split the same way, but a positive value replaces ZI instead of adding to it.
 			// Only one of ZI and WI can be nonzero.
 			limit.ZI = (limit.WI = 0.0);
-			if (this.II.Line126 > 0.0)
+			if (this.userIncome.Line126 > 0.0)
 			{
-				limit.ZI = this.II.Line126;
+				limit.ZI = this.userIncome.Line126;
 			}
 			else
 			{
-				limit.WI -= this.II.Line126;
+				limit.WI -= this.userIncome.Line126;
 			}
-			limit.RI = this.II.Line128;
+			limit.RI = this.userIncome.Line128;
 			limit.TI = limit.NI + limit.MI + limit.KI + limit.DI + limit.ZI + limit.RI + limit.FI;
-			limit.OI = (double)this.B.II;
+			limit.OI = (double)this.userNetIncome.II;
 			limit.PI = limit.AI + limit.HI + limit.WI + limit.OI;
 			limit.BI = this.Sub(limit.TI, limit.PI);
 			// N keeps the figure before the cap and S keeps the figure after it. Both start from
@@ -404,7 +405,7 @@ namespace A
 			{
 				limit.S = FMD.B;
 			}
-			limit.M = (double)this.B.S;
+			limit.M = (double)this.userNetIncome.S;
 			limit.K = this.Sub(limit.S, limit.M);
 			limit.Z = this.Sub((double)schedule7.DI, (double)schedule7.B);
 			limit.R = limit.K + limit.D + limit.Z;
@@ -419,7 +420,7 @@ namespace A
 		/// </summary>
 		protected virtual double PX(double C)
 		{
-			UserFederalTaxRow brackets = this.L;
+			UserFederalTaxRow brackets = this.userFederalTax;
 			if (C <= brackets.Line3_2)
 			{
 				return 15.0;
@@ -452,7 +453,7 @@ namespace A
 		/// </summary>
 		private void BDI()
 		{
-			GSTC1Row credit = base.O.DataCache.GSTC1.Rows[this.P] as GSTC1Row;
+			GSTC1Row credit = base.engMgr.DataCache.GSTC1.Rows[this.rowId] as GSTC1Row;
 			if (credit == null)
 			{
 				return;
@@ -470,7 +471,7 @@ namespace A
 
 		private void LDI()
 		{
-			GSTC2Row credit = base.O.DataCache.GSTC2.Rows[this.P] as GSTC2Row;
+			GSTC2Row credit = base.engMgr.DataCache.GSTC2.Rows[this.rowId] as GSTC2Row;
 			if (credit == null)
 			{
 				return;
@@ -491,7 +492,7 @@ namespace A
 
 		private void JDI()
 		{
-			GSTC1Row credit = base.O.DataCache.GSTC1.Rows[this.P] as GSTC1Row;
+			GSTC1Row credit = base.engMgr.DataCache.GSTC1.Rows[this.rowId] as GSTC1Row;
 			if (credit == null)
 			{
 				return;
@@ -514,7 +515,7 @@ namespace A
 		/// </summary>
 		private void UDI(int children)
 		{
-			GSTC1Row credit = base.O.DataCache.GSTC1.Rows[this.P] as GSTC1Row;
+			GSTC1Row credit = base.engMgr.DataCache.GSTC1.Rows[this.rowId] as GSTC1Row;
 			if (credit == null)
 			{
 				return;
@@ -526,9 +527,9 @@ namespace A
 			credit.M = (double)children;
 			credit.K = (double)children * 153.0;
 			credit.D = credit.N + credit.S + credit.K;
-			credit.Z = this.Sub(this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset + base.DI.FK) + this.Sub(this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712)), base.PI.L5230);
-			credit.R = this.II.Line117 + base.CI.SpouceUCCB;
-			credit.T = base.CI.SpouceUCCR + (double)this.B.Line213;
+			credit.Z = this.Sub(this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset + base.P479.FK) + this.Sub(this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712)), base.Netfile.L5230);
+			credit.R = this.userIncome.Line117 + base.userInfo.SpouceUCCB;
+			credit.T = base.userInfo.SpouceUCCR + (double)this.userNetIncome.Line213;
 			credit.A = credit.Z - credit.R + credit.T;
 			// A is clamped at zero so a negative adjusted income cannot raise the credit.
 			if (credit.A < 0.0)
@@ -544,7 +545,7 @@ namespace A
 
 		private void QDI(int children)
 		{
-			GSTC2Row credit = base.O.DataCache.GSTC2.Rows[this.P] as GSTC2Row;
+			GSTC2Row credit = base.engMgr.DataCache.GSTC2.Rows[this.rowId] as GSTC2Row;
 			if (credit == null)
 			{
 				return;
@@ -552,7 +553,7 @@ namespace A
 			this.BDI();
 			this.JDI();
 			credit.N = 290.0;
-			credit.S = this.Sub(this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset);
+			credit.S = this.Sub(this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset);
 			credit.M = 9412.0;
 			credit.K = this.Sub(credit.S, credit.M);
 			// This takes 2% of K and caps it at 153. For example, K = 5000 gives 100, while K =
@@ -565,8 +566,8 @@ namespace A
 			}
 			credit.T = credit.N + credit.R;
 			credit.A = credit.S;
-			credit.W = this.II.Line117;
-			credit.O = (double)this.B.Line213;
+			credit.W = this.userIncome.Line117;
+			credit.O = (double)this.userNetIncome.Line213;
 			credit.P = credit.A - credit.W + credit.O;
 			if (credit.P < 0.0)
 			{
@@ -586,7 +587,7 @@ namespace A
 		/// </summary>
 		private void VDI(int children)
 		{
-			GSTC3Row credit = base.O.DataCache.GSTC3.Rows[this.P] as GSTC3Row;
+			GSTC3Row credit = base.engMgr.DataCache.GSTC3.Rows[this.rowId] as GSTC3Row;
 			if (credit == null)
 			{
 				return;
@@ -599,9 +600,9 @@ namespace A
 			credit.K = (double)(children - 1) * 153.0;
 			credit.D = 190.0;
 			credit.Z = credit.N + credit.S + credit.K + credit.D;
-			credit.R = this.Sub(this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset + base.DI.FK);
-			credit.T = this.II.Line117;
-			credit.A = (double)this.B.Line213;
+			credit.R = this.Sub(this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566)), this.S3Line124Offset + base.P479.FK);
+			credit.T = this.userIncome.Line117;
+			credit.A = (double)this.userNetIncome.Line213;
 			credit.W = credit.R - credit.T + credit.A;
 			if (credit.W < 0.0)
 			{
@@ -624,7 +625,7 @@ namespace A
 			int under12 = 0;
 			int under16 = 0;
 			int under18 = 0;
-			foreach (object row in base.O.DataCache.Dependant.Rows)
+			foreach (object row in base.engMgr.DataCache.Dependant.Rows)
 			{
 				DependantRow dependant = row as DependantRow;
 				if (!dependant.IsdobNull() && dependant.dob.Length == 8)
@@ -671,7 +672,7 @@ namespace A
 				supplement = (double)(children - 2) * 8.67 * 12.0;
 			}
 			double maximum = value + supplement;
-			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double familyIncome = this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712));
 			double excess = this.Sub(familyIncome, 44701.0);
 			double reduction = this.DolMultiply(excess, 0.02);
 			if (children > 1)
@@ -708,7 +709,7 @@ namespace A
 				rate = 0.333;
 			}
 			double maximum = first + second + others;
-			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double familyIncome = this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712));
 			double excess = this.Sub(familyIncome, 26358.0);
 			double reduction = this.DolMultiply(excess, rate);
 			double benefit = this.Sub(maximum, reduction);
@@ -722,7 +723,7 @@ namespace A
 		private void CZI(int children)
 		{
 			double value = (double)children * 227.5 * 12.0;
-			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double familyIncome = this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712));
 			double excess = this.Sub(familyIncome, 45260.0);
 			double reduction = this.DolMultiply(excess, 0.02);
 			if (children > 1)
@@ -741,10 +742,10 @@ namespace A
 		/// </summary>
 		private void IZI(int under6, int over6, int flagged)
 		{
-			CCBRow benefit = base.O.DataCache.CCB.Rows[this.P] as CCBRow;
-			SummeryRow summary = base.O.DataCache.Summery.Rows[this.P] as SummeryRow;
-			double ownIncome = this.Sub((double)this.B.Line236 + (double)this.B.Line213 + this.B.Line232_9, this.II.Line117 + this.II.Line125);
-			double partnerIncome = this.Sub(base.CI.SpouceNetIncome + base.CI.SpouceUCCR + base.CI.SpouceRDSPR, base.CI.SpouceUCCB + base.CI.SpouceRDSPI);
+			CCBRow benefit = base.engMgr.DataCache.CCB.Rows[this.rowId] as CCBRow;
+			SummeryRow summary = base.engMgr.DataCache.Summery.Rows[this.rowId] as SummeryRow;
+			double ownIncome = this.Sub((double)this.userNetIncome.Line236 + (double)this.userNetIncome.Line213 + this.userNetIncome.Line232_9, this.userIncome.Line117 + this.userIncome.Line125);
+			double partnerIncome = this.Sub(base.userInfo.SpouceNetIncome + base.userInfo.SpouceUCCR + base.userInfo.SpouceRDSPR, base.userInfo.SpouceUCCB + base.userInfo.SpouceRDSPI);
 			double familyIncome = ownIncome + partnerIncome;
 			benefit.S = 6639.0;
 			benefit.D = 5602.0;
@@ -853,7 +854,7 @@ namespace A
 		{
 			double amount = 0.0;
 			double earnings = this.CHI + this.IHI;
-			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double familyIncome = this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712));
 			if (children > 0)
 			{
 				amount += 801.0;
@@ -886,8 +887,8 @@ namespace A
 		private double NZI(int children)
 		{
 			double amount = 0.0;
-			double earnedIncome = this.II.Line101 + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
-			double familyIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double earnedIncome = this.userIncome.Line101 + this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712));
+			double familyIncome = this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566)) + this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712));
 			// Nothing is paid when earned income is 10000 or less, or when family income is 21480
 			// or more. The base amount stays 0, so only the third-and-later supplement of 2.75 ×
 			// 12 = 33 per child is returned. For example, four children give 66.
@@ -905,8 +906,8 @@ namespace A
 
 		private void SZI(int children, int others)
 		{
-			double netIncome = this.GetValue(base.O.DataCache.UserNetIncome, GMD.N(9566));
-			double partnerIncome = this.GetValue(base.O.DataCache.UserInfo, GMD.N(12712));
+			double netIncome = this.GetValue(base.engMgr.DataCache.UserNetIncome, GMD.N(9566));
+			double partnerIncome = this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712));
 			// Only two ProvSymbol values write a result. For every other value nothing is written, and any
 			// existing value is left as it was.
 			string ix = base.ProvSymbol;

@@ -1,6 +1,7 @@
 namespace A
 {
 	using System;
+	using ZenleRex.TaxEngine2018;
 	using System.Collections.Specialized;
 
 	using static ZenleRex.TaxEngine2018.TaxDataRep;
@@ -22,20 +23,20 @@ namespace A
 			AQ.R = 750.0;
 			AQ.T = 0.3333;
 			AQ.A = 475.0;
-			KI.Line5808_5 = 0.15;
-			this.OQ = (this.BQ = (KI.Line5844_1 = 3605.00));
-			KI.Line5844_3 = 2112.00;
-			KI.Line5844_M1 = 6180.00;
-			KI.Line5844_M2 = 9785.00;
-			KI.Line5872_2M = 1728.00;
-			KI.Line5872_3M = 100000000.00;
+			PWS.Line5808_5 = 0.15;
+			this.OQ = (this.BQ = (PWS.Line5844_1 = 3605.00));
+			PWS.Line5844_3 = 2112.00;
+			PWS.Line5844_M1 = 6180.00;
+			PWS.Line5844_M2 = 9785.00;
+			PWS.Line5872_2M = 1728.00;
+			PWS.Line5872_3M = 100000000.00;
 			HQ.C = 27749.00;
 			HQ.E = 3728.00;
 			HQ.N = 1000.00;
 			WQ.C = 120.00;
 			WQ.E = 400.00;
 			WQ.N = 5000.00;
-			ZI.EM = 0.00;
+			P428.EM = 0.00;
 			JQ = 170;
 			UQ = QQ = 85;
 			VQ = 42;
@@ -59,17 +60,17 @@ namespace A
 		{
 			// This resets the per-person outputs before recalculating. When the Schedule 2 row is
 			// missing, it returns before BZI runs.
-			ZI.CN = ZI.UE = (ZI.QE = (ZI.VE = ""));
-			ZI.YM = (ZI.EK = (ZI.MK = 0));
-			ZI.GK = (ZI.MD = 0.00);
-			DI.V = (DI.CI = (DI.II = (DI.EI = GMD.N(385389))));
-			DI.PI = (DI.UI = 0);
-			DI.XI = (DI.SE = (DI.KE = (DI.DE = (DI.IN = (DI.FN = (DI.GN = (DI.IS = (DI.ES = 0.00))))))));
-			DI.PN = 1.00;
-			DI.JN = (DI.L = (DI.U = (DI.Q = "")));
-			DI.KS = 0.00;
+			P428.CN = P428.UE = (P428.QE = (P428.VE = ""));
+			P428.YM = (P428.EK = (P428.MK = 0));
+			P428.GK = (P428.MD = 0.00);
+			P479.V = (P479.CI = (P479.II = (P479.EI = GMD.N(385389))));
+			P479.PI = (P479.UI = 0);
+			P479.XI = (P479.SE = (P479.KE = (P479.DE = (P479.IN = (P479.FN = (P479.GN = (P479.IS = (P479.ES = 0.00))))))));
+			P479.PN = 1.00;
+			P479.JN = (P479.L = (P479.U = (P479.Q = "")));
+			P479.KS = 0.00;
 			this.XX = 0.00;
-			ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = O.DataCache.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = engMgr.DataCache.PS2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 			if (schedule2 == null)
 			{
 				return;
@@ -109,7 +110,7 @@ namespace A
 		{
 			get
 			{
-				return ZI.WE;
+				return P428.WE;
 			}
 		}
 
@@ -142,13 +143,13 @@ namespace A
 			double baseValue = base.PX(C);
 			double rate = 0.00;
 			// The rate percent follows the same three brackets as JCI: 10.80, 12.75 and 17.40.
-			if (ZI.N <= ZI.O)
+			if (P428.N <= P428.O)
 			{
 				rate = 10.80;
 			}
 			else
 			{
-				if (ZI.N <= ZI.CI && ZI.N > ZI.O)
+				if (P428.N <= P428.CI && P428.N > P428.O)
 				{
 					rate = 12.75;
 				}
@@ -164,12 +165,12 @@ namespace A
 		{
 			get
 			{
-				return ZI.ES;
+				return P428.ES;
 			}
 
 			set
 			{
-				ZI.ES = value;
+				P428.ES = value;
 				return;
 			}
 		}
@@ -194,7 +195,7 @@ namespace A
 		{
 			get
 			{
-				return ZI.WD;
+				return P428.WD;
 			}
 		}
 
@@ -202,12 +203,12 @@ namespace A
 		{
 			get
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow form428A = O.DataCache.MB428A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow;
-				ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = O.DataCache.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
+				ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow form428A = engMgr.DataCache.MB428A.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow;
+				ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = engMgr.DataCache.MB479A.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
 				StringCollection messages = base.NetfileWarnings;
-				if (Nzero(ZI.VN))
+				if (Nzero(P428.VN))
 				{
-					if (DI.PI == 0 || form428A.B == 0)
+					if (P479.PI == 0 || form428A.B == 0)
 					{
 						messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB479DisabledCredit));
 					}
@@ -224,31 +225,31 @@ namespace A
 				{
 					messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB48FitnessCredit2));
 				}
-				if (Nzero(ZI.MN))
+				if (Nzero(P428.MN))
 				{
 					if (IsMaried)
 					{
-						if (!O.IsLinkedReturns)
+						if (!engMgr.IsLinkedReturns)
 						{
 							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.ArtsClaimed));
 						}
 					}
 				}
-				if (Nzero(ZI.IN))
+				if (Nzero(P428.IN))
 				{
 					if (IsMaried)
 					{
-						if (!O.IsLinkedReturns)
+						if (!engMgr.IsLinkedReturns)
 						{
 							messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.FitnessClaimed, GMD.N(31439)));
 						}
 					}
 				}
-				bool optionChecked = IsChecked(ZI, GMD.N(385421));
+				bool optionChecked = IsChecked(P428, GMD.N(385421));
 				bool spouseOptionChecked = false;
-				if (O.IsLinkedReturns)
+				if (engMgr.IsLinkedReturns)
 				{
-					spouseOptionChecked = (!RI.IsIKNull() && IsChecked(RI.IK));
+					spouseOptionChecked = (!SP428.IsIKNull() && IsChecked(SP428.IK));
 				}
 				if (age >= 65 || spouseAge >= 65)
 				{
@@ -257,7 +258,7 @@ namespace A
 						if (!spouseOptionChecked)
 						{
 							// These income limits are the same values as OL and PL.
-							if (DI.O < 63500.00)
+							if (P479.O < 63500.00)
 							{
 								messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBSchoolCreditLess65));
 							}
@@ -270,7 +271,7 @@ namespace A
 					{
 						if (!spouseOptionChecked)
 						{
-							if (DI.O < 23800.00)
+							if (P479.O < 23800.00)
 							{
 								messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBSchoolCreditLess55));
 							}
@@ -281,7 +282,7 @@ namespace A
 				{
 					if (Zero(form479A.NI))
 					{
-						if (DI.O < 63500.00)
+						if (P479.O < 63500.00)
 						{
 							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBF6106Zero));
 						}
@@ -289,9 +290,9 @@ namespace A
 				}
 				if (optionChecked && age >= 55)
 				{
-					if (Zero(DI.IN))
+					if (Zero(P479.IN))
 					{
-						if (DI.O < 23800.00)
+						if (P479.O < 23800.00)
 						{
 							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBF6122Zero));
 						}
@@ -305,47 +306,47 @@ namespace A
 		{
 			get
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = O.DataCache.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
+				ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = engMgr.DataCache.MB479A.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
 				StringCollection messages = base.NetfileErrors;
 				if (Nzero(form479A.P))
 				{
-					if (Nzero(ZI.TD))
+					if (Nzero(P428.TD))
 					{
 						messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBL6145_6086_SANITY));
 					}
 				}
-				if (form479A.P > EI.S)
+				if (form479A.P > userSchedule11.S)
 				{
 					messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBL6145_SANITY));
 				}
-				if (Nzero(DI.RS))
+				if (Nzero(P479.RS))
 				{
-					if (Zero(II.Line122 + II.Line135N + II.Line137N))
+					if (Zero(userIncome.Line122 + userIncome.Line135N + userIncome.Line137N))
 					{
 						messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MBL6148_SANITY));
 					}
 				}
-				if (O.IsLinkedReturns)
+				if (engMgr.IsLinkedReturns)
 				{
 					// XQ is set before KCE and DCE, whose limits GQ and YQ are compared just
 					// after.
 					this.XQ = 17;
 					KCE();
-					if (O.GetValue(O.SpouseReturnId, GMD.N(16289), GMD.N(385434)) + ZI.IN > this.GQ)
+					if (engMgr.GetValue(engMgr.SpouseReturnId, GMD.N(16289), GMD.N(385434)) + P428.IN > this.GQ)
 					{
 						messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.LNK_L365, GMD.N(31439)));
 					}
 					DCE();
-					if (O.GetValue(O.SpouseReturnId, GMD.N(16289), GMD.N(385445)) + ZI.MN > this.YQ)
+					if (engMgr.GetValue(engMgr.SpouseReturnId, GMD.N(16289), GMD.N(385445)) + P428.MN > this.YQ)
 					{
 						messages.Add(TaxEngineNLS.ErrorMessage1(MSGID.LNK_L370, GMD.N(31439)));
 					}
 				}
-				if (O.IsLinkedReturns)
+				if (engMgr.IsLinkedReturns)
 				{
-					if (IsChecked(DI, GMD.N(8128)))
+					if (IsChecked(P479, GMD.N(8128)))
 					{
-						ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = DZI.DataCache.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+						ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = DZI.DataCache.PS2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 						if (Nzero(schedule2.N) || Nzero(schedule2.M))
 						{
 							if (Nzero(schedule2.A))
@@ -355,22 +356,22 @@ namespace A
 						}
 					}
 				}
-				if (O.IsLinkedReturns)
+				if (engMgr.IsLinkedReturns)
 				{
-					if (IsChecked(FI, GMD.N(8128)))
+					if (IsChecked(SP479, GMD.N(8128)))
 					{
-						ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = O.DataCache.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+						ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = engMgr.DataCache.PS2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 						if (Nzero(schedule2.N) || Nzero(schedule2.M))
 						{
 							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB779S2Error2));
 						}
 					}
 				}
-				if (O.IsLinkedReturns)
+				if (engMgr.IsLinkedReturns)
 				{
-					if (IsChecked(DI, GMD.N(7604)))
+					if (IsChecked(P479, GMD.N(7604)))
 					{
-						if (Nzero(RI.HE))
+						if (Nzero(SP428.HE))
 						{
 							messages.Add(TaxEngineNLS.ErrorMessage(MSGID.MB479ClmF5812));
 						}
@@ -392,7 +393,7 @@ namespace A
 		{
 			get
 			{
-				return IsChecked(DI, GMD.N(7604));
+				return IsChecked(P479, GMD.N(7604));
 			}
 		}
 
@@ -400,11 +401,11 @@ namespace A
 		{
 			if (C)
 			{
-				DI.V = GMD.N(995);
+				P479.V = GMD.N(995);
 			}
 			else
 			{
-				DI.V = GMD.N(7217);
+				P479.V = GMD.N(7217);
 			}
 			return;
 		}
@@ -429,7 +430,7 @@ namespace A
 		{
 			set
 			{
-				ZI.EM = value;
+				P428.EM = value;
 				return;
 			}
 		}
@@ -454,7 +455,7 @@ namespace A
 		{
 			get
 			{
-				return ZI.ED;
+				return P428.ED;
 			}
 		}
 
@@ -462,7 +463,7 @@ namespace A
 		{
 			get
 			{
-				return ZI.HD;
+				return P428.HD;
 			}
 		}
 
@@ -470,7 +471,7 @@ namespace A
 		{
 			get
 			{
-				return HI.Z;
+				return PS2.Z;
 			}
 		}
 
@@ -478,7 +479,7 @@ namespace A
 		{
 			get
 			{
-				return WI.B;
+				return PS11.B;
 			}
 		}
 
@@ -486,7 +487,7 @@ namespace A
 		{
 			get
 			{
-				return ZI.VN;
+				return P428.VN;
 			}
 		}
 
@@ -494,7 +495,7 @@ namespace A
 		{
 			get
 			{
-				return ZI.XN;
+				return P428.XN;
 			}
 		}
 
@@ -511,9 +512,9 @@ namespace A
 		/// </summary>
 		protected override double HCI()
 		{
-			if (O.IsLinkedReturns)
+			if (engMgr.IsLinkedReturns)
 			{
-				if (IsChecked(FI, GMD.N(8128)))
+				if (IsChecked(SP479, GMD.N(8128)))
 				{
 					return 0.0;
 				}
@@ -523,9 +524,9 @@ namespace A
 
 		protected override double WCI()
 		{
-			if (O.IsLinkedReturns)
+			if (engMgr.IsLinkedReturns)
 			{
-				if (IsChecked(FI, GMD.N(8128)))
+				if (IsChecked(SP479, GMD.N(8128)))
 				{
 					return 0.0;
 				}
@@ -535,24 +536,24 @@ namespace A
 
 		protected override double OCI()
 		{
-			double income = UI.Line260;
+			double income = spUserTaxableIncome.Line260;
 			// Above ZI.O, the amount is RI.IM times 9.259..., which is 1/0.108. This converts the
 			// lowest-rate amount back to an income figure.
-			if (income > ZI.O)
+			if (income > P428.O)
 			{
-				return this.DolMultiply(RI.IM, 9.25925925925926) + UI.Line260TOSI;
+				return this.DolMultiply(SP428.IM, 9.25925925925926) + spUserTaxableIncome.Line260TOSI;
 			}
-			return income + UI.Line260TOSI;
+			return income + spUserTaxableIncome.Line260TOSI;
 		}
 
 		protected override double PCI()
 		{
-			return RI.DE + RI.Line14 + RI.WN + RI.PN + RI.YE + RI.IN + RI.IS + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385456)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385471)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385486)) + RI.MN + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
+			return SP428.DE + SP428.Line14 + SP428.WN + SP428.PN + SP428.YE + SP428.IN + SP428.IS + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385456)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385471)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385486)) + SP428.MN + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
 		}
 
 		public override void VX(bool C)
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.P479Row form479 = O.DataCache.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.P479Row form479 = engMgr.DataCache.P479.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row;
 			// When neither flag is set, the choice follows form479's own 8128 option and also sets
 			// B. Otherwise it follows the parameter C and leaves B untouched.
 			if (!form479.IsPNull() && !form479.IsBNull())
@@ -602,13 +603,13 @@ namespace A
 			{
 				total += this.GetValue(GMD.N(16289), GMD.N(8185) + Convert.ToString(i));
 			}
-			total += ZI.YE;
-			total += ZI.IN;
+			total += P428.YE;
+			total += P428.IN;
 			total += this.GetValue(GMD.N(8312), GMD.N(13219));
-			total += L.Line317;
-			total += L.Line362;
-			total += L.Line395;
-			total += ZI.MN;
+			total += userFederalTax.Line317;
+			total += userFederalTax.Line362;
+			total += userFederalTax.Line395;
+			total += P428.MN;
 			return total;
 		}
 
@@ -617,11 +618,11 @@ namespace A
 			get
 			{
 				// This is the same back-conversion as OCI, using ZI.IM divided by the 10.8% rate.
-				if (V.Line260 > ZI.O)
+				if (userTaxableIncome.Line260 > P428.O)
 				{
-					return this.DolMultiply(ZI.IM, 9.25925925925926) + V.Line260TOSI;
+					return this.DolMultiply(P428.IM, 9.25925925925926) + userTaxableIncome.Line260TOSI;
 				}
-				return V.Line260 + V.Line260TOSI;
+				return userTaxableIncome.Line260 + userTaxableIncome.Line260TOSI;
 			}
 		}
 
@@ -630,16 +631,16 @@ namespace A
 			base.SII();
 			// Schedule 2 and the user's copy of it are cleared only when FI has the 8128 option
 			// and both schedule2.A and L.ZN are unset.
-			if (O.IsLinkedReturns)
+			if (engMgr.IsLinkedReturns)
 			{
-				ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = O.DataCache.PS2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
-				if (IsChecked(FI, GMD.N(8128)))
+				ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = engMgr.DataCache.PS2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+				if (IsChecked(SP479, GMD.N(8128)))
 				{
 					if (Zero(schedule2.A))
 					{
-						if (Zero(L.Line326))
+						if (Zero(userFederalTax.Line326))
 						{
-							ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule2Row userSchedule2 = O.DataCache.UserSchedule2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule2Row;
+							ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule2Row userSchedule2 = engMgr.DataCache.UserSchedule2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule2Row;
 							schedule2.N = (schedule2.M = (schedule2.S = (schedule2.K = (schedule2.D = (schedule2.Z = (schedule2.R = (schedule2.A = (schedule2.T = 0.00))))))));
 							userSchedule2.Line1 = (userSchedule2.Line2 = (userSchedule2.Line3 = (userSchedule2.Line4 = (userSchedule2.Line6 = (userSchedule2.Line7 = (userSchedule2.L361 = 0.00))))));
 						}
@@ -651,13 +652,13 @@ namespace A
 
 		private void YGI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow form428A = O.DataCache.MB428A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow;
+			ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow form428A = engMgr.DataCache.MB428A.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow;
 			if (form428A == null)
 			{
 				return;
 			}
 			form428A.S = 2065.00;
-			if (IsMaried && (IsChecked(form428A, GMD.N(385501)) || Nzero(ZI.HE)))
+			if (IsMaried && (IsChecked(form428A, GMD.N(385501)) || Nzero(P428.HE)))
 			{
 				form428A.K = 2065.00;
 			}
@@ -713,7 +714,7 @@ namespace A
 			{
 				form428A.A = 0.00;
 			}
-			if (O.IsLinkedReturns)
+			if (engMgr.IsLinkedReturns)
 			{
 				this.EXI(form428A);
 			}
@@ -723,26 +724,26 @@ namespace A
 			form428A.O = this.DolMultiply(form428A.L, 2752.00);
 			form428A.P = this.DolMultiply(form428A.U, 2752.00);
 			form428A.Q = form428A.S + form428A.K + form428A.Z + form428A.R + form428A.T + form428A.A + form428A.W + form428A.O + form428A.P;
-			double netIncome = B.Line236;
-			if (O.IsBankrupt)
+			double netIncome = userNetIncome.Line236;
+			if (engMgr.IsBankrupt)
 			{
-				netIncome += CI.PostBankruptInc;
+				netIncome += userInfo.PostBankruptInc;
 			}
-			if (II.Line127 < 0.00)
+			if (userIncome.Line127 < 0.00)
 			{
-				netIncome -= II.Line127;
+				netIncome -= userIncome.Line127;
 			}
 			form428A.V = this.DolMultiply(netIncome, 0.09);
 			form428A.CI = this.Sub(form428A.Q, form428A.V);
 			form428A.CI *= XZI;
-			ZI.FN = form428A.CI;
+			P428.FN = form428A.CI;
 			return;
 		}
 
 		protected override void JCI()
 		{
 			this.MII();
-			ZenleRex.TaxEngine2018.TaxDataRep.P428Row form428 = O.DataCache.P428.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428Row form428 = engMgr.DataCache.P428.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
 			if (form428 == null)
 			{
 				return;
@@ -752,48 +753,48 @@ namespace A
 			form428.L = 3439.00;
 			form428.CI = 68821.00;
 			form428.NI = 8154.00;
-			bool prorated = O.IsBankrupt;
+			bool prorated = engMgr.IsBankrupt;
 			double factor = XZI;
 			form428.DE = this.DolMultiply(9382.00, factor);
 			double amount = 0;
-			form428.N = V.Line260;
-			form428.ZE = KI.Line5808_7;
-			form428.WE = KI.Line5816_3;
+			form428.N = userTaxableIncome.Line260;
+			form428.ZE = PWS.Line5808_7;
+			form428.WE = PWS.Line5816_3;
 			if (!IsChecked(form428, GMD.N(385094)))
 			{
-				if (!DblEqual(form428.BE, KI.Line5820_5))
+				if (!DblEqual(form428.BE, PWS.Line5820_5))
 				{
-					form428.BE = KI.Line5820_5;
+					form428.BE = PWS.Line5820_5;
 				}
 			}
-			else if (form428.BE > KI.Line5820_5 && !O.Loading)
+			else if (form428.BE > PWS.Line5820_5 && !engMgr.Loading)
 			{
-				form428.BE = KI.Line5820_5;
+				form428.BE = PWS.Line5820_5;
 			}
 			if (!IsChecked(form428, GMD.N(385113)))
 			{
-				if (!DblEqual(form428.UN, KI.Line5840_5))
+				if (!DblEqual(form428.UN, PWS.Line5840_5))
 				{
-					form428.UN = KI.Line5840_5;
+					form428.UN = PWS.Line5840_5;
 				}
 			}
-			else if (form428.UN > KI.Line5840_5 && !O.Loading)
+			else if (form428.UN > PWS.Line5840_5 && !engMgr.Loading)
 			{
-				form428.UN = KI.Line5840_5;
+				form428.UN = PWS.Line5840_5;
 			}
 			if (this.UserAge() < 18)
 			{
-				amount = KI.Line5844_5;
+				amount = PWS.Line5844_5;
 				if (amount > 0.00)
 				{
-					amount += KI.Line5844_M1;
-					if (amount <= KI.Line5844_M2)
+					amount += PWS.Line5844_M1;
+					if (amount <= PWS.Line5844_M2)
 					{
 						form428.VN = amount;
 					}
 					else
 					{
-						form428.VN = KI.Line5844_M2;
+						form428.VN = PWS.Line5844_M2;
 					}
 				}
 				else
@@ -801,9 +802,9 @@ namespace A
 					form428.VN = 0.00;
 				}
 			}
-			else if (L.Line316 > 0.00)
+			else if (userFederalTax.Line316 > 0.00)
 			{
-				form428.VN = KI.Line5844_M1;
+				form428.VN = PWS.Line5844_M1;
 			}
 			else
 			{
@@ -812,29 +813,29 @@ namespace A
 			form428.VN = this.DolMultiply(form428.VN, this.GZI);
 			if (!IsChecked(form428, GMD.N(385153)))
 			{
-				if (!DblEqual(form428.XN, KI.Line5848_9))
+				if (!DblEqual(form428.XN, PWS.Line5848_9))
 				{
-					form428.XN = KI.Line5848_9;
+					form428.XN = PWS.Line5848_9;
 				}
 			}
-			else if (form428.XN > KI.Line5848_9 && !O.Loading)
+			else if (form428.XN > PWS.Line5848_9 && !engMgr.Loading)
 			{
-				form428.XN = KI.Line5848_9;
+				form428.XN = PWS.Line5848_9;
 			}
-			form428.FS = KI.Line5872_3;
-			form428.Line14 = L.Line308;
-			form428.WN = L.Line310;
-			form428.PN = L.Line312;
-			form428.JN = L.Line314;
+			form428.FS = PWS.Line5872_3;
+			form428.Line14 = userFederalTax.Line308;
+			form428.WN = userFederalTax.Line310;
+			form428.PN = userFederalTax.Line312;
+			form428.JN = userFederalTax.Line314;
 			if (form428.JN > HQ.N)
 			{
 				form428.JN = HQ.N;
 			}
-			form428.CS = L.CN;
-			form428.IS = this.GetValue(O.DataCache.PS11, GMD.N(4993));
-			form428.MS = this.DolMultiply(this.GetValue(O.DataCache.PS2, GMD.N(7726)), O.IsBankrupt ? factor : 1.00);
-			form428.BS = this.GetValue(O.DataCache.UserSchedule9, GMD.N(3894));
-			form428.JS = this.GetValue(O.DataCache.UserSchedule9, GMD.N(4797));
+			form428.CS = userFederalTax.CN;
+			form428.IS = this.GetValue(engMgr.DataCache.PS11, GMD.N(4993));
+			form428.MS = this.DolMultiply(this.GetValue(engMgr.DataCache.PS2, GMD.N(7726)), engMgr.IsBankrupt ? factor : 1.00);
+			form428.BS = this.GetValue(engMgr.DataCache.UserSchedule9, GMD.N(3894));
+			form428.JS = this.GetValue(engMgr.DataCache.UserSchedule9, GMD.N(4797));
 			// Bracket tax uses the fixed thresholds O=31843 and CI=68821 and the base amounts
 			// L=3439 and NI=8154 set above. Example: N=40000 gives (40000-31843)*0.1275 + 3439 =
 			// 4479.02.
@@ -877,7 +878,7 @@ namespace A
 			}
 			if (IsMaried)
 			{
-				form428.FE = L.QI;
+				form428.FE = userFederalTax.QI;
 				form428.TE = (form428.HE = this.Sub(form428.RE, form428.FE));
 				if (prorated)
 				{
@@ -894,7 +895,7 @@ namespace A
 			}
 			// Only one of WE and HE survives. WE is kept only when it is larger and L.GI exceeds
 			// L.UI; otherwise WE is zeroed.
-			if (form428.WE > form428.HE && L.Line305 > L.Line303)
+			if (form428.WE > form428.HE && userFederalTax.Line305 > userFederalTax.Line303)
 			{
 				form428.HE = 0.00;
 			}
@@ -902,11 +903,11 @@ namespace A
 			{
 				form428.WE = 0.00;
 			}
-			double maxDeduction = KI.Line5872_2M;
-			amount = B.Line236;
-			if (II.Line127 < 0.00)
+			double maxDeduction = PWS.Line5872_2M;
+			amount = userNetIncome.Line236;
+			if (userIncome.Line127 < 0.00)
 			{
-				amount -= II.Line127;
+				amount -= userIncome.Line127;
 			}
 			// This is 3% of net income with a negative MI added back, capped at KI.AE (1728).
 			// Example: 40000 gives 1200; 80000 gives 2400, which is capped to 1728.
@@ -919,19 +920,19 @@ namespace A
 			{
 				form428.ZS = amount;
 			}
-			form428.KS = L.Line330;
+			form428.KS = userFederalTax.Line330;
 			form428.RS = this.Sub(form428.KS, form428.ZS);
 			form428.TS = form428.RS + form428.FS;
 			if (!IsChecked(form428, GMD.N(385193)) || !IsMaried)
 			{
-				bool savedState = O.EnableInMemDbNotification;
-				O.EnableInMemDbNotification = true;
+				bool savedState = engMgr.EnableInMemDbNotification;
+				engMgr.EnableInMemDbNotification = true;
 				this.CCE(form428, this.ECE());
-				if (O.IsLinkedReturns && !this.CTI)
+				if (engMgr.IsLinkedReturns && !this.CTI)
 				{
 					this.CCE(form428, 0.00);
 				}
-				O.EnableInMemDbNotification = savedState;
+				engMgr.EnableInMemDbNotification = savedState;
 			}
 			if (form428.IsENNull() || !IsChecked(form428.EN))
 			{
@@ -939,11 +940,11 @@ namespace A
 				// The inner O.YE check is already true whenever this block runs, so the else
 				// branch never executes. With KMI set, the credit is allowed only when B.NE
 				// exceeds CI.XI.
-				if (this.IsMaried && O.IsLinkedReturns)
+				if (this.IsMaried && engMgr.IsLinkedReturns)
 				{
-					if (O.IsLinkedReturns)
+					if (engMgr.IsLinkedReturns)
 					{
-						allowCredit = B.Line236 > CI.SpouceNetIncome;
+						allowCredit = userNetIncome.Line236 > userInfo.SpouceNetIncome;
 					}
 					else
 					{
@@ -951,8 +952,8 @@ namespace A
 					}
 				}
 				double dependantAmount = this.ZXI();
-				bool savedState2 = O.EnableInMemDbNotification;
-				O.EnableInMemDbNotification = true;
+				bool savedState2 = engMgr.EnableInMemDbNotification;
+				engMgr.EnableInMemDbNotification = true;
 				if (allowCredit)
 				{
 					if (!this.DblEqual(form428.IN, dependantAmount))
@@ -964,13 +965,13 @@ namespace A
 				{
 					form428.IN = 0.00;
 				}
-				O.EnableInMemDbNotification = savedState2;
+				engMgr.EnableInMemDbNotification = savedState2;
 			}
 			else if (form428.IN > 500.00)
 			{
 				if (this.WK.Equals(GMD.N(385434)))
 				{
-					O.ReportError2(TaxEngineSeverity.Warning, MSGID.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(385523));
+					engMgr.ReportError2(TaxEngineSeverity.Warning, MSGID.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(385523));
 					this.WK = "";
 				}
 			}
@@ -984,10 +985,10 @@ namespace A
 			amount += form428.WN;
 			amount += form428.PN;
 			amount += form428.YE;
-			amount += L.Line317;
+			amount += userFederalTax.Line317;
 			amount += form428.MN;
-			amount += L.Line362;
-			amount += L.Line395;
+			amount += userFederalTax.Line362;
+			amount += userFederalTax.Line395;
 			amount += form428.IN;
 			amount += form428.JN;
 			amount += form428.UN;
@@ -1010,8 +1011,8 @@ namespace A
 			form428.GS = form428.LS + form428.QS;
 			form428.YS = (form428.KM = form428.PS + form428.GS);
 			form428.NM = form428.IM + form428.EM;
-			form428.RM = this.U.D;
-			form428.TM = this.U.Z;
+			form428.RM = this.userNetFederalTax.D;
+			form428.TM = this.userNetFederalTax.Z;
 			form428.ZM = this.SCE(0.08, 0.007835);
 			form428.AM = this.DolMultiply(form428.TM, 0.50);
 			form428.WM = form428.KM + form428.ZM + form428.AM;
@@ -1026,7 +1027,7 @@ namespace A
 			}
 			form428.PM = this.DolMultiply(form428.BM, 0.50);
 			form428.JM = form428.OM + form428.PM;
-			form428.UK = KI.Line20;
+			form428.UK = PWS.Line20;
 			form428.VK = this.Sub(form428.JM, form428.UK);
 			if (form428.GK > WL)
 			{
@@ -1087,13 +1088,13 @@ namespace A
 
 		private void IXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow dependantForm = O.DataCache.MBDep.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow dependantForm = engMgr.DataCache.MBDep.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow;
 			if (dependantForm == null)
 			{
 				return;
 			}
 			int index = 1;
-			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows)
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows)
 			{
 				// Dependant rows 1 to 4 of the form are filled in the order they appear, and any
 				// later qualifying dependant is left out. Age is taken by year only, as the tax
@@ -1133,12 +1134,12 @@ namespace A
 		private void EXI(ZenleRex.TaxEngine2018.TaxDataRep.MB428ARow C)
 		{
 			C.U = 0;
-			DI.XI = 0.00;
+			P479.XI = 0.00;
 			// The count stays 0 when KMI is set, unless DI carries the code-7604 option.
-			if (!IsMaried || IsChecked(DI, GMD.N(7604)))
+			if (!IsMaried || IsChecked(P479, GMD.N(7604)))
 			{
 				int count = 0;
-				foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows)
+				foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows)
 				{
 					if (!dependant.IsdobNull())
 					{
@@ -1156,7 +1157,7 @@ namespace A
 					}
 				}
 				C.U = count;
-				DI.XI = count;
+				P479.XI = count;
 			}
 			return;
 		}
@@ -1165,20 +1166,20 @@ namespace A
 		{
 			get
 			{
-				return O.IsDeceased || (CI.MaritalStatus.Equals(GMD.N(481)) && IsChecked(PI, GMD.N(1157))) || GetString(DI, GMD.N(5376)).Length != 0 || GetString(DI, GMD.N(5387)).Length != 0 || GetString(DI, GMD.N(5398)).Length != 0 || PI.L5527 == 1;
+				return engMgr.IsDeceased || (userInfo.MaritalStatus.Equals(GMD.N(481)) && IsChecked(Netfile, GMD.N(1157))) || GetString(P479, GMD.N(5376)).Length != 0 || GetString(P479, GMD.N(5387)).Length != 0 || GetString(P479, GMD.N(5398)).Length != 0 || Netfile.L5527 == 1;
 			}
 		}
 
 		protected override void QCI()
 		{
 			this.MII();
-			ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = O.DataCache.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
-			ZenleRex.TaxEngine2018.TaxDataRep.P479Row form479 = O.DataCache.P479.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = engMgr.DataCache.MB479A.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
+			ZenleRex.TaxEngine2018.TaxDataRep.P479Row form479 = engMgr.DataCache.P479.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row;
 			if (form479 == null)
 			{
 				return;
 			}
-			if (O.IsLinkedReturns)
+			if (engMgr.IsLinkedReturns)
 			{
 				if (this.HK.Equals(GMD.N(5428)))
 				{
@@ -1224,14 +1225,14 @@ namespace A
 					}
 				}
 			}
-			double netIncome = this.Sub(B.Line236, this.S3Line124Offset);
+			double netIncome = this.Sub(userNetIncome.Line236, this.S3Line124Offset);
 			bool spouseIncomeExcluded = false;
-			if (!this.VGI && PI.L5527 == 0)
+			if (!this.VGI && Netfile.L5527 == 0)
 			{
-				form479.Z = CI.SpouceNetIncome;
-				form479.R = CI.SpouceUCCR + CI.SpouceRDSPR;
+				form479.Z = userInfo.SpouceNetIncome;
+				form479.R = userInfo.SpouceUCCR + userInfo.SpouceRDSPR;
 				form479.T = form479.Z + form479.R;
-				form479.A = CI.SpouceUCCB + CI.SpouceRDSPI;
+				form479.A = userInfo.SpouceUCCB + userInfo.SpouceRDSPI;
 				form479.W = this.Sub(form479.T, form479.A);
 			}
 			else
@@ -1240,16 +1241,16 @@ namespace A
 				form479.Z = (form479.R = (form479.T = (form479.A = (form479.W = 0.00))));
 			}
 			form479.N = netIncome;
-			form479.S = B.Line213 + B.Line232_9;
+			form479.S = userNetIncome.Line213 + userNetIncome.Line232_9;
 			form479.M = form479.N + form479.S;
-			form479.K = II.Line117 + II.Line125;
+			form479.K = userIncome.Line117 + userIncome.Line125;
 			form479.D = this.Sub(form479.M, form479.K);
 			form479.O = form479.W + form479.D;
 			// Under 19 with no KMI, the 7604 field is forced through O.KM before the 7604 test
 			// below.
 			if (!IsMaried && this.UserAge() < 19)
 			{
-				O.SetData(GMD.N(5428), GMD.N(7604), GMD.N(13193));
+				engMgr.SetData(GMD.N(5428), GMD.N(7604), GMD.N(13193));
 			}
 			if (IsChecked(form479, GMD.N(7604)))
 			{
@@ -1262,7 +1263,7 @@ namespace A
 				{
 					form479.FI = 0.00;
 				}
-				if (ZI.WE > 0.00)
+				if (P428.WE > 0.00)
 				{
 					form479.OI = 195.00;
 				}
@@ -1271,7 +1272,7 @@ namespace A
 					form479.OI = 0.00;
 				}
 				bool statusQualifies;
-				if (CI.MaritalStatus.Equals(GMD.N(475)) || CI.MaritalStatus.Equals(GMD.N(478)) || (CI.MaritalStatus.Equals(GMD.N(481)) && GetString(PI, GMD.N(1157)).Equals(GMD.N(499))))
+				if (userInfo.MaritalStatus.Equals(GMD.N(475)) || userInfo.MaritalStatus.Equals(GMD.N(478)) || (userInfo.MaritalStatus.Equals(GMD.N(481)) && GetString(Netfile, GMD.N(1157)).Equals(GMD.N(499))))
 				{
 					statusQualifies = true;
 				}
@@ -1281,7 +1282,7 @@ namespace A
 				}
 				bool hasQualifyingStatus = statusQualifies;
 				bool spouseCandidate;
-				if (hasQualifyingStatus && PI.L5527 == 0 && this.Zero(form479.OI))
+				if (hasQualifyingStatus && Netfile.L5527 == 0 && this.Zero(form479.OI))
 				{
 					spouseCandidate = (!this.NCE);
 				}
@@ -1290,7 +1291,7 @@ namespace A
 					spouseCandidate = false;
 				}
 				bool spouseEligible = spouseCandidate;
-				if (spouseIncomeExcluded && !hasQualifyingStatus && this.Zero(ZI.HE))
+				if (spouseIncomeExcluded && !hasQualifyingStatus && this.Zero(P428.HE))
 				{
 					spouseEligible = false;
 				}
@@ -1319,7 +1320,7 @@ namespace A
 				}
 				if (spouseEligible && IsChecked(form479, GMD.N(385576)))
 				{
-					if (O.IsLinkedReturns && !DZI.GetString(DZI.DataCache.UserFedWorkSheet, GMD.N(12888)).Equals(GMD.N(995)))
+					if (engMgr.IsLinkedReturns && !DZI.GetString(DZI.DataCache.UserFedWorkSheet, GMD.N(12888)).Equals(GMD.N(995)))
 					{
 						form479.HI = 0.00;
 					}
@@ -1337,9 +1338,9 @@ namespace A
 				form479.VI = form479.UI * 62.00;
 				form479.GI = form479.XI * 26.00;
 				form479.YI = form479.ZI + form479.FI + form479.WI + form479.OI + form479.JI + form479.VI + form479.GI;
-				if (O.IsBankrupt)
+				if (engMgr.IsBankrupt)
 				{
-					form479.O += CI.PostBankruptInc;
+					form479.O += userInfo.PostBankruptInc;
 				}
 				// This is 1% of income O. When O.UE is set, it includes CI.AI, and this is added
 				// only after O has already fed the spouse and net figures.
@@ -1360,7 +1361,7 @@ namespace A
 			if (form479.DE > 700.00)
 			{
 				form479.DE = 0.00;
-				O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(385589));
+				engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), GMD.N(385589));
 			}
 			form479.ME = this.DolMultiply(form479.SE, 0.20);
 			form479.ZE = form479.ME + form479.KE + form479.DE;
@@ -1398,7 +1399,7 @@ namespace A
 			// The supplement applies only at 65 and over with the 385421 option, and only when RSI
 			// accepts O against OL (63500). KI is capped at 470. The result is reduced by 2% of O
 			// above 40000.
-			if (age >= 65 && IsChecked(ZI, GMD.N(385421)) && this.DblLess(form479.O, OL))
+			if (age >= 65 && IsChecked(P428, GMD.N(385421)) && this.DblLess(form479.O, OL))
 			{
 				form479A.MI = form479.QE;
 				form479A.KI = this.Sub(form479A.NI, form479A.MI);
@@ -1415,7 +1416,7 @@ namespace A
 				form479A.RI = (form479A.FI = (form479A.KI = (form479A.ZI = (form479A.MI = 0.00))));
 			}
 			form479A.TI = form479.YE + form479A.FI;
-			if (age >= 55 && IsChecked(ZI, GMD.N(385421)) && this.DblLess(form479.O, PL))
+			if (age >= 55 && IsChecked(P428, GMD.N(385421)) && this.DblLess(form479.O, PL))
 			{
 				form479.Line50 = this.NXI(form479);
 				form479.EN = this.Sub(form479.IN, 160.00);
@@ -1438,7 +1439,7 @@ namespace A
 			form479.QN = 0.00;
 			// QN is an index into the same PN field. When II.EE is unset, PN is forced to 1. A PN
 			// of zero gives 101, and other values give PN*100.
-			if (Zero(II.Line145))
+			if (Zero(userIncome.Line145))
 			{
 				form479.PN = 1.00;
 				form479.JN = "";
@@ -1457,8 +1458,8 @@ namespace A
 				form479.QN = form479.PN * 100.00;
 			}
 			form479.VN = form479.HN * form479.PN;
-			int maxCount = BIS.NumberOfDaysInYear;
-			ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow supplementForm = O.DataCache.MB479A.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
+			int maxCount = TaxFormProcessor.NumberOfDaysInYear;
+			ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow supplementForm = engMgr.DataCache.MB479A.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
 			// Counts larger than BIS.PSI are reset to 0, not clamped.
 			if (supplementForm.S > maxCount)
 			{
@@ -1505,7 +1506,7 @@ namespace A
 			{
 				form479.HS = 27000.00;
 			}
-			this.Q.Line479 = form479.AS + form479.HS;
+			this.userTaxResult.Line479 = form479.AS + form479.HS;
 			return;
 		}
 
@@ -1532,7 +1533,7 @@ namespace A
 
 		private void SXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.MBT1241Row formT1241 = O.DataCache.MBT1241.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1241Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBT1241Row formT1241 = engMgr.DataCache.MBT1241.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1241Row;
 			if (formT1241 == null)
 			{
 				return;
@@ -1541,7 +1542,7 @@ namespace A
 			// forward whatever of D was not claimed.
 			formT1241.K = this.DolMultiply(formT1241.S, 0.3);
 			formT1241.D = formT1241.N + formT1241.K;
-			formT1241.Z = ZI.FD;
+			formT1241.Z = P428.FD;
 			formT1241.R = ((formT1241.D < formT1241.Z) ? formT1241.D : formT1241.Z);
 			// When the 385596 option is set, a user-entered T is only lowered to R. Otherwise T is
 			// overwritten with R unless MSI marks it as already set.
@@ -1556,15 +1557,15 @@ namespace A
 			{
 				// O.YS is set to true around the MSI check and then restored. The same
 				// save-and-restore pattern appears in JCI.
-				bool savedState = O.EnableInMemDbNotification;
-				O.EnableInMemDbNotification = true;
+				bool savedState = engMgr.EnableInMemDbNotification;
+				engMgr.EnableInMemDbNotification = true;
 				if (!this.DblEqual(formT1241.T, formT1241.R))
 				{
 					formT1241.T = formT1241.R;
 				}
-				O.EnableInMemDbNotification = savedState;
+				engMgr.EnableInMemDbNotification = savedState;
 			}
-			ZI.TD = formT1241.T;
+			P428.TD = formT1241.T;
 			formT1241.W = formT1241.D;
 			formT1241.O = formT1241.T;
 			formT1241.P = this.Sub(formT1241.W, formT1241.O);
@@ -1573,7 +1574,7 @@ namespace A
 
 		private void MXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_2Row formT1256Part2 = O.DataCache.MBT1256_2.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_2Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_2Row formT1256Part2 = engMgr.DataCache.MBT1256_2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_2Row;
 			if (formT1256Part2 == null)
 			{
 				return;
@@ -1596,8 +1597,8 @@ namespace A
 			{
 				formT1256Part2.R = 27000.00;
 			}
-			DI.HS = formT1256Part2.R;
-			formT1256Part2.Z = ZI.ZD;
+			P479.HS = formT1256Part2.R;
+			formT1256Part2.Z = P428.ZD;
 			formT1256Part2.T = formT1256Part2.D - formT1256Part2.R;
 			formT1256Part2.A = 67500.00;
 			formT1256Part2.W = formT1256Part2.A - formT1256Part2.R;
@@ -1610,14 +1611,14 @@ namespace A
 			{
 				formT1256Part2.O = formT1256Part2.W;
 			}
-			ZI.RD = formT1256Part2.O;
+			P428.RD = formT1256Part2.O;
 			formT1256Part2.P = formT1256Part2.T - formT1256Part2.O;
 			return;
 		}
 
 		private void KXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_1Row formT1256Part1 = O.DataCache.MBT1256_1.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_1Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_1Row formT1256Part1 = engMgr.DataCache.MBT1256_1.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256_1Row;
 			if (formT1256Part1 == null)
 			{
 				return;
@@ -1634,20 +1635,20 @@ namespace A
 			{
 				formT1256Part1.D = 67500.00;
 			}
-			formT1256Part1.Z = ZI.KD;
+			formT1256Part1.Z = P428.KD;
 			formT1256Part1.R = formT1256Part1.D;
 			if (formT1256Part1.R > formT1256Part1.Z)
 			{
 				formT1256Part1.R = formT1256Part1.Z;
 			}
-			ZI.DD = formT1256Part1.R;
+			P428.DD = formT1256Part1.R;
 			formT1256Part1.T = this.Sub(formT1256Part1.K, formT1256Part1.Z);
 			return;
 		}
 
 		private void DXI()
 		{
-			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256Row formT1256 = O.DataCache.MBT1256.Rows[this.P] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.MBT1256Row formT1256 = engMgr.DataCache.MBT1256.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MBT1256Row;
 			if (formT1256 == null)
 			{
 				return;
@@ -1665,14 +1666,14 @@ namespace A
 			}
 			formT1256.Z = formT1256.K;
 			formT1256.R = this.Sub(formT1256.D, formT1256.Z);
-			formT1256.T = ZI.ND;
+			formT1256.T = P428.ND;
 			formT1256.A = formT1256.R;
 			if (formT1256.A > formT1256.T)
 			{
 				formT1256.A = formT1256.T;
 			}
-			ZI.MD = formT1256.A;
-			DI.TS = formT1256.Z;
+			P428.MD = formT1256.A;
+			P479.TS = formT1256.Z;
 			formT1256.W = formT1256.N;
 			formT1256.O = formT1256.A;
 			formT1256.P = this.Sub(formT1256.W, formT1256.O);
@@ -1682,7 +1683,7 @@ namespace A
 		private double ZXI()
 		{
 			double total = 0.00;
-			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows)
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows)
 			{
 				if (!dependant.IsdobNull())
 				{

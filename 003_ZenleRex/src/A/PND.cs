@@ -1,6 +1,7 @@
 namespace A
 {
     using System;
+    using ZenleRex.TaxEngine2018;
     using System.Collections.Specialized;
     using System.Data;
     using ZenleRex.TaxEngine2018.CRAXML;
@@ -12,18 +13,18 @@ namespace A
     /// fields on II. Each slip row is classified by GetActivityType, and every method below depends
     /// on that classification.
     /// </summary>
-    public abstract class PND : BIS
+    public abstract class PND : ProvincialTaxProcessor
     {
         private T5013DataTable t5013Table;
 
         protected bool IV;
 
         public PND(TaxEngineManager source)
-            : base(source)
+            : base(source, 0)
         {
             // The table is captured once at construction. Every index passed to PG, NX and SX is a
             // row position in this table.
-            this.t5013Table = O.DataCache.T5013;
+            this.t5013Table = engMgr.DataCache.T5013;
             string formName = source.ProvSymbol;
             // IV controls whether the T1163 amounts are added into the farming totals in NIE.
             this.IV = formName.Equals(GMD.N(5371))
@@ -164,7 +165,7 @@ namespace A
                             {
                                 // The format error applies only to a non-empty partnership number.
                                 // An empty one is covered by the identifier check above.
-                                if (slip.P.Length != 9 || !BIS.ValidPartNumber(slip.P) && !int.TryParse(slip.P, out partnershipNumber))
+                                if (slip.P.Length != 9 || !TaxFormProcessor.ValidPartNumber(slip.P) && !int.TryParse(slip.P, out partnershipNumber))
                                 {
                                     errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.PartNumberError, location));
                                 }
@@ -175,7 +176,7 @@ namespace A
                         {
                             if (slip.B.Length != 0)
                             {
-                                if (slip.B.Length != 8 || !BIS.ValidPartNumber(slip.B))
+                                if (slip.B.Length != 8 || !TaxFormProcessor.ValidPartNumber(slip.B))
                                 {
                                     errors.Add(TaxEngineNLS.ErrorMessage1(MSGID.TaxShelterNumberError, location));
                                 }
@@ -394,7 +395,7 @@ namespace A
         /// </summary>
         protected bool JCE(string code)
         {
-            foreach (DataRow row in BIS.XMI(GMD.N(394620)).Rows)
+            foreach (DataRow row in TaxFormProcessor.GetNAICStable(GMD.N(394620)).Rows)
             {
                 if (row[GMD.N(2032)].Equals(code))
                 {
@@ -1014,7 +1015,7 @@ namespace A
             }
 
             record += this.NKI(slip.T, 6, '0');
-            record += CI.SIN.ToString();
+            record += userInfo.SIN.ToString();
             record += this.NKI(this.MKI(this.GetString(slip, GMD.N(25501))), 30);
             record += this.NKI(GMD.N(224), 30);
             record += this.NKI(GMD.N(224), 6, ' ');
@@ -1123,57 +1124,57 @@ namespace A
         /// </summary>
         protected void EIE()
         {
-            double total = this.GetMultiValue(O.DataCache.T776P1, GMD.N(394760));
+            double total = this.GetMultiValue(engMgr.DataCache.T776P1, GMD.N(394760));
             double income, otherAmount;
             for (int i = 0; i < ZMD.YV; i++)
             {
-                total = (O.GetProcessor(GMD.N(176), i) as ZMD).UEE(total);
+                total = (engMgr.GetProcessor(GMD.N(176), i) as ZMD).UEE(total);
             }
 
-            income = this.GetMultiValue(O.DataCache.T776P1, GMD.N(14258)) + II.GE;
-            otherAmount = this.GetMultiValue(O.DataCache.T776P1, GMD.N(4281)) + II.XE;
+            income = this.GetMultiValue(engMgr.DataCache.T776P1, GMD.N(14258)) + userIncome.GE;
+            otherAmount = this.GetMultiValue(engMgr.DataCache.T776P1, GMD.N(4281)) + userIncome.XE;
             // A value of 1.0 is stored in place of the other amount when income passes ESI and the
             // other amount passes SSI. A matching rule applies to the income field below.
             if (this.NzeroDol(income) && this.ZeroDol(otherAmount))
             {
-                II.ZE = 1.0d;
+                userIncome.ZE = 1.0d;
             }
             else
             {
-                II.ZE = otherAmount;
+                userIncome.ZE = otherAmount;
             }
 
             if (this.ZeroDol(income) && this.NzeroDol(otherAmount))
             {
-                II.L126N = 1.0d;
+                userIncome.L126N = 1.0d;
             }
             else
             {
-                II.L126N = income;
+                userIncome.L126N = income;
             }
 
-            II.Line126 = income;
-            II.DE = otherAmount;
+            userIncome.Line126 = income;
+            userIncome.DE = otherAmount;
         }
 
         protected void NIE()
         {
             // The T1163 amounts are included only when IV is set for this form.
-            II.Line168 = this.GetMultiValue(O.DataCache.T2042P1, GMD.N(394769)) + (this.IV ? this.GetInt(O.DataCache.T1163P1, GMD.N(394780)) : 0.0d) + II.ZN;
-            II.Line141 = this.GetMultiValue(O.DataCache.T2042P2, GMD.N(14232)) + (this.IV ? this.GetInt(O.DataCache.T1163P1, GMD.N(14232)) : 0.0d) + II.T5013FN;
-            II.Line141_1 = this.GetMultiValue(O.DataCache.T2042P2, GMD.N(394791)) + (!this.IV ? 0.0d : this.GetInt(O.DataCache.T1163P1, GMD.N(394791)));
+            userIncome.Line168 = this.GetMultiValue(engMgr.DataCache.T2042P1, GMD.N(394769)) + (this.IV ? this.GetInt(engMgr.DataCache.T1163P1, GMD.N(394780)) : 0.0d) + userIncome.ZN;
+            userIncome.Line141 = this.GetMultiValue(engMgr.DataCache.T2042P2, GMD.N(14232)) + (this.IV ? this.GetInt(engMgr.DataCache.T1163P1, GMD.N(14232)) : 0.0d) + userIncome.T5013FN;
+            userIncome.Line141_1 = this.GetMultiValue(engMgr.DataCache.T2042P2, GMD.N(394791)) + (!this.IV ? 0.0d : this.GetInt(engMgr.DataCache.T1163P1, GMD.N(394791)));
             // A 1.0 is stored in UE only when JE passes SSI and QI passes ESI. In every other case
             // UE takes JE.
-            if (this.ZeroDol(II.Line168))
+            if (this.ZeroDol(userIncome.Line168))
             {
-                if (this.NzeroDol(II.Line141))
+                if (this.NzeroDol(userIncome.Line141))
                 {
-                    II.UE = 1.0d;
+                    userIncome.UE = 1.0d;
                     return;
                 }
             }
 
-            II.UE = II.Line168;
+            userIncome.UE = userIncome.Line168;
         }
 
         protected double SIE(int startIndex, DataRowCollection rows, string columnName)
@@ -1204,39 +1205,39 @@ namespace A
         /// </summary>
         protected void MIE()
         {
-            II.Line162 = this.SIE(0, O.DataCache.T2124P1.Rows, GMD.N(4281)) + II.CN;
-            II.Line135 = this.SIE(0, O.DataCache.T2124P4.Rows, GMD.N(394806)) + II.YE;
-            if (this.NzeroDol(II.Line162) && this.ZeroDol(II.Line135))
+            userIncome.Line162 = this.SIE(0, engMgr.DataCache.T2124P1.Rows, GMD.N(4281)) + userIncome.CN;
+            userIncome.Line135 = this.SIE(0, engMgr.DataCache.T2124P4.Rows, GMD.N(394806)) + userIncome.YE;
+            if (this.NzeroDol(userIncome.Line162) && this.ZeroDol(userIncome.Line135))
             {
-                II.Line135N = 1.0d;
+                userIncome.Line135N = 1.0d;
             }
             else
             {
-                II.Line135N = II.Line135;
+                userIncome.Line135N = userIncome.Line135;
             }
 
             // A negative income counts here as well as one that passes SSI.
-            if ((this.ZeroDol(II.Line162) || II.Line162 < 0.0d) && this.NzeroDol(II.Line135))
+            if ((this.ZeroDol(userIncome.Line162) || userIncome.Line162 < 0.0d) && this.NzeroDol(userIncome.Line135))
             {
-                II.TE = 1.0d;
+                userIncome.TE = 1.0d;
             }
             else
             {
-                II.TE = II.Line162;
+                userIncome.TE = userIncome.Line162;
             }
 
             // The last step runs after the two assignments above and can change them back to 1.0.
             // If either value fails NSI, any value that passes SSI is replaced by 1.0.
-            if (!this.Zero(II.Line162) || !this.Zero(II.Line135))
+            if (!this.Zero(userIncome.Line162) || !this.Zero(userIncome.Line135))
             {
-                if (this.ZeroDol(II.Line162))
+                if (this.ZeroDol(userIncome.Line162))
                 {
-                    II.TE = 1.0d;
+                    userIncome.TE = 1.0d;
                 }
 
-                if (this.ZeroDol(II.Line135))
+                if (this.ZeroDol(userIncome.Line135))
                 {
-                    II.Line135N = 1.0d;
+                    userIncome.Line135N = 1.0d;
                 }
             }
         }
@@ -1246,36 +1247,36 @@ namespace A
         /// </summary>
         protected void KIE()
         {
-            II.Line166 = this.SIE(6, O.DataCache.T2124P1.Rows, GMD.N(4281)) + II.EN;
-            II.Line139 = this.SIE(6, O.DataCache.T2124P4.Rows, GMD.N(394806)) + II.IN;
-            if (this.NzeroDol(II.Line166) && this.ZeroDol(II.Line139))
+            userIncome.Line166 = this.SIE(6, engMgr.DataCache.T2124P1.Rows, GMD.N(4281)) + userIncome.EN;
+            userIncome.Line139 = this.SIE(6, engMgr.DataCache.T2124P4.Rows, GMD.N(394806)) + userIncome.IN;
+            if (this.NzeroDol(userIncome.Line166) && this.ZeroDol(userIncome.Line139))
             {
-                II.Line139N = 1.0d;
+                userIncome.Line139N = 1.0d;
             }
             else
             {
-                II.Line139N = II.Line139;
+                userIncome.Line139N = userIncome.Line139;
             }
 
-            if ((this.ZeroDol(II.Line166) || II.Line166 < 0.0d) && this.NzeroDol(II.Line139))
+            if ((this.ZeroDol(userIncome.Line166) || userIncome.Line166 < 0.0d) && this.NzeroDol(userIncome.Line139))
             {
-                II.BE = 1.0d;
+                userIncome.BE = 1.0d;
             }
             else
             {
-                II.BE = II.Line166;
+                userIncome.BE = userIncome.Line166;
             }
 
-            if (!this.Zero(II.Line166) || !this.Zero(II.Line139))
+            if (!this.Zero(userIncome.Line166) || !this.Zero(userIncome.Line139))
             {
-                if (this.ZeroDol(II.Line166))
+                if (this.ZeroDol(userIncome.Line166))
                 {
-                    II.BE = 1.0d;
+                    userIncome.BE = 1.0d;
                 }
 
-                if (this.ZeroDol(II.Line139))
+                if (this.ZeroDol(userIncome.Line139))
                 {
-                    II.Line139N = 1.0d;
+                    userIncome.Line139N = 1.0d;
                 }
             }
         }
@@ -1285,36 +1286,36 @@ namespace A
         /// </summary>
         protected void DIE()
         {
-            II.Line164 = this.SIE(12, O.DataCache.T2124P1.Rows, GMD.N(4281)) + II.KN;
-            II.Line137 = this.SIE(12, O.DataCache.T2124P4.Rows, GMD.N(394806)) + II.MN;
-            if (this.NzeroDol(II.Line164) && this.ZeroDol(II.Line137))
+            userIncome.Line164 = this.SIE(12, engMgr.DataCache.T2124P1.Rows, GMD.N(4281)) + userIncome.KN;
+            userIncome.Line137 = this.SIE(12, engMgr.DataCache.T2124P4.Rows, GMD.N(394806)) + userIncome.MN;
+            if (this.NzeroDol(userIncome.Line164) && this.ZeroDol(userIncome.Line137))
             {
-                II.Line137N = 1.0d;
+                userIncome.Line137N = 1.0d;
             }
             else
             {
-                II.Line137N = II.Line137;
+                userIncome.Line137N = userIncome.Line137;
             }
 
-            if ((this.ZeroDol(II.Line164) || II.Line164 < 0.0d) && this.NzeroDol(II.Line137))
+            if ((this.ZeroDol(userIncome.Line164) || userIncome.Line164 < 0.0d) && this.NzeroDol(userIncome.Line137))
             {
-                II.HE = 1.0d;
+                userIncome.HE = 1.0d;
             }
             else
             {
-                II.HE = II.Line164;
+                userIncome.HE = userIncome.Line164;
             }
 
-            if (!this.Zero(II.Line164) || !this.Zero(II.Line137))
+            if (!this.Zero(userIncome.Line164) || !this.Zero(userIncome.Line137))
             {
-                if (this.ZeroDol(II.Line164))
+                if (this.ZeroDol(userIncome.Line164))
                 {
-                    II.HE = 1.0d;
+                    userIncome.HE = 1.0d;
                 }
 
-                if (this.ZeroDol(II.Line137))
+                if (this.ZeroDol(userIncome.Line137))
                 {
-                    II.Line137N = 1.0d;
+                    userIncome.Line137N = 1.0d;
                 }
             }
         }
@@ -1324,36 +1325,36 @@ namespace A
         /// </summary>
         protected void ZIE()
         {
-            II.Line170 = this.SIE(18, O.DataCache.T2124P1.Rows, GMD.N(4281)) + II.FN;
-            II.Line143 = this.SIE(18, O.DataCache.T2124P4.Rows, GMD.N(394806)) + II.RN;
-            if (this.NzeroDol(II.Line170) && this.ZeroDol(II.Line143))
+            userIncome.Line170 = this.SIE(18, engMgr.DataCache.T2124P1.Rows, GMD.N(4281)) + userIncome.FN;
+            userIncome.Line143 = this.SIE(18, engMgr.DataCache.T2124P4.Rows, GMD.N(394806)) + userIncome.RN;
+            if (this.NzeroDol(userIncome.Line170) && this.ZeroDol(userIncome.Line143))
             {
-                II.Line143N = 1.0d;
+                userIncome.Line143N = 1.0d;
             }
             else
             {
-                II.Line143N = II.Line143;
+                userIncome.Line143N = userIncome.Line143;
             }
 
-            if ((this.ZeroDol(II.Line170) || II.Line170 < 0.0d) && this.NzeroDol(II.Line143))
+            if ((this.ZeroDol(userIncome.Line170) || userIncome.Line170 < 0.0d) && this.NzeroDol(userIncome.Line143))
             {
-                II.VE = 1.0d;
+                userIncome.VE = 1.0d;
             }
             else
             {
-                II.VE = II.Line170;
+                userIncome.VE = userIncome.Line170;
             }
 
-            if (!this.Zero(II.Line170) || !this.Zero(II.Line143))
+            if (!this.Zero(userIncome.Line170) || !this.Zero(userIncome.Line143))
             {
-                if (this.ZeroDol(II.Line170))
+                if (this.ZeroDol(userIncome.Line170))
                 {
-                    II.VE = 1.0d;
+                    userIncome.VE = 1.0d;
                 }
 
-                if (this.ZeroDol(II.Line143))
+                if (this.ZeroDol(userIncome.Line143))
                 {
-                    II.Line143N = 1.0d;
+                    userIncome.Line143N = 1.0d;
                 }
             }
         }
@@ -1506,81 +1507,81 @@ namespace A
             // Each statement recompute runs after its cached input has been updated. EIE, MIE,
             // KIE, DIE, NIE and ZIE read the II fields, so assigning after the call would use
             // stale values.
-            if (!this.DblEqual(II.GE, rentalIncome))
+            if (!this.DblEqual(userIncome.GE, rentalIncome))
             {
-                II.GE = rentalIncome;
+                userIncome.GE = rentalIncome;
                 changedForm = GMD.N(4847);
                 this.EIE();
             }
 
-            if (!this.DblEqual(II.XE, rentalOther))
+            if (!this.DblEqual(userIncome.XE, rentalOther))
             {
-                II.XE = rentalOther;
+                userIncome.XE = rentalOther;
                 this.EIE();
             }
 
-            if (!this.DblEqual(II.YE, businessIncome))
+            if (!this.DblEqual(userIncome.YE, businessIncome))
             {
-                II.YE = businessIncome;
+                userIncome.YE = businessIncome;
                 changedForm = GMD.N(6057);
                 this.MIE();
             }
 
-            if (!this.DblEqual(II.CN, businessOther))
+            if (!this.DblEqual(userIncome.CN, businessOther))
             {
-                II.CN = businessOther;
+                userIncome.CN = businessOther;
                 this.MIE();
             }
 
-            if (!this.DblEqual(II.IN, commissionIncome))
+            if (!this.DblEqual(userIncome.IN, commissionIncome))
             {
-                II.IN = commissionIncome;
+                userIncome.IN = commissionIncome;
                 this.KIE();
                 changedForm = GMD.N(6057);
             }
 
-            if (!this.DblEqual(II.EN, commissionOther))
+            if (!this.DblEqual(userIncome.EN, commissionOther))
             {
-                II.EN = commissionOther;
+                userIncome.EN = commissionOther;
                 this.KIE();
             }
 
-            if (!this.DblEqual(II.MN, professionalIncome))
+            if (!this.DblEqual(userIncome.MN, professionalIncome))
             {
-                II.MN = professionalIncome;
+                userIncome.MN = professionalIncome;
                 this.DIE();
                 changedForm = GMD.N(6057);
             }
 
-            if (!this.DblEqual(II.KN, professionalOther))
+            if (!this.DblEqual(userIncome.KN, professionalOther))
             {
-                II.KN = professionalOther;
+                userIncome.KN = professionalOther;
                 this.DIE();
             }
 
-            if (!this.DblEqual(II.T5013FN, farmingIncome))
+            if (!this.DblEqual(userIncome.T5013FN, farmingIncome))
             {
-                II.T5013FN = farmingIncome;
+                userIncome.T5013FN = farmingIncome;
                 this.NIE();
                 changedForm = GMD.N(6057);
             }
 
-            if (!this.DblEqual(II.ZN, farmingOther))
+            if (!this.DblEqual(userIncome.ZN, farmingOther))
             {
-                II.ZN = farmingOther;
+                userIncome.ZN = farmingOther;
                 this.NIE();
             }
 
-            if (!this.DblEqual(II.RN, fishingIncome))
+            if (!this.DblEqual(userIncome.RN, fishingIncome))
             {
-                II.RN = fishingIncome;
+                userIncome.RN = fishingIncome;
                 this.ZIE();
                 changedForm = GMD.N(6057);
             }
 
-            if (!this.DblEqual(II.FN, fishingOther))
+            if (!this.DblEqual(userIncome.FN, fishingOther))
             {
-                II.FN = fishingOther;
+                userIncome.FN = fishingOther;
                 this.ZIE();
             }
 

@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Collections.Specialized;
 
 namespace A {
@@ -34,7 +35,7 @@ namespace A {
         /// </summary>
         public RND(TaxEngineManager engine, int index) : base(engine, index) {
             engine.Processor = this;
-            O.ProvSymbol = ProvSymbol;
+            engMgr.ProvSymbol = ProvSymbol;
         }
 
         public override double YX {
@@ -48,13 +49,13 @@ namespace A {
         }
 
         protected virtual void NII(bool include) {
-            ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row = HI;
+            ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row = PS2;
             double value;
             if (!include) {
                 value = 0;
             }
             else {
-                value = OI.Line2;
+                value = FS2.Line2;
             }
             row.S = value;
         }
@@ -86,7 +87,7 @@ namespace A {
             if (calculate) {
                 // Amounts are computed only when the user schedule flag is unset; otherwise S and
                 // every claim column go to 0.
-                if (!IsChecked(O.DataCache.UserSchedule2, GMD.N(14395))) {
+                if (!IsChecked(engMgr.DataCache.UserSchedule2, GMD.N(14395))) {
                     NII(true);
                     var test = XZI;
                     row.N = HCI();
@@ -119,21 +120,21 @@ namespace A {
         }
 
         protected void ICE(StringCollection errors) {
-            if (!O.IsLinkedReturns) {
+            if (!engMgr.IsLinkedReturns) {
                 return;
             }
             ZenleRex.TaxEngine2018.TaxDataRep.P428Row previous = DZI.DataCache.P428.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
             double limit = ECE();
             // Warns when this year's YE plus the previous return's YE exceeds the dependants'
             // total capped at UCI each.
-            if ((ZI.YE + previous.YE) > limit) {
-                errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.L5833TotalError, string.Format(GMD.N(3430), ZI.YE + previous.YE), string.Format(GMD.N(3430), limit)));
+            if ((P428.YE + previous.YE) > limit) {
+                errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.L5833TotalError, string.Format(GMD.N(3430), P428.YE + previous.YE), string.Format(GMD.N(3430), limit)));
             }
         }
 
         protected double ECE() {
             double total = 0;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                 if (!dependant.IsBNull()) {
                     if ((dependant.B > UCI)) {
                         total += UCI;
@@ -147,11 +148,11 @@ namespace A {
         }
 
         protected virtual void SII() {
-            ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row = O.DataCache.PS2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row = engMgr.DataCache.PS2.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
             if (row == null) {
                 return;
             }
-            if (O.IsLinkedReturns) {
+            if (engMgr.IsLinkedReturns) {
                 HII(row, true);
             }
             ApplyLimits(row);
@@ -159,7 +160,7 @@ namespace A {
 
         protected bool NCE {
             get {
-                return IsChecked(PI, GMD.N(385729));
+                return IsChecked(Netfile, GMD.N(385729));
             }
         }
 
@@ -167,35 +168,35 @@ namespace A {
             // When L is unset and Q is set, only the first rate applies to L and the split fields
             // are zeroed. In every other case Q takes the second rate and the rest of L, as
             // computed by EMI, takes the first.
-            if (!Zero(II.Line120)) {
-                if (Zero(II.Line180)) {
-                    KI.Line6152_5 = KI.Line6152_3 = KI.Line6152_2 = KI.Line6152_4 = 0;
-                    KI.Line6152_1 = DolMultiply(II.Line120, firstRate);
-                    return KI.Line6152_1;
+            if (!Zero(userIncome.Line120)) {
+                if (Zero(userIncome.Line180)) {
+                    PWS.Line6152_5 = PWS.Line6152_3 = PWS.Line6152_2 = PWS.Line6152_4 = 0;
+                    PWS.Line6152_1 = DolMultiply(userIncome.Line120, firstRate);
+                    return PWS.Line6152_1;
                 }
             }
 
-            KI.Line6152_1 = 0;
-            KI.Line6152_3 = DolMultiply(II.Line180, secondRate);
-            KI.Line6152_2 = Sub(II.Line120, II.Line180);
-            KI.Line6152_4 = DolMultiply(KI.Line6152_2, firstRate);
-            KI.Line6152_5 = KI.Line6152_3 + KI.Line6152_4;
-            return KI.Line6152_5;
+            PWS.Line6152_1 = 0;
+            PWS.Line6152_3 = DolMultiply(userIncome.Line180, secondRate);
+            PWS.Line6152_2 = Sub(userIncome.Line120, userIncome.Line180);
+            PWS.Line6152_4 = DolMultiply(PWS.Line6152_2, firstRate);
+            PWS.Line6152_5 = PWS.Line6152_3 + PWS.Line6152_4;
+            return PWS.Line6152_5;
         }
 
         protected void MCE() {
-            ZI.M = ZI.D = ZI.Z = ZI.T = ZI.W = ZI.P =
-            ZI.B = ZI.U = ZI.V = ZI.II = ZI.EI = ZI.MI =
-            ZI.KI = ZI.ZI = ZI.RI = ZI.TI = ZI.HI = ZI.OI =
-            ZI.PI = ZI.JI = ZI.UI = ZI.VI = ZI.YI = ZI.GI = 0;
+            P428.M = P428.D = P428.Z = P428.T = P428.W = P428.P =
+            P428.B = P428.U = P428.V = P428.II = P428.EI = P428.MI =
+            P428.KI = P428.ZI = P428.RI = P428.TI = P428.HI = P428.OI =
+            P428.PI = P428.JI = P428.UI = P428.VI = P428.YI = P428.GI = 0;
         }
 
         private void ApplyLimits(ZenleRex.TaxEngine2018.TaxDataRep.PS2Row row) {
-            bool excluded = O.IsChecked(GMD.N(7283), GMD.N(7711)) && !O.IsChecked(GMD.N(7283), GMD.N(7582));
-            bool useSpouseValues = ProvSymbol.Equals(GMD.N(5361)) && IsChecked(DI, GMD.N(7604));
+            bool excluded = engMgr.IsChecked(GMD.N(7283), GMD.N(7711)) && !engMgr.IsChecked(GMD.N(7283), GMD.N(7582));
+            bool useSpouseValues = ProvSymbol.Equals(GMD.N(5361)) && IsChecked(P479, GMD.N(7604));
             if (!IsMariedNo5522 && !excluded) {
-                if (!O.Loading) {
-                    if (!IsChecked(O.DataCache.NETFILE, GMD.N(7582))) {
+                if (!engMgr.Loading) {
+                    if (!IsChecked(engMgr.DataCache.NETFILE, GMD.N(7582))) {
                         // Reached only when this is not O.FS and not excluded: if a claim was
                         // entered, a not-married notice may be raised. Every claim column is then
                         // cleared and the limits below are skipped.
@@ -206,7 +207,7 @@ namespace A {
                             }
 
                             if (HK.Equals(GMD.N(5254))) {
-                                O.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, strFix);
+                                engMgr.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, strFix);
                             }
                         }
                     }
@@ -221,9 +222,9 @@ namespace A {
             // N is kept only at 65 or more, or when CI.HK() is true, or the date is not eight
             // characters. In that case spouse values replace it; otherwise an amount above HQ.E is
             // cleared rather than capped.
-            if (SpouseAge() >= 65 || CI.IsSpouseDOBNull() || CI.SpouseDOB.Length != 8) {
+            if (SpouseAge() >= 65 || userInfo.IsSpouseDOBNull() || userInfo.SpouseDOB.Length != 8) {
                 if (useSpouseValues) {
-                    row.N = NI.Line1;
+                    row.N = userSchedule2.Line1;
                 }
                 else if (row.N > HQ.E) {
                     row.N = 0;
@@ -235,8 +236,8 @@ namespace A {
 
             // When O.YE is false, S comes from NI and is then capped at HQ.N, unless spouse values
             // are used.
-            if (!O.IsLinkedReturns) {
-                row.S = NI.Line2;
+            if (!engMgr.IsLinkedReturns) {
+                row.S = userSchedule2.Line2;
             }
 
             if (row.S > HQ.N && !useSpouseValues) {
@@ -244,18 +245,18 @@ namespace A {
             }
 
             if (useSpouseValues) {
-                row.M = NI.Line3;
+                row.M = userSchedule2.Line3;
             }
             else {
                 // An age of 0 means no age could be worked out; it takes the adult limit KI.QI,
                 // not the minor limit KI.VI.
                 if (SpouseAge() < 18 && SpouseAge() != 0) {
-                    if (row.M > KI.Line5844_M2) {
+                    if (row.M > PWS.Line5844_M2) {
                         row.M = 0;
                     }
                 }
                 else {
-                    if (row.M > KI.Line5844_M1) {
+                    if (row.M > PWS.Line5844_M1) {
                         row.M = 0;
                     }
                 }
@@ -281,7 +282,7 @@ namespace A {
         }
 
         private int GetOptionIndex(string section, string key) {
-            return O.GE(section, key);
+            return engMgr.GE(section, key);
         }
 
         protected virtual double YII {
@@ -294,10 +295,10 @@ namespace A {
             GQ = 0;
             // eligible is computed but not used in this method; the totals are accumulated
             // regardless.
-            bool eligible = !IsMaried || !O.IsLinkedReturns || B.Line236 > CI.SpouceNetIncome;
+            bool eligible = !IsMaried || !engMgr.IsLinkedReturns || userNetIncome.Line236 > userInfo.SpouceNetIncome;
             var total = 0d;
             var maximum = YII;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                 if (dependant.IsdobNull()) {
                     continue;
                 }
@@ -368,10 +369,10 @@ namespace A {
         }
 
         protected void DCE() {
-            bool eligible = !IsMaried || !O.IsLinkedReturns || B.Line236 > CI.SpouceNetIncome;
+            bool eligible = !IsMaried || !engMgr.IsLinkedReturns || userNetIncome.Line236 > userInfo.SpouceNetIncome;
             var total = 0d;
             YQ = 0;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                 if (dependant.IsdobNull()) {
                     continue;
                 }
@@ -439,47 +440,47 @@ namespace A {
         }
 
         protected void ZCE() {
-            if (ZI.IsKNNull() || !IsChecked(ZI.KN)) {
-                bool eligible = !IsMaried || !O.IsLinkedReturns || B.Line236 > CI.SpouceNetIncome;
+            if (P428.IsKNNull() || !IsChecked(P428.KN)) {
+                bool eligible = !IsMaried || !engMgr.IsLinkedReturns || userNetIncome.Line236 > userInfo.SpouceNetIncome;
                 DCE();
                 var amount = YQ;
                 // O.YS is forced true while MN is written and restored afterwards; MN is written
                 // only when the new value differs, as judged by MSI.
-                var saved = O.EnableInMemDbNotification;
-                O.EnableInMemDbNotification = true;
+                var saved = engMgr.EnableInMemDbNotification;
+                engMgr.EnableInMemDbNotification = true;
                 if (eligible) {
-                    if (!DblEqual(ZI.MN, amount)) {
-                        ZI.MN = amount;
+                    if (!DblEqual(P428.MN, amount)) {
+                        P428.MN = amount;
                     }
                 }
                 else {
-                    if (!DblEqual(ZI.MN, 0)) {
-                        ZI.MN = 0;
+                    if (!DblEqual(P428.MN, 0)) {
+                        P428.MN = 0;
                     }
                 }
 
-                O.EnableInMemDbNotification = saved;
+                engMgr.EnableInMemDbNotification = saved;
                 return;
             }
 
             // Raises the maximum-claimed notice once, then clears WK so it is not raised again.
-            if (ZI.MN > 0 && WK.Equals(GMD.N(388604))) {
-                O.ReportError2(TaxEngineSeverity.Warning, MSGID.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(388613));
+            if (P428.MN > 0 && WK.Equals(GMD.N(388604))) {
+                engMgr.ReportError2(TaxEngineSeverity.Warning, MSGID.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(388613));
                 WK = "";
             }
         }
 
         protected int RCE(bool validate) {
-            ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow row = O.DataCache.MBDep.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow;
-            ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row userRow = O.DataCache.UserT778.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
-            var formRow = O.DataCache.FS5.Rows[P];
+            ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow row = engMgr.DataCache.MBDep.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MBDepRow;
+            ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row userRow = engMgr.DataCache.UserT778.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
+            var formRow = engMgr.DataCache.FS5.Rows[rowId];
             if (userRow == null || row == null) {
                 return 0;
             }
 
             var total = 0;
             var index = 1;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                 if (dependant.IsfnameNull()) {
                     continue;
                 }
@@ -547,7 +548,7 @@ namespace A {
                         // A claim above the allowed months raises a notice and resets the stored
                         // value to 0, but the original claim is still added to total.
                         if ((claimed > months)) {
-                            O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString(months));
+                            engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString(months));
                             row[GMD.N(388618) + suffix] = 0;
                         }
 
@@ -580,9 +581,9 @@ namespace A {
             get {
                 // Returns -1 when the count does not apply. The && binds first, so the test is
                 // !KMI || (O.YE && CTI).
-                if (!IsMaried || O.IsLinkedReturns && CTI) {
+                if (!IsMaried || engMgr.IsLinkedReturns && CTI) {
                     int count = 0;
-                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                         if (dependant.IsinfirmNull()) {
                             continue;
                         }
@@ -603,9 +604,9 @@ namespace A {
 
         protected int TCE {
             get {
-                if (!IsMaried || O.IsLinkedReturns && CTI) {
+                if (!IsMaried || engMgr.IsLinkedReturns && CTI) {
                     var count = 0;
-                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                    foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                         if (dependant.IsinfirmNull()) {
                             continue;
                         }
@@ -652,13 +653,13 @@ namespace A {
         }
 
         private void CalculateDependantAmounts(ZenleRex.TaxEngine2018.TaxDataRep.PWSRow row) {
-            var userRow = O.DataCache.UserT778.Rows[P];
+            var userRow = engMgr.DataCache.UserT778.Rows[rowId];
             row.Line5848_9 = 0;
             double baseFactor = 1;
             var amountFactor = 1d;
             // Only one factor applies: with O.UE the result is scaled by GZI, otherwise the base
             // is scaled by XZI.
-            if (O.IsBankrupt) {
+            if (engMgr.IsBankrupt) {
                 amountFactor = GZI;
             }
             else {
@@ -667,7 +668,7 @@ namespace A {
 
             row.Line5848_1 = DolMultiply(EII, (!YZI ? 1 : baseFactor));
             var baseAmount = row.Line5848_1;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                 if (dependant is null) {
                     continue;
                 }
@@ -808,13 +809,13 @@ namespace A {
 
         protected virtual double DII {
             get {
-                return B.Line236TOSI;
+                return userNetIncome.Line236TOSI;
             }
         }
 
         protected virtual void MII() {
-            ZenleRex.TaxEngine2018.TaxDataRep.FS5Row formRow = O.DataCache.FS5.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
-            ZenleRex.TaxEngine2018.TaxDataRep.PWSRow row = O.DataCache.PWS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PWSRow;
+            ZenleRex.TaxEngine2018.TaxDataRep.FS5Row formRow = engMgr.DataCache.FS5.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.PWSRow row = engMgr.DataCache.PWS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PWSRow;
             if (row == null) {
                 return;
             }
@@ -822,7 +823,7 @@ namespace A {
             var temp = 0d;
             var factor = 1d;
             var otherFactor = 1d;
-            var useOtherFactor = O.IsBankrupt;
+            var useOtherFactor = engMgr.IsBankrupt;
             if (useOtherFactor) {
                 otherFactor = GZI;
             }
@@ -837,7 +838,7 @@ namespace A {
             // The age-based part applies from 65. K is how far S is above M, floored at 0, and R
             // is N less K × D, floored at 0, then scaled by otherFactor.
             if (UserAge() >= 65) {
-                row.Line5808_2 = Sub(DII + CI.PostBankruptInc, S3Line124Offset);
+                row.Line5808_2 = Sub(DII + userInfo.PostBankruptInc, S3Line124Offset);
                 temp = row.Line5808_2 - row.Line5808_3;
                 row.Line5808_4 = temp < 0 ? 0 : temp;
                 row.Line5808_6 = row.Line5808_4 * row.Line5808_5;
@@ -858,7 +859,7 @@ namespace A {
                     row.Line5816_1 = DolMultiply(XCI, (!YZI ? 1 : factor));
                     // W and O are filled only when formRow has a U value, RY is true and PAI
                     // accepts it; any exception leaves them at the zero set above.
-                    if (!formRow.IsL305FNNull() && formRow.L305FN.Length != 0 && RY && PAI(O, formRow.L305FN)) {
+                    if (!formRow.IsL305FNNull() && formRow.L305FN.Length != 0 && RY && PAI(engMgr, formRow.L305FN)) {
                         row.Line5816_2 = formRow.CI;
                         row.Line5816_3 = DolMultiply(Sub(row.Line5816_1, row.Line5816_2), otherFactor);
                     }
@@ -881,8 +882,8 @@ namespace A {
 
                 row.Line5820_2 = row.Line5820_3 = row.Line5820_5 = row.Line5820_4 = 0;
                 var index = 0;
-                while ((index < O.DataCache.Dependant.Rows.Count)) {
-                    ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant = O.DataCache.Dependant.Rows[index] as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
+                while ((index < engMgr.DataCache.Dependant.Rows.Count)) {
+                    ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant = engMgr.DataCache.Dependant.Rows[index] as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
                     if (dependant != null) {
                         var age = 0;
                         if (!dependant.IsdobNull()) {
@@ -944,7 +945,7 @@ namespace A {
                 }
 
                 row.Line5840_4 = row.Line5840_5 = row.Line5840_3 = row.Line5840_2 = 0;
-                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                     if (dependant == null) {
                         continue;
                     }
@@ -1114,8 +1115,8 @@ namespace A {
         }
 
         protected virtual void KII() {
-            var row = O.DataCache.PS11.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PS11Row;
-            var userRow = O.DataCache.UserSchedule11.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule11Row;
+            var row = engMgr.DataCache.PS11.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS11Row;
+            var userRow = engMgr.DataCache.UserSchedule11.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserSchedule11Row;
             if (row == null) {
                 return;
             }
@@ -1190,7 +1191,7 @@ namespace A {
             // The amount left after DI is scaled by GZI to give the ceiling for RI; that ceiling
             // is skipped when O.FS is true.
             temp = DolMultiply(row.ZI, GZI);
-            if (!O.Loading) {
+            if (!engMgr.Loading) {
                 if (row.RI > temp) {
                     row.RI = temp;
                 }
@@ -1202,7 +1203,7 @@ namespace A {
         protected bool HCE {
             get {
                 var count = 0;
-                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                     if (dependant.IsdobNull()) {
                         continue;
                     }
@@ -1224,7 +1225,7 @@ namespace A {
         protected int WCE {
             get {
                 var count = 0;
-                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                     if (dependant.IsdobNull()) {
                         continue;
                     }
@@ -1258,14 +1259,14 @@ namespace A {
         }
 
         protected double TXI() {
-            ZenleRex.TaxEngine2018.TaxDataRep.PS12Row row = O.DataCache.PS12.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PS12Row;
+            ZenleRex.TaxEngine2018.TaxDataRep.PS12Row row = engMgr.DataCache.PS12.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS12Row;
             if (row == null) {
                 return 0;
             }
 
             double total = 0;
             double overAge = 0;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.PS12AttRow attachment in O.DataCache.PS12Att.Rows) {
+            foreach (ZenleRex.TaxEngine2018.TaxDataRep.PS12AttRow attachment in engMgr.DataCache.PS12Att.Rows) {
                 total += attachment.Z;
                 // Only attachments with N above 15 add to the over-age figure, while all of them
                 // add to the total; the net amount is capped at 10000 before D is applied.
@@ -1288,7 +1289,7 @@ namespace A {
         private int MinorDependantCount {
             get {
                 var count = 0;
-                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in O.DataCache.Dependant.Rows) {
+                foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                     if (dependant.IsdobNull()) {
                         continue;
                     }
@@ -1327,8 +1328,8 @@ namespace A {
         }
 
         protected override double SY() {
-            ZenleRex.TaxEngine2018.TaxDataRep.PS14Row row = O.DataCache.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.PS14Row;
-            if ((!row.IsSNull() && IsChecked(row.S)) || (O.IsBankrupt)) {
+            ZenleRex.TaxEngine2018.TaxDataRep.PS14Row row = engMgr.DataCache.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.PS14Row;
+            if ((!row.IsSNull() && IsChecked(row.S)) || (engMgr.IsBankrupt)) {
                 return ClearRow(row);
             }
 
@@ -1336,7 +1337,7 @@ namespace A {
                 return ClearRow(row);
             }
 
-            if ((!CI.IsEntryDateNull() && CI.EntryDate.Length >= 4) || (!CI.IsFENull() && CI.FE.Length >= 4)) {
+            if ((!userInfo.IsEntryDateNull() && userInfo.EntryDate.Length >= 4) || (!userInfo.IsFENull() && userInfo.FE.Length >= 4)) {
                 return ClearRow(row);
             }
 
@@ -1345,11 +1346,11 @@ namespace A {
             // whole row.
             var cutoff = (TaxEngineManager.TAX_YEAR + 1) * 10000 + 332;
             string dateValue;
-            if (CI.IsDateOfDeathNull() || CI.DateOfDeath.Length != 8) {
+            if (userInfo.IsDateOfDeathNull() || userInfo.DateOfDeath.Length != 8) {
                 dateValue = "";
             }
             else {
-                dateValue = CI.DateOfDeath;
+                dateValue = userInfo.DateOfDeath;
             }
 
             var date = dateValue;
@@ -1364,7 +1365,7 @@ namespace A {
             if (!IsMaried) {
                 eligible = true;
             }
-            else if (O.IsLinkedReturns) {
+            else if (engMgr.IsLinkedReturns) {
                 ZenleRex.TaxEngine2018.TaxDataRep.PS14Row previousRow = DZI.DataCache.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.PS14Row;
                 if (!row.IsNNull() && WK.Equals(GMD.N(5490)) && HK.Equals(GMD.N(5702)) && IsChecked(row.N)) {
                     DZI.SetData(GMD.N(5702), GMD.N(5490), GMD.N(27248));
@@ -1374,13 +1375,13 @@ namespace A {
                     eligible = true;
                 }
                 else if (row.IsNNull() || previousRow.IsNNull() || !IsChecked(previousRow.N)) {
-                    double income = B.Line236;
+                    double income = userNetIncome.Line236;
                     double threshold = FZI;
                     bool above = income > threshold;
                     if (!above) {
                         // A tie between income and threshold, as judged by MSI, counts as above
                         // only when CI.E exceeds CI.JI.
-                        above = DblEqual(threshold, income) && CI.SIN > CI.SpouseSIN;
+                        above = DblEqual(threshold, income) && userInfo.SIN > userInfo.SpouseSIN;
                     }
 
                     eligible = above;
@@ -1398,25 +1399,25 @@ namespace A {
                 eligible = true;
             }
 
-            if (!eligible || IsChecked(PI, GMD.N(15022))) {
+            if (!eligible || IsChecked(Netfile, GMD.N(15022))) {
                 return ClearRow(row);
             }
 
             row.M = JQ;
             var count = MinorDependantCount;
             string otherDateValue;
-            if (CI.IsGINull() || CI.GI.Length != 8) {
+            if (userInfo.IsGINull() || userInfo.GI.Length != 8) {
                 otherDateValue = "";
             }
             else {
-                otherDateValue = CI.GI;
+                otherDateValue = userInfo.GI;
             }
 
             var otherDate = otherDateValue;
             row.K = 0;
             if (IsMariedNo5522) {
                 bool candidate;
-                if ((PI.IsSpIncarNull() || !IsChecked(PI.SpIncar)) && !IsChecked(PI, GMD.N(15037))) {
+                if ((Netfile.IsSpIncarNull() || !IsChecked(Netfile.SpIncar)) && !IsChecked(Netfile, GMD.N(15037))) {
                     candidate = row.IsDNull() || !IsChecked(row.D);
                 }
                 else {

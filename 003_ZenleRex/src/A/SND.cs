@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Collections.Specialized;
 using System.Data;
 using static ZenleRex.TaxEngine2018.TaxDataRep;
@@ -29,14 +30,14 @@ namespace A
             AQ.R = 750;
             AQ.T = 0.3333;
             AQ.A = 475;
-            KI.Line5808_5 = 0.15;
+            PWS.Line5808_5 = 0.15;
             OQ = 9464.0;
             BQ = 9464.0;
-            KI.Line5844_1 = 9464.0;
-            KI.Line5844_3 = 2772.0;
-            KI.Line5844_M1 = 9464.0;
-            KI.Line5844_M2 = 18928.0;
-            KI.Line5872_2M = 2268.0;
+            PWS.Line5844_1 = 9464.0;
+            PWS.Line5844_3 = 2772.0;
+            PWS.Line5844_M1 = 9464.0;
+            PWS.Line5844_M2 = 18928.0;
+            PWS.Line5872_2M = 2268.0;
             HQ.C = 36430.0;
             HQ.E = 4894.0;
             HQ.N = 1000.0;
@@ -47,7 +48,7 @@ namespace A
             UQ = 152;
             QQ = 152;
             VQ = 76;
-            Q.Line479 = 0;
+            userTaxResult.Line479 = 0;
         }
 
 
@@ -83,7 +84,7 @@ namespace A
 
         protected override double YCI
         {
-            get { return ZI.WE; }
+            get { return P428.WE; }
         }
 
         protected override double CII
@@ -108,34 +109,34 @@ namespace A
         public override void GX()
         {
 
-            ZI.CN = "";
-            ZI.UE = "";
-            ZI.QE = "";
-            ZI.VE = "";
+            P428.CN = "";
+            P428.UE = "";
+            P428.QE = "";
+            P428.VE = "";
 
-            ZI.JE = 0;
-            ZI.LS = 0;
-            ZI.GN = 0;
-            ZI.KK = 0;
-            ZI.WK = 0;
-            ZI.PK = 0;
-            ZI.VK = 0;
-            ZI.KD = 0;
-            ZI.DD = 0;
-            ZI.TD = 0;
-            ZI.AD = 0;
-            ZI.HD = 0;
-            ZI.IK = DollarInt;
+            P428.JE = 0;
+            P428.LS = 0;
+            P428.GN = 0;
+            P428.KK = 0;
+            P428.WK = 0;
+            P428.PK = 0;
+            P428.VK = 0;
+            P428.KD = 0;
+            P428.DD = 0;
+            P428.TD = 0;
+            P428.AD = 0;
+            P428.HD = 0;
+            P428.IK = DollarInt;
 
-            DI.PN = 0;
-            DI.L = "";
-            DI.U = "";
-            DI.Q = "";
-            DI.V = DollarInt;
+            P479.PN = 0;
+            P479.L = "";
+            P479.U = "";
+            P479.Q = "";
+            P479.V = DollarInt;
 
             XX = 0;
 
-            var transferRow = O.DataCache.PS2.Rows[P] as TaxDataRep.PS2Row;
+            var transferRow = engMgr.DataCache.PS2.Rows[rowId] as TaxDataRep.PS2Row;
             if (transferRow == null)
                 return;
             transferRow.N = transferRow.S = transferRow.M = transferRow.K = transferRow.D = transferRow.Z = 0;
@@ -149,8 +150,8 @@ namespace A
 
         public override double XX
         {
-            get { return ZI.KS; }
-            set { ZI.KS = value; }
+            get { return P428.KS; }
+            set { P428.KS = value; }
         }
 
         /// <summary>
@@ -161,9 +162,9 @@ namespace A
         {
             double baseValue = base.PX(value);
             double rate = 0;
-            if (ZI.N <= ZI.O)
+            if (P428.N <= P428.O)
                 rate = 10.75;
-            else if (ZI.N <= ZI.CI && ZI.N > ZI.O)
+            else if (P428.N <= P428.CI && P428.N > P428.O)
                 rate = 12.75;
             else
                 rate = 14.75;
@@ -184,7 +185,7 @@ namespace A
         {
             get
             {
-                return ZI.WD;
+                return P428.WD;
             }
         }
 
@@ -199,8 +200,8 @@ namespace A
                 total += GetValue("TL2", "E" + Convert.ToString(line));
             }
             total += GetValue("C404", "P");
-            total += ZI.GN;
-            total += L.Line317;
+            total += P428.GN;
+            total += userFederalTax.Line317;
             return total;
         }
 
@@ -216,7 +217,7 @@ namespace A
         {
             get
             {
-                return ((TaxDataRep.UserSchedule11Row)O.DataCache.UserSchedule11.Rows[0]).S;
+                return ((TaxDataRep.UserSchedule11Row)engMgr.DataCache.UserSchedule11.Rows[0]).S;
             }
         }
 
@@ -224,7 +225,7 @@ namespace A
         {
             get
             {
-                return ((TaxDataRep.UserSchedule11Row)O.DataCache.UserSchedule11.Rows[0]).Line3_1;
+                return ((TaxDataRep.UserSchedule11Row)engMgr.DataCache.UserSchedule11.Rows[0]).Line3_1;
             }
         }
 
@@ -232,7 +233,7 @@ namespace A
         {
             get
             {
-                return ((TaxDataRep.UserSchedule11Row)O.DataCache.UserSchedule11.Rows[0]).Line6_1;
+                return ((TaxDataRep.UserSchedule11Row)engMgr.DataCache.UserSchedule11.Rows[0]).Line6_1;
             }
         }
 
@@ -256,7 +257,7 @@ namespace A
         {
             set
             {
-                ZI.FM = value;
+                P428.FM = value;
             }
         }
 
@@ -280,7 +281,7 @@ namespace A
         {
             get
             {
-                return ZI.CK;
+                return P428.CK;
             }
         }
 
@@ -288,7 +289,7 @@ namespace A
         {
             get
             {
-                return ZI.ND;
+                return P428.ND;
             }
         }
 
@@ -296,7 +297,7 @@ namespace A
         {
             get
             {
-                return HI.T;
+                return PS2.T;
             }
         }
 
@@ -304,7 +305,7 @@ namespace A
         {
             get
             {
-                return WI.B;
+                return PS11.B;
             }
         }
 
@@ -312,7 +313,7 @@ namespace A
         {
             get
             {
-                return ZI.CS;
+                return P428.CS;
             }
         }
 
@@ -320,7 +321,7 @@ namespace A
         {
             get
             {
-                return ZI.IS;
+                return P428.IS;
             }
         }
 
@@ -336,7 +337,7 @@ namespace A
         {
             get
             {
-                return ZI.EM;
+                return P428.EM;
             }
         }
 
@@ -378,11 +379,11 @@ namespace A
         {
             get
             {
-                if (V.Line260 > ZI.O)
+                if (userTaxableIncome.Line260 > P428.O)
                 {
-                    return DolMultiply(ZI.NM, 9.523809523809524) + V.Line260TOSI;
+                    return DolMultiply(P428.NM, 9.523809523809524) + userTaxableIncome.Line260TOSI;
                 }
-                return V.Line260 + V.Line260TOSI;
+                return userTaxableIncome.Line260 + userTaxableIncome.Line260TOSI;
             }
         }
 
@@ -395,7 +396,7 @@ namespace A
         {
             get
             {
-                var rebate = O.DataCache.SK479A.Rows[P] as TaxDataRep.SK479ARow;
+                var rebate = engMgr.DataCache.SK479A.Rows[rowId] as TaxDataRep.SK479ARow;
 
                 StringCollection messages = base.NetfileErrors;
                 if (!(rebate.S == 0 && !Nzero(rebate.M)) || Nzero(rebate.K))
@@ -486,7 +487,7 @@ namespace A
             }
 
             if (!valid)
-                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduRebateError, lineNumber, limit);
+                engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduRebateError, lineNumber, limit);
 
             return valid;
         }
@@ -499,24 +500,24 @@ namespace A
         protected override void QCI()
         {
 
-            var rebate = O.DataCache.SK479A.Rows[P] as TaxDataRep.SK479ARow;
+            var rebate = engMgr.DataCache.SK479A.Rows[rowId] as TaxDataRep.SK479ARow;
             if (rebate == null)
                 return;
             if (rebate.S < 0 || rebate.S > 4)
             {
                 rebate.S = 0;
-                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "843");
+                engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "843");
             }
             if (rebate.D < 0 || rebate.D > 4)
             {
                 rebate.D = 0;
-                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "852");
+                engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "852");
             }
 
             if (rebate.T < 0 || rebate.T > 4)
             {
                 rebate.T = 0;
-                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "861");
+                engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.SKEduTypeError, "", "861");
             }
 
             if (!ValidateEducationAmount(rebate.S, rebate.M, "886"))
@@ -547,7 +548,7 @@ namespace A
             // The rebate is 10% of the capped total; 2500 gives 250. N is added to it.
             rebate.U = DolMultiply(rebate.L, 0.1);
             rebate.Q = rebate.N + rebate.U;
-            rebate.V = ZI.RD;
+            rebate.V = P428.RD;
             // Only the lesser of ZI.RD and the available rebate Q is used. II carries the unused
             // part, for example Q = 300 with V = 200 leaves 100.
             rebate.CI = rebate.V;
@@ -566,7 +567,7 @@ namespace A
         {
             MII();
 
-            P428Row calc = O.DataCache.P428.Rows[P] as TaxDataRep.P428Row;
+            P428Row calc = engMgr.DataCache.P428.Rows[rowId] as TaxDataRep.P428Row;
             if (calc == null)
                 return;
 
@@ -579,7 +580,7 @@ namespace A
             calc.L = 4749;
             calc.CI = 129214;
             calc.NI = 15247;
-            bool prorate = O.IsBankrupt;
+            bool prorate = engMgr.IsBankrupt;
             double prorateFactor = 1.0;
             if (prorate)
                 prorateFactor = GZI;
@@ -590,29 +591,29 @@ namespace A
             calc.DE = DolMultiply(BasicAmount, factor);
             double amount = 0;
 
-            calc.N = V.Line260;
+            calc.N = userTaxableIncome.Line260;
 
-            amount = KI.Line5816_3;
+            amount = PWS.Line5816_3;
             double maxAmount = DolMultiply(DependantMaxAmount, factor);
             calc.WE = (amount > maxAmount) ? maxAmount : amount;
             // When the PQDR flag is not set, BE is always limited to KI.V. When it is set, BE is
             // limited only if O.FS is false. The same pattern is used for XN and IS below.
             if (!IsChecked(calc, "'PQDR'"))
             {
-                 if (!DblEqual(calc.BE, KI.Line5820_5))
-                    calc.BE = KI.Line5820_5;
+                 if (!DblEqual(calc.BE, PWS.Line5820_5))
+                    calc.BE = PWS.Line5820_5;
             }
-            else if (calc.BE > (KI.Line5820_5))
-                 if (!O.Loading)
-                    calc.BE = KI.Line5820_5;
+            else if (calc.BE > (PWS.Line5820_5))
+                 if (!engMgr.Loading)
+                    calc.BE = PWS.Line5820_5;
 
             // The count also fills the dependant row slots, so it must run before JE is compared
             // with it.
             int childCount = CountDependantChildren();
-            if (!IsChecked(DI, "L"))
+            if (!IsChecked(P479, "L"))
             {
                 calc.JE = 0;
-                if ((!O.IsLinkedReturns) || (O.IsLinkedReturns && B.Line236 < CI.SpouceNetIncome))
+                if ((!engMgr.IsLinkedReturns) || (engMgr.IsLinkedReturns && userNetIncome.Line236 < userInfo.SpouceNetIncome))
                     calc.JE = childCount;
             }
 
@@ -621,7 +622,7 @@ namespace A
             if (calc.JE > childCount)
                 calc.JE = childCount;
 
-            if (O.IsDeceased)
+            if (engMgr.IsDeceased)
                 calc.JE = 0;
 
             calc.Line14 = calc.JE * ChildAmount;
@@ -637,11 +638,11 @@ namespace A
             {
                 calc.WN = 0;
             }
-            calc.ZE = KI.Line5808_7;
-            calc.PN = L.Line308;
-            calc.JN = L.Line310;
-            calc.UN = L.Line312;
-            calc.VN = L.Line314;
+            calc.ZE = PWS.Line5808_7;
+            calc.PN = userFederalTax.Line308;
+            calc.JN = userFederalTax.Line310;
+            calc.UN = userFederalTax.Line312;
+            calc.VN = userFederalTax.Line314;
             if (calc.VN > HQ.N)
                 calc.VN = HQ.N;
             // GN is capped at 10000.
@@ -649,12 +650,12 @@ namespace A
                 calc.GN = 10000;
             if (!IsChecked(calc, "'ATTI'"))
             {
-                if (!DblEqual(calc.XN, KI.Line5840_5))
-                    calc.XN = KI.Line5840_5;
+                if (!DblEqual(calc.XN, PWS.Line5840_5))
+                    calc.XN = PWS.Line5840_5;
             }
-            else if (calc.XN > (KI.Line5840_5))
-                if (!O.Loading)
-                    calc.XN = KI.Line5840_5;
+            else if (calc.XN > (PWS.Line5840_5))
+                if (!engMgr.Loading)
+                    calc.XN = PWS.Line5840_5;
 
             double dblCredit = 0;
 
@@ -663,21 +664,21 @@ namespace A
             // scaled by GZI.
             if (UserAge() < 18)
             {
-                dblCredit = KI.Line5844_5;
+                dblCredit = PWS.Line5844_5;
 
                 if (dblCredit > 0)
                 {
-                    dblCredit += KI.Line5844_M1;
-                    calc.CS = (dblCredit > KI.Line5844_M2) ? KI.Line5844_M2 : dblCredit;
+                    dblCredit += PWS.Line5844_M1;
+                    calc.CS = (dblCredit > PWS.Line5844_M2) ? PWS.Line5844_M2 : dblCredit;
                 }
                 else
                 {
                     calc.CS = 0;
                 }
             }
-            else if (L.Line316 > 0)
+            else if (userFederalTax.Line316 > 0)
             {
-                calc.CS = KI.Line5844_M1;
+                calc.CS = PWS.Line5844_M1;
             }
             else
             {
@@ -686,17 +687,17 @@ namespace A
             calc.CS = DolMultiply(calc.CS, GZI);
             if (!IsChecked(calc, "'ILTI'"))
             {
-                if (!DblEqual(calc.IS, KI.Line5848_9))
-                    calc.IS = KI.Line5848_9;
+                if (!DblEqual(calc.IS, PWS.Line5848_9))
+                    calc.IS = PWS.Line5848_9;
             }
-            else if (calc.IS > (KI.Line5848_9))
-                 if (!O.Loading)
-                    calc.IS = KI.Line5848_9;
-            calc.ES = L.CN;
-            calc.MS = GetMultiValue((DataTable)O.DataCache.PS11, "'PS11_NLS'");
-            calc.ZS = DolMultiply(GetValue((DataTable)O.DataCache.PS2, "'N_P_fedprovterrprevius'"), O.IsBankrupt == true ? factor : 1);
-            calc.VS = GetValue((DataTable)O.DataCache.UserSchedule9, "'QPP_etc_belowall'");
-            calc.XS = GetValue((DataTable)O.DataCache.UserSchedule9, "'QAR_above_emp'");
+            else if (calc.IS > (PWS.Line5848_9))
+                 if (!engMgr.Loading)
+                    calc.IS = PWS.Line5848_9;
+            calc.ES = userFederalTax.CN;
+            calc.MS = GetMultiValue((DataTable)engMgr.DataCache.PS11, "'PS11_NLS'");
+            calc.ZS = DolMultiply(GetValue((DataTable)engMgr.DataCache.PS2, "'N_P_fedprovterrprevius'"), engMgr.IsBankrupt == true ? factor : 1);
+            calc.VS = GetValue((DataTable)engMgr.DataCache.UserSchedule9, "'QPP_etc_belowall'");
+            calc.XS = GetValue((DataTable)engMgr.DataCache.UserSchedule9, "'QAR_above_emp'");
 
             // Bracket tax. For example, N = 50000 falls in the middle band: (50000 - 45225) *
             // 0.125 + 4749 = 5345.88.
@@ -735,7 +736,7 @@ namespace A
 
             if (IsMaried)
             {
-                calc.FE = L.QI;
+                calc.FE = userFederalTax.QI;
                 amount = calc.RE - calc.FE;
                 amount = ((amount < 0) ? 0 : amount);
                 calc.TE = amount;
@@ -758,9 +759,9 @@ namespace A
             // dropped.
             if (calc.HE > 0)
             {
-                if (L.Line303 > 0)
+                if (userFederalTax.Line303 > 0)
                 {
-                    if (calc.WE > calc.HE && L.Line305 > L.Line303)
+                    if (calc.WE > calc.HE && userFederalTax.Line305 > userFederalTax.Line303)
                     {
                         calc.HE = 0;
                     }
@@ -771,18 +772,18 @@ namespace A
                 }
             }
 
-            calc.HS = L.RS;
+            calc.HS = userFederalTax.RS;
             // A negative II.MI is added back before taking 3%. The result is capped at KI.AE; for
             // example, 50000 gives 1500 and 100000 gives 2268.
-            amount = B.Line236;
-            if (II.Line127 < 0)
+            amount = userNetIncome.Line236;
+            if (userIncome.Line127 < 0)
             {
-                amount -= II.Line127;
+                amount -= userIncome.Line127;
             }
 
             amount *= 0.03;
-            calc.FS = ((amount < KI.Line5872_2M) ? amount : KI.Line5872_2M);
-            calc.RS = L.Line330;
+            calc.FS = ((amount < PWS.Line5872_2M) ? amount : PWS.Line5872_2M);
+            calc.RS = userFederalTax.Line330;
             calc.TS = Sub(calc.RS, calc.FS);
             calc.OS = calc.TS + calc.HS;
             amount = calc.DE;
@@ -793,7 +794,7 @@ namespace A
             amount += calc.Line14;
             amount += calc.WN;
             amount += calc.PN;
-            amount += L.Line317;
+            amount += userFederalTax.Line317;
             amount += calc.JN;
             amount += calc.UN;
             amount += calc.VN;
@@ -807,7 +808,7 @@ namespace A
             amount += calc.ZS;
             amount += calc.OS;
             // The sum of all credit amounts is taken at 10.5%.
-            amount += GetValue((DataTable)O.DataCache.RC269, "'TL2'");
+            amount += GetValue((DataTable)engMgr.DataCache.RC269, "'TL2'");
 
             calc.PS = amount;
             calc.QS = DolMultiply(amount, 0.105);
@@ -823,13 +824,13 @@ namespace A
             calc.WM = calc.EM;
             // SCE receives the 11% and 3.333% rates used by this province.
             calc.OM = SCE(0.11, 0.03333);
-            calc.LM = U.Z;
+            calc.LM = userNetFederalTax.Z;
             calc.JM = DolMultiply(calc.LM, 0.5);
             calc.UM = calc.WM + calc.OM + calc.JM;
             calc.QM = Sub(calc.AM, calc.UM);
-            if (Nzero(GetValue((DataTable)O.DataCache.T691, "'EDI'")))
+            if (Nzero(GetValue((DataTable)engMgr.DataCache.T691, "'EDI'")))
             {
-                calc.VM = Sub(GetValue((DataTable)O.DataCache.T691, "'EDI_E'"), GetValue((DataTable)O.DataCache.T691, "'EDI_DB'"));
+                calc.VM = Sub(GetValue((DataTable)engMgr.DataCache.T691, "'EDI_E'"), GetValue((DataTable)engMgr.DataCache.T691, "'EDI_DB'"));
             }
             else
             {
@@ -844,7 +845,7 @@ namespace A
             ApplyCredits(calc);
 
             PTI(calc.ND);
-            calc.CK = GetValue((DataTable)O.DataCache.T2209, "'TLF'"); 
+            calc.CK = GetValue((DataTable)engMgr.DataCache.T2209, "'TLF'"); 
 
             ApplyCredits(calc);
 
@@ -865,7 +866,7 @@ namespace A
         private void ApplyCredits(P428Row calc)
         {
             calc.Line53 = Sub(calc.Line51, calc.CK);
-            calc.TK = KI.Line20;
+            calc.TK = PWS.Line20;
             calc.AK = Sub(calc.Line53, calc.TK);
             // Each of the two amounts is capped at 875, and so is their sum; 600 + 500 gives 875.
             if (calc.WK > 875) calc.WK = 875;
@@ -879,7 +880,7 @@ namespace A
 
             calc.RD = Sub(calc.GK, calc.ZD);
 
-            var rebate = O.DataCache.SK479A.Rows[P] as TaxDataRep.SK479ARow;
+            var rebate = engMgr.DataCache.SK479A.Rows[rowId] as TaxDataRep.SK479ARow;
             QCI();
 
             calc.ND = Sub(calc.RD, rebate.CI);
@@ -888,7 +889,7 @@ namespace A
             VTI();
             // Unless O.FS is set, TD + AD + HD is brought within FD. HD is cut first, then AD,
             // then TD. For example, FD 100 with TD 60, AD 30, HD 50 gives HD = 10.
-            if (!O.Loading)
+            if (!engMgr.Loading)
             {
                 if (calc.TD + calc.AD + calc.HD > calc.FD)
                 {
@@ -923,15 +924,15 @@ namespace A
         /// </summary>
         int CountDependantChildren()
         {
-            var dependantRow = O.DataCache.MBDep.Rows[P] as TaxDataRep.MBDepRow;
-            var t778Row = O.DataCache.UserT778.Rows[P] as TaxDataRep.UserT778Row;
-            var fs5Row = O.DataCache.FS5.Rows[P] as TaxDataRep.FS5Row;
+            var dependantRow = engMgr.DataCache.MBDep.Rows[rowId] as TaxDataRep.MBDepRow;
+            var t778Row = engMgr.DataCache.UserT778.Rows[rowId] as TaxDataRep.UserT778Row;
+            var fs5Row = engMgr.DataCache.FS5.Rows[rowId] as TaxDataRep.FS5Row;
             if (t778Row == null || dependantRow == null)
                 return 0;
 
             int count = 0;
             int slot = 1;
-            foreach (DataRow row in O.DataCache.Dependant.Rows)
+            foreach (DataRow row in engMgr.DataCache.Dependant.Rows)
             {
                 var dependant = row as TaxDataRep.DependantRow;
                 if (dependant.IsfnameNull())
@@ -946,7 +947,7 @@ namespace A
                     continue;
 
                 if (GetString(fs5Row, "'PD'").Equals(dependant.fname) &&
-                    GetString(fs5Row, "'PQR'").Equals(dependant.D) && Nzero(L.Line305))
+                    GetString(fs5Row, "'PQR'").Equals(dependant.D) && Nzero(userFederalTax.Line305))
                 {
                     continue;
                 }
@@ -999,29 +1000,29 @@ namespace A
         {
             if (fill)
             {
-                if (!IsChecked(O.DataCache.UserSchedule2, "'ThereAreDesig777Numbers'"))
+                if (!IsChecked(engMgr.DataCache.UserSchedule2, "'ThereAreDesig777Numbers'"))
                 {
                     
 
                     float factor = XZI;
 
                     transferRow.K = 0 + GetValue("A2", "A24");
-                    transferRow.N = RI.Line14;
-                    transferRow.S = RI.ZE;
+                    transferRow.N = SP428.Line14;
+                    transferRow.S = SP428.ZE;
 
-                    transferRow.M = RI.WN;
+                    transferRow.M = SP428.WN;
 
-                    transferRow.D = RI.CS;
+                    transferRow.D = SP428.CS;
                     transferRow.Z = IEI();
-                    double income = UI.Line260;
-                    if (income > ZI.O)
+                    double income = spUserTaxableIncome.Line260;
+                    if (income > P428.O)
                     {
-                        income = DolMultiply(RI.NM, 9.523809523809524) + UI.Line260TOSI;
+                        income = DolMultiply(SP428.NM, 9.523809523809524) + spUserTaxableIncome.Line260TOSI;
                     }
 
-                    transferRow.T = income + UI.Line260TOSI;
+                    transferRow.T = income + spUserTaxableIncome.Line260TOSI;
 
-                    transferRow.A = RI.DE + RI.PN + RI.JN + RI.UN + RI.MS + DZI.GetValue((DataTable)DZI.DataCache.RC269, "TL2");
+                    transferRow.A = SP428.DE + SP428.PN + SP428.JN + SP428.UN + SP428.MS + DZI.GetValue((DataTable)DZI.DataCache.RC269, "TL2");
                     return;
                 }
             }
@@ -1038,7 +1039,7 @@ namespace A
         {
             get
             {
-                return GetValue((DataTable)O.DataCache.PS2, "'N_P_fedprovterrprevius'");
+                return GetValue((DataTable)engMgr.DataCache.PS2, "'N_P_fedprovterrprevius'");
             }
         }
 
@@ -1047,11 +1048,11 @@ namespace A
         /// </summary>
         protected override void SII()
         {
-            var transferRow = O.DataCache.PS2.Rows[P] as TaxDataRep.PS2Row;
+            var transferRow = engMgr.DataCache.PS2.Rows[rowId] as TaxDataRep.PS2Row;
             if (transferRow == null)
                 return;
 
-            if (O.IsLinkedReturns)
+            if (engMgr.IsLinkedReturns)
             {
                 FillSpouseTransfer(transferRow, true);
             }
@@ -1064,9 +1065,9 @@ namespace A
             // Without a spouse, or when the NETFILE flag is set, every transfer field is zeroed.
             // The not-married warning is raised only when the flag is not set and something had
             // been entered.
-            if (!IsMaried || IsChecked(O.DataCache.NETFILE, "'UNITED_KINGDOM'"))
+            if (!IsMaried || IsChecked(engMgr.DataCache.NETFILE, "'UNITED_KINGDOM'"))
             {
-                if (!IsChecked(O.DataCache.NETFILE, "'UNITED_KINGDOM'"))
+                if (!IsChecked(engMgr.DataCache.NETFILE, "'UNITED_KINGDOM'"))
                 {
                     if (Nzero(transferRow.N + transferRow.S + transferRow.M + transferRow.K + transferRow.D + transferRow.Z) || Nzero(transferRow.T + transferRow.A))
                     {
@@ -1075,7 +1076,7 @@ namespace A
                         {
                             messageKey = "CJ";
                         }
-                        O.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, messageKey);
+                        engMgr.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, messageKey);
                     }
                 }
 
@@ -1088,17 +1089,17 @@ namespace A
             // The age and senior amounts are kept only when the spouse is 65 or over, or when
             // F_tuitionS_e is empty. Values over their caps are zeroed with a warning rather than
             // reduced to the cap.
-            if (SpouseAge() >= 65 || GetString(CI, "'F_tuitionS_e'").Length == 0)
+            if (SpouseAge() >= 65 || GetString(userInfo, "'F_tuitionS_e'").Length == 0)
             {
                 if (transferRow.S > HQ.E)
                 {
                     transferRow.S = 0;
-                    O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString(HQ.E));
+                    engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString(HQ.E));
                 }
                 if (transferRow.M > SeniorSupplementAmount)
                 {
                     transferRow.M = 0;
-                    O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((SeniorSupplementAmount)));
+                    engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((SeniorSupplementAmount)));
                 }
             }
             else
@@ -1106,8 +1107,8 @@ namespace A
                 transferRow.S = transferRow.M = 0;
             }
 
-            if (!O.IsLinkedReturns)
-                transferRow.K = GetValue((DataTable)O.DataCache.UserSchedule2, "'QUR_MergedPensionPlans'");
+            if (!engMgr.IsLinkedReturns)
+                transferRow.K = GetValue((DataTable)engMgr.DataCache.UserSchedule2, "'QUR_MergedPensionPlans'");
             // K is reduced to HQ.N without a warning, unlike the other fields.
             if (transferRow.K > HQ.N)
                 transferRow.K = HQ.N;
@@ -1115,25 +1116,25 @@ namespace A
             // Spouse age 0 takes the adult limit.
             if (SpouseAge() < 18 && SpouseAge() != 0)
             {
-                if (transferRow.D > KI.Line5844_M2)
+                if (transferRow.D > PWS.Line5844_M2)
                 {
                     transferRow.D = 0;
-                    O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((KI.Line5844_M2)));
+                    engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((PWS.Line5844_M2)));
                 }
             }
             else
             {
-                if (transferRow.D > KI.Line5844_M1)
+                if (transferRow.D > PWS.Line5844_M1)
                 {
                     transferRow.D = 0;
-                    O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((KI.Line5844_M1)));
+                    engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((PWS.Line5844_M1)));
                 }
             }
 
             if (transferRow.Z > WQ.N)
             {
                 transferRow.Z = 0;
-                O.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((WQ.N)));
+                engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, (string)"", System.Convert.ToString((WQ.N)));
             }
 
             // The transfer is the total claimed (R) less the spouse's unused room (W = T - A, kept
@@ -1155,8 +1156,8 @@ namespace A
         /// </summary>
         void CalculateMinimumTax()
         {
-            var minTax = O.DataCache.T1237.Rows[P] as TaxDataRep.T1237Row;
-            var schedule3 = O.DataCache.UserSchedule3.Rows[P] as TaxDataRep.UserSchedule3Row;
+            var minTax = engMgr.DataCache.T1237.Rows[rowId] as TaxDataRep.T1237Row;
+            var schedule3 = engMgr.DataCache.UserSchedule3.Rows[rowId] as TaxDataRep.UserSchedule3Row;
             // minTax is checked for null but schedule3 is read directly.
             if (minTax == null)
                 return;
@@ -1173,18 +1174,18 @@ namespace A
             minTax.TI = 4749;
             minTax.WI = 129214;
             minTax.BI = 15247;
-            minTax.N = V.Line260;
+            minTax.N = userTaxableIncome.Line260;
             minTax.S = schedule3.Line107 + schedule3.Line110 + schedule3.BE;
-            minTax.M = (GetValue((DataTable)O.DataCache.T2017, "'E6221'") + GetValue((DataTable)O.DataCache.T2017, "'E6222'"));
+            minTax.M = (GetValue((DataTable)engMgr.DataCache.T2017, "'E6221'") + GetValue((DataTable)engMgr.DataCache.T2017, "'E6222'"));
             minTax.K = (minTax.S + minTax.M);
             // Half of the combined amounts, limited by A - P and then reduced by U.
             minTax.Z = (minTax.K * 0.5);
-            minTax.A = (II.Line127);
+            minTax.A = (userIncome.Line127);
             minTax.W = (minTax.R);
-            minTax.P = (V.Line253);
+            minTax.P = (userTaxableIncome.Line253);
             minTax.B = (minTax.A - minTax.P);
             minTax.L = (minTax.Z < minTax.B ? minTax.Z : minTax.B);
-            minTax.U = (V.V);
+            minTax.U = (userTaxableIncome.V);
             minTax.Q = (Sub(minTax.L, minTax.U));
             // When nothing remains, minimum tax income and YI are 0, so KM ends up as 0 minus the
             // bracket base.
@@ -1196,7 +1197,7 @@ namespace A
             else
             {
                 minTax.V = Sub(minTax.N, minTax.Q);
-                minTax.YI = ZI.NM;
+                minTax.YI = P428.NM;
             }
             minTax.UI = 0;
             if (minTax.V <= minTax.ZI)
@@ -1232,7 +1233,7 @@ namespace A
             minTax.XI = minTax.UI + minTax.GI;
             minTax.CE = (minTax.XI);
             minTax.IE = (minTax.YI - minTax.CE);
-            ZI.KM = minTax.IE;
+            P428.KM = minTax.IE;
         }
 
         /// <summary>
@@ -1249,30 +1250,30 @@ namespace A
                     QCI();
                     return true;
                 case "TL2":
-                    if (O.IsLinkedReturns)
+                    if (engMgr.IsLinkedReturns)
                     {
                         if (field.Equals("'PQDR'"))
                         {
                             // O.YS is set while the PQDR flag is switched and then restored, so
                             // the writes through O.IN behave as when YS is set. Turning the flag
                             // off also clears JE and C404 field l.
-                            bool previous = O.EnableInMemDbNotification;
-                            O.EnableInMemDbNotification = true;
-                            if (IsChecked(DI, "'PQDR'"))
+                            bool previous = engMgr.EnableInMemDbNotification;
+                            engMgr.EnableInMemDbNotification = true;
+                            if (IsChecked(P479, "'PQDR'"))
                             {
-                                O.SpouseEngineMgr.KM("TL2", "'PQDR'", "NO");
-                                if (ZI.JE != 0)
+                                engMgr.SpouseEngineMgr.SetData("TL2", "'PQDR'", "NO");
+                                if (P428.JE != 0)
                                 {
-                                    ZI.JE = 0;
+                                    P428.JE = 0;
                                 }
-                                O.SpouseEngineMgr.KM("C404", "l'", 0);
+                                engMgr.SpouseEngineMgr.SetData("C404", "l'", 0);
                             }
                             else
                             {
-                                O.SpouseEngineMgr.KM("TL2", "'PQDR'", "YES");
+                                engMgr.SpouseEngineMgr.SetData("TL2", "'PQDR'", "YES");
                             }
 
-                            O.EnableInMemDbNotification = previous;
+                            engMgr.EnableInMemDbNotification = previous;
                         }
                     }
 

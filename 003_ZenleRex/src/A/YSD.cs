@@ -1,14 +1,15 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Data;
 
 using static ZenleRex.TaxEngine2018.TaxDataRep;
 namespace A
 {
-    public class YSD : BIS    {
+    public class YSD : TaxFormProcessor    {
         private UserCapitalGainRow capitalGainRow;
         public YSD(TaxEngineManager C)
             : base(C) {
-            capitalGainRow = O.DataCache.UserCapitalGain.Rows[P] as UserCapitalGainRow;
+            capitalGainRow = engMgr.DataCache.UserCapitalGain.Rows[rowId] as UserCapitalGainRow;
         }
         /// <summary>
         /// Totals proceeds, cost and expenses of the qualifying dispositions into the capital gain
@@ -19,7 +20,7 @@ namespace A
             double cost = 0;
             double expenses = 0;
             double gain = 0;
-            DataTable table = O.FindTable(GMD.N(14518));
+            DataTable table = engMgr.FindTable(GMD.N(14518));
             // When the table is missing, only TE and WE are reset to 0. AE and HE keep their
             // earlier values.
             if (table == null) {
@@ -50,9 +51,9 @@ namespace A
         /// then fills the eight computed gain lines and sums them.
         /// </summary>
         private double ComputeCapitalGains() {
-            UserCapitalGainRow row = O.DataCache.UserCapitalGain.Rows[P] as UserCapitalGainRow;
+            UserCapitalGainRow row = engMgr.DataCache.UserCapitalGain.Rows[rowId] as UserCapitalGainRow;
             if (row == null) return 0;
-            DataTable table = O.DataCache.Tables[GMD.N(31092)];
+            DataTable table = engMgr.DataCache.Tables[GMD.N(31092)];
             double totalProceeds = 0; double totalGain = 0;
             if (table != null) {
                 try {
@@ -102,7 +103,7 @@ namespace A
         /// at zero.
         /// </summary>
         private void ComputeScheduleTotals() {
-            UserSchedule3Row schedule = O.DataCache.UserSchedule3.Rows[P] as UserSchedule3Row;
+            UserSchedule3Row schedule = engMgr.DataCache.UserSchedule3.Rows[rowId] as UserSchedule3Row;
             if (schedule == null)
                 return;
             schedule.Line106 = schedule.R + schedule.T;
@@ -153,7 +154,7 @@ namespace A
         /// FK is reused.
         /// </summary>
         public string AG(bool C) {
-            UserSchedule3Row schedule = O.DataCache.UserSchedule3.Rows[P] as UserSchedule3Row;
+            UserSchedule3Row schedule = engMgr.DataCache.UserSchedule3.Rows[rowId] as UserSchedule3Row;
             if (schedule == null) return GMD.N(6057);
             if (!C) {
                 ComputeCapitalGains();
@@ -163,24 +164,24 @@ namespace A
             schedule.BK = GetMultiValue(GMD.N(135), GMD.N(25611)) + GetT5Value(GMD.N(4810)) + GetMultiValue(GMD.N(5668), GMD.N(3846));
             double gainTotal = 0, lossTotal = 0, otherTotal = 0;
             bool hasAmount = false;
-            DataTable slipTable = O.DataCache.UserT3;
+            DataTable slipTable = engMgr.DataCache.UserT3;
             if (slipTable != null) {
                 double share = 1, amount = 0;
                 foreach (DataRow dataRow in slipTable.Rows) {
                     try {
-                        WCK slip = dataRow as WCK;
+                        UserT3Row slip = dataRow as UserT3Row;
                         // The share comes from K as a percentage when UI() is false. Values below
                         // 0 give 0, and values of 0 or above 1 give the full amount. For example,
                         // K = 40 gives 0.4.
                         share = 1;
-                        if (!slip.UI())
+                        if (!slip.IsKNull())
                             share = slip.K / 100;
                         if (share < 0)
                             share = 0;
                         else if (DblEqual(share, 0) || share > 1) {
                             share = 1;
                         }
-                        if (!slip.VI()) {
+                        if (!slip.IsDNull()) {
                             amount = slip.D * share;
                             // hasAmount records whether any slip carried a nonzero amount, even
                             // when the totals cancel out.
@@ -188,19 +189,19 @@ namespace A
                                 hasAmount = !ZeroDol(amount);
                             gainTotal = gainTotal + amount;
                         }
-                        if (!slip.AE()) {
+                        if (!slip.IsBNull()) {
                             amount = slip.B * share;
                             if (!hasAmount)
                                 hasAmount = !ZeroDol(amount);
                             lossTotal = lossTotal + amount;
                         }
-                        if (!slip.WE()) {
+                        if (!slip.IsLNull()) {
                             amount = slip.L * share;
                             if (!hasAmount)
                                 hasAmount = !ZeroDol(amount);
                             lossTotal = lossTotal + amount;
                         }
-                        if (!slip.IN()) {
+                        if (!slip.IsIINull()) {
                             amount = slip.II * share;
                             if (!hasAmount)
                                 hasAmount = !ZeroDol(amount);
@@ -220,23 +221,23 @@ namespace A
             // The taxable half of the net gain, YK times 0.5. For example, 3000 gives 1500.
             schedule.CD = DolMultiply(schedule.YK, 0.5);
             // A negative half is passed on only when O.WE is set. Otherwise 0 is passed.
-            if (schedule.CD > 0 || O.IsDeceased) II.Line127 = schedule.CD; else II.Line127 = 0;
-            T1ARow t1aRow = O.DataCache.T1A.Rows[P] as T1ARow;
+            if (schedule.CD > 0 || engMgr.IsDeceased) userIncome.Line127 = schedule.CD; else userIncome.Line127 = 0;
+            T1ARow t1aRow = engMgr.DataCache.T1A.Rows[rowId] as T1ARow;
             // The dependent form is recomputed only when the amount differs from what T1A already
             // holds.
-            if (!DblEqual(II.Line127, t1aRow.B) || (schedule.CD < 0 && !DblEqual(schedule.CD, -t1aRow.AE))) {
-                BIS dependentForm = O.GetProcessor(GMD.N(13479), 0);
+            if (!DblEqual(userIncome.Line127, t1aRow.B) || (schedule.CD < 0 && !DblEqual(schedule.CD, -t1aRow.AE))) {
+                TaxFormProcessor dependentForm = engMgr.GetProcessor(GMD.N(13479), 0);
                 if (dependentForm != null) {
                     dependentForm.ProcessForm();
                 }
             }
-            if (O.IsLinkedReturns) {
-                O.SetData(O.SpouseReturnId, GMD.N(7283), GMD.N(397407), II.Line127);
-                O.SetData(O.SpouseReturnId, GMD.N(7283), GMD.N(396757), schedule.BE);
-                O.SetData(O.SpouseReturnId, GMD.N(7283), GMD.N(396772), schedule.BM);
+            if (engMgr.IsLinkedReturns) {
+                engMgr.SetData(engMgr.SpouseReturnId, GMD.N(7283), GMD.N(397407), userIncome.Line127);
+                engMgr.SetData(engMgr.SpouseReturnId, GMD.N(7283), GMD.N(396757), schedule.BE);
+                engMgr.SetData(engMgr.SpouseReturnId, GMD.N(7283), GMD.N(396772), schedule.BM);
             }
             // The next form always runs last, after the values above are set.
-            BIS nextForm = O.GetProcessor(GMD.N(15615), 0);
+            TaxFormProcessor nextForm = engMgr.GetProcessor(GMD.N(15615), 0);
             if (nextForm != null)
             {
                 nextForm.ProcessForm();

@@ -44,7 +44,13 @@ namespace ZenleRex.TaxEngine
         static TaxEngineManager()
         {
             AddQuebecMakers(ProcessorMakers);
+            AddFormMakers(ProcessorMakers, ProcessorTables);
         }
+
+        /// <summary>
+        /// The form processors of namespace A (TaxEngineManager.Forms.cs).
+        /// </summary>
+        static partial void AddFormMakers(Dictionary<string, Func<TaxEngineManager, int, TaxFormProcessor>> makers, Dictionary<string, string> tables);
 
         /// <summary>
         /// The Quebec statements' makers (TaxEngineManager.Quebec.cs, built with the Quebec

@@ -106,7 +106,7 @@ namespace ZenleRex.TaxEngine2018
             public double R { get => Get<double>(); set => Set(value); }
             public string S { get => Get<string>(); set => Set(value); }
             public double T { get => Get<double>(); set => Set(value); }
-            public int W { get => Get<int>(); set => Set(value); }
+            public double W { get => Get<double>(); set => Set(value); }
             public double Z { get => Get<double>(); set => Set(value); }
             public bool IsKNull() => Null("K");
             public bool IsSNull() => Null("S");
@@ -213,7 +213,7 @@ namespace ZenleRex.TaxEngine2018
             public string V { get => Get<string>(); set => Set(value); }
             public double W { get => Get<double>(); set => Set(value); }
             public double WI { get => Get<double>(); set => Set(value); }
-            public int Z { get => Get<int>(); set => Set(value); }
+            public double Z { get => Get<double>(); set => Set(value); }
             public double ZI { get => Get<double>(); set => Set(value); }
         }
 
@@ -510,7 +510,7 @@ namespace ZenleRex.TaxEngine2018
         public partial class MB479ARow
         {
             public double B { get => Get<double>(); set => Set(value); }
-            public int D { get => Get<int>(); set => Set(value); }
+            public double D { get => Get<double>(); set => Set(value); }
             public double DI { get => Get<double>(); set => Set(value); }
             public double FI { get => Get<double>(); set => Set(value); }
             public double KI { get => Get<double>(); set => Set(value); }
@@ -521,8 +521,8 @@ namespace ZenleRex.TaxEngine2018
             public double P { get => Get<double>(); set => Set(value); }
             public double Q { get => Get<double>(); set => Set(value); }
             public double RI { get => Get<double>(); set => Set(value); }
-            public int S { get => Get<int>(); set => Set(value); }
-            public int T { get => Get<int>(); set => Set(value); }
+            public double S { get => Get<double>(); set => Set(value); }
+            public double T { get => Get<double>(); set => Set(value); }
             public double TI { get => Get<double>(); set => Set(value); }
             public double U { get => Get<double>(); set => Set(value); }
             public double V { get => Get<double>(); set => Set(value); }
@@ -592,14 +592,14 @@ namespace ZenleRex.TaxEngine2018
             public double L5026 { get => Get<double>(); set => Set(value); }
             public double L5027 { get => Get<double>(); set => Set(value); }
             public double L5028 { get => Get<double>(); set => Set(value); }
-            public int L5029 { get => Get<int>(); set => Set(value); }
+            public double L5029 { get => Get<double>(); set => Set(value); }
             public double L5230_1 { get => Get<double>(); set => Set(value); }
             public double L5230_2 { get => Get<double>(); set => Set(value); }
             public double L5230_3 { get => Get<double>(); set => Set(value); }
             public double L5461 { get => Get<double>(); set => Set(value); }
             public string L5527_1 { get => Get<string>(); set => Set(value); }
             public double L5532_1 { get => Get<double>(); set => Set(value); }
-            public int L5555 { get => Get<int>(); set => Set(value); }
+            public double L5555 { get => Get<double>(); set => Set(value); }
             public double L9909_1 { get => Get<double>(); set => Set(value); }
             public double L9909_2 { get => Get<double>(); set => Set(value); }
             public double L9919 { get => Get<double>(); set => Set(value); }
@@ -648,7 +648,7 @@ namespace ZenleRex.TaxEngine2018
             public double FM { get => Get<double>(); set => Set(value); }
             public double FN { get => Get<double>(); set => Set(value); }
             public double FS { get => Get<double>(); set => Set(value); }
-            public int GI { get => Get<int>(); set => Set(value); }
+            public double GI { get => Get<double>(); set => Set(value); }
             public double GK { get => Get<double>(); set => Set(value); }
             public double GM { get => Get<double>(); set => Set(value); }
             public double GN { get => Get<double>(); set => Set(value); }
@@ -680,7 +680,7 @@ namespace ZenleRex.TaxEngine2018
             public double M { get => Get<double>(); set => Set(value); }
             public double MD { get => Get<double>(); set => Set(value); }
             public double MI { get => Get<double>(); set => Set(value); }
-            public int MK { get => Get<int>(); set => Set(value); }
+            public double MK { get => Get<double>(); set => Set(value); }
             public double MN { get => Get<double>(); set => Set(value); }
             public double MS { get => Get<double>(); set => Set(value); }
             public double N { get => Get<double>(); set => Set(value); }
@@ -1094,7 +1094,7 @@ namespace ZenleRex.TaxEngine2018
             public double A { get => Get<double>(); set => Set(value); }
             public double B { get => Get<double>(); set => Set(value); }
             public double CI { get => Get<double>(); set => Set(value); }
-            public int D { get => Get<int>(); set => Set(value); }
+            public double D { get => Get<double>(); set => Set(value); }
             public double II { get => Get<double>(); set => Set(value); }
             public double K { get => Get<double>(); set => Set(value); }
             public double L { get => Get<double>(); set => Set(value); }
@@ -1104,8 +1104,8 @@ namespace ZenleRex.TaxEngine2018
             public double P { get => Get<double>(); set => Set(value); }
             public double Q { get => Get<double>(); set => Set(value); }
             public double R { get => Get<double>(); set => Set(value); }
-            public int S { get => Get<int>(); set => Set(value); }
-            public int T { get => Get<int>(); set => Set(value); }
+            public double S { get => Get<double>(); set => Set(value); }
+            public double T { get => Get<double>(); set => Set(value); }
             public double U { get => Get<double>(); set => Set(value); }
             public double V { get => Get<double>(); set => Set(value); }
             public double W { get => Get<double>(); set => Set(value); }
@@ -1143,7 +1143,7 @@ namespace ZenleRex.TaxEngine2018
             public double BI { get => Get<double>(); set => Set(value); }
             public double CE { get => Get<double>(); set => Set(value); }
             public double CI { get => Get<double>(); set => Set(value); }
-            public int D { get => Get<int>(); set => Set(value); }
+            public double D { get => Get<double>(); set => Set(value); }
             public double EE { get => Get<double>(); set => Set(value); }
             public double EI { get => Get<double>(); set => Set(value); }
             public double FI { get => Get<double>(); set => Set(value); }
@@ -1160,7 +1160,7 @@ namespace ZenleRex.TaxEngine2018
             public double NI { get => Get<double>(); set => Set(value); }
             public double OI { get => Get<double>(); set => Set(value); }
             public double PI { get => Get<double>(); set => Set(value); }
-            public int Q { get => Get<int>(); set => Set(value); }
+            public double Q { get => Get<double>(); set => Set(value); }
             public double QI { get => Get<double>(); set => Set(value); }
             public double RI { get => Get<double>(); set => Set(value); }
             public string S { get => Get<string>(); set => Set(value); }
@@ -1172,12 +1172,12 @@ namespace ZenleRex.TaxEngine2018
             public double VI { get => Get<double>(); set => Set(value); }
             public double WI { get => Get<double>(); set => Set(value); }
             public double YI { get => Get<double>(); set => Set(value); }
-            public int Z { get => Get<int>(); set => Set(value); }
+            public double Z { get => Get<double>(); set => Set(value); }
         }
 
         public partial class T1135Row
         {
-            public int ConfAmend { get => Get<int>(); set => Set(value); }
+            public double ConfAmend { get => Get<double>(); set => Set(value); }
             public string Confirmation { get => Get<string>(); set => Set(value); }
             public double L1_4_1 { get => Get<double>(); set => Set(value); }
             public double L1_4_2 { get => Get<double>(); set => Set(value); }
@@ -1339,7 +1339,7 @@ namespace ZenleRex.TaxEngine2018
             public double B { get => Get<double>(); set => Set(value); }
             public double CI { get => Get<double>(); set => Set(value); }
             public double L { get => Get<double>(); set => Set(value); }
-            public int O { get => Get<int>(); set => Set(value); }
+            public double O { get => Get<double>(); set => Set(value); }
             public double P { get => Get<double>(); set => Set(value); }
             public double Q { get => Get<double>(); set => Set(value); }
             public double T { get => Get<double>(); set => Set(value); }
@@ -1354,7 +1354,7 @@ namespace ZenleRex.TaxEngine2018
             public double A { get => Get<double>(); set => Set(value); }
             public double AI { get => Get<double>(); set => Set(value); }
             public double B { get => Get<double>(); set => Set(value); }
-            public int BI { get => Get<int>(); set => Set(value); }
+            public double BI { get => Get<double>(); set => Set(value); }
             public double CE { get => Get<double>(); set => Set(value); }
             public double CI { get => Get<double>(); set => Set(value); }
             public double DI { get => Get<double>(); set => Set(value); }
@@ -1380,16 +1380,16 @@ namespace ZenleRex.TaxEngine2018
             public double R { get => Get<double>(); set => Set(value); }
             public double RI { get => Get<double>(); set => Set(value); }
             public double S { get => Get<double>(); set => Set(value); }
-            public int TI { get => Get<int>(); set => Set(value); }
+            public double TI { get => Get<double>(); set => Set(value); }
             public double U { get => Get<double>(); set => Set(value); }
-            public int UI { get => Get<int>(); set => Set(value); }
+            public double UI { get => Get<double>(); set => Set(value); }
             public double V { get => Get<double>(); set => Set(value); }
             public double W { get => Get<double>(); set => Set(value); }
-            public int WI { get => Get<int>(); set => Set(value); }
+            public double WI { get => Get<double>(); set => Set(value); }
             public double XI { get => Get<double>(); set => Set(value); }
-            public int YI { get => Get<int>(); set => Set(value); }
+            public double YI { get => Get<double>(); set => Set(value); }
             public double Z { get => Get<double>(); set => Set(value); }
-            public int ZI { get => Get<int>(); set => Set(value); }
+            public double ZI { get => Get<double>(); set => Set(value); }
         }
 
         public partial class T183Row
@@ -1407,6 +1407,15 @@ namespace ZenleRex.TaxEngine2018
         public partial class T1ADJRow
         {
             public string M { get => Get<string>(); set => Set(value); }
+        }
+
+        public partial class T1ADJ_CRow
+        {
+            public string D { get => Get<string>(); set => Set(value); }
+            public double K { get => Get<double>(); set => Set(value); }
+            public double R { get => Get<double>(); set => Set(value); }
+            public double Z { get => Get<double>(); set => Set(value); }
+            public bool IsDNull() => Null("D");
         }
 
         public partial class T1ARow
@@ -1466,7 +1475,7 @@ namespace ZenleRex.TaxEngine2018
             public double KE { get => Get<double>(); set => Set(value); }
             public double KI { get => Get<double>(); set => Set(value); }
             public double KN { get => Get<double>(); set => Set(value); }
-            public int L { get => Get<int>(); set => Set(value); }
+            public double L { get => Get<double>(); set => Set(value); }
             public double ME { get => Get<double>(); set => Set(value); }
             public double MI { get => Get<double>(); set => Set(value); }
             public double MN { get => Get<double>(); set => Set(value); }
@@ -1484,13 +1493,13 @@ namespace ZenleRex.TaxEngine2018
             public double SE { get => Get<double>(); set => Set(value); }
             public double TE { get => Get<double>(); set => Set(value); }
             public double TI { get => Get<double>(); set => Set(value); }
-            public int U { get => Get<int>(); set => Set(value); }
+            public double U { get => Get<double>(); set => Set(value); }
             public double UE { get => Get<double>(); set => Set(value); }
             public string UI { get => Get<string>(); set => Set(value); }
             public double V { get => Get<double>(); set => Set(value); }
             public double VE { get => Get<double>(); set => Set(value); }
             public double VI { get => Get<double>(); set => Set(value); }
-            public int W { get => Get<int>(); set => Set(value); }
+            public double W { get => Get<double>(); set => Set(value); }
             public double WE { get => Get<double>(); set => Set(value); }
             public double WI { get => Get<double>(); set => Set(value); }
             public double XE { get => Get<double>(); set => Set(value); }
@@ -1531,13 +1540,13 @@ namespace ZenleRex.TaxEngine2018
             public double JE { get => Get<double>(); set => Set(value); }
             public double KE { get => Get<double>(); set => Set(value); }
             public double KN { get => Get<double>(); set => Set(value); }
-            public int L { get => Get<int>(); set => Set(value); }
+            public double L { get => Get<double>(); set => Set(value); }
             public double ME { get => Get<double>(); set => Set(value); }
             public double MN { get => Get<double>(); set => Set(value); }
             public string N { get => Get<string>(); set => Set(value); }
             public double NE { get => Get<double>(); set => Set(value); }
-            public int O { get => Get<int>(); set => Set(value); }
-            public int P { get => Get<int>(); set => Set(value); }
+            public double O { get => Get<double>(); set => Set(value); }
+            public double P { get => Get<double>(); set => Set(value); }
             public double Q { get => Get<double>(); set => Set(value); }
             public double QE { get => Get<double>(); set => Set(value); }
             public string R { get => Get<string>(); set => Set(value); }
@@ -1546,7 +1555,7 @@ namespace ZenleRex.TaxEngine2018
             public double SE { get => Get<double>(); set => Set(value); }
             public string T { get => Get<string>(); set => Set(value); }
             public double TE { get => Get<double>(); set => Set(value); }
-            public int U { get => Get<int>(); set => Set(value); }
+            public double U { get => Get<double>(); set => Set(value); }
             public double UE { get => Get<double>(); set => Set(value); }
             public double VE { get => Get<double>(); set => Set(value); }
             public string W { get => Get<string>(); set => Set(value); }
@@ -1557,6 +1566,15 @@ namespace ZenleRex.TaxEngine2018
             public bool IsANull() => Null("A");
             public bool IsTNull() => Null("T");
             public bool IsWNull() => Null("W");
+        }
+
+        public partial class T4Row
+        {
+            public double NE { get => Get<double>(); set => Set(value); }
+            public double P { get => Get<double>(); set => Set(value); }
+            public double Z { get => Get<double>(); set => Set(value); }
+            public bool IsNENull() => Null("NE");
+            public bool IsZNull() => Null("Z");
         }
 
         public partial class T5004Row
@@ -2032,7 +2050,6 @@ namespace ZenleRex.TaxEngine2018
             public string M { get => Get<string>(); set => Set(value); }
             public string O { get => Get<string>(); set => Set(value); }
             public string UE { get => Get<string>(); set => Set(value); }
-            public int YE { get => Get<int>(); set => Set(value); }
             public string ZE { get => Get<string>(); set => Set(value); }
             public bool IsFENull() => Null("FE");
             public bool IsFirstNameNull() => Null("FirstName");
@@ -2108,7 +2125,7 @@ namespace ZenleRex.TaxEngine2018
             public double BM { get => Get<double>(); set => Set(value); }
             public double BS { get => Get<double>(); set => Set(value); }
             public double CD { get => Get<double>(); set => Set(value); }
-            public int CK { get => Get<int>(); set => Set(value); }
+            public double CK { get => Get<double>(); set => Set(value); }
             public double CS { get => Get<double>(); set => Set(value); }
             public double DK { get => Get<double>(); set => Set(value); }
             public double DM { get => Get<double>(); set => Set(value); }
@@ -2149,7 +2166,7 @@ namespace ZenleRex.TaxEngine2018
             public double QS { get => Get<double>(); set => Set(value); }
             public double R { get => Get<double>(); set => Set(value); }
             public double RE { get => Get<double>(); set => Set(value); }
-            public int RK { get => Get<int>(); set => Set(value); }
+            public double RK { get => Get<double>(); set => Set(value); }
             public double T { get => Get<double>(); set => Set(value); }
             public double TE { get => Get<double>(); set => Set(value); }
             public double TI { get => Get<double>(); set => Set(value); }
@@ -2159,7 +2176,7 @@ namespace ZenleRex.TaxEngine2018
             public double U { get => Get<double>(); set => Set(value); }
             public double UE { get => Get<double>(); set => Set(value); }
             public double UI { get => Get<double>(); set => Set(value); }
-            public int UK { get => Get<int>(); set => Set(value); }
+            public double UK { get => Get<double>(); set => Set(value); }
             public double UN { get => Get<double>(); set => Set(value); }
             public double V { get => Get<double>(); set => Set(value); }
             public double VI { get => Get<double>(); set => Set(value); }
@@ -2286,6 +2303,20 @@ namespace ZenleRex.TaxEngine2018
             public double ZI { get => Get<double>(); set => Set(value); }
         }
 
+        public partial class UserT3Row
+        {
+            public double B { get => Get<double>(); set => Set(value); }
+            public double D { get => Get<double>(); set => Set(value); }
+            public double II { get => Get<double>(); set => Set(value); }
+            public double K { get => Get<double>(); set => Set(value); }
+            public double L { get => Get<double>(); set => Set(value); }
+            public bool IsBNull() => Null("B");
+            public bool IsDNull() => Null("D");
+            public bool IsIINull() => Null("II");
+            public bool IsKNull() => Null("K");
+            public bool IsLNull() => Null("L");
+        }
+
         public partial class UserT778Row
         {
             public double A { get => Get<double>(); set => Set(value); }
@@ -2302,7 +2333,7 @@ namespace ZenleRex.TaxEngine2018
             public double HI { get => Get<double>(); set => Set(value); }
             public double IE { get => Get<double>(); set => Set(value); }
             public double II { get => Get<double>(); set => Set(value); }
-            public int JI { get => Get<int>(); set => Set(value); }
+            public double JI { get => Get<double>(); set => Set(value); }
             public double K { get => Get<double>(); set => Set(value); }
             public double KE { get => Get<double>(); set => Set(value); }
             public double L { get => Get<double>(); set => Set(value); }
@@ -2312,7 +2343,7 @@ namespace ZenleRex.TaxEngine2018
             public double O { get => Get<double>(); set => Set(value); }
             public double OI { get => Get<double>(); set => Set(value); }
             public double P { get => Get<double>(); set => Set(value); }
-            public int PI { get => Get<int>(); set => Set(value); }
+            public double PI { get => Get<double>(); set => Set(value); }
             public double Q { get => Get<double>(); set => Set(value); }
             public double QI { get => Get<double>(); set => Set(value); }
             public double R { get => Get<double>(); set => Set(value); }

@@ -31,6 +31,17 @@ namespace ZenleRex.TaxEngine2018
         {
         }
 
+        // A designer table also gets a column for each property of TRow that none of its columns
+        // stands behind (the columns namespace A adds to the designer tables).
+        public override void EndInit()
+        {
+            base.EndInit();
+            foreach (PropertyInfo p in typeof(TRow).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                if (p.CanWrite && ((ITypedTable)this).Column(p.Name) == null)
+                    Columns.Add(p.Name, p.PropertyType);
+            columnFields = null;
+        }
+
         public int Count => Rows.Count;
 
         public TRow this[int index] => (TRow)Rows[index];

@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2018;
 using System.Collections.Specialized;
 using System.Data;
 namespace A {
@@ -15,15 +16,15 @@ namespace A {
 			AQ.R = 0.0;
 			AQ.T = 0.0;
 			AQ.A = 0.0;
-			KI.Line5808_5 = 0.15;
+			PWS.Line5808_5 = 0.15;
 			OQ = 2798.0;
 			BQ = 4898.0;
-			KI.Line5844_1 = 3449.0;
-			KI.Line5844_3 = 2346.0;
-			KI.Line5844_M1 = 7341.0;
-			KI.Line5844_M2 = 10790.0;
-			KI.Line5872_2M = 1637.0;
-			KI.Line5872_3M = 100000000.0;
+			PWS.Line5844_1 = 3449.0;
+			PWS.Line5844_3 = 2346.0;
+			PWS.Line5844_M1 = 7341.0;
+			PWS.Line5844_M2 = 10790.0;
+			PWS.Line5872_2M = 1637.0;
+			PWS.Line5872_3M = 100000000.0;
 			HQ.C = 36976.0;
 			HQ.E = AgeAmountMax;
 			HQ.N = 1173.0;
@@ -61,35 +62,35 @@ namespace A {
 		private static double CreditThreshold     = 18575.0;
 		private static double CreditMaxAmount     =  7341.0;
 		public override void GX () {
-			ZI.CN = "";
-			ZI.UE = "";
-			ZI.QE = "";
-			ZI.VE = "";
-			ZI.YN = 0.0;
-			ZI.DK = 0.0;
-			ZI.SD = 0.0;
-			ZI.ND = 0.0;
-			ZI.MD = 0.0;
-			ZI.KD = 0.0;
-			ZI.FD = 0.0;
-			ZI.TD = 0.0;
-			ZI.IK = "";
-			DI.RI = 0.0;
-			DI.AI = 0.0;
-			DI.HI = 0.0;
-			DI.YI = 0.0;
-			DI.CE = 0.0;
-			DI.NE = 0.0;
-			DI.HE = 0.0;
-			DI.WE = 0.0;
-			DI.UE = 0.0;
-			DI.QE = 0.0;
-			DI.PN = 0.0;
-			DI.L = "";
-			DI.U = "";
-			DI.Q = "";
+			P428.CN = "";
+			P428.UE = "";
+			P428.QE = "";
+			P428.VE = "";
+			P428.YN = 0.0;
+			P428.DK = 0.0;
+			P428.SD = 0.0;
+			P428.ND = 0.0;
+			P428.MD = 0.0;
+			P428.KD = 0.0;
+			P428.FD = 0.0;
+			P428.TD = 0.0;
+			P428.IK = "";
+			P479.RI = 0.0;
+			P479.AI = 0.0;
+			P479.HI = 0.0;
+			P479.YI = 0.0;
+			P479.CE = 0.0;
+			P479.NE = 0.0;
+			P479.HE = 0.0;
+			P479.WE = 0.0;
+			P479.UE = 0.0;
+			P479.QE = 0.0;
+			P479.PN = 0.0;
+			P479.L = "";
+			P479.U = "";
+			P479.Q = "";
 			XX = 0.0;
-			ZenleRex.TaxEngine2018.TaxDataRep.PS2Row ourRow = O.DataCache.PS2.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.PS2Row ourRow = engMgr.DataCache.PS2.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 			if (ourRow == null) {
 				return;
 			}
@@ -115,7 +116,7 @@ namespace A {
 		}
 		protected override double YCI {
 			get {
-				return ZI.WE;
+				return P428.WE;
 			}
 		}
 		protected override double CII {
@@ -135,10 +136,10 @@ namespace A {
 		}  	
 		public override double XX {
 			get {
-				return ZI.ES;
+				return P428.ES;
 			}
 			set {
-				ZI.ES = value;
+				P428.ES = value;
 			}
 		}
 		protected override double SY () {
@@ -150,13 +151,13 @@ namespace A {
 			// This picks the marginal rate in percent from the same bracket tops that JCI writes
 			// onto the form. It must therefore run after those tops are set, or every income falls
 			// into the first test.
-			if (ZI.N <= ZI.O) {
+			if (P428.N <= P428.O) {
 				rate = 8.79;
-			} else if (ZI.N <= ZI.CI && ZI.N > ZI.O) {
+			} else if (P428.N <= P428.CI && P428.N > P428.O) {
 				rate = 14.95;
-			} else if (ZI.N <= ZI.DI && ZI.N > ZI.CI) {
+			} else if (P428.N <= P428.DI && P428.N > P428.CI) {
 				rate = 16.67;
-			} else if (ZI.N <= ZI.WI && ZI.N > ZI.DI) {
+			} else if (P428.N <= P428.WI && P428.N > P428.DI) {
 				rate = 17.50;
 			} else {
 				rate = 21.0;
@@ -175,7 +176,7 @@ namespace A {
 		}
 		protected override double ACI {
 			get {
-				return ZI.WD;
+				return P428.WD;
 			}
 		}
 		protected override double OY {
@@ -190,7 +191,7 @@ namespace A {
 		}
 		protected override double BY {
 			set {
-				ZI.EM = value;
+				P428.EM = value;
 			}
 		}
 		protected override double LY {
@@ -205,32 +206,32 @@ namespace A {
 		}
 		protected override double UY {
 			get {
-				return ZI.GM;
+				return P428.GM;
 			}
 		}
 		protected override double QY {
 			get {
-				return ZI.DD;
+				return P428.DD;
 			}
 		}
 		protected override double VY {
 			get {
-				return HI.Z;
+				return PS2.Z;
 			}
 		}
 		protected override double GY {
 			get {
-				return WI.B;
+				return PS11.B;
 			}
 		}
 		protected override double XY {
 			get {
-				return ZI.VN;
+				return P428.VN;
 			}
 		}
 		protected override double YY {
 			get {
-				return ZI.XN;
+				return P428.XN;
 			}
 		}
 		protected override double KY {
@@ -240,20 +241,20 @@ namespace A {
 		}
 		protected override double DII {
 			get {
-				return B.Line236;
+				return userNetIncome.Line236;
 			}
 		}
 		protected override StringCollection NetfileErrors {
 			get {
 				StringCollection messages = base.NetfileErrors;
-				if (ZI.TD > GetValue ("3000", "4141")) {
+				if (P428.TD > GetValue ("3000", "4141")) {
 					messages.Add (VZK.T (MSGID.F5898F340, "NS"));
 				}
-				bool excluded = IsMaried && !CI.IsSpouseSelfEmployedNull () && CI.SpouseSelfEmployed.Equals ("5");
-				double Ser_186 = GetValue ((DataTable) O.DataCache.UserSchedule9, "Ser186Box1p1");
-				if (Nzero (ZI.TD)) {
-					if (Zero (II.Line141) && !excluded) {
-						if (DblLess (Ser_186, ZI.TD)) {
+				bool excluded = IsMaried && !userInfo.IsSpouseSelfEmployedNull () && userInfo.SpouseSelfEmployed.Equals ("5");
+				double Ser_186 = GetValue ((DataTable) engMgr.DataCache.UserSchedule9, "Ser186Box1p1");
+				if (Nzero (P428.TD)) {
+					if (Zero (userIncome.Line141) && !excluded) {
+						if (DblLess (Ser_186, P428.TD)) {
 							messages.Add (VZK.T (MSGID.F5898F141, "NS"));
 						}
 					}
@@ -265,14 +266,14 @@ namespace A {
 			get {
 				StringCollection messages = new StringCollection ();
 				if (IsMaried) {
-					if (!IsChecked (PI, "LWMK") && ZI.Line53 > 0) {
+					if (!IsChecked (Netfile, "LWMK") && P428.Line53 > 0) {
 						messages.Add (VZK.T (MSGID.WARNING_23, "NS"));
 					}
 				}
-				if (HCE && ZI.JE == 0) {
+				if (HCE && P428.JE == 0) {
 					messages.Add (VZK.A (MSGID.YoungChildrenAmount, "NS", "KDS"));
 				}
-				if ((Nzero (L.Line362) || Nzero (L.Line395)) && Zero (ZI.FD) || Zero (L.Line362) && Zero (L.Line395) && Nzero (ZI.FD)) {
+				if ((Nzero (userFederalTax.Line362) || Nzero (userFederalTax.Line395)) && Zero (P428.FD) || Zero (userFederalTax.Line362) && Zero (userFederalTax.Line395) && Nzero (P428.FD)) {
 					messages.Add (VZK.R (MSGID.NS428FireFighter));
 				}
 				return messages;
@@ -280,14 +281,14 @@ namespace A {
 		}
 		protected override bool PromptForSPUCCB {
 			get {
-				return IsChecked (ZI, "DQCK");
+				return IsChecked (P428, "DQCK");
 			}
 		}
 		public override void JX (bool C) {
 			if (C) {
-				ZI.IK = "1";
+				P428.IK = "1";
 			} else {
-				ZI.IK = "0";
+				P428.IK = "0";
 			}
 		}
 		protected override double HCI () {
@@ -297,11 +298,11 @@ namespace A {
 			return DZI.GetValue (DZI.DataCache.P428, "MPFAM");
 		}
 		protected override double OCI () {
-			double income = UI.Line260;
-			if (income > ZI.O) {
-				return DolMultiply (RI.IM, 11.376564277588168) + UI.Line260TOSI;
+			double income = spUserTaxableIncome.Line260;
+			if (income > P428.O) {
+				return DolMultiply (SP428.IM, 11.376564277588168) + spUserTaxableIncome.Line260TOSI;
 			}
-			return income + UI.Line260TOSI;
+			return income + spUserTaxableIncome.Line260TOSI;
 		}
 		protected override double PCI () {
 			return DZI.GetValue (DZI.DataCache.P428, "NML") + DZI.GetValue (DZI.DataCache.P428, "KMGW") + DZI.GetValue (DZI.DataCache.P428, "GWJMK") + DZI.GetValue (DZI.DataCache.P428, "GWBNH") + DZI.GetValue (DZI.DataCache.P428, "BMMLNST1") + DZI.GetValue (DZI.DataCache.UserFederalTax, "GepchPayment") + DZI.GetValue (DZI.DataCache.RC269, "QKB");
@@ -311,30 +312,30 @@ namespace A {
 			for (int line = 9; line < 21; ++line) {
 				total += GetValue ("CAGEA1", "KDSZPfym28" + Convert.ToString (line));
 			}
-			total += ZI.QN;
+			total += P428.QN;
 			total += GetValue ("Ser185H", "QKB");
-			total += L.Line317;
+			total += userFederalTax.Line317;
 			return total;
 		}
 		public override void VX (bool C) {
 			if (C) {
-				ZI.IK = "1";
+				P428.IK = "1";
 			} else {
-				ZI.IK = "0";
+				P428.IK = "0";
 			}
 		}
 		protected override double LCI {
 			get {
-				if (V.Line260 > ZI.O) {
-					return DolMultiply (ZI.IM, 11.376564277588168) + V.Line260TOSI;
+				if (userTaxableIncome.Line260 > P428.O) {
+					return DolMultiply (P428.IM, 11.376564277588168) + userTaxableIncome.Line260TOSI;
 				}
-				return V.Line260 + V.Line260TOSI;
+				return userTaxableIncome.Line260 + userTaxableIncome.Line260TOSI;
 			}
 		}
 		private double DependantYouthAmount {
 			get {
 				double total = 0.0;
-				foreach (DataRow row in O.DataCache.Dependant.Rows) {
+				foreach (DataRow row in engMgr.DataCache.Dependant.Rows) {
 					ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant = row as ZenleRex.TaxEngine2018.TaxDataRep.DependantRow;
 					if (!dependant.IsdobNull ()) {
 						switch (dependant.dob.Length) {
@@ -355,7 +356,7 @@ namespace A {
 			}
 		}
 		protected override void ZII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
 			worksheet.N = DolMultiply (BasicAmount, YZI ? factor : 1.0);
 			worksheet.S = DolMultiply (BasicSupplement, YZI ? factor : 1.0);
 			worksheet.K = DolMultiply (BasicPhaseOutStart, YZI ? factor : 1.0);
@@ -363,12 +364,12 @@ namespace A {
 			// × 0.06 = 3000). That is why incomes at or past the two ends skip the worksheet. For
 			// example, at income 50000: 25000 × 0.06 = 1500 is cut, leaving 1500, for a total of
 			// 9981.
-			if (V.Line260 <= BasicPhaseOutStart) {
+			if (userTaxableIncome.Line260 <= BasicPhaseOutStart) {
 				worksheet.A = BasicAmountMax;
-			} else if (V.Line260 >= BasicPhaseOutEnd) {
+			} else if (userTaxableIncome.Line260 >= BasicPhaseOutEnd) {
 				worksheet.A = BasicAmount;
 			} else {
-				worksheet.M = V.Line260 + PI.L5461;
+				worksheet.M = userTaxableIncome.Line260 + Netfile.L5461;
 				worksheet.D = Sub (worksheet.M, worksheet.K);
 				worksheet.Z = DolMultiply (worksheet.D, BasicPhaseOutRate);
 				worksheet.R = Sub (worksheet.S, worksheet.Z);
@@ -384,23 +385,23 @@ namespace A {
 			worksheet.A = DolMultiply (worksheet.A, multiplier);
 		}
 		protected override void RII () {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
 			worksheet.B = worksheet.O = worksheet.L = worksheet.U = worksheet.Q = 0.0;
 		}
 		protected override void FII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
 			// Age supplement 1465 falls by 2.93% of income over 25000, reaching zero at 75000
 			// (50000 × 0.0293 = 1465). KI.R plus the full supplement equals AgeAmountMax (4141 +
 			// 1465 = 5606).
 			worksheet.W = DolMultiply(AgeSupplement, YZI ? factor : 1.0);
 			worksheet.P = DolMultiply(AgeSupplementThreshold, YZI ? factor : 1.0);
-			worksheet.O = V.Line260 + PI.L5461;
+			worksheet.O = userTaxableIncome.Line260 + Netfile.L5461;
 			worksheet.B = Sub(worksheet.O, worksheet.P);
 			worksheet.L = DolMultiply(worksheet.B, AgeSupplementRate);
 			worksheet.U = Sub(worksheet.W, worksheet.L);
 			worksheet.U = DolMultiply(worksheet.U, multiplier);
 			// The multiplier scales only the supplement part, not KI.R, before the cap is applied.
-			worksheet.Q = KI.Line5808_7 + worksheet.U;
+			worksheet.Q = PWS.Line5808_7 + worksheet.U;
 			double cap = DolMultiply(AgeAmountMax, factor);
 			if (worksheet.Q > cap) {
 				worksheet.Q = cap;
@@ -412,14 +413,14 @@ namespace A {
 			}
 		}
 		private void CalculateSpouseAmount (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
 			try {
 				// Here factor and multiplier are both applied to the base amount. The result is
 				// prorated again by GZI when copied to the form.
 				worksheet.V = DolMultiply (SpouseAmount, YZI ? factor * multiplier : 1.0);
 				if (IsMaried) {
 					if (AM) {
-						worksheet.CI = L.QI;
+						worksheet.CI = userFederalTax.QI;
 						// Spouse income below 848 is raised to 848, so the base amount is reduced
 						// by at least that much.
 						if (worksheet.CI < SpouseIncomeFloor) {
@@ -432,11 +433,11 @@ namespace A {
 						}
 						worksheet.EI = DolMultiply (SpouseSupplement, YZI ? factor : 1.0);
 						worksheet.MI = DolMultiply (SpouseSupplementThreshold, YZI ? factor : 1.0);
-						worksheet.NI = V.Line260 + PI.L5461;
+						worksheet.NI = userTaxableIncome.Line260 + Netfile.L5461;
 						worksheet.KI = Sub (worksheet.NI, SpouseSupplementThreshold);
 						worksheet.DI = DolMultiply (worksheet.KI, 0.06);
 						worksheet.ZI = Sub (worksheet.EI, worksheet.DI);
-						worksheet.RI = L.QI;
+						worksheet.RI = userFederalTax.QI;
 						worksheet.FI = Sub (worksheet.ZI, worksheet.RI);
 						// The total is the reduced base plus the income-tested supplement less
 						// spouse income, capped at 11481 scaled by factor.
@@ -456,15 +457,15 @@ namespace A {
 			}
 		}
 		protected override void AII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
-			ZenleRex.TaxEngine2018.TaxDataRep.FS5Row dependantRow = O.DataCache.FS5.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.FS5Row dependantRow = engMgr.DataCache.FS5.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
 			worksheet.HI = 0.0;
 			worksheet.WI = 0.0;
 			try {
 				worksheet.AI = DolMultiply (XCI, YZI ? factor : 1.0);
 				// The dependant amount is worked only when the row names a dependant that passes
 				// every check. Otherwise all its lines are zeroed.
-				if (!dependantRow.IsL305FNNull () && dependantRow.L305FN.Length != 0 && RY && LIS.PAI (O, dependantRow.L305FN)) {
+				if (!dependantRow.IsL305FNNull () && dependantRow.L305FN.Length != 0 && RY && LIS.PAI (engMgr, dependantRow.L305FN)) {
 					worksheet.HI = dependantRow.CI;
 					double limit = DolMultiply (DependantIncomeFloor, factor);
 					if (worksheet.HI < limit) {
@@ -477,7 +478,7 @@ namespace A {
 					}
 					worksheet.OI = DolMultiply (DependantSupplement, YZI ? factor : 1.0);
 					worksheet.BI = DolMultiply (DependantSupplementThreshold, YZI ? factor : 1.0);
-					worksheet.PI = V.Line260 + PI.L5461;
+					worksheet.PI = userTaxableIncome.Line260 + Netfile.L5461;
 					worksheet.JI = Sub (worksheet.PI, DependantSupplementThreshold);
 					worksheet.UI = DolMultiply (worksheet.JI, 0.06);
 					worksheet.QI = Sub (worksheet.OI, worksheet.UI);
@@ -499,7 +500,7 @@ namespace A {
 			}
 		}
 		protected override void JCI () {
-			bool partYear = O.IsBankrupt;
+			bool partYear = engMgr.IsBankrupt;
 			double factor = 1.0;
 			float yearFraction = XZI;
 			double amount = 0.0;
@@ -507,13 +508,13 @@ namespace A {
 				factor = GZI;
 				// In a part-year return, PI.JS adds CI.AI to income in every phase-out test below.
 				// Otherwise it contributes nothing.
-				PI.L5461 = CI.PostBankruptInc;
+				Netfile.L5461 = userInfo.PostBankruptInc;
 			} else {
-				PI.L5461 = 0.0;
+				Netfile.L5461 = 0.0;
 			}
 			MII ();
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = O.DataCache.P428WS.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
-			ZenleRex.TaxEngine2018.TaxDataRep.P428Row form = O.DataCache.P428.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
+			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428Row form = engMgr.DataCache.P428.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
 			MCE ();
 			// These four pairs are bracket tops and the cumulative tax owed at each top. 29590 ×
 			// 8.79% ≈ 2601. Then 2601 + 29590 × 14.95% ≈ 7025. Then 7025 + 33820 × 16.67% ≈ 12662.
@@ -529,75 +530,75 @@ namespace A {
 			form.BI = 22637.0;
 			// This must run before form.HE is read, since it fills worksheet.TI.
 			CalculateSpouseAmount (yearFraction, factor);
-			form.N = V.Line260;
+			form.N = userTaxableIncome.Line260;
 			form.DE = worksheet.A;
 			form.ZE = worksheet.Q;
 			form.HE = DolMultiply (worksheet.TI, GZI);
 			form.WE = worksheet.XI;
 			if (!IsChecked (form, "LYLF")) {
-				if (!DblEqual (form.BE, KI.Line5820_5)) {
-					form.BE = KI.Line5820_5;
+				if (!DblEqual (form.BE, PWS.Line5820_5)) {
+					form.BE = PWS.Line5820_5;
 				}
 			} else {
 				// With a user override, the entered value stands unless it exceeds the limit and
 				// O.FS is false.
-				if (form.BE > KI.Line5820_5 && !O.Loading) {
-					form.BE = KI.Line5820_5;
+				if (form.BE > PWS.Line5820_5 && !engMgr.Loading) {
+					form.BE = PWS.Line5820_5;
 				}
 			}
 			if (!IsChecked (form, "MDBL")) {
-				if (!DblEqual (form.UN, KI.Line5840_5)) {
-					form.UN = KI.Line5840_5;
+				if (!DblEqual (form.UN, PWS.Line5840_5)) {
+					form.UN = PWS.Line5840_5;
 				}
 			} else {
-				if (form.UN > KI.Line5840_5 && !O.Loading) {
-					form.UN = KI.Line5840_5;
+				if (form.UN > PWS.Line5840_5 && !engMgr.Loading) {
+					form.UN = PWS.Line5840_5;
 				}
 			}
 			// Under 18, KI.UI plus KI.QI is capped at KI.VI. For example, 1000 + 7341 gives 8341,
 			// and 3449 + 7341 hits the 10790 cap. When KI.UI is zero the amount is zero.
 			if (UserAge () < 18) {
-				amount = KI.Line5844_5;
+				amount = PWS.Line5844_5;
 				if (amount > 0.0) {
-					amount += KI.Line5844_M1;
-					if (amount > KI.Line5844_M2) {
-						form.VN = KI.Line5844_M2;
+					amount += PWS.Line5844_M1;
+					if (amount > PWS.Line5844_M2) {
+						form.VN = PWS.Line5844_M2;
 					} else {
 						form.VN = amount;
 					}
 				} else {
 					form.VN = 0.0;
 				}
-			} else if (L.Line316 > 0.0) {
-				form.VN = KI.Line5844_M1;
+			} else if (userFederalTax.Line316 > 0.0) {
+				form.VN = PWS.Line5844_M1;
 			} else {
 				form.VN = 0.0;
 			}
 			form.VN = DolMultiply (form.VN, GZI);
 			if (!IsChecked (form, "DJIEviction")) {
-				if (!DblEqual (form.XN, KI.Line5848_9)) {
-					form.XN = KI.Line5848_9;
+				if (!DblEqual (form.XN, PWS.Line5848_9)) {
+					form.XN = PWS.Line5848_9;
 				}
 			} else {
-				if (form.XN > KI.Line5848_9 && !O.Loading) {
-					form.XN = KI.Line5848_9;
+				if (form.XN > PWS.Line5848_9 && !engMgr.Loading) {
+					form.XN = PWS.Line5848_9;
 				}
 			}
-			form.Line14 = L.Line308;
-			form.WN = L.Line310;
-			form.PN = L.Line312;
-			form.JN = L.Line314;
+			form.Line14 = userFederalTax.Line308;
+			form.WN = userFederalTax.Line310;
+			form.PN = userFederalTax.Line312;
+			form.JN = userFederalTax.Line314;
 			// The entered amount is capped at HQ.N (1173).
 			if (form.JN > HQ.N) {
 				form.JN = HQ.N;
 			}
-			form.CS = L.CN;
-			form.TM = U.Z;
-			form.IS = GetValue ((DataTable) O.DataCache.PS11, "EdGg");
-			form.MS = DolMultiply (GetValue ((DataTable) O.DataCache.PS2, "NML"), O.IsBankrupt ? yearFraction : 1.0);
-			form.BS = GetValue ((DataTable) O.DataCache.UserSchedule9, "GWBNH");
-			form.JS = GetValue ((DataTable) O.DataCache.UserSchedule9, "ToaMkMk");
-			form.DM = II.Line120;
+			form.CS = userFederalTax.CN;
+			form.TM = userNetFederalTax.Z;
+			form.IS = GetValue ((DataTable) engMgr.DataCache.PS11, "EdGg");
+			form.MS = DolMultiply (GetValue ((DataTable) engMgr.DataCache.PS2, "NML"), engMgr.IsBankrupt ? yearFraction : 1.0);
+			form.BS = GetValue ((DataTable) engMgr.DataCache.UserSchedule9, "GWBNH");
+			form.JS = GetValue ((DataTable) engMgr.DataCache.UserSchedule9, "ToaMkMk");
+			form.DM = userIncome.Line120;
 			// Only the branch for the income's bracket fills its lines. The others keep whatever
 			// they already held, and only IM carries the result forward.
 			if (form.N <= form.O) {
@@ -636,36 +637,36 @@ namespace A {
 			}
 			// Only one of the spouse or dependant amounts is kept. The dependant amount wins only
 			// when it is larger and L.GI exceeds L.UI.
-			if (form.WE > form.HE && L.Line305 > L.Line303) {
+			if (form.WE > form.HE && userFederalTax.Line305 > userFederalTax.Line303) {
 				form.HE = 0.0;
 			} else {
 				form.WE = 0.0;
 			}
-			amount = B.Line236;
-			if (II.Line127 < 0.0) {
-				amount -= II.Line127;
+			amount = userNetIncome.Line236;
+			if (userIncome.Line127 < 0.0) {
+				amount -= userIncome.Line127;
 			}
 			// The threshold is 3% of net income, raised by any negative II.MI, and capped at 1637.
 			// For example, 40000 × 0.03 = 1200.
 			amount *= 0.03;
 			form.ZS = amount < MedicalThresholdMax ? amount : MedicalThresholdMax;
-			form.FS = KI.Line5872_3;
-			form.KS = L.Line330;
+			form.FS = PWS.Line5872_3;
+			form.KS = userFederalTax.Line330;
 			form.RS = Sub (form.KS, form.ZS);
 			form.TS = form.RS + form.FS;
 			int eligibleCount = RCE (true);
-			if (!IsChecked (DI, "LRME")) {
+			if (!IsChecked (P479, "LRME")) {
 				form.JE = 0;
 				// Without this flag the count is always used. With it, the count is used only when
 				// net income is under CI.XI.
-				if (!this.O.IsLinkedReturns || this.O.IsLinkedReturns && B.Line236 < CI.SpouceNetIncome) {
+				if (!this.engMgr.IsLinkedReturns || this.engMgr.IsLinkedReturns && userNetIncome.Line236 < userInfo.SpouceNetIncome) {
 					form.JE = eligibleCount;
 				}
 			}
-			if (this.O.IsBankrupt) {
+			if (this.engMgr.IsBankrupt) {
 				// The limit comes from characters 5 and 6 of the stored value. A value shorter
 				// than six characters throws here.
-				int limit = Convert.ToInt32 (this.O.GetString (this.O.DataCache.UserInfo, "LRME").Substring (4, 2));
+				int limit = Convert.ToInt32 (this.engMgr.GetString (this.engMgr.DataCache.UserInfo, "LRME").Substring (4, 2));
 				if (form.JE > limit) {
 					form.JE = limit;
 				}
@@ -682,7 +683,7 @@ namespace A {
 			amount += form.WN;
 			amount += form.PN;
 			amount += form.JN;
-			amount += L.Line317;
+			amount += userFederalTax.Line317;
 			amount += form.UN;
 			amount += form.VN;
 			amount += form.XN;
@@ -692,7 +693,7 @@ namespace A {
 			amount += form.TN;
 			amount += form.MS;
 			amount += form.TS;
-			amount += GetValue ((DataTable) O.DataCache.RC269, "QKB");
+			amount += GetValue ((DataTable) engMgr.DataCache.RC269, "QKB");
 			form.HS = amount;
 			// Credits are taken at the lowest rate, 8.79%. The amount on form.JS is taken at the
 			// top rate, 21%.
@@ -702,13 +703,13 @@ namespace A {
 			form.GS = form.LS + form.QS;
 			form.KM = form.YS = form.PS + form.GS;
 			form.NM = form.IM + form.EM;
-			ZI.ZM = SCE (0.0885, 0.0316);
+			P428.ZM = SCE (0.0885, 0.0316);
 			// 57.5% of form.TM is added to the reduction total.
 			form.AM = DolMultiply (form.TM, 0.575);
 			form.WM = form.KM + form.ZM + form.AM;
 			form.OM = Sub (form.NM, form.WM);
-			if (Nzero (GetValue ((DataTable) O.DataCache.T691, "NmB")))
-				form.BM = GetValue ((DataTable) O.DataCache.T691, "CYZAK4557");
+			if (Nzero (GetValue ((DataTable) engMgr.DataCache.T691, "NmB")))
+				form.BM = GetValue ((DataTable) engMgr.DataCache.T691, "CYZAK4557");
 			else
 				form.BM = 0.0;
 			form.PM = DolMultiply (form.BM,0.575);
@@ -719,7 +720,7 @@ namespace A {
 			// accumulate state between passes.
 			CalculateTaxAfterCredits (form);
 			PTI (form.DD);
-			form.GM = GetValue ((DataTable) this.O.DataCache.T2209, "SLNHG");
+			form.GM = GetValue ((DataTable) this.engMgr.DataCache.T2209, "SLNHG");
 			CalculateTaxAfterCredits (form);
 			VTI ();
 			if (form.FD > 0.0) {
@@ -729,36 +730,36 @@ namespace A {
 				}
 			}
 			// Part-year returns always end with FD at zero, whatever was computed above.
-			if (O.IsBankrupt) {
+			if (engMgr.IsBankrupt) {
 				form.FD = 0.0;
 			}
-			Q.Line479 = form.FD;
+			userTaxResult.Line479 = form.FD;
 			ERI ();
 		}
 		private void CalculateTaxAfterCredits (ZenleRex.TaxEngine2018.TaxDataRep.P428Row form) {
 			form.Line51 = Sub (form.JM, form.GM);
-			double netIncome = Sub (B.Line236, S3Line124Offset + DI.FK);
-			DI.Z = Sub (CI.SpouceNetIncome, PI.L5230);
-			DI.R = CI.SpouceUCCR + CI.SpouceRDSPR;
-			DI.T = DI.Z + DI.R;
-			DI.A = CI.SpouceUCCB + CI.SpouceRDSPI;
-			DI.W = Sub (DI.T, DI.A);
-			DI.N = netIncome;
-			DI.S = B.Line213 + B.Line232_9;
-			DI.M = DI.N + DI.S;
-			DI.K = II.Line117 + II.Line125;
-			DI.D = Sub (DI.M, DI.K);
-			DI.O = DI.W + DI.D;
+			double netIncome = Sub (userNetIncome.Line236, S3Line124Offset + P479.FK);
+			P479.Z = Sub (userInfo.SpouceNetIncome, Netfile.L5230);
+			P479.R = userInfo.SpouceUCCR + userInfo.SpouceRDSPR;
+			P479.T = P479.Z + P479.R;
+			P479.A = userInfo.SpouceUCCB + userInfo.SpouceRDSPI;
+			P479.W = Sub (P479.T, P479.A);
+			P479.N = netIncome;
+			P479.S = userNetIncome.Line213 + userNetIncome.Line232_9;
+			P479.M = P479.N + P479.S;
+			P479.K = userIncome.Line117 + userIncome.Line125;
+			P479.D = Sub (P479.M, P479.K);
+			P479.O = P479.W + P479.D;
 			// Under 19, with no spouse and neither amount claimed, the flag is cleared. This
 			// happens before it is read just below.
-			if (UserAge () < 19 && !IsMaried && !Nzero (L.Line305) && !Nzero (ZI.WE)) {
-				O.SetData ("CAGEA1", "DQCK", "0");
+			if (UserAge () < 19 && !IsMaried && !Nzero (userFederalTax.Line305) && !Nzero (P428.WE)) {
+				engMgr.SetData ("CAGEA1", "DQCK", "0");
 			}
 			if (!IsMaried && (form.IsIKNull () || form.IK.Length == 0) || IsChecked (form, "DQCK")) {
-				if (!O.IsBankrupt) {
+				if (!engMgr.IsBankrupt) {
 					form.CK = 300.0;
 					if (IsMaried) {
-						if (!IsChecked (PI, "LWMK")) {
+						if (!IsChecked (Netfile, "LWMK")) {
 							form.Line53 = 300.0;
 						} else {
 							form.Line53 = 0.0;
@@ -777,7 +778,7 @@ namespace A {
 					double count = IY;
 					if (count >= 0.0) {
 						form.DK = count;
-					} else if (O.IsLinkedReturns) {
+					} else if (engMgr.IsLinkedReturns) {
 						form.DK = 0.0;
 					}
 					// This is 300 each for the taxpayer, spouse and dependant, capped at 600, plus
@@ -790,7 +791,7 @@ namespace A {
 					}
 					form.ZK = form.DK * 165.0;
 					form.FK = form.TK + form.ZK;
-					form.WK = DI.O;
+					form.WK = P479.O;
 					form.PK = 15000.0;
 					form.BK = Sub (form.WK, form.PK);
 					form.UK = DolMultiply (form.BK, 0.05);
@@ -825,7 +826,7 @@ namespace A {
 			ApplyScheduleCredit ();
 			form.MD = Sub (form.ED, form.ND);
 			// The senior reduction of 1000 applies only at age 65 or over with income under 24000.
-			if (UserAge () >= 65 && V.Line260 < 24000.0) {
+			if (UserAge () >= 65 && userTaxableIncome.Line260 < 24000.0) {
 				form.KD = 1000.0;
 			} else {
 				form.KD = 0.0;
@@ -833,7 +834,7 @@ namespace A {
 			form.DD = Sub (form.MD, form.KD);
 		}
 		private void ApplyScheduleCredit () {
-			ZenleRex.TaxEngine2018.TaxDataRep.LQM schedule = O.DataCache.NST1285.Rows[P] as ZenleRex.TaxEngine2018.TaxDataRep.LQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.LQM schedule = engMgr.DataCache.NST1285.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.LQM;
 			if (schedule == null) {
 				return;
 			}
@@ -844,16 +845,16 @@ namespace A {
 			if (schedule.K > 17500.0) {
 				schedule.K = 17500.0;
 			}
-			schedule.D = ZI.ED;
+			schedule.D = P428.ED;
 			schedule.Z = schedule.K;
 			if (schedule.Z > schedule.D) {
 				schedule.Z = schedule.D;
 			}
-			ZI.ND = schedule.Z;
+			P428.ND = schedule.Z;
 			schedule.R = schedule.M;
 			schedule.T = schedule.Z;
 			schedule.A = Sub (schedule.R, schedule.T);
-			if (!O.Loading) {
+			if (!engMgr.Loading) {
 				// Outside the O.FS mode, the three entries are cleared together when FSI rejects
 				// their sum against the unused amount.
 				if (DblGreater (schedule.W + schedule.O + schedule.P, schedule.A)) {
@@ -874,22 +875,22 @@ namespace A {
 			case "BDSL":
                 // O.YS is forced true around these writes and then restored. Any exit between the
                 // two lines would leave it set.
-                if (O.IsLinkedReturns && E.Equals("LRME")) {
-                    bool previous = O.EnableInMemDbNotification;
-                    O.EnableInMemDbNotification = true;
-                    if (IsChecked(DI, "LRME")) {
-                        O.SpouseEngineMgr.KM("BMML", "LRME", "1");
+                if (engMgr.IsLinkedReturns && E.Equals("LRME")) {
+                    bool previous = engMgr.EnableInMemDbNotification;
+                    engMgr.EnableInMemDbNotification = true;
+                    if (IsChecked(P479, "LRME")) {
+                        engMgr.SpouseEngineMgr.SetData("BMML", "LRME", "1");
                         // Once the flag is set, the counted children are cleared along with the
                         // stored entry.
-                        if (ZI.JE != 0) {
-                            ZI.JE = 0;
+                        if (P428.JE != 0) {
+                            P428.JE = 0;
                         }
-                        O.SpouseEngineMgr.KM("CAGEA1", "DJIIdBtz", 0);
+                        engMgr.SpouseEngineMgr.SetData("CAGEA1", "DJIIdBtz", 0);
                     }
                     else {
-                        O.SpouseEngineMgr.KM("BMML", "LRME", "0");
+                        engMgr.SpouseEngineMgr.SetData("BMML", "LRME", "0");
                     }
-                    O.EnableInMemDbNotification = previous;
+                    engMgr.EnableInMemDbNotification = previous;
                 }
 				return base.UX ("CAGEA1");
 			default:
