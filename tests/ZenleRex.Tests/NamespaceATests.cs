@@ -40,5 +40,17 @@ namespace ZenleRex.Tests
             Assert.Equal(160000, t691.L50, 2);
             Assert.Equal(24000, t691.L53, 2);
         }
+
+        [Fact]
+        public void NorthernResidentsDeductionIsCappedAtAFifthOfNetIncome()
+        {
+            TaxEngineManager engine = NewReturn();
+            engine.SetData("T2124P1", "Lcii", 0, 5000.0);
+            TaxDataRep.T2222Row t2222 = engine.DataCache.T2222[0];
+            t2222.ME = 100;
+            Assert.Equal(1100, t2222.KE, 2);
+            Assert.Equal(1000, t2222.GE, 2);
+            Assert.Equal(1000, t2222.EN, 2);
+        }
     }
 }
