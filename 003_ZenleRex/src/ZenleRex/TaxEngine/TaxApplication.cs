@@ -20,11 +20,30 @@ namespace ZenleRex.TaxEngine
         public static ProductVersionType ProductVersion = ProductVersionType.FED;
         public static EfileSettings EfileSettings = new EfileSettings();
         public static int GS_ControlNumber, ST_Count;
+        // The Quebec tax forms import page (005 FormLinkHandler), in English and French: hidden
+        // strings, the ones the Windows program (006 XW) shows there.
+        public static readonly string HTTPImportText_ENG = HiddenString.Placeholder(680860), HTTPImportText_FRE = HiddenString.Placeholder(681306);
 
         /// <summary>
         /// Raised for every message a return reports (TaxEngineManager.ReportError).
         /// </summary>
         public static event TaxEngineErrorHandler ErrorReported;
+
+        public delegate void ChangedHandler(object sender);
+        public delegate void BusyStartHandler(object sender, string message);
+        public delegate void BusyEndHandler(object sender);
+
+        /// <summary>
+        /// Raised with the return after a value entered in it (SetData) and what it recalculated.
+        /// </summary>
+        public static event ChangedHandler Changed;
+
+        /// <summary>
+        /// Raised around a long operation on a return (RefreshReturn), in which Changed is not
+        /// raised for each value.
+        /// </summary>
+        public static event BusyStartHandler BusyStart;
+        public static event BusyEndHandler BusyEnd;
 
         /// <summary>
         /// NETFILE products are all but the EFILE (preparer) ones.
@@ -155,6 +174,21 @@ namespace ZenleRex.TaxEngine
             engines.Remove(engine);
             if (current == engine)
                 current = engines.FirstOrDefault();
+        }
+
+        internal static void RaiseChanged(TaxEngineManager engine)
+        {
+            ChangedHandler handler = Changed;
+            if (handler != null)
+                handler(engine);
+        }
+
+        internal static void RaiseBusy(TaxEngineManager engine, bool start)
+        {
+            if (start && BusyStart != null)
+                BusyStart(engine, "");
+            else if (!start && BusyEnd != null)
+                BusyEnd(engine);
         }
 
         internal static void ReportError(TaxEngineManager engine, string message, TaxEngineSeverity severity)
