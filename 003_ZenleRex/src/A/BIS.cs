@@ -7,37 +7,38 @@ using ZenleRex.TaxEngine2018;
 using static ZenleRex.TaxEngine2018.TaxDataRep;
 
 namespace A {
-   public abstract partial class BIS:TaxProcessor {
-      protected TaxEngineManager O;
+   public abstract partial class BIS:UND {
+      protected PSD O;
       protected int P;
-      protected UserNetIncomeRow B;
-      protected UserFederalTaxRow L;
-      protected UserNetFederalTaxRow U;
-      protected UserTaxResultRow Q;
-      protected UserTaxableIncomeRow V;
-      protected UserInfoRow CI;
-      protected UserIncomeRow II;
-      protected UserSchedule11Row EI;
-      protected UserSchedule2Row NI;
-      protected UserFedWorkSheetRow MI;
-      protected PWSRow KI;
-      protected P479Row DI;
-      protected P428Row ZI, RI;
-      protected P479Row FI;
-      protected UserInfoRow TI;
-      protected UserNetIncomeRow AI;
-      protected PS2Row HI;
-      protected PS11Row WI;
-      protected UserSchedule2Row OI;
-      protected NETFILERow PI;
-      protected UserFedWorkSheetRow BI;
-      protected UserFederalTaxRow JI;
-      protected UserTaxableIncomeRow UI;
+      protected CCK B;
+      protected UYM L;
+      protected YYM U;
+      protected IIK Q;
+      protected CIK V;
+      protected XYM CI;
+      protected GYM II;
+      protected NCK EI;
+      protected SCK NI;
+      protected VYM MI;
+      protected AVM KI;
+      protected CVM DI;
+      protected XQM ZI, RI;
+      protected CVM FI;
+      protected XYM TI;
+      protected CCK AI;
+      protected TVM HI;
+      protected DVM WI;
+      protected SCK OI;
+      protected HQM PI;
+      protected VYM BI;
+      protected UYM JI;
+      protected CIK UI;
       private short[] QI, VI, GI;
       private bool[] XI;
       private bool CE, IE;
       private static DataSet NE;
 
+      public abstract string AG();
 
       protected string EE = "";
 
@@ -57,7 +58,7 @@ namespace A {
       };
       private static FilingsTabDataTable KE = null;
       private static FilingsValuesDataTable DE = null;
-      private static SequenceNumbRow ZE = null;
+      private static EGM ZE = null;
       private static int RE = 0;
       private static int FE = 0;
       private static string TE = "";
@@ -68,36 +69,37 @@ namespace A {
       /// Every row is taken from index P, which is always 0. NI and OI point to the same
       /// UserSchedule2 row, and MI and BI to the same UserFedWorkSheet row.
       /// </summary>
-      public BIS(TaxEngineManager C) : base(C) {
+      public BIS(PSD C) {
          O = C;
          P = 0;
-         L = O.DataCache.UserFederalTax.Rows[P] as UserFederalTaxRow;
-         U = O.DataCache.UserNetFederalTax.Rows[P] as UserNetFederalTaxRow;
-         Q = O.DataCache.UserTaxResult.Rows[P] as UserTaxResultRow;
-         V = O.DataCache.UserTaxableIncome.Rows[P] as UserTaxableIncomeRow;
-         CI = O.DataCache.UserInfo.Rows[P] as UserInfoRow;
-         CI.YE = TaxEngineManager.TAX_YEAR;
-         II = O.DataCache.UserIncome.Rows[P] as UserIncomeRow;
-         B = O.DataCache.UserNetIncome.Rows[P] as UserNetIncomeRow;
-         NI = O.DataCache.UserSchedule2.Rows[P] as UserSchedule2Row;
-          EI =O.DataCache.UserSchedule11.Rows[P] as UserSchedule11Row;
-         MI = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
-         KI = O.DataCache.PWS.Rows[P] as PWSRow;
-         DI = O.DataCache.P479.Rows[P] as P479Row;
-         ZI = O.DataCache.P428.Rows[P] as P428Row;
-         HI = O.DataCache.PS2.Rows[P] as PS2Row;
-         OI = O.DataCache.UserSchedule2.Rows[P] as UserSchedule2Row;
-         WI = O.DataCache.PS11.Rows[P] as PS11Row;
-         PI = O.DataCache.NETFILE.Rows[P] as NETFILERow;
-         BI = O.DataCache.UserFedWorkSheet.Rows[P] as UserFedWorkSheetRow;
+         L = O.TS.UserFederalTax.Rows[P] as UYM;
+         U = O.TS.UserNetFederalTax.Rows[P] as YYM;
+         Q = O.TS.UserTaxResult.Rows[P] as IIK;
+         V = O.TS.UserTaxableIncome.Rows[P] as CIK;
+         CI = O.TS.UserInfo.Rows[P] as XYM;
+         CI.YE = PSD.E;
+         O.KM("Scenario", "Individual", PSD.N);
+         II = O.TS.UserIncome.Rows[P] as GYM;
+         B = O.TS.UserNetIncome.Rows[P] as CCK;
+         NI = O.TS.UserSchedule2.Rows[P] as SCK;
+          EI =O.TS.UserSchedule11.Rows[P] as NCK;
+         MI = O.TS.UserFedWorkSheet.Rows[P] as VYM;
+         KI = O.TS.PWS.Rows[P] as AVM;
+         DI = O.TS.P479.Rows[P] as CVM;
+         ZI = O.TS.P428.Rows[P] as XQM;
+         HI = O.TS.PS2.Rows[P] as TVM;
+         OI = O.TS.UserSchedule2.Rows[P] as SCK;
+         WI = O.TS.PS11.Rows[P] as DVM;
+         PI = O.TS.NETFILE.Rows[P] as HQM;
+         BI = O.TS.UserFedWorkSheet.Rows[P] as VYM;
       }
       /// <summary>
-      /// Returns false when the state is set and differs from ProvSymbol, or when VG reports any entries.
+      /// Returns false when the state is set and differs from IX, or when VG reports any entries.
       /// </summary>
       public bool EEI() {
-         string state = ProvicialSymbol(GetString(CI, "Dependents LT 17")).Trim();
+         string state = USI(YNI(CI, "Dependents LT 17")).Trim();
          if(state.Length != 0) {
-            if(!state.Equals(ProvSymbol)) {
+            if(!state.Equals(IX)) {
                return false;
             }
          }
@@ -112,13 +114,13 @@ namespace A {
       /// </summary>
       public int NEI {
          get {
-            int status = GetNumberOfSFDs;
+            int status = PMI;
             if(status == 0) {
                return 0;
             }
-            BIS otherForm = O.GetProcessor("C", 0);
+            BIS otherForm = O.UK("C", 0);
             if(otherForm != null) {
-               if(otherForm.HasSFDRecords) {
+               if(otherForm.OG) {
                   status -= 1;
                }
             }
@@ -151,18 +153,18 @@ namespace A {
          selected;
          DataTable w2Table;
          #endregion
-         w2Table = O.FindTable(GMD.N(135));
+         w2Table = O.WS(GMD.N(135));
          for(int row = 0; row < w2Table.Rows.Count; row++) {
-            if(T5013HasSFDRecords(row)) {
+            if(PG(row)) {
                kinds[formCount] = 1;
                w2Rows[formCount] = row;
                formCount++;
             }
          }
          for(int index = 0; index < 24; index++) {
-            form = O.GetProcessor("G", index);
+            form = O.UK("G", index);
             if(form != null) {
-               if(form.HasSFDRecords) {
+               if(form.OG) {
                   kinds[formCount] = 2;
                   forms[formCount] = form;
                   formCount++;
@@ -170,9 +172,9 @@ namespace A {
             }
          }
          for(int index = 0; index < 6; index++) {
-            form = O.GetProcessor("W2G", index);
+            form = O.UK("W2G", index);
             if(form != null) {
-               if(form.HasSFDRecords) {
+               if(form.OG) {
                   kinds[formCount] = 3;
                   forms[formCount] = form;
                   formCount++;
@@ -180,9 +182,9 @@ namespace A {
             }
          }
          for(int index = 0; index < ZMD.YV; index++) {
-            form = O.GetProcessor("A", index);
+            form = O.UK("A", index);
             if(form != null) {
-               if(form.HasSFDRecords) {
+               if(form.OG) {
                   kinds[formCount] = 4;
                   forms[formCount] = form;
                   formCount++;
@@ -190,9 +192,9 @@ namespace A {
             }
          }
          for(int index = 0; index < 3; index++) {
-            form = O.GetProcessor("E", index);
+            form = O.UK("E", index);
             if(form != null) {
-               if(form.HasSFDRecords) {
+               if(form.OG) {
                   kinds[formCount] = 5;
                   forms[formCount] = form;
                   formCount++;
@@ -200,11 +202,11 @@ namespace A {
             }
          }
          // At most three TL2 rows are examined. A row that throws, for example one that is not a
-         // TL2Row, is skipped rather than stopping the scan.
-         for(int row = 0; row < 3 && row < O.DataCache.TL2.Rows.Count; row++) {
+         // PYM, is skipped rather than stopping the scan.
+         for(int row = 0; row < 3 && row < O.TS.TL2.Rows.Count; row++) {
             try {
-               TL2Row tl2 = O.DataCache.TL2.Rows[row] as TL2Row;
-               if(Nzero(tl2.L8523) || Nzero(tl2.L9200) || Nzero(tl2.L8528)) {
+               PYM tl2 = O.TS.TL2.Rows[row] as PYM;
+               if(ISI(tl2.AS) || ISI(tl2.HS) || ISI(tl2.JS)) {
                   kinds[formCount] = 6;
                   tl2Rows[formCount] = row;
                   formCount++;
@@ -212,10 +214,10 @@ namespace A {
             } catch(Exception) {
             }
          }
-         for(int row = 0; row < O.DataCache.T2091.Rows.Count; row++) {
-            T2091Row t2091 = O.DataCache.T2091.Rows[row] as T2091Row;
+         for(int row = 0; row < O.TS.T2091.Rows.Count; row++) {
+            PXM t2091 = O.TS.T2091.Rows[row] as PXM;
             if(t2091 != null) {
-               if(Nzero(t2091.L9954)) {
+               if(ISI(t2091.A)) {
                   kinds[formCount] = 7;
                   t2091Rows[formCount] = row;
                   formCount++;
@@ -258,14 +260,14 @@ namespace A {
       /// name blocks come first, followed by the amounts that are present.
       /// </summary>
       private string MEI(int row) {
-         TL2Row tl2 = O.DataCache.TL2.Rows[row] as TL2Row;
+         PYM tl2 = O.TS.TL2.Rows[row] as PYM;
          string record = GMD.N(198);
          record += GMD.N(203);
          record += GMD.N(208);
          record += GMD.N(211);
-         record += CI.SIN.ToString();
-         record += FixStrSize(GMD.N(224), 30);
-         record += FixStrSize(GMD.N(224), 30);
+         record += CI.E.ToString();
+         record += NKI(GMD.N(224), 30);
+         record += NKI(GMD.N(224), 30);
          record += GMD.N(227);
          record += GMD.N(240);
          record += GMD.N(240);
@@ -273,29 +275,29 @@ namespace A {
          record += GMD.N(276);
          record += GMD.N(285);
          record += GMD.N(208);
-         record += FixStrSize(GMD.N(224), 15);
+         record += NKI(GMD.N(224), 15);
          record += GMD.N(302);
-         record += FixStrSize(GMD.N(224), 96);
-         record += FixStrSize(GMD.N(224), 96);
+         record += NKI(GMD.N(224), 96);
+         record += NKI(GMD.N(224), 96);
          record += GMD.N(311);
          bool first;
          string amount;
          for(int i = 0; i < 3; i++) {
-            record += FixStrSize(GMD.N(224), 30);
-            record += FixStrSize(GMD.N(224), 30);
+            record += NKI(GMD.N(224), 30);
+            record += NKI(GMD.N(224), 30);
             record += GMD.N(240);
             record += GMD.N(211);
          }
          first = true;
-         if(Nzero(tl2.L8523)) {
+         if(ISI(tl2.AS)) {
             // Rounding to two places and then casting to int drops the cents, so 1234.56 is
             // written as "1234".
-            amount = System.Convert.ToString((int)System.Math.Round(tl2.L8523, 2));
+            amount = System.Convert.ToString((int)System.Math.Round(tl2.AS, 2));
             record = record + GMD.N(318) + amount;
             first = false;
          }
-         if(Nzero(tl2.L8528)) {
-            amount = System.Convert.ToString((int)System.Math.Round(tl2.L8528, 2));
+         if(ISI(tl2.JS)) {
+            amount = System.Convert.ToString((int)System.Math.Round(tl2.JS, 2));
             // A separator goes before every amount except the first one written, so a single
             // amount is never preceded by a separator.
             if(!first) {
@@ -304,8 +306,8 @@ namespace A {
             record = record + GMD.N(330) + amount;
             first = false;
          }
-         if(Nzero(tl2.L9200)) {
-            amount = System.Convert.ToString((int)System.Math.Round(tl2.L9200, 2));
+         if(ISI(tl2.HS)) {
+            amount = System.Convert.ToString((int)System.Math.Round(tl2.HS, 2));
             if(!first) {
                record += GMD.N(327);
             }
@@ -319,38 +321,38 @@ namespace A {
       /// that the description and date fields are filled in.
       /// </summary>
       private string KEI(int row) {
-         T2091Row t2091 = O.DataCache.T2091.Rows[row] as T2091Row;
+         PXM t2091 = O.TS.T2091.Rows[row] as PXM;
          string record = GMD.N(357),
             description = "";
-         if(!t2091.IsStreetNull()) {
-            if(t2091.Street.Length > 0) {
-               description = t2091.Street;
+         if(!t2091.HN()) {
+            if(t2091.M.Length > 0) {
+               description = t2091.M;
             }
          }
-         if(!t2091.IsCityNull()) {
-            if(t2091.City.Length > 0) {
-               description = description + GMD.N(362) + t2091.City;
+         if(!t2091.VN()) {
+            if(t2091.Z.Length > 0) {
+               description = description + GMD.N(362) + t2091.Z;
             }
          }
-         if(!t2091.IsProvNull()) {
-            if(t2091.Prov.Length > 0) {
-               description = description + GMD.N(224) + t2091.Prov;
+         if(!t2091.PN()) {
+            if(t2091.K.Length > 0) {
+               description = description + GMD.N(224) + t2091.K;
             }
          }
          string date = GMD.N(227);
-         if(!t2091.IsPCNull()) {
+         if(!t2091.UN()) {
             // Only a date of exactly six characters is used. Any other length leaves the default
             // from GMD.N(227).
-            if(t2091.PC.Length == 6) {
-               date = t2091.PC;
+            if(t2091.D.Length == 6) {
+               date = t2091.D;
             }
          }
          record += GMD.N(203);
          record += GMD.N(208);
          record += GMD.N(211);
-         record += CI.SIN.ToString();
-         record += FixStrSize(GMD.N(224), 30);
-         record += FixStrSize(MakeValidAddress(description), 30);
+         record += CI.E.ToString();
+         record += NKI(GMD.N(224), 30);
+         record += NKI(KKI(description), 30);
          record += date;
          record += GMD.N(240);
          record += GMD.N(240);
@@ -358,38 +360,38 @@ namespace A {
          record += GMD.N(276);
          record += GMD.N(285);
          record += GMD.N(208);
-         record += FixStrSize(GMD.N(224), 15);
+         record += NKI(GMD.N(224), 15);
          record += GMD.N(302);
-         record += FixStrSize(GMD.N(224), 96);
-         record += FixStrSize(GMD.N(224), 96);
+         record += NKI(GMD.N(224), 96);
+         record += NKI(GMD.N(224), 96);
          record += GMD.N(311);
          bool first;
          string amount;
          for(int i = 0; i < 3; i++) {
-            record += FixStrSize(GMD.N(224), 30);
-            record += FixStrSize(GMD.N(224), 30);
+            record += NKI(GMD.N(224), 30);
+            record += NKI(GMD.N(224), 30);
             record += GMD.N(240);
             record += GMD.N(211);
          }
          first = true;
-         if(Nzero(t2091.L9954)) {
-            amount = System.Convert.ToString((int)System.Math.Round(t2091.L9954, 2));
+         if(ISI(t2091.A)) {
+            amount = System.Convert.ToString((int)System.Math.Round(t2091.A, 2));
             record = record + GMD.N(367) + amount;
             first = false;
          }
-         if(!t2091.IsL9955Null()) {
+         if(!t2091.CS()) {
             // T is written only when it is exactly four characters long. Otherwise the field is
             // left out entirely, without a separator.
-            if(t2091.L9955.Length == 4) {
+            if(t2091.T.Length == 4) {
                if(!first) {
                   record += GMD.N(327);
                }
-               record = record + GMD.N(376) + t2091.L9955;
+               record = record + GMD.N(376) + t2091.T;
                first = false;
             }
          }
-         if(t2091.L9956 != 0) {
-            amount = System.Convert.ToString(t2091.L9956);
+         if(t2091.B != 0) {
+            amount = System.Convert.ToString(t2091.B);
             // A one-digit B gets GMD.N(208) prepended, so 7 and 17 are written with the same
             // number of characters.
             if(amount.Length == 1) {
@@ -426,7 +428,7 @@ namespace A {
             record = record.Insert(0, size);
             return record;
          } catch(Exception ex) {
-            O.DisableNotification = false;
+            O.VS = false;
             throw ex;
          }
       }
@@ -439,14 +441,14 @@ namespace A {
             string record = "";
             string fileMarker = GMD.N(409);
             string exemptCode = GMD.N(416);
-            string filingState = TaxEngineManager.TAX_YEARST;
+            string filingState = PSD.N;
             string transaction, ssn, ppin, suffix, middle, address, street, cityLine, phone, foreign, date, agi, totalTax, withheld;
             DataTable firstForms, lastForms;
             string dependents, impaired, contact, pinDate, pinFlag, spouseFlag, pinCount, protection;
             double refund, taxpayerRepaid, spouseRepaid;
             string lastRecords, size;
-            string userId = CI.SIN.ToString(),
-               stateCode = ProvicialSymbol(GetString(CI, "State")).Trim();
+            string userId = CI.E.ToString(),
+               stateCode = USI(YNI(CI, "State")).Trim();
             #region '**** Check whether it is test or prod ****
             transaction = GMD.N(240);
             if(S) {
@@ -456,8 +458,8 @@ namespace A {
             // financial transaction code in the transaction field.
             if(SSD.WI != 0) {
                exemptCode = GMD.N(452);
-               if(Nzero(GetValue("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"))) {
-                  transaction = FixStrSize(SSD.D.P, 8);
+               if(ISI(XNI("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"))) {
+                  transaction = NKI(SSD.D.P, 8);
                }
             }
             #endregion
@@ -465,60 +467,60 @@ namespace A {
             record += filingState;
             record += transaction;
             record += userId;
-            record += CI.DateOfBirth;
-            record += ProvSymbol;
-            record += ProvSymbol;
-            record += CI.MaritalStatus;
+            record += CI.KI;
+            record += IX;
+            record += IX;
+            record += CI.WI;
             ssn = GMD.N(257);
             ppin = GMD.N(302);
             // Because && binds tighter than ||, this condition means: form 1040, or form 8879, or
             // form 8888 only when EFileForTaxpayer is "X".
-            if(CI.MaritalStatus.Equals("1040") || (CI.MaritalStatus.Equals("8879") || CI.MaritalStatus.Equals("8888") && GetString(PI, "EFileForTaxpayer").Equals("X"))) {
-               ssn = System.Convert.ToString(CI.SpouseSIN);
+            if(CI.WI.Equals("1040") || (CI.WI.Equals("8879") || CI.WI.Equals("8888") && YNI(PI, "EFileForTaxpayer").Equals("X"))) {
+               ssn = System.Convert.ToString(CI.JI);
                // Any SSN that is not exactly nine digits is replaced by the default, so the field
                // width stays the same.
                if(ssn.Length != 9) {
                   ssn = GMD.N(257);
                }
-               ppin = GetString(CI, "PPINUM");
+               ppin = YNI(CI, "PPINUM");
                if(ppin.Length == 0) {
                   ppin = GMD.N(302);
                } else {
-                  ppin = FixStrSize(ppin, 4);
+                  ppin = NKI(ppin, 4);
                }
             }
             record += ssn;
             record += ppin;
             suffix = "";
-            if(!CI.IsInitialNull()) {
-               suffix = CI.Initial;
+            if(!CI.UN()) {
+               suffix = CI.D;
             }
-            record += FixStrSize(CI.FirstName + GMD.N(224) + suffix, 30);
-            record += FixStrSize(CI.LastName, 30);
+            record += NKI(CI.N + GMD.N(224) + suffix, 30);
+            record += NKI(CI.S, 30);
             middle = "";
-            if(!CI.IsCareOfNull()) {
-               if(CI.CareOf.Length != 0) {
-                  middle = CI.CareOf;
+            if(!CI.AS()) {
+               if(CI.B.Length != 0) {
+                  middle = CI.B;
                }
             }
-            record += FixStrSize(middle, 26);
+            record += NKI(middle, 26);
             address = "";
             // The apartment text gets an "APT" prefix unless it already contains "APT" in any
             // letter case.
-            if(!CI.IsRRNull() && CI.RR.Length != 0) {
-               if(!CI.RR.ToUpper().Contains("APT")) {
-                  address = "APT" + CI.RR;
+            if(!CI.LS() && CI.Q.Length != 0) {
+               if(!CI.Q.ToUpper().Contains("APT")) {
+                  address = "APT" + CI.Q;
                } else {
-                  address = CI.RR;
+                  address = CI.Q;
                }
             }
             street = "";
-            if(!CI.IsRRNull()) {
-               if(CI.PoBox.Length != 0) {
-                  street = MakeValidAddress(CI.PoBox);
+            if(!CI.PS()) {
+               if(CI.U.Length != 0) {
+                  street = KKI(CI.U);
                   if(!street.ToUpper().Contains("Alabama")) {
                      if(!street.ToUpper().Contains("AL")) {
-                        if(TaxApplication.taxFormLanguage == TaxFormLanguage.English) {
+                        if(SSD.Z == BND.E) {
                            street = "Alabama" + street;
                         } else {
                            street = "AL" + street;
@@ -529,81 +531,81 @@ namespace A {
                }
             }
             cityLine = "";
-            if(!CI.IsAptNumbNull()) {
-               if(CI.AptNumb.Length > 0) {
+            if(!CI.ES()) {
+               if(CI.A.Length > 0) {
                   // City, then T, then W are joined with a separator after each of the first two.
                   // Any part that is missing or empty is skipped.
-                  cityLine = cityLine + CI.AptNumb + GMD.N(224);
+                  cityLine = cityLine + CI.A + GMD.N(224);
                }
             }
-            if(!CI.IsStreetNumbNull()) {
-               if(CI.StreetNumb.Length > 0) {
-                  cityLine = cityLine + CI.StreetNumb + GMD.N(224);
+            if(!CI.CS()) {
+               if(CI.T.Length > 0) {
+                  cityLine = cityLine + CI.T + GMD.N(224);
                }
             }
-            if(!CI.IsStreetNameNull() && CI.StreetName.Length > 0) {
-               cityLine += CI.StreetName;
+            if(!CI.MS() && CI.W.Length > 0) {
+               cityLine += CI.W;
             }
             if(cityLine.Length != 0) {
                address = address + GMD.N(224) + cityLine;
             }
-            record += FixStrSize(MakeValidAddress(address.Trim()), 60);
-            record += FixStrSize(MakeValidAddress(CI.City), 50);
-            record += CI.ProvTerr;
-            record += CI.PostalCode;
-            record += FixStrSize(!CI.IsEmailNull() ? CI.Email : GMD.N(224), 75);
+            record += NKI(KKI(address.Trim()), 60);
+            record += NKI(KKI(CI.V), 50);
+            record += CI.CI;
+            record += CI.II;
+            record += NKI(!CI.ER() ? CI.KN : GMD.N(224), 75);
             phone = GMD.N(240);
-            if(!CI.IsMovDtNull()) {
-               if(CI.MovDt.Length == 8) {
-                  phone = CI.MovDt;
+            if(!CI.VZ()) {
+               if(CI.IN.Length == 8) {
+                  phone = CI.IN;
                }
             }
             record += phone;
             foreign = GMD.N(208);
-            if(!CI.IsAdrChNull()) {
-               if(CI.AdrCh.Equals("X")) {
+            if(!CI.UZ()) {
+               if(CI.CN.Equals("X")) {
                   foreign = GMD.N(475);
-               } else if(CI.AdrCh.Equals("")) {
+               } else if(CI.CN.Equals("")) {
                   foreign = GMD.N(478);
                }
             }
             record += foreign;
-            date = GetString(CI, "F2085DATE");
+            date = YNI(CI, "F2085DATE");
             // The F2085 date is preferred and I8833 is the fallback. Only a ten-character value is
             // accepted, and if neither qualifies the default from GMD.N(619) is used.
             if(date.Length != 10) {
-               date = GetString(CI, "I8833DATE");
+               date = YNI(CI, "I8833DATE");
             }
             if(date.Length != 10) {
                date = GMD.N(619);
             }
             record += date;
-            record += CI.Language.Equals("1") ? GMD.N(475) : GMD.N(478);
+            record += CI.HI.Equals("1") ? GMD.N(475) : GMD.N(478);
             // TNI runs before the form lists are built, and both lists pass through ANI before any
             // of them are written into the record.
-            ResetSupportFieldSet();
-            firstForms = GetFedNetFileTable();
-            lastForms = GetProvNetFileTable();
-            SetSupportFieldForTable(firstForms);
-            SetSupportFieldForTable(lastForms);
+            TNI();
+            firstForms = VMI();
+            lastForms = GMI();
+            ANI(firstForms);
+            ANI(lastForms);
             agi = "";
             totalTax = "";
             withheld = "";
             // These three totals are filled only when YMI is true. When it is false, they are
             // written as nine zeros.
-            if(IsSpouseInfoRequired) {
-               if(!GetString(CI, "2022_MarriedOnDifferentTimes").Equals("X")) {
-                  if(!Zero(CI.SpouceNetIncome)) {
+            if(YMI) {
+               if(!YNI(CI, "2022_MarriedOnDifferentTimes").Equals("X")) {
+                  if(!NSI(CI.XI)) {
                      // The int cast drops the fraction. The value is then cut to its first nine
                      // characters and zero-padded, so 52000 becomes "000052000".
-                     agi = System.Convert.ToString((int)CI.SpouceNetIncome);
+                     agi = System.Convert.ToString((int)CI.XI);
                   }
                }
-               if(!Zero(CI.SpouceUCCB)) {
-                  totalTax = System.Convert.ToString((int)CI.SpouceUCCB);
+               if(!NSI(CI.YI)) {
+                  totalTax = System.Convert.ToString((int)CI.YI);
                }
-               if(!Zero(CI.SpouceUCCR)) {
-                  withheld = System.Convert.ToString((int)CI.SpouceUCCR);
+               if(!NSI(CI.CE)) {
+                  withheld = System.Convert.ToString((int)CI.CE);
                }
             }
             if(agi.Length > 9) {
@@ -621,24 +623,24 @@ namespace A {
             }
             withheld = withheld.PadLeft(9, '0');
             record += withheld;
-            if(O.IsDead && SSD.WI != 0) {
+            if(O.BE && SSD.WI != 0) {
                record += GMD.N(475);
-               record += CI.DateOfDeath;
+               record += CI.FI;
             } else {
                record += GMD.N(208);
                record += GMD.N(240);
             }
             string agencyEin;
-            if(O.IsBankrupt && SSD.WI != 0) {
+            if(O.UE && SSD.WI != 0) {
                record += GMD.N(475);
                agencyEin = GMD.N(257);
-               // The agency EIN is written twice only when ProvSymbol is "4". For other values, the second
+               // The agency EIN is written twice only when IX is "4". For other values, the second
                // EIN field gets the default from GMD.N(257).
-               if((int)CI.PostBankruptInc != 0) {
-                  agencyEin = System.Convert.ToString((int)CI.PostBankruptInc);
+               if((int)CI.AI != 0) {
+                  agencyEin = System.Convert.ToString((int)CI.AI);
                }
                record += agencyEin.PadLeft(9, '0');
-               if(ProvSymbol.Equals("4")) {
+               if(IX.Equals("4")) {
                   record += agencyEin.PadLeft(9, '0');
                } else {
                   record += GMD.N(257);
@@ -654,8 +656,8 @@ namespace A {
             // The dependents count from PMI is written as two digits, for example 3 becomes "03".
             // This happens only for a filing status of 1 or 2 when O.UE is off; otherwise the
             // default from GMD.N(683) is used.
-            if(filingStatus <= 2 && !O.IsBankrupt) {
-               dependents = System.Convert.ToString(GetNumberOfSFDs);
+            if(filingStatus <= 2 && !O.UE) {
+               dependents = System.Convert.ToString(PMI);
                dependents = dependents.PadLeft(2, '0');
             }
             record += dependents;
@@ -673,30 +675,30 @@ namespace A {
                   text = preparer;
                }
                description = text;
-               record += FixStrSize(description, 37);
+               record += NKI(description, 37);
             } else {
-               record += FixStrSize(GMD.N(224), 37);
+               record += NKI(GMD.N(224), 37);
             }
             record += K;
             // The IPPIN flag is read only when the IPPIN column is not null in this row.
             if(!CI.IsNull(CI.Table.Columns["IPPIN"])) {
-               record += CI.SpouseSelfEmployed.Equals("Y") ? GMD.N(475) : GMD.N(208);
+               record += CI.SE.Equals("Y") ? GMD.N(475) : GMD.N(208);
             } else {
                record += GMD.N(208);
             }
             // The field has three states: Yes, No, and anything else, which keeps the default from
             // GMD.N(208).
             impaired = GMD.N(208);
-            if(GetString(CI, "VisuallyImpaired").Equals("Yes")) {
+            if(YNI(CI, "VisuallyImpaired").Equals("Yes")) {
                impaired = GMD.N(478);
-            } else if(GetString(CI, "VisuallyImpaired").Equals("No")) {
+            } else if(YNI(CI, "VisuallyImpaired").Equals("No")) {
                impaired = GMD.N(475);
             }
             record += impaired;
             contact = GMD.N(683);
-            if(GetString(CI, "ContactMe").Equals("Yes, allow an employee...")) {
+            if(YNI(CI, "ContactMe").Equals("Yes, allow an employee...")) {
                contact = GMD.N(404);
-            } else if(GetString(CI, "ContactMe").Equals("No")) {
+            } else if(YNI(CI, "ContactMe").Equals("No")) {
                contact = GMD.N(399);
             }
             record += contact;
@@ -707,12 +709,12 @@ namespace A {
             protection = GMD.N(208);
             string selection, countText, efilerPin;
             int count;
-            // Which PIN fields are filled depends on ProvSymbol. Values 2 and 3 carry the PIN date and the
+            // Which PIN fields are filled depends on IX. Values 2 and 3 carry the PIN date and the
             // spouse flag, 5 carries only the filer flag, and 6 adds the PIN count and the
             // protection flag.
-            if(ProvSymbol.Equals("3") || ProvSymbol.Equals("2")) {
-               selection = GetString("PIN", "FilerSelectionGrp");
-               pinDate = GetString(CI, "SPINDate");
+            if(IX.Equals("3") || IX.Equals("2")) {
+               selection = YNI("PIN", "FilerSelectionGrp");
+               pinDate = YNI(CI, "SPINDate");
                // Only a five-character PIN date is accepted.
                if(pinDate.Length != 5) {
                   pinDate = GMD.N(892);
@@ -722,35 +724,35 @@ namespace A {
                } else if(selection.Equals("")) {
                   pinFlag = GMD.N(478);
                }
-               if(!CI.IsTlicho2Null()) {
-                  if(CI.Tlicho2.Equals("X")) {
+               if(!CI.FZ()) {
+                  if(CI.QE.Equals("X")) {
                      spouseFlag = GMD.N(475);
-                  } else if(CI.Tlicho2.Equals("")) {
+                  } else if(CI.QE.Equals("")) {
                      spouseFlag = GMD.N(478);
                   }
                }
-            } else if(ProvSymbol.Equals("5")) {
-               selection = GetString("PIN", "FilerSelectionGrp");
+            } else if(IX.Equals("5")) {
+               selection = YNI("PIN", "FilerSelectionGrp");
                if(selection.Equals("X")) {
                   pinFlag = GMD.N(475);
                } else if(selection.Equals("")) {
                   pinFlag = GMD.N(478);
                }
-            } else if(ProvSymbol.Equals("6")) {
-               selection = GetString("PIN", "IRSProtection");
+            } else if(IX.Equals("6")) {
+               selection = YNI("PIN", "IRSProtection");
                if(selection.Equals("X")) {
                   pinFlag = GMD.N(475);
                } else if(selection.Equals("")) {
                   pinFlag = GMD.N(478);
                }
-               countText = GetString("PIN", "FilerSelectionGrp").Trim();
+               countText = YNI("PIN", "FilerSelectionGrp").Trim();
                count = 0;
                // The count is written only when it parses as a whole number from 1 to 5. Any other
                // value keeps the default.
                if(int.TryParse(countText, out count) && count >= 1 && count <= 5) {
                   pinCount = countText;
                }
-               efilerPin = GetString("PIN", "EFilerPIN").Trim();
+               efilerPin = YNI("PIN", "EFilerPIN").Trim();
                if(efilerPin.StartsWith("true")) {
                   protection = GMD.N(475);
                } else if(efilerPin.Equals("")) {
@@ -764,13 +766,13 @@ namespace A {
             record += spouseFlag;
             // The state code is written only when it is two characters long and differs from
             // CI.CI.
-            if(stateCode.Length == 2 && !stateCode.Equals(CI.ProvTerr)) {
+            if(stateCode.Length == 2 && !stateCode.Equals(CI.CI)) {
                record += stateCode;
             } else {
                record += GMD.N(203);
             }
             record += GMD.N(998);
-            if(II.ForeignProperty.Equals("No")) {
+            if(II.N.Equals("No")) {
                record += GMD.N(475);
             } else {
                record += GMD.N(478);
@@ -778,9 +780,9 @@ namespace A {
             string pin;
             int pinNumber;
             if(SSD.HI == false) {
-               if(Nzero(GetValue("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"))) {
+               if(ISI(XNI("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"))) {
                   record += GMD.N(1034);
-               } else if(PI.IsL490Null() || PI.L490.Equals("X")) {
+               } else if(PI.KH() || PI.AS.Equals("X")) {
                   record += GMD.N(1045);
                } else {
                   record += GMD.N(1056);
@@ -801,31 +803,31 @@ namespace A {
                   }
                }
             }
-            if(GetString(PI, "_PayPalGift").Equals("X")) {
+            if(YNI(PI, "_PayPalGift").Equals("X")) {
                record += GMD.N(1085);
             }
-            if(GetString(PI, "_IsApplyingForAppleGiftCard").Equals("X")) {
+            if(YNI(PI, "_IsApplyingForAppleGiftCard").Equals("X")) {
                record += GMD.N(1107);
             }
-            if(GetString(PI, "_IsApplyingForHCProvider").Equals("X")) {
+            if(YNI(PI, "_IsApplyingForHCProvider").Equals("X")) {
                record += GMD.N(1131);
             }
-            if(NoIncome) {
+            if(JMI) {
                record += GMD.N(1144);
             }
             bool addFlag;
             string married;
-            if(IsMaried) {
-               married = GetString(CI, "2022_MarriedOnDifferentTimes");
+            if(KMI) {
+               married = YNI(CI, "2022_MarriedOnDifferentTimes");
                if(married.Equals("X")) {
                   // This flag is added only for a MarriedOnDifferentTimes return with no XI
                   // amount. Forms 1040 and 1040-C always add it, even when the WNI check is false.
-                  if(Zero(CI.SpouceNetIncome)) {
+                  if(NSI(CI.XI)) {
                      addFlag = true;
-                     if(GetString(PI, "F1040_UseServicesToFile").Equals("X")) {
-                        addFlag = GenIfSupportField(5522);
+                     if(YNI(PI, "F1040_UseServicesToFile").Equals("X")) {
+                        addFlag = WNI(5522);
                      }
-                     if(CI.MaritalStatus.Equals("1040") || CI.MaritalStatus.Equals("1040-C")) {
+                     if(CI.WI.Equals("1040") || CI.WI.Equals("1040-C")) {
                         addFlag = true;
                      }
                      if(addFlag) {
@@ -837,62 +839,62 @@ namespace A {
             // The first-form records go after the fixed fields, followed by the tagged optional
             // values.
             record += GMD.N(327);
-            record += GenNetFile(firstForms);
-            refund = GetMultiValue("LocalStateRefundGroup", "ScheduleARefund");
+            record += HKI(firstForms);
+            refund = VSI("LocalStateRefundGroup", "ScheduleARefund");
             // The refund tag takes precedence. The tag for PI.NE is used only under MFJANDHOH and
             // only when PI.EE is absent.
-            if(Nzero(refund) && Zero(PI.L371)) {
+            if(ISI(refund) && NSI(PI.NE)) {
                record += GMD.N(1203);
-            } else if(ProvSymbol.Equals("MFJANDHOH")) {
-               if(Zero(PI.L5032)) {
-                  if(Nzero(PI.L371)) {
-                     record = record + GMD.N(1219) + System.Convert.ToString((int)PI.L371);
+            } else if(IX.Equals("MFJANDHOH")) {
+               if(NSI(PI.EE)) {
+                  if(ISI(PI.NE)) {
+                     record = record + GMD.N(1219) + System.Convert.ToString((int)PI.NE);
                   }
                }
             }
             // Both the taxpayer and spouse amounts include the same TotalSales figure.
-            taxpayerRepaid = GetMultiValue("F1040ScheduleA_134b", "NetAmountTheTaxpayerRepaid") + GetMultiValue("F1040S1_VII", "TotalSales");
-            spouseRepaid = GetMultiValue("F1040ScheduleA_134b", "NetAmountTheSpouseRepaid") + GetMultiValue("F1040S1_VII", "TotalSales");
-            if(NzeroDol(taxpayerRepaid)) {
+            taxpayerRepaid = VSI("F1040ScheduleA_134b", "NetAmountTheTaxpayerRepaid") + VSI("F1040S1_VII", "TotalSales");
+            spouseRepaid = VSI("F1040ScheduleA_134b", "NetAmountTheSpouseRepaid") + VSI("F1040S1_VII", "TotalSales");
+            if(ESI(taxpayerRepaid)) {
                record = record + GMD.N(1280) + System.Convert.ToString((int)taxpayerRepaid);
             }
-            if(NzeroDol(spouseRepaid)) {
+            if(ESI(spouseRepaid)) {
                record = record + GMD.N(1291) + System.Convert.ToString((int)spouseRepaid);
             }
-            T1170Row t1170 = O.DataCache.T1170.Rows[P] as T1170Row;
-            if(Nzero(t1170.L6822)) {
-               if(Zero(GetValue(GMD.N(1302), GMD.N(1333)))) {
+            JGM t1170 = O.TS.T1170.Rows[P] as JGM;
+            if(ISI(t1170.M)) {
+               if(NSI(XNI(GMD.N(1302), GMD.N(1333)))) {
                   record += GMD.N(1348);
                }
             }
-            if(Nzero(t1170.L6824)) {
-               if(Zero(GetValue(GMD.N(1369), GMD.N(1396)))) {
+            if(ISI(t1170.D)) {
+               if(NSI(XNI(GMD.N(1369), GMD.N(1396)))) {
                   record += GMD.N(1411);
                }
             }
             string value;
-            if(HasDirectDeposit()) {
-               value = GetString(GMD.N(1432), GMD.N(1441));
+            if(QMI()) {
+               value = YNI(GMD.N(1432), GMD.N(1441));
                if(value.Length != 0) {
                   record = record + GMD.N(1456) + value;
                }
-               value = GetString(GMD.N(1432), GMD.N(1465));
+               value = YNI(GMD.N(1432), GMD.N(1465));
                if(value.Length != 0) {
                   record = record + GMD.N(1480) + value;
                }
-               value = GetString(GMD.N(1432), GMD.N(1489));
+               value = YNI(GMD.N(1432), GMD.N(1489));
                if(value.Length != 0) {
                   record = record + GMD.N(1504) + value;
                }
             }
             if(SSD.WI != 0) {
-               if(Nzero(GetValue("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"))) {
-                  record = record + GMD.N(1513) + ToDolCents(Q.Line484);
-                  record = record + GMD.N(1524) + ToDolCents(GetValue("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"));
-                  record = record + GMD.N(1535) + GetString("FinancialTransactionIndicatorGrp", GMD.N(1546)) + GetString("FinancialTransactionIndicatorGrp", GMD.N(1559)) + GetString("FinancialTransactionIndicatorGrp", GMD.N(1572));
+               if(ISI(XNI("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"))) {
+                  record = record + GMD.N(1513) + AKI(Q.JI);
+                  record = record + GMD.N(1524) + AKI(XNI("FinancialTransactionIndicatorGrp", "FinancialTransactionIndicator"));
+                  record = record + GMD.N(1535) + YNI("FinancialTransactionIndicatorGrp", GMD.N(1546)) + YNI("FinancialTransactionIndicatorGrp", GMD.N(1559)) + YNI("FinancialTransactionIndicatorGrp", GMD.N(1572));
                }
             }
-            lastRecords = GenNetFile(lastForms);
+            lastRecords = HKI(lastForms);
             // The separator and the last-form records are added only when there is at least one
             // last-form record.
             if(lastRecords.Length != 0) {
@@ -906,7 +908,7 @@ namespace A {
             record = record.Insert(0, size);
             return record;
          } catch(Exception ex) {
-            O.DisableNotification = false;
+            O.VS = false;
             throw ex;
          }
       }
@@ -920,17 +922,17 @@ namespace A {
          get {
             Assembly assembly = Assembly.GetExecutingAssembly();
             XmlSchemaSet schemas = new XmlSchemaSet();
-            XmlTextReader reader = new XmlTextReader(assembly.GetManifestResourceStream(assemblyName + ".TYPES.1040_ErrorMessage_Request_1.xsd"));
+            XmlTextReader reader = new XmlTextReader(assembly.GetManifestResourceStream(RNI + ".TYPES.1040_ErrorMessage_Request_1.xsd"));
             XmlSchema requestSchema = schemas.Add(null, reader);
-            reader = new XmlTextReader(assembly.GetManifestResourceStream(assemblyName + ".TYPES.elements.xsd"));
+            reader = new XmlTextReader(assembly.GetManifestResourceStream(RNI + ".TYPES.elements.xsd"));
             schemas.Add(null, reader);
-            reader = new XmlTextReader(assembly.GetManifestResourceStream(assemblyName + ".Interop.1120.Common.Types.IntuitUtility.IntuitTypes.xsd"));
+            reader = new XmlTextReader(assembly.GetManifestResourceStream(RNI + ".Interop.1120.Common.Types.IntuitUtility.IntuitTypes.xsd"));
             XmlSchema utilitySchema = schemas.Add(null, reader);
-            reader = new XmlTextReader(assembly.GetManifestResourceStream(assemblyName + ".Interop.IEA.KnowledgeRoot.Interop_1040_Common_Types.elements.xsd"));
+            reader = new XmlTextReader(assembly.GetManifestResourceStream(RNI + ".Interop.IEA.KnowledgeRoot.Interop_1040_Common_Types.elements.xsd"));
             XmlSchema elementsSchema = schemas.Add(null, reader);
-            reader = new XmlTextReader(assembly.GetManifestResourceStream(assemblyName + ".Interop.IEA.KnowledgeRoot.Interop_1040_Common_Types.Types.xsd"));
+            reader = new XmlTextReader(assembly.GetManifestResourceStream(RNI + ".Interop.IEA.KnowledgeRoot.Interop_1040_Common_Types.Types.xsd"));
             XmlSchema typesSchema = schemas.Add(null, reader);
-            reader = new XmlTextReader(assembly.GetManifestResourceStream(assemblyName + ".Interop.Common.Types.AccountType.SE.1041.SE_Element.xsd"));
+            reader = new XmlTextReader(assembly.GetManifestResourceStream(RNI + ".Interop.Common.Types.AccountType.SE.1041.SE_Element.xsd"));
             XmlSchema accountSchema = schemas.Add(null, reader);
             return schemas;
          }
