@@ -153,7 +153,14 @@ namespace ZenleRex.TaxEngine
         public bool Loading
         {
             get { return loading; }
-            set { loading = value; }
+            set
+            {
+                bool ended = loading && !value;
+                loading = value;
+                ProvincialTaxProcessor provincial = Processor as ProvincialTaxProcessor;
+                if (ended && provincial != null)
+                    provincial.EndLoading();
+            }
         }
 
         public void SuspendProcessing(bool suspend)
@@ -328,6 +335,11 @@ namespace ZenleRex.TaxEngine
         }
 
         public double GetValue(string table, string column, int row)
+        {
+            return ToDouble(GetData(table, column, row));
+        }
+
+        public double GetValue(DataTable table, string column, int row)
         {
             return ToDouble(GetData(table, column, row));
         }
