@@ -444,5 +444,125 @@ namespace ZenleRex.Tests
                 "error ERROR_PRIMARYOPTIMIZER", "error ERROR_BUSINESSINCOME", "list TPS 3", "form S999" }, forms.Calls);
             Assert.Equal(new[] { "FishingInc 20" }, inputs);
         }
+
+        // The window TaxReturnsMgr works for: it answers the password prompts with the answers
+        // given and keeps what it is told.
+        class Window : ITaxReturnsMgr, ITaxFileExplorer
+        {
+            public readonly List<string> Errors = new List<string>();
+            public readonly List<string> Prompts = new List<string>();
+            public readonly Queue<KeyValuePair<string, int>> Answers = new Queue<KeyValuePair<string, int>>();
+            public readonly List<string> Returns = new List<string>();
+            public string Title;
+            public bool Wait;
+
+            public void ReportError(string french, string english, TaxEngineSeverity severity) { Errors.Add(english); }
+            public void SetCursor(bool wait) { Wait = wait; }
+            public void CreateReturnUI() { }
+            public void SetTitle(string title) { Title = title; }
+            public void ReturnLoaded(bool isNew) { }
+            public void ReturnSelected(int sin, TaxProcessor processor) { }
+            public void InitT183() { }
+            public bool Enterprise { get { return false; } }
+            public bool DBServicesEnabled { get { return false; } }
+            public bool SupportsGetPassword { get; set; }
+            public string Password { get; set; }
+            public bool OpeningBackupFile { get; set; }
+            public ITaxFileExplorer TaxFileExplorer { get { return this; } }
+
+            public string GetPassword(string message, string backupFile, out int status)
+            {
+                Prompts.Add(message + "|" + backupFile);
+                KeyValuePair<string, int> answer = Answers.Dequeue();
+                status = answer.Value;
+                return answer.Key;
+            }
+
+            public bool SinExists(int sin) { return Returns.Exists(r => r.EndsWith("#" + sin)); }
+            public void AddReturn(string name, int sin, TaxProcessor processor) { Returns.Add(name + "#" + sin); }
+            public void LinkReturn(string returnName, string name, int sin, TaxProcessor processor) { Returns.Add(returnName + "/" + name + "#" + sin); }
+        }
+
+        // A return file for Ann Lee of Ontario, with this password.
+        void SaveReturn(string path, string password, string firstName)
+        {
+            TaxEngineManager engine = NewReturn(046454286);
+            // As the interview leaves it, without recalculating.
+            engine.DisableNotification = true;
+            engine.SetData(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_SIN, 046454286);
+            engine.SetData(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_FirstName, firstName);
+            engine.SetData(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_LastName, "Lee");
+            engine.SetData(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_ResDec31, "ONTP1");
+            engine.Password = password;
+            engine.Save(new SQLiteDbDriver(path, password));
+            CloseAll();
+        }
+
+        [Fact]
+        public void ReturnFileOpensWithItsPasswordAndIsBackedUp()
+        {
+            SaveReturn(file, "secret", "Ann");
+            Window window = new Window { SupportsGetPassword = true };
+            window.Answers.Enqueue(new KeyValuePair<string, int>("Secret", 1));
+            window.Answers.Enqueue(new KeyValuePair<string, int>("secret", 1));
+            TaxReturnsMgr manager = new TaxReturnsMgr(window);
+
+            Assert.True(manager.OpenFile(file), string.Join("; ", window.Errors));
+            opened.Add(TaxApplication.CurrentEngineManager);
+
+            // No backup yet, so the second prompt offers none.
+            Assert.Equal(new[] { "|", "The password entered did not open this file. Enter a different password to unlock|" }, window.Prompts);
+            Assert.Equal(046454286, TaxApplication.CurrentEngineManager.SIN);
+            Assert.Equal("secret", TaxApplication.CurrentEngineManager.Password);
+            Assert.Equal(new[] { "Ann Lee#46454286" }, window.Returns);
+            Assert.Equal("ZenleRex 2018  :  Ann Lee  :  " + file, window.Title);
+            Assert.IsType<OntarioTaxProcessor>(manager.taxProcessor);
+            Assert.False(window.Wait);
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(file + ".bak"));
+            // A file already open is refused.
+            Assert.False(manager.OpenFile(file));
+        }
+
+        [Fact]
+        public void WrongPasswordOffersTheBackupOfTheFile()
+        {
+            SaveReturn(file + ".bak", "old", "Annie");
+            SaveReturn(file, "new", "Ann");
+            Window window = new Window { SupportsGetPassword = true };
+            window.Answers.Enqueue(new KeyValuePair<string, int>("old", 1));
+            window.Answers.Enqueue(new KeyValuePair<string, int>("old", 2));
+            TaxReturnsMgr manager = new TaxReturnsMgr(window);
+
+            Assert.True(manager.OpenFile(file), string.Join("; ", window.Errors));
+            opened.Add(TaxApplication.CurrentEngineManager);
+
+            Assert.Equal("The password entered did not open this file. Enter a different password to unlock or to open the previous backup of the file.|" + file + ".bak", window.Prompts[1]);
+            Assert.Equal(file + ".bak", manager.FileName);
+            Assert.Equal(new[] { "Annie Lee#46454286" }, window.Returns);
+        }
+
+        [Fact]
+        public void WithoutPromptTheStoredPasswordOpensTheBackupOnTheNextTry()
+        {
+            SaveReturn(file + ".bak", "old", "Annie");
+            SaveReturn(file, "new", "Ann");
+            Window window = new Window { SupportsGetPassword = false, Password = "old" };
+            TaxReturnsMgr manager = new TaxReturnsMgr(window);
+
+            Assert.False(manager.OpenFile(file));
+            Assert.True(window.OpeningBackupFile);
+            Assert.True(manager.OpenFile(file), string.Join("; ", window.Errors));
+            opened.Add(TaxApplication.CurrentEngineManager);
+            Assert.Equal(new[] { "Annie Lee#46454286" }, window.Returns);
+        }
+
+        [Fact]
+        public void MissingFileIsReported()
+        {
+            Window window = new Window();
+            Assert.False(new TaxReturnsMgr(window).OpenFile(file));
+            Assert.Equal(new[] { "Opening file has failed:\n" + file }, window.Errors);
+            Assert.False(window.Wait);
+        }
     }
 }
