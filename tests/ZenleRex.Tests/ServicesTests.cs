@@ -557,10 +557,12 @@ namespace ZenleRex.Tests
         }
 
         [Fact]
-        public void MissingFileIsReported()
+        public void MissingFileIsReportedEvenWithItsBackup()
         {
+            SaveReturn(file + ".bak", "", "Annie");
             Window window = new Window();
             Assert.False(new TaxReturnsMgr(window).OpenFile(file));
+            Assert.Empty(window.Returns);
             Assert.Equal(new[] { "Opening file has failed:\n" + file }, window.Errors);
             Assert.False(window.Wait);
         }
