@@ -110,7 +110,7 @@ namespace ZenleRex.TaxEngine
                 {
                     TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
                     if (statement != null)
-                        statement.ProcessForm(table, column);
+                        Recalculate(() => statement.ProcessForm(table, column));
                 }
                 ProvincialTaxProcessor provincial = processor as ProvincialTaxProcessor;
                 if (provincial != null)
@@ -141,7 +141,7 @@ namespace ZenleRex.TaxEngine
                     {
                         TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
                         if (statement != null)
-                            statement.ProcessForm();
+                            Recalculate(() => statement.ProcessForm());
                     }
                 if (processor != null)
                     processor.ProcessForm(table, "");
@@ -149,6 +149,22 @@ namespace ZenleRex.TaxEngine
             finally
             {
                 processing = false;
+            }
+        }
+
+        /// <summary>
+        /// Recalculates one form; when its processor fails the failure is reported and the rest
+        /// of the return is still recalculated.
+        /// </summary>
+        void Recalculate(Action form)
+        {
+            try
+            {
+                form();
+            }
+            catch (Exception)
+            {
+                ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
             }
         }
 
