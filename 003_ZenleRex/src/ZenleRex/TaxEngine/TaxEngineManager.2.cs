@@ -110,13 +110,13 @@ namespace ZenleRex.TaxEngine
                 {
                     TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
                     if (statement != null)
-                        statement.ProcessForm(table, column);
+                        Run(() => statement.ProcessForm(table, column));
                 }
                 ProvincialTaxProcessor provincial = processor as ProvincialTaxProcessor;
                 if (provincial != null)
-                    provincial.ProcessChange(table, column, row);
+                    Run(() => provincial.ProcessChange(table, column, row));
                 else if (processor != null)
-                    processor.ProcessForm(table, column);
+                    Run(() => processor.ProcessForm(table, column));
             }
             finally
             {
@@ -141,14 +141,30 @@ namespace ZenleRex.TaxEngine
                     {
                         TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
                         if (statement != null)
-                            statement.ProcessForm();
+                            Run(() => statement.ProcessForm());
                     }
                 if (processor != null)
-                    processor.ProcessForm(table, "");
+                    Run(() => processor.ProcessForm(table, ""));
             }
             finally
             {
                 processing = false;
+            }
+        }
+
+        /// <summary>
+        /// A processor that fails on a value (for example on a column name it cannot find) reports
+        /// the failure as an error of the return; the change or the load goes on.
+        /// </summary>
+        void Run(Action process)
+        {
+            try
+            {
+                process();
+            }
+            catch (Exception ex)
+            {
+                TaxApplication.ReportError(this, ex.Message, TaxEngineSeverity.Error);
             }
         }
 
