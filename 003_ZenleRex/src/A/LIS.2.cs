@@ -281,7 +281,7 @@ namespace A
 		/// As a side effect, this copies the net income from AI into CI.XI, so later readers of
 		/// CI.XI see the updated value.
 		/// </summary>
-		protected double FZI
+		protected override double SpouseNetIncome
 		{
 			get
 			{
@@ -293,7 +293,7 @@ namespace A
 			}
 		}
 
-		protected double TZI
+		protected override double SpouseNetIncomeTOSI
 		{
 			get
 			{
@@ -325,15 +325,10 @@ namespace A
 		}
 
 		/// <summary>
-		/// Backs this item's contributions out of the shared totals, including the static SSD.MI.
-		/// Calling it twice subtracts them twice.
+		/// Stops the recalculation of the return through this processor.
 		/// </summary>
 		public void HZI()
 		{
-			this.engMgr.B -= this.DM;
-			SSD.MI -= this.KM;
-			this.engMgr.Q -= this.ZM;
-			this.engMgr.EI -= this.TM;
 			this.GS = false;
 		}
 
@@ -373,9 +368,9 @@ namespace A
 			}
 		}
 
-		public virtual bool UX(string C, string E, int N)
+		public virtual bool HandleProvincialTax(string C, string E, int N)
 		{
-			return this.UX(C);
+			return this.HandleProvincialTax(C);
 		}
 
 		public virtual void GX()
@@ -546,7 +541,7 @@ namespace A
 				netTax.B = limit;
 			}
 			amount = netTax.P - netTax.MI - netTax.B;
-			this.engMgr.GetProcessor(GMD.N(4951), 0).AG();
+			this.engMgr.GetProcessor(GMD.N(4951), 0).ProcessForm();
 			// KI is updated only when the T691 flag is unset. It holds the balance, floored at
 			// zero.
 			if (this.Zero(this.GetValue(this.engMgr.DataCache.T691, GMD.N(5995))))
@@ -572,8 +567,8 @@ namespace A
 			netTax.TI = netTax.NI + netTax.KI + netTax.FI;
 			this.VTI();
 			this.userTaxResult.N = netTax.TI;
-			this.QX();
-			this.ERI();
+			this.ProcessProvincialTax();
+			this.ProcessTotals();
 		}
 
 		/// <summary>
@@ -588,7 +583,7 @@ namespace A
 				{
 					return VE;
 				}
-				double fraction = this.XZI;
+				double fraction = this.ProrateFactor;
 				return this.DolMultiply(VE, this.YZI ? fraction : 1.0);
 			}
 		}
@@ -606,11 +601,11 @@ namespace A
 			double endFraction = 1.0;
 			if (partYear)
 			{
-				endFraction = this.GZI;
+				endFraction = this.ProrateBankRuptFactor;
 			}
 			else
 			{
-				startFraction = this.XZI;
+				startFraction = this.ProrateFactor;
 			}
 			worksheet.M = VE;
 			if (this.IsMaried && !this.RY)
@@ -641,7 +636,7 @@ namespace A
 					}
 				}
 				worksheet.R = this.DolMultiply(worksheet.K + worksheet.M, this.YZI ? startFraction : 1.0);
-				this.userFederalTax.QI = this.Sub(this.TZI, this.YZI ? userIncome.L5267 : 0.0);
+				this.userFederalTax.QI = this.Sub(this.SpouseNetIncomeTOSI, this.YZI ? userIncome.L5267 : 0.0);
 				this.userFederalTax.Line303 = this.Sub(worksheet.R, this.userFederalTax.QI);
 				this.userFederalTax.Line303 = this.DolMultiply(this.userFederalTax.Line303, endFraction);
 				// The UI amount is cleared, and AM turned off, when the required flag is missing
@@ -695,7 +690,7 @@ namespace A
 			get
 			{
 				double netIncome = this.userNetIncome.Line236;
-				double threshold = this.FZI;
+				double threshold = this.SpouseNetIncome;
 				// Returns -1 when no count applies. Dependants whose last and first names both
 				// match the named person are left out.
 				if (!this.IsMaried || (this.engMgr.IsLinkedReturns && netIncome > threshold))
@@ -726,7 +721,7 @@ namespace A
 			{
 				ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.engMgr.DataCache.FS5.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
 				double netIncome = this.userNetIncome.Line236;
-				double threshold = this.FZI;
+				double threshold = this.SpouseNetIncome;
 				if (!this.engMgr.IsLinkedReturns || (this.engMgr.IsLinkedReturns && netIncome > threshold))
 				{
 					int count = 0;
@@ -743,7 +738,7 @@ namespace A
 							// Under 18, not designated, and W not one of the two excluded codes;
 							// if one of those codes is present, the dependant counts only when
 							// designated or EN() holds. NY counts the complementary group.
-							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && (designated || dependant.IsinfirmNull() || (!dependant.infirm.Equals(GMD.N(478)) && !dependant.infirm.Equals(GMD.N(475)))) && (dependant.relat() || this.JAI(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
+							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && (designated || dependant.IsinfirmNull() || (!dependant.infirm.Equals(GMD.N(478)) && !dependant.infirm.Equals(GMD.N(475)))) && (dependant.IsrelatNull() || this.JAI(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 							{
 								count++;
 							}
@@ -761,7 +756,7 @@ namespace A
 			{
 				ZenleRex.TaxEngine2018.TaxDataRep.FS5Row worksheet = this.engMgr.DataCache.FS5.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
 				double netIncome = this.userNetIncome.Line236;
-				double threshold = this.FZI;
+				double threshold = this.SpouseNetIncome;
 				if (!this.engMgr.IsLinkedReturns || (this.engMgr.IsLinkedReturns && netIncome > threshold))
 				{
 					int count = 0;
@@ -770,7 +765,7 @@ namespace A
 						if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 						{
 							int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
-							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && !dependant.IsinfirmNull() && (dependant.infirm.Equals(GMD.N(478)) || dependant.infirm.Equals(GMD.N(475))) && (dependant.relat() || this.JAI(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
+							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && !dependant.IsinfirmNull() && (dependant.infirm.Equals(GMD.N(478)) || dependant.infirm.Equals(GMD.N(475))) && (dependant.IsrelatNull() || this.JAI(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 							{
 								bool designated = false;
 								if (this.Nzero(worksheet.RI) && !worksheet.IsL305FNNull() && !dependant.IsfnameNull() && dependant.fname.Equals(worksheet.L305FN))
@@ -841,18 +836,18 @@ namespace A
 			if (apply)
 			{
 				secondTotal = this.DolMultiply(secondTotal, C);
-				this.XX = secondTotal;
+				this.Line5860 = secondTotal;
 				this.P428.TN = secondTotal;
 			}
 			else
 			{
-				this.XX = 0.0;
+				this.Line5860 = 0.0;
 				this.P428.TN = 0.0;
 			}
 			this.engMgr.EnableInMemDbNotification = savedFlag;
 		}
 
-		protected float GZI
+		protected override float ProrateBankRuptFactor
 		{
 			get
 			{
@@ -860,7 +855,7 @@ namespace A
 			}
 		}
 
-		protected float XZI
+		protected override float ProrateFactor
 		{
 			get
 			{

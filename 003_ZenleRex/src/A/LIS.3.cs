@@ -56,9 +56,9 @@ namespace A
             row.Line316_5 = row.Line316_4 = (row.Line316_2 = 0.0);
             row.Line316_6 = HS;
           }
-          // NMI is applied after both branches, so the factor GZI scales either the capped amount
+          // NMI is applied after both branches, so the factor ProrateBankRuptFactor scales either the capped amount
           // or the flat HS.
-          row.Line316_6 = DolMultiply(row.Line316_6, GZI);
+          row.Line316_6 = DolMultiply(row.Line316_6, ProrateBankRuptFactor);
         }
         else
           row.Line316_5 = row.Line316_4 = (row.Line316_2 = (row.Line316_6 = 0.0));
@@ -158,7 +158,7 @@ namespace A
           if (IsChecked(Netfile, GMD.N(14380)))
             row.Line452_2 = 0.0;
           else
-            row.Line452_2 = Sub(TZI, Netfile.L5230);
+            row.Line452_2 = Sub(SpouseNetIncomeTOSI, Netfile.L5230);
           row.Line452_3 = row.Line452_1 + row.Line452_2;
           double credit = userIncome.Line117;
           if (row.Line452_1 < userIncome.Line117)
@@ -279,7 +279,7 @@ namespace A
       NFI();
       ProcessLine301();
       ProcessLine314();
-      ProcessDisabilityTransfer(row);
+      ProcessDisabilityTransferLine(row);
       CFI();
       IFI();
       EFI();
@@ -290,7 +290,7 @@ namespace A
       if (E && !IsChecked(C, GMD.N(14395)))
       {
         // The rate depends on O.UE and is chosen before any amount is computed.
-        float rate = engMgr.IsBankrupt ? GZI : XZI;
+        float rate = engMgr.IsBankrupt ? ProrateBankRuptFactor : ProrateFactor;
         C.Line1 = DZI.GetValue(DZI.DataCache.UserFedWorkSheet, GMD.N(14406));
         C.Line2 = spUserFederalTax.Line314;
         C.Line3 = spUserFederalTax.Line316;
@@ -446,7 +446,7 @@ namespace A
       return total;
     }
 
-    private void ZFI()
+    protected override void ProcessSchedule4()
     {
       UserSchedule4Row row = engMgr.DataCache.UserSchedule4.Rows[rowId] as UserSchedule4Row;
       if (row == null)

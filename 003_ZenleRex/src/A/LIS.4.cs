@@ -73,11 +73,11 @@ namespace A
             double savings = 1.0;
             if (engMgr.IsBankrupt)
             {
-                exemption = GZI;
+                exemption = ProrateBankRuptFactor;
             }
             else
             {
-                savings = XZI;
+                savings = ProrateFactor;
             }
             fum.DI = ZS;
             int dependantNumber = 0;
@@ -88,7 +88,7 @@ namespace A
                     dependantNumber = FindT778Index(fum.L305FN, fum.L305LN);
                     if (dependantNumber != 0)
                     {
-                        if (OAI(fum.L305FN))
+                        if (OAI(fum.L305FN, out _))
                         {
                             if (PAI(engMgr, fum.L305FN))
                             {
@@ -162,7 +162,7 @@ namespace A
                                     }
                                     fum.Q = fum.L305FN + GMD.N(224) + fum.L305LN;
                                     fum.NI = (source.Length > 4) ? source.Substring(0, 4) : "";
-                                    fum.MI = gjmDepend.relat() ? GMD.N(208) : gjmDepend.relat;
+                                    fum.MI = gjmDepend.IsrelatNull() ? GMD.N(208) : gjmDepend.relat;
                                     string name = gjmDepend.IsaddrNull() ? GMD.N(208) : gjmDepend.addr;
                                     // Names longer than 25 characters are split at the first
                                     // GMD.N(224) found from index 20 on. The split point keeps the
@@ -306,7 +306,7 @@ namespace A
                                 assigned = true;
                                 count++;
                                 row2.K = row2.M + GMD.N(224) + row2.S;
-                                row2.T = gjmDepend.relat() ? GMD.N(208) : gjmDepend.relat;
+                                row2.T = gjmDepend.IsrelatNull() ? GMD.N(208) : gjmDepend.relat;
                                 row2.R = (birthDate.Length > 4) ? birthDate.Substring(0, 4) : "";
                                 string name = gjmDepend.IsaddrNull() ? GMD.N(208) : gjmDepend.addr;
                                 int splitAt = (name.Length > 0x19) ? name.IndexOf(GMD.N(224), 20, name.Length - 20) : -1;
@@ -440,22 +440,22 @@ namespace A
                 double marginalTaxRateTZI = 10000.0;
                 if (!CK)
                 {
-                    marginalTaxRateTZI = TZI;
+                    marginalTaxRateTZI = SpouseNetIncomeTOSI;
                     // Dividing by savings reverses the scaling. It is done only when savings lies
                     // strictly between 0 and 1, which also keeps 0 out of the divisor.
                     if ((savings < 1.0) && (savings > 0.0))
                     {
-                        marginalTaxRateTZI = DolMultiply(TZI, 1.0 / savings);
+                        marginalTaxRateTZI = DolMultiply(SpouseNetIncomeTOSI, 1.0 / savings);
                     }
                     fum.W = userFederalTax.QI;
                     fum.P = userFederalTax.Line303;
                 }
                 else if (IsMaried && (fum.HI <= userFederalTax.Line303))
                 {
-                    marginalTaxRateTZI = TZI;
+                    marginalTaxRateTZI = SpouseNetIncomeTOSI;
                     if ((savings < 1.0) && (savings > 0.0))
                     {
-                        marginalTaxRateTZI = DolMultiply(TZI, 1.0 / savings);
+                        marginalTaxRateTZI = DolMultiply(SpouseNetIncomeTOSI, 1.0 / savings);
                     }
                     fum.W = userFederalTax.QI;
                     fum.P = userFederalTax.Line303;
@@ -626,7 +626,7 @@ namespace A
             }
         }
 
-        public override bool RG
+        public override bool CanClaimWITB
         {
             get
             {
@@ -813,7 +813,7 @@ namespace A
             C.Q = userNetIncome.Line213 + userNetIncome.Line232_9;
             C.CI = userIncome.Line117 + userIncome.Line125;
             // The spouse's figures come from the FS6 table when O.YE holds, and are otherwise
-            // derived from TZI and CI. Without a spouse they are zeroed so the totals below ignore
+            // derived from SpouseNetIncomeTOSI and CI. Without a spouse they are zeroed so the totals below ignore
             // them.
             if (hasSpouse)
             {
@@ -823,7 +823,7 @@ namespace A
                 }
                 else
                 {
-                    C.EI = Sub(TZI, Netfile.L5230);
+                    C.EI = Sub(SpouseNetIncomeTOSI, Netfile.L5230);
                     C.MI = userInfo.SpouceUCCR + userInfo.SpouceRDSPR;
                     C.DI = userInfo.SpouceUCCB + userInfo.SpouceRDSPI;
                 }

@@ -679,17 +679,17 @@ namespace A
         }
 
         /// <summary>
-        /// True when FZI is below B.NE, or equal to it and E exceeds JI.
+        /// True when SpouseNetIncome is below B.NE, or equal to it and E exceeds JI.
         /// </summary>
         protected bool CTI
         {
             get
             {
-                if (this.FZI < this.userNetIncome.Line236)
+                if (this.SpouseNetIncome < this.userNetIncome.Line236)
                 {
                     return true;
                 }
-                return (((this.FZI == this.userNetIncome.Line236) && (this.userInfo.SIN > this.userInfo.SpouseSIN)) ? true : false);
+                return (((this.SpouseNetIncome == this.userNetIncome.Line236) && (this.userInfo.SIN > this.userInfo.SpouseSIN)) ? true : false);
             }
         }
 

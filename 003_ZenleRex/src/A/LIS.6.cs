@@ -8,7 +8,7 @@ namespace A
 
     public abstract partial class LIS : PND
     {
-        protected void BTI()
+        protected override void ProcessT1212()
         {
             var row = engMgr.DataCache.T1212.Rows[rowId] as T1212Row;
             if (row == null)
@@ -111,7 +111,7 @@ namespace A
         /// recipient according to the 4628 election. It also copies results into B, II and L, and
         /// shares the elected amount with the spouse's row.
         /// </summary>
-        protected void UTI()
+        protected override void ProcessT1032()
         {
             var row = engMgr.DataCache.T1032.Rows[rowId] as T1032Row;
             T1032Row otherRow = null;
@@ -260,7 +260,7 @@ namespace A
                     {
                         row.Q = otherData.GetMultiValue(otherData.DataCache.UserT4A, GMD.N(3330));
                         row.V = otherData.GetMultiValue(otherData.DataCache.UserT4A, GMD.N(13798));
-                        row.CI = otherData.HK(GMD.N(4823));
+                        row.CI = otherData.GetT5Value(GMD.N(4823));
                     }
 
                     row.Q += otherData.GetMultiValue(otherData.DataCache.UserT4A, GMD.N(3343));
@@ -494,12 +494,12 @@ namespace A
             }
 
             // The rates are stored as percentages, 100 times the factor, for display.
-            row.IE = OY * 100;
-            row.RE = (row.SE = PY * 100);
-            row.HE = LY * 100;
-            row.JE = JY * 100;
-            row.YE = UY;
-            row.EN = Convert.ToDouble(QY);
+            row.IE = T1206LineCol2 * 100;
+            row.RE = (row.SE = T1206LineCol3 * 100);
+            row.HE = T1206LineCol5 * 100;
+            row.JE = T1206LineCol6 * 100;
+            row.YE = T1206LineCol7;
+            row.EN = Convert.ToDouble(T1206LineCol8);
             row.L6836 = row.Line1 + row.B;
             ProcessFederalTax(true);
             row.L = userNetIncome.Line236;
@@ -561,19 +561,19 @@ namespace A
             }
 
             row.CE = row.L6836;
-            row.NE = DolMultiply(row.CE, OY);
-            BY = row.NE;
-            row.ME = DolMultiply(row.NE, 1 / PY);
+            row.NE = DolMultiply(row.CE, T1206LineCol2);
+            T1206LineCol4 = row.NE;
+            row.ME = DolMultiply(row.NE, 1 / T1206LineCol3);
             P428.PD = Convert.ToDouble(row.ME);
-            row.KE = XY;
-            row.DE = YY;
+            row.KE = T1206L5844;
+            row.DE = T1206L5848;
             row.ZE = row.KE + row.DE;
-            row.FE = DolMultiply(row.ZE, PY);
+            row.FE = DolMultiply(row.ZE, T1206LineCol3);
             row.TE = Sub(row.NE, row.FE);
             row.AE = row.TI;
-            row.WE = DolMultiply(row.AE, LY);
+            row.WE = DolMultiply(row.AE, T1206LineCol5);
             row.BE = row.FI;
-            row.UE = DolMultiply(row.BE, JY);
+            row.UE = DolMultiply(row.BE, T1206LineCol6);
             row.QE = row.WE + row.UE;
             row.VE = Sub(row.TE, row.QE);
             if (Nzero(row.XE))
@@ -587,7 +587,7 @@ namespace A
 
             row.IN = Sub(row.VE, row.CN);
             row.MN = row.IN;
-            // MN is floored at EN, taken from QY.
+            // MN is floored at EN, taken from T1206LineCol8.
             if (row.MN < row.EN)
             {
                 row.MN = row.EN;
@@ -646,7 +646,7 @@ namespace A
             var form = engMgr.GetProcessor(GMD.N(1369), 0);
             if (form != null)
             {
-                form.AG();
+                form.ProcessForm();
             }
 
             ProcessFederalTax(false);
@@ -682,7 +682,7 @@ namespace A
             {
                 // The text is read as yyyymm at least. The date is used only when its year equals
                 // TaxEngineManager.E; otherwise useDate is switched off.
-                string dateText = engMgr.GetData(engMgr.DataCache.UserInfo, GMD.N(14987)).ToString();
+                string dateText = engMgr.GetData(engMgr.DataCache.UserInfo, GMD.N(14987), 0).ToString();
                 int dateYear = Convert.ToInt32(dateText.Substring(0, 4));
                 int dateMonthValue = Convert.ToInt32(dateText.Substring(4, 2));
                 if (dateYear == TaxEngineManager.TAX_YEAR)
@@ -709,8 +709,8 @@ namespace A
                     row.L374 = 0;
                 }
 
-                int startMonth = row.L372;
-                int stopMonth = row.L374;
+                int startMonth = (int)row.L372;
+                int stopMonth = (int)row.L374;
                 // No stop month, no row value and flag B set together make the start default to
                 // month 1. Later this yields a result of 0, and flagged is set.
                 if (stopMonth == 0 && row.IsBNull() == false && IsChecked(row.B))
@@ -772,7 +772,7 @@ namespace A
 
                     if (stopMonth > 0 && stopMonth < stopIndex)
                     {
-                        stopIndex = row.L374;
+                        stopIndex = (int)row.L374;
                     }
                     else if (stopMonth > 0 && stopMonth >= stopIndex)
                     {
@@ -1100,7 +1100,7 @@ namespace A
                 bool foundOther = false;
                 // This using block is empty. It disposes one enumerator and leaves the foreach
                 // below to enumerate the rows again from the start.
-                using (var enumerator = rows.GetEnumerator() as IDisposable as IEnumerator ?? rows.GetEnumerator())
+                using (var enumerator = rows.GetEnumerator() as IDisposable)
                 {
                 }
 

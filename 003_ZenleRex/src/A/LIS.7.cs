@@ -203,7 +203,7 @@ namespace A
 			if (U == null) return;
 			bool def = false;
 			double other_income = userNetIncome.Line236 + userNetIncome.Line214 + userNetIncome.Line235;
-			double my_net_income = FZI;
+			double my_net_income = SpouseNetIncome;
 			// When O.YE is set, two net income lines from DZI are added to this return's figure
 			// before comparing with the other income.
 			if (engMgr.IsLinkedReturns)
@@ -288,7 +288,7 @@ namespace A
 						if (!dr.IsinfirmNull())
 							if (dr.infirm.Equals(GMD.N(478))) //full time student
 							{
-								if (dr.relat() || LAI(dr.relat))
+								if (dr.IsrelatNull() || LAI(dr.relat))
 								{
 									U.T += 1;
 									Netfile.L9972 += pf;
@@ -305,7 +305,7 @@ namespace A
 						Netfile.L9903 += pf;
 					}
 					else if (age <= 16 && 6 < age || (17 >= age && !dr.IsinfirmNull() && dr.infirm.Equals(GMD.N(475)))) //part time student
-						if (dr.relat() || LAI(dr.relat))
+						if (dr.IsrelatNull() || LAI(dr.relat))
 						{
 							U.W += 1;
 							Netfile.L9971 += pf;
@@ -462,7 +462,7 @@ namespace A
 			}
 		}
 
-		private void EHI()
+		protected override void ProcessTaxableIncome()
 		{
 			InitMarriedStatus();
 			if (!IsMaried)
@@ -472,7 +472,7 @@ namespace A
 			double d = Netfile.L5230_2 * 0.5;
 			double e = Netfile.L5230_3 * 0.5;
 			Netfile.L5230 = 0;
-			if (SSD.HI) Netfile.L490 = "";
+			if (TaxApplication.eFilerNumber.Length == 0) Netfile.L490 = "";
 			else if (Netfile.IsL490Null() || (Netfile.L490).Length == 0) Netfile.L490 = GMD.N(475);
 
 			if (d <= 0 && e > 0)
@@ -644,14 +644,14 @@ namespace A
 					// A dependant whose code is in the GAI list qualifies up to age 18, or later
 					// as a full- or part-time student. Otherwise it qualifies when ZN() holds or
 					// VAI accepts the code.
-					if (!dr.relat() && GAI(dr.relat))
+					if (!dr.IsrelatNull() && GAI(dr.relat))
 					{
 						if (age <= 18) return true;
 						if (!dr.IsinfirmNull() && (dr.infirm.Equals(GMD.N(478)) || dr.infirm.Equals(GMD.N(475))))
 							return true;
 						return false;
 					}
-					else if (dr.relat() || VAI(dr.relat))
+					else if (dr.IsrelatNull() || VAI(dr.relat))
 						return true;
 				}
 			}

@@ -111,12 +111,12 @@ namespace A
 
         private void ZHI()
         {
-            // Returns early when the form row is not of the expected type or SSD.D is missing, so
+            // Returns early when the form row is not of the expected type or no EFILE number is set, so
             // none of the amounts below are written then.
             ZenleRex.TaxEngine2018.TaxDataRep.RC71Row form = engMgr.DataCache.RC71.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.RC71Row;
-            if (form == null || SSD.D == null)
+            if (form == null || TaxApplication.eFilerNumber.Length == 0)
                 return;
-            form.S = SSD.D.P;
+            form.S = TaxApplication.EfileSettings.DiscounterNumber;
             // The second line uses fixed three-character pieces of CI.II. A shorter value throws
             // inside this try, which leaves K and D partly set and still lets the amounts below
             // run.
@@ -217,12 +217,13 @@ namespace A
             }
         }
 
-        private void THI(object sender, TaxEngineManager.DSD args)
+        public override string ProcessForm(string tabName, string colName)
         {
             if (GS)
             {
-                JHI(args.C, args.E, args.N);
+                JHI(tabName, colName, -1);
             }
+            return "";
         }
 
         /// <summary>
@@ -372,7 +373,7 @@ namespace A
                 columnName.Equals(GMD.N(8220)) ||
                 columnName.Equals(GMD.N(3238)))
             {
-                ProcessIncome();
+                ProcessIncomeIfEnabled();
             }
 
             if (!userInfo.IsKENull())
@@ -381,7 +382,7 @@ namespace A
                     userInfo.DE = "";
             }
 
-            if (SSD.WI != 0)
+            if ((int)TaxApplication.ProductVersion != 0)
                 ZHI();
 
             // With KMI off, the two benefit amounts are cleared together as soon as either one is
@@ -411,7 +412,7 @@ namespace A
             }
 
             if (columnName.Equals(GMD.N(12677)))
-                ProcessIncome();
+                ProcessIncomeIfEnabled();
         }
 
         private void AHI()
@@ -567,8 +568,8 @@ namespace A
                 if (FK.Contains(TaxApplication.CurrentEngineManager.EntryTableName))
                 {
                     // A negative value of a listed field is forced to zero.
-                    if (GetValue(TaxApplication.CurrentEngineManager.EntryTableName, TaxApplication.CurrentEngineManager.EntryColumnName, TaxApplication.CurrentEngineManager.BS) < 0d)
-                        SetValue(TaxApplication.CurrentEngineManager.EntryTableName, TaxApplication.CurrentEngineManager.EntryColumnName, TaxApplication.CurrentEngineManager.BS, 0d);
+                    if (GetValue(TaxApplication.CurrentEngineManager.EntryTableName, TaxApplication.CurrentEngineManager.EntryColumnName, TaxApplication.CurrentEngineManager.EntryRow) < 0d)
+                        SetValue(TaxApplication.CurrentEngineManager.EntryTableName, TaxApplication.CurrentEngineManager.EntryColumnName, TaxApplication.CurrentEngineManager.EntryRow, 0d);
                 }
             }
         }
@@ -684,7 +685,7 @@ namespace A
             {
                 if (GS)
                 {
-                    ProcessIncome();
+                    ProcessIncomeIfEnabled();
                     return;
                 }
             }

@@ -9,41 +9,11 @@ namespace A
 {
 	public abstract partial class LIS : PND
 	{
-		public abstract void JX(bool C);
-
-		public abstract bool UX(string C);
-
-		public abstract void QX();
-
-		public abstract void VX(bool C);
-
-		public abstract double XX { get; set; }
+		public abstract bool HandleProvincialTax(string C);
 
 		public abstract double YX { get; }
 
 		protected abstract void TY(int C);
-
-		protected abstract double OY { get; }
-
-		protected abstract double PY { get; }
-
-		protected abstract double BY { set; }
-
-		protected abstract double LY { get; }
-
-		protected abstract double JY { get; }
-
-		protected abstract double UY { get; }
-
-		protected abstract double QY { get; }
-
-		protected abstract double VY { get; }
-
-		protected abstract double GY { get; }
-
-		protected abstract double XY { get; }
-
-		protected abstract double YY { get; }
 
 		public LIS(TaxEngineManager C, int E) : base(C)
 		{
@@ -60,38 +30,31 @@ namespace A
 			{
 				base.engMgr = C;
 				this.RZI();
-				// Handlers are attached here and never detached in this class, so this instance
-				// stays reachable from the shared TaxEngineManager and the static SSD.MI event for as long as
-				// those live.
-				base.engMgr.II += this.ZZI;
-				this.DM = new TaxEngineManager.ZSD(this.THI);
-				this.KM = new SSD.NSD(this.QHI);
-				this.ZM = new TaxEngineManager.FSD(this.VHI);
-				this.RM = new TaxEngineManager.TSD(this.BHI);
-				this.FM = new TaxEngineManager.ASD(this.LHI);
-				this.TM = new TaxEngineManager.WSD(this.GHI);
-				base.engMgr.V += this.RM;
-				base.engMgr.CI += this.FM;
-				base.engMgr.B += this.DM;
-				SSD.MI += this.KM;
-				base.engMgr.Q += this.ZM;
-				base.engMgr.EI += this.TM;
 				this.VS = E;
 				// Z is cleared for every ProvSymbol value except one, so Z only survives construction for
 				// that one value.
-				if (!base.ProvSymbol.Equals(GMD.N(903)))
+				if (!this.ProvSymbol.Equals(GMD.N(903)))
 				{
 					base.userTaxResult.Z = 0.0;
 				}
 				this.XS = Convert.ToString(TaxEngineManager.TAX_YEAR);
-				this.YS = base.ProvSymbol.Equals(GMD.N(1214));
+				this.YS = this.ProvSymbol.Equals(GMD.N(1214));
 				this.FWS.Line235_16 = LIS.CS;
 				this.FWS.Line316_1 = LIS.TS;
 				this.FWS.Line316_3 = LIS.AS;
 				this.FWS.Line452_12 = LIS.PS;
-				base.engMgr.SetData(GMD.N(1971), GMD.N(17122), GMD.N(499));
-				base.engMgr.SetData(GMD.N(1971), GMD.N(17135), TaxEngineManager.TAX_YEARST + GMD.N(17144));
-				base.engMgr.SetData(GMD.N(1971), GMD.N(17153), TaxEngineManager.TAX_YEARST + GMD.N(17158));
+				// the T1135 period's defaults; a value the table refuses is reported, as the engine
+				// reports a processor's failure, and the processor is made
+				try
+				{
+					base.engMgr.SetData(base.engMgr.DataCache.T1135, GMD.N(17122), GMD.N(499));
+					base.engMgr.SetData(base.engMgr.DataCache.T1135, GMD.N(17135), TaxEngineManager.TAX_YEARST + GMD.N(17144));
+					base.engMgr.SetData(base.engMgr.DataCache.T1135, GMD.N(17153), TaxEngineManager.TAX_YEARST + GMD.N(17158));
+				}
+				catch (ArgumentException ex)
+				{
+					TaxApplication.ReportError(C, ex.Message, TaxEngineSeverity.Error);
+				}
 			}
 			finally
 			{
@@ -220,7 +183,7 @@ namespace A
 				this.IZI(childrenUnder5, childrenUnder17, flaggedChildren);
 				summary.R = 0.0;
 				summary.V = 0.0;
-				if (base.ProvSymbol.Equals(GMD.N(7565)))
+				if (this.ProvSymbol.Equals(GMD.N(7565)))
 				{
 					summary.CI = (summary.Z + summary.P + summary.L) / 12.0;
 				}
@@ -662,7 +625,7 @@ namespace A
 		private void XDI(int children)
 		{
 			double value = (double)children * 124.17 * 12.0;
-			if (base.ProvSymbol.Equals(GMD.N(7565)))
+			if (this.ProvSymbol.Equals(GMD.N(7565)))
 			{
 				value = this.GDI();
 			}
@@ -910,7 +873,7 @@ namespace A
 			double partnerIncome = this.GetValue(base.engMgr.DataCache.UserInfo, GMD.N(12712));
 			// Only two ProvSymbol values write a result. For every other value nothing is written, and any
 			// existing value is left as it was.
-			string ix = base.ProvSymbol;
+			string ix = this.ProvSymbol;
 			if (ix == GMD.N(7565))
 			{
 				this.SetValue(GMD.N(12743), GMD.N(12638), this.EZI(children));
@@ -943,18 +906,6 @@ namespace A
 		private int IM;
 
 		private bool EM;
-
-		private SSD.NSD KM;
-
-		private TaxEngineManager.ZSD DM;
-
-		private TaxEngineManager.FSD ZM;
-
-		private TaxEngineManager.TSD RM;
-
-		private TaxEngineManager.ASD FM;
-
-		private TaxEngineManager.WSD TM;
 
 		private bool BM;
 

@@ -69,7 +69,7 @@ namespace A
 			P479.PN = 1.00;
 			P479.JN = (P479.L = (P479.U = (P479.Q = "")));
 			P479.KS = 0.00;
-			this.XX = 0.00;
+			this.Line5860 = 0.00;
 			ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = engMgr.DataCache.PS2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 			if (schedule2 == null)
 			{
@@ -142,7 +142,7 @@ namespace A
 		{
 			double baseValue = base.PX(C);
 			double rate = 0.00;
-			// The rate percent follows the same three brackets as JCI: 10.80, 12.75 and 17.40.
+			// The rate percent follows the same three brackets as ProcessP428: 10.80, 12.75 and 17.40.
 			if (P428.N <= P428.O)
 			{
 				rate = 10.80;
@@ -161,7 +161,7 @@ namespace A
 			return rate + baseValue;
 		}
 
-		public override double XX
+		public override double Line5860
 		{
 			get
 			{
@@ -183,7 +183,7 @@ namespace A
 			}
 		}
 
-		protected override string CX
+		protected string CX
 		{
 			get
 			{
@@ -397,7 +397,7 @@ namespace A
 			}
 		}
 
-		public override void JX(bool C)
+		public override void ClaimCredits(bool C)
 		{
 			if (C)
 			{
@@ -410,7 +410,7 @@ namespace A
 			return;
 		}
 
-		protected override double OY
+		protected override double T1206LineCol2
 		{
 			get
 			{
@@ -418,7 +418,7 @@ namespace A
 			}
 		}
 
-		protected override double PY
+		protected override double T1206LineCol3
 		{
 			get
 			{
@@ -426,7 +426,7 @@ namespace A
 			}
 		}
 
-		protected override double BY
+		protected override double T1206LineCol4
 		{
 			set
 			{
@@ -435,7 +435,7 @@ namespace A
 			}
 		}
 
-		protected override double LY
+		protected override double T1206LineCol5
 		{
 			get
 			{
@@ -443,7 +443,7 @@ namespace A
 			}
 		}
 
-		protected override double JY
+		protected override double T1206LineCol6
 		{
 			get
 			{
@@ -451,7 +451,7 @@ namespace A
 			}
 		}
 
-		protected override double UY
+		protected override double T1206LineCol7
 		{
 			get
 			{
@@ -459,7 +459,7 @@ namespace A
 			}
 		}
 
-		protected override double QY
+		protected override double T1206LineCol8
 		{
 			get
 			{
@@ -467,7 +467,7 @@ namespace A
 			}
 		}
 
-		protected override double VY
+		protected override double T1206LineCol9
 		{
 			get
 			{
@@ -475,7 +475,7 @@ namespace A
 			}
 		}
 
-		protected override double GY
+		protected override double T1206LineCol10
 		{
 			get
 			{
@@ -483,7 +483,7 @@ namespace A
 			}
 		}
 
-		protected override double XY
+		protected override double T1206L5844
 		{
 			get
 			{
@@ -491,7 +491,7 @@ namespace A
 			}
 		}
 
-		protected override double YY
+		protected override double T1206L5848
 		{
 			get
 			{
@@ -499,7 +499,7 @@ namespace A
 			}
 		}
 
-		protected override double KY
+		protected double KY
 		{
 			get
 			{
@@ -551,7 +551,7 @@ namespace A
 			return SP428.DE + SP428.Line14 + SP428.WN + SP428.PN + SP428.YE + SP428.IN + SP428.IS + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385456)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385471)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385486)) + SP428.MN + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
 		}
 
-		public override void VX(bool C)
+		public override void ClaimProvSpousalCredits(bool C)
 		{
 			ZenleRex.TaxEngine2018.TaxDataRep.P479Row form479 = engMgr.DataCache.P479.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P479Row;
 			// When neither flag is set, the choice follows form479's own 8128 option and also sets
@@ -719,7 +719,7 @@ namespace A
 				this.EXI(form428A);
 			}
 			// W, O and P are the counts B, L and U multiplied by 2752 each. Q totals every amount.
-			// The credit CI is Q less 9% of net income, then scaled by XZI.
+			// The credit CI is Q less 9% of net income, then scaled by ProrateFactor.
 			form428A.W = this.DolMultiply(form428A.B, 2752.00);
 			form428A.O = this.DolMultiply(form428A.L, 2752.00);
 			form428A.P = this.DolMultiply(form428A.U, 2752.00);
@@ -735,12 +735,12 @@ namespace A
 			}
 			form428A.V = this.DolMultiply(netIncome, 0.09);
 			form428A.CI = this.Sub(form428A.Q, form428A.V);
-			form428A.CI *= XZI;
+			form428A.CI *= ProrateFactor;
 			P428.FN = form428A.CI;
 			return;
 		}
 
-		protected override void JCI()
+		protected override void ProcessP428()
 		{
 			this.MII();
 			ZenleRex.TaxEngine2018.TaxDataRep.P428Row form428 = engMgr.DataCache.P428.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
@@ -754,7 +754,7 @@ namespace A
 			form428.CI = 68821.00;
 			form428.NI = 8154.00;
 			bool prorated = engMgr.IsBankrupt;
-			double factor = XZI;
+			double factor = ProrateFactor;
 			form428.DE = this.DolMultiply(9382.00, factor);
 			double amount = 0;
 			form428.N = userTaxableIncome.Line260;
@@ -810,7 +810,7 @@ namespace A
 			{
 				form428.VN = 0.00;
 			}
-			form428.VN = this.DolMultiply(form428.VN, this.GZI);
+			form428.VN = this.DolMultiply(form428.VN, this.ProrateBankRuptFactor);
 			if (!IsChecked(form428, GMD.N(385153)))
 			{
 				if (!DblEqual(form428.XN, PWS.Line5848_9))
@@ -1054,7 +1054,7 @@ namespace A
 				this.VTI();
 			}
 			this.IXI();
-			this.ERI();
+			this.ProcessTotals();
 			return;
 		}
 
@@ -1112,7 +1112,7 @@ namespace A
 						dependantForm[GMD.N(385533) + suffix] = dependant.dob.Substring(4, 2);
 						dependantForm[GMD.N(385538) + suffix] = dependant.dob.Substring(6, 2);
 						dependantForm[GMD.N(385543) + suffix] = (dependant.IsZNull() ? "" : dependant.Z);
-						dependantForm[GMD.N(24341) + suffix] = (dependant.relat() ? "" : dependant.relat);
+						dependantForm[GMD.N(24341) + suffix] = (dependant.IsrelatNull() ? "" : dependant.relat);
 					}
 				}
 			}
@@ -1170,7 +1170,7 @@ namespace A
 			}
 		}
 
-		protected override void QCI()
+		protected override void ProcessP479()
 		{
 			this.MII();
 			ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow form479A = engMgr.DataCache.MB479A.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.MB479ARow;
@@ -1194,7 +1194,7 @@ namespace A
 								form479.II = GMD.N(995);
 								form479.EI = GMD.N(995);
 								// BL guards against re-entry. The DZI.KM calls flip the paired
-								// option and can call back into QCI, and the flag stops that from
+								// option and can call back into ProcessP479, and the flag stops that from
 								// happening again.
 								if (this.BL)
 								{
@@ -1482,8 +1482,8 @@ namespace A
 				supplementForm.W = 0.00;
 			}
 			supplementForm.O = form479.VN + supplementForm.W;
-			double proration = this.GZI;
-			// Q is 40% of U times the proration GZI, capped at 8000.
+			double proration = this.ProrateBankRuptFactor;
+			// Q is 40% of U times the proration ProrateBankRuptFactor, capped at 8000.
 			supplementForm.Q = this.DolMultiply(supplementForm.U, 0.40 * proration);
 			if (supplementForm.Q > 8000.00)
 			{
@@ -1556,7 +1556,7 @@ namespace A
 			else
 			{
 				// O.YS is set to true around the MSI check and then restored. The same
-				// save-and-restore pattern appears in JCI.
+				// save-and-restore pattern appears in ProcessP428.
 				bool savedState = engMgr.EnableInMemDbNotification;
 				engMgr.EnableInMemDbNotification = true;
 				if (!this.DblEqual(formT1241.T, formT1241.R))
@@ -1740,19 +1740,19 @@ namespace A
 			return;
 		}
 
-		public override bool UX(string C)
+		public override bool HandleProvincialTax(string C)
 		{
 			if (C == GMD.N(31474))
 			{
-				this.QCI();
+				this.ProcessP479();
 				return true;
 			}
 			if (C == GMD.N(31498) || C == GMD.N(31513) || C == GMD.N(31528) || C == GMD.N(31547) || C == GMD.N(31450))
 			{
-				this.JCI();
+				this.ProcessP428();
 				return true;
 			}
-			return base.UX(C);
+			return base.HandleProvincialTax(C);
 		}
 	}
 }

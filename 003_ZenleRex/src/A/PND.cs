@@ -13,14 +13,14 @@ namespace A
     /// fields on II. Each slip row is classified by GetActivityType, and every method below depends
     /// on that classification.
     /// </summary>
-    public abstract class PND : ProvincialTaxProcessor
+    public abstract class PND : TaxProcessor
     {
         private T5013DataTable t5013Table;
 
         protected bool IV;
 
         public PND(TaxEngineManager source)
-            : base(source, 0)
+            : base(source)
         {
             // The table is captured once at construction. Every index passed to PG, NX and SX is a
             // row position in this table.
@@ -426,7 +426,7 @@ namespace A
         /// classified activity's fields. For example, a business slip sends OI + BI, and an
         /// activity of 0 leaves data untouched.
         /// </summary>
-        protected override void NX(SelectedFinancialDataType data, int index)
+        protected override void GenerateXMLT5013NetfileSFD(SelectedFinancialDataType data, int index)
         {
             T5013Row slip = this.t5013Table.Rows[index] as T5013Row;
             double income = 0.0d;
@@ -489,12 +489,12 @@ namespace A
                 }
             }
 
-            data.FiscalPeriodStartDate = this.NDI(slip.M);
-            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            data.FiscalPeriodStartDate = this.ToXmlDate(slip.M);
+            data.FiscalPeriodEndDate = this.ToXmlDate(slip.K);
             // The street is trimmed to 30 characters, and the address block is added only when
             // both the street is non-empty and the postal code is exactly 6 characters. Otherwise
             // no address is sent.
-            string street = this.KKI(this.GetString(slip, GMD.N(394639)));
+            string street = this.MakeValidAddress(this.GetString(slip, GMD.N(394639)));
             string postalCode = this.GetString(slip, GMD.N(394650));
             if (street.Length != 0)
             {
@@ -540,7 +540,7 @@ namespace A
             data.ReturnLine = new GenericReturnLineType[2];
             // When ESI rejects the amount, 1.0 is sent in its place. The second line follows the
             // same rule.
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.RTLine1(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
             secondAmount = 1.0d;
             if (!slip.IsNull(GMD.N(3846)))
             {
@@ -550,7 +550,7 @@ namespace A
                 }
             }
 
-            data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
+            data.ReturnLine[1] = this.RTLine1(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
             return data;
         }
 
@@ -585,14 +585,14 @@ namespace A
                 }
             }
 
-            data.FiscalPeriodStartDate = this.NDI(slip.M);
-            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            data.FiscalPeriodStartDate = this.ToXmlDate(slip.M);
+            data.FiscalPeriodEndDate = this.ToXmlDate(slip.K);
             string text = GMD.N(224);
             if (!slip.IsDNull())
             {
                 if (slip.D.Length != 0)
                 {
-                    text = this.MKI(slip.D);
+                    text = this.MakeValidName(slip.D);
                     if (text.Length > 30)
                     {
                         text = text.Substring(0, 30);
@@ -603,7 +603,7 @@ namespace A
                 }
             }
 
-            text = this.KKI(this.GetString(slip, GMD.N(394639)));
+            text = this.MakeValidAddress(this.GetString(slip, GMD.N(394639)));
             string postalCode = this.GetString(slip, GMD.N(394650));
             if (text.Length != 0)
             {
@@ -662,8 +662,8 @@ namespace A
             }
 
             data.ReturnLine = new GenericReturnLineType[2];
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
-            data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.RTLine1(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[1] = this.RTLine1(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
             return data;
         }
 
@@ -698,14 +698,14 @@ namespace A
                 }
             }
 
-            data.FiscalPeriodStartDate = this.NDI(slip.M);
-            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            data.FiscalPeriodStartDate = this.ToXmlDate(slip.M);
+            data.FiscalPeriodEndDate = this.ToXmlDate(slip.K);
             string text = GMD.N(224);
             if (!slip.IsDNull())
             {
                 if (slip.D.Length != 0)
                 {
-                    text = this.MKI(slip.D);
+                    text = this.MakeValidName(slip.D);
                     if (text.Length > 30)
                     {
                         text = text.Substring(0, 30);
@@ -716,7 +716,7 @@ namespace A
                 }
             }
 
-            text = this.KKI(this.GetString(slip, GMD.N(394639)));
+            text = this.MakeValidAddress(this.GetString(slip, GMD.N(394639)));
             string postalCode = this.GetString(slip, GMD.N(394650));
             if (text.Length != 0 && postalCode.Length == 6)
             {
@@ -762,8 +762,8 @@ namespace A
             }
 
             data.ReturnLine = new GenericReturnLineType[2];
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
-            data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.RTLine1(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[1] = this.RTLine1(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
             return data;
         }
 
@@ -795,14 +795,14 @@ namespace A
                 }
             }
 
-            data.FiscalPeriodStartDate = this.NDI(slip.M);
-            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            data.FiscalPeriodStartDate = this.ToXmlDate(slip.M);
+            data.FiscalPeriodEndDate = this.ToXmlDate(slip.K);
             string text = GMD.N(224);
             if (!slip.IsDNull())
             {
                 if (slip.D.Length != 0)
                 {
-                    text = this.MKI(slip.D);
+                    text = this.MakeValidName(slip.D);
                     if (text.Length > 30)
                     {
                         text = text.Substring(0, 30);
@@ -844,8 +844,8 @@ namespace A
             }
 
             data.ReturnLine = new GenericReturnLineType[2];
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
-            data.ReturnLine[1] = this.VKI(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.RTLine1(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[1] = this.RTLine1(GMD.N(394655), secondAmount, GMD.N(135), (long)slip.N);
             return data;
         }
 
@@ -880,14 +880,14 @@ namespace A
                 }
             }
 
-            data.FiscalPeriodStartDate = this.NDI(slip.M);
-            data.FiscalPeriodEndDate = this.NDI(slip.K);
+            data.FiscalPeriodStartDate = this.ToXmlDate(slip.M);
+            data.FiscalPeriodEndDate = this.ToXmlDate(slip.K);
             string text = GMD.N(224);
             if (!slip.IsDNull())
             {
                 if (slip.D.Length != 0)
                 {
-                    text = this.MKI(slip.D);
+                    text = this.MakeValidName(slip.D);
                     if (text.Length > 30)
                     {
                         text = text.Substring(0, 30);
@@ -910,7 +910,7 @@ namespace A
                 data.AccountingMethodCode = AccountingMethodCode.Item1;
             }
 
-            text = this.KKI(this.GetString(slip, GMD.N(394639)));
+            text = this.MakeValidAddress(this.GetString(slip, GMD.N(394639)));
             string postalCode = this.GetString(slip, GMD.N(394650));
             if (text.Length != 0)
             {
@@ -951,7 +951,7 @@ namespace A
             data.ReturnLine = new GenericReturnLineType[2];
             // Farming uses its own code for the second line instead of the one used by the other
             // activities.
-            data.ReturnLine[0] = this.VKI(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
+            data.ReturnLine[0] = this.RTLine1(GMD.N(12596), this.NzeroDol(income) ? income : 1.0d, GMD.N(135), (long)slip.N);
             GenericReturnLineType[] returnLines = data.ReturnLine;
             int lineIndex = 1;
             string lineCode = GMD.N(394677);
@@ -966,7 +966,7 @@ namespace A
                 secondAmount = 1.0d;
             }
 
-            returnLines[lineIndex] = this.VKI(lineCode, secondAmount, GMD.N(135), (long)slip.N);
+            returnLines[lineIndex] = this.RTLine1(lineCode, secondAmount, GMD.N(135), (long)slip.N);
             return data;
         }
 
@@ -974,7 +974,7 @@ namespace A
         /// Builds one fixed-width record for a slip. Each field's width is set by NKI padding, so
         /// the order of the appends below must not change.
         /// </summary>
-        protected override string SX(int index)
+        protected override string GenerateT5013BarCode(int index)
         {
             T5013Row slip = this.t5013Table.Rows[index] as T5013Row;
             double amount = 0.0d;
@@ -1014,14 +1014,14 @@ namespace A
                 record += GMD.N(475);
             }
 
-            record += this.NKI(slip.T, 6, '0');
+            record += this.FixStrSize(slip.T, 6, '0');
             record += userInfo.SIN.ToString();
-            record += this.NKI(this.MKI(this.GetString(slip, GMD.N(25501))), 30);
-            record += this.NKI(GMD.N(224), 30);
-            record += this.NKI(GMD.N(224), 6, ' ');
+            record += this.FixStrSize(this.MakeValidName(this.GetString(slip, GMD.N(25501))), 30);
+            record += this.FixStrSize(GMD.N(224), 30);
+            record += this.FixStrSize(GMD.N(224), 6, ' ');
             record += this.GetString(slip, GMD.N(394686));
             record += this.GetString(slip, GMD.N(394701));
-            record += this.NKI(this.GetString(slip, GMD.N(5261)), 9, '0');
+            record += this.FixStrSize(this.GetString(slip, GMD.N(5261)), 9, '0');
             string value = GMD.N(276);
             // The percent field keeps its default unless the flag is unset, the share passes ISI,
             // and MSI reports it as different from 100. For example, a share of 40 is written as
@@ -1041,7 +1041,7 @@ namespace A
             }
 
             record += value;
-            record += this.NKI(this.GetString(slip, GMD.N(5350)), 8, '0');
+            record += this.FixStrSize(this.GetString(slip, GMD.N(5350)), 8, '0');
             if (this.IsChecked(slip, GMD.N(393986)))
             {
                 record += GMD.N(475);
@@ -1052,13 +1052,13 @@ namespace A
             }
 
             string activityCode = this.GetString(slip, GMD.N(394716));
-            record += this.NKI(activityCode, 15);
+            record += this.FixStrSize(activityCode, 15);
             // Writes three repeated placeholder blocks, each with two 30-wide blank fields and two
             // fixed codes. These keep the record at a fixed length.
             for (int i = 0; i < 3; i++)
             {
-                record += this.NKI(GMD.N(224), 30);
-                record += this.NKI(GMD.N(224), 30);
+                record += this.FixStrSize(GMD.N(224), 30);
+                record += this.FixStrSize(GMD.N(224), 30);
                 record += GMD.N(257);
                 record += GMD.N(211);
             }
@@ -1126,9 +1126,9 @@ namespace A
         {
             double total = this.GetMultiValue(engMgr.DataCache.T776P1, GMD.N(394760));
             double income, otherAmount;
-            for (int i = 0; i < ZMD.YV; i++)
+            for (int i = 0; i < TaxFormT776Processor.T776COUNT; i++)
             {
-                total = (engMgr.GetProcessor(GMD.N(176), i) as ZMD).UEE(total);
+                total = (engMgr.GetProcessor(GMD.N(176), i) as TaxFormT776Processor).UEE(total);
             }
 
             income = this.GetMultiValue(engMgr.DataCache.T776P1, GMD.N(14258)) + userIncome.GE;

@@ -3,7 +3,7 @@ using ZenleRex.TaxEngine2018;
 using System.Collections.Specialized;
 
 namespace A {
-    public abstract class RND : LIS {
+    public abstract class RND : ProvincialTaxProcessor {
         protected RND.KND AQ;
 
         protected RND.DND HQ;
@@ -45,7 +45,7 @@ namespace A {
         }
 
         public override void LX(bool value) {
-            JX(value);
+            ClaimCredits(value);
         }
 
         protected virtual void NII(bool include) {
@@ -89,7 +89,7 @@ namespace A {
                 // every claim column go to 0.
                 if (!IsChecked(engMgr.DataCache.UserSchedule2, GMD.N(14395))) {
                     NII(true);
-                    var test = XZI;
+                    var test = ProrateFactor;
                     row.N = HCI();
                     row.M = WCI();
                     row.K = IEI();
@@ -282,7 +282,7 @@ namespace A {
         }
 
         private int GetOptionIndex(string section, string key) {
-            return engMgr.GE(section, key);
+            return engMgr.GetInt(section, key);
         }
 
         protected virtual double YII {
@@ -526,7 +526,7 @@ namespace A {
                 row[GMD.N(385528) + suffix] = dependant.dob.Substring(0, 4);
                 row[GMD.N(385533) + suffix] = dependant.dob.Substring(4, 2);
                 row[GMD.N(385538) + suffix] = dependant.dob.Substring(6, 2);
-                row[GMD.N(24341) + suffix] = dependant.relat() ? "" : dependant.relat;
+                row[GMD.N(24341) + suffix] = dependant.IsrelatNull() ? "" : dependant.relat;
                 if (validate) {
                     try {
                         var months = 12;
@@ -657,13 +657,13 @@ namespace A {
             row.Line5848_9 = 0;
             double baseFactor = 1;
             var amountFactor = 1d;
-            // Only one factor applies: with O.UE the result is scaled by GZI, otherwise the base
-            // is scaled by XZI.
+            // Only one factor applies: with O.UE the result is scaled by ProrateBankRuptFactor, otherwise the base
+            // is scaled by ProrateFactor.
             if (engMgr.IsBankrupt) {
-                amountFactor = GZI;
+                amountFactor = ProrateBankRuptFactor;
             }
             else {
-                baseFactor = XZI;
+                baseFactor = ProrateFactor;
             }
 
             row.Line5848_1 = DolMultiply(EII, (!YZI ? 1 : baseFactor));
@@ -699,9 +699,9 @@ namespace A {
 
                 var amount = dependant.VI;
                 var extra = dependant.XI;
-                // Income adds CE to SE scaled by OY/PY; a PY of zero gives infinity or NaN in
+                // Income adds CE to SE scaled by T1206LineCol2/T1206LineCol3; a T1206LineCol3 of zero gives infinity or NaN in
                 // double arithmetic, not an exception.
-                var income = dependant.CE + dependant.SE * OY / PY;
+                var income = dependant.CE + dependant.SE * T1206LineCol2 / T1206LineCol3;
                 if (!dependant.IsdobNull()) {
                     if (dependant.dob.Length > 4) {
                         var birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
@@ -825,10 +825,10 @@ namespace A {
             var otherFactor = 1d;
             var useOtherFactor = engMgr.IsBankrupt;
             if (useOtherFactor) {
-                otherFactor = GZI;
+                otherFactor = ProrateBankRuptFactor;
             }
             else {
-                factor = XZI;
+                factor = ProrateFactor;
             }
 
             ZII(factor, otherFactor);
@@ -1188,9 +1188,9 @@ namespace A {
             row.DI = row.CI;
             temp = row.KI - row.DI;
             row.ZI = temp > 0 ? temp : 0;
-            // The amount left after DI is scaled by GZI to give the ceiling for RI; that ceiling
+            // The amount left after DI is scaled by ProrateBankRuptFactor to give the ceiling for RI; that ceiling
             // is skipped when O.FS is true.
-            temp = DolMultiply(row.ZI, GZI);
+            temp = DolMultiply(row.ZI, ProrateBankRuptFactor);
             if (!engMgr.Loading) {
                 if (row.RI > temp) {
                     row.RI = temp;
@@ -1246,16 +1246,16 @@ namespace A {
         }
 
         /// <summary>
-        /// MII must run before SII and KII, which read its results. JCI runs after SII and again
+        /// MII must run before SII and KII, which read its results. ProcessP428 runs after SII and again
         /// after KII to refresh derived totals.
         /// </summary>
-        public override void QX() {
+        protected override void ProcessProvincialTax() {
             MII();
             SII();
-            JCI();
+            ProcessP428();
             KII();
-            JCI();
-            QCI();
+            ProcessP428();
+            ProcessP479();
         }
 
         protected double TXI() {
@@ -1300,7 +1300,7 @@ namespace A {
 
                     // Counts minors under 18 with a usable P value (ZN() or GAI accepts it); this
                     // count feeds row.T in SY.
-                    if (!dependant.relat() && !GAI(dependant.relat)) {
+                    if (!dependant.IsrelatNull() && !GAI(dependant.relat)) {
                         continue;
                     }
 
@@ -1327,7 +1327,7 @@ namespace A {
             return 0;
         }
 
-        protected override double SY() {
+        protected virtual double SY() {
             ZenleRex.TaxEngine2018.TaxDataRep.PS14Row row = engMgr.DataCache.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.PS14Row;
             if ((!row.IsSNull() && IsChecked(row.S)) || (engMgr.IsBankrupt)) {
                 return ClearRow(row);
@@ -1376,7 +1376,7 @@ namespace A {
                 }
                 else if (row.IsNNull() || previousRow.IsNNull() || !IsChecked(previousRow.N)) {
                     double income = userNetIncome.Line236;
-                    double threshold = FZI;
+                    double threshold = SpouseNetIncome;
                     bool above = income > threshold;
                     if (!above) {
                         // A tie between income and threshold, as judged by MSI, counts as above
@@ -1464,7 +1464,7 @@ namespace A {
             return row.L;
         }
 
-        public override bool UX(string section) {
+        public override bool HandleProvincialTax(string section) {
             bool handled = false;
             if (section == GMD.N(16289)) {
                 MII();
@@ -1480,22 +1480,22 @@ namespace A {
             }
             else if (section == GMD.N(5428) || section == GMD.N(32943)) {
                 MII();
-                QCI();
+                ProcessP479();
                 handled = true;
             }
 
-            // After any handled section, JCI and VTI refresh the dependent values.
+            // After any handled section, ProcessP428 and VTI refresh the dependent values.
             if (handled) {
-                JCI();
+                ProcessP428();
                 VTI();
             }
 
             return handled;
         }
 
-        protected abstract void JCI();
+        protected abstract override void ProcessP428();
 
-        protected abstract void QCI();
+        protected abstract override void ProcessP479();
 
         protected abstract double ACI { get; }
 

@@ -134,7 +134,7 @@ namespace A
             P479.Q = "";
             P479.V = DollarInt;
 
-            XX = 0;
+            Line5860 = 0;
 
             var transferRow = engMgr.DataCache.PS2.Rows[rowId] as TaxDataRep.PS2Row;
             if (transferRow == null)
@@ -148,7 +148,7 @@ namespace A
             BZI();
         }
 
-        public override double XX
+        public override double Line5860
         {
             get { return P428.KS; }
             set { P428.KS = value; }
@@ -176,7 +176,7 @@ namespace A
             get { return "Saskatchewan"; }
         }
 
-        protected override string CX
+        protected string CX
         {
             get { return "SK479_EducRebate"; }
         }
@@ -237,7 +237,7 @@ namespace A
             }
         }
 
-        protected override double OY
+        protected override double T1206LineCol2
         {
             get
             {
@@ -245,7 +245,7 @@ namespace A
             }
         }
 
-        protected override double PY
+        protected override double T1206LineCol3
         {
             get
             {
@@ -253,7 +253,7 @@ namespace A
             }
         }
 
-        protected override double BY
+        protected override double T1206LineCol4
         {
             set
             {
@@ -261,7 +261,7 @@ namespace A
             }
         }
 
-        protected override double LY
+        protected override double T1206LineCol5
         {
             get
             {
@@ -269,7 +269,7 @@ namespace A
             }
         }
 
-        protected override double JY
+        protected override double T1206LineCol6
         {
             get
             {
@@ -277,7 +277,7 @@ namespace A
             }
         }
 
-        protected override double UY
+        protected override double T1206LineCol7
         {
             get
             {
@@ -285,7 +285,7 @@ namespace A
             }
         }
 
-        protected override double QY
+        protected override double T1206LineCol8
         {
             get
             {
@@ -293,7 +293,7 @@ namespace A
             }
         }
 
-        protected override double VY
+        protected override double T1206LineCol9
         {
             get
             {
@@ -301,7 +301,7 @@ namespace A
             }
         }
 
-        protected override double GY
+        protected override double T1206LineCol10
         {
             get
             {
@@ -309,7 +309,7 @@ namespace A
             }
         }
 
-        protected override double XY
+        protected override double T1206L5844
         {
             get
             {
@@ -317,7 +317,7 @@ namespace A
             }
         }
 
-        protected override double YY
+        protected override double T1206L5848
         {
             get
             {
@@ -325,7 +325,7 @@ namespace A
             }
         }
 
-        protected override double KY
+        protected double KY
         {
             get
             {
@@ -333,7 +333,7 @@ namespace A
             }
         }
 
-        protected override double AX
+        protected double AX
         {
             get
             {
@@ -341,7 +341,7 @@ namespace A
             }
         }
 
-        public override void JX(bool enabled)
+        public override void ClaimCredits(bool enabled)
         {
 
         }
@@ -366,7 +366,7 @@ namespace A
             return 0;
         }
 
-        public override void VX(bool enabled)
+        public override void ClaimProvSpousalCredits(bool enabled)
         {
 
         }
@@ -497,7 +497,7 @@ namespace A
         /// limit are zeroed. This must run before the caps below so that a rejected amount is not
         /// used.
         /// </summary>
-        protected override void QCI()
+        protected override void ProcessP479()
         {
 
             var rebate = engMgr.DataCache.SK479A.Rows[rowId] as TaxDataRep.SK479ARow;
@@ -563,7 +563,7 @@ namespace A
         /// Main provincial calculation. MII and MCE must run first because later steps read the
         /// values they set.
         /// </summary>
-        protected override void JCI()
+        protected override void ProcessP428()
         {
             MII();
 
@@ -583,10 +583,10 @@ namespace A
             bool prorate = engMgr.IsBankrupt;
             double prorateFactor = 1.0;
             if (prorate)
-                prorateFactor = GZI;
+                prorateFactor = ProrateBankRuptFactor;
 
             // Part-year factor. prorateFactor is used only when O.UE is set and is otherwise 1.0.
-            float factor = XZI;
+            float factor = ProrateFactor;
 
             calc.DE = DolMultiply(BasicAmount, factor);
             double amount = 0;
@@ -661,7 +661,7 @@ namespace A
 
             // Under 18: the credit is KI.UI plus KI.QI, capped at KI.VI, or 0 when KI.UI is not
             // positive. Otherwise the credit is KI.QI only when L.VE > 0. The result is then
-            // scaled by GZI.
+            // scaled by ProrateBankRuptFactor.
             if (UserAge() < 18)
             {
                 dblCredit = PWS.Line5844_5;
@@ -684,7 +684,7 @@ namespace A
             {
                 calc.CS = 0;
             }
-            calc.CS = DolMultiply(calc.CS, GZI);
+            calc.CS = DolMultiply(calc.CS, ProrateBankRuptFactor);
             if (!IsChecked(calc, "'ILTI'"))
             {
                 if (!DblEqual(calc.IS, PWS.Line5848_9))
@@ -856,12 +856,12 @@ namespace A
                 VTI();
             }
 
-            ERI();
+            ProcessTotals();
         }
 
         /// <summary>
         /// Reduces tax step by step. Each EMI leaves the remaining amount. It also recomputes the
-        /// education rebate through QCI before using rebate.CI.
+        /// education rebate through ProcessP479 before using rebate.CI.
         /// </summary>
         private void ApplyCredits(P428Row calc)
         {
@@ -881,7 +881,7 @@ namespace A
             calc.RD = Sub(calc.GK, calc.ZD);
 
             var rebate = engMgr.DataCache.SK479A.Rows[rowId] as TaxDataRep.SK479ARow;
-            QCI();
+            ProcessP479();
 
             calc.ND = Sub(calc.RD, rebate.CI);
             calc.MD = calc.ED;
@@ -972,7 +972,7 @@ namespace A
                         dependantRow["QPM" + suffix] = dependant.dob.Substring(4, 2);
                         dependantRow["QQM" + suffix] = dependant.dob.Substring(6, 2);
                         dependantRow["QRM" + suffix] = dependant.IsZNull() == true ? "" : dependant.Z;
-                        dependantRow["QSM" + suffix] = dependant.relat() == true ? "" : dependant.relat;
+                        dependantRow["QSM" + suffix] = dependant.IsrelatNull() == true ? "" : dependant.relat;
                     }
                     count++;
                 }
@@ -1004,7 +1004,7 @@ namespace A
                 {
                     
 
-                    float factor = XZI;
+                    float factor = ProrateFactor;
 
                     transferRow.K = 0 + GetValue("A2", "A24");
                     transferRow.N = SP428.Line14;
@@ -1152,7 +1152,7 @@ namespace A
         }
         /// <summary>
         /// Provincial minimum tax. It clears lines 18 to 24 except 21 for parts 1 to 3 and then
-        /// recomputes them. The result is ZI.KM, which JCI subtracts from NM.
+        /// recomputes them. The result is ZI.KM, which ProcessP428 subtracts from NM.
         /// </summary>
         void CalculateMinimumTax()
         {
@@ -1239,15 +1239,15 @@ namespace A
         /// <summary>
         /// Recalculates the section that changed. TL2 changes are passed on as a C404 update.
         /// </summary>
-        public override bool UX(string section, string field, int page)
+        public override bool HandleProvincialTax(string section, string field, int page)
         {
             switch (section)
             {
                 case "C428_Amt":
-                    JCI();
+                    ProcessP428();
                     return true;
                 case "C404":
-                    QCI();
+                    ProcessP479();
                     return true;
                 case "TL2":
                     if (engMgr.IsLinkedReturns)
@@ -1277,9 +1277,9 @@ namespace A
                         }
                     }
 
-                    return base.UX("C404");
+                    return base.HandleProvincialTax("C404");
             }
-            return base.UX(section);
+            return base.HandleProvincialTax(section);
         }
 
     }

@@ -25,7 +25,7 @@ namespace ZenleRex.TaxEngine
             // rental statement T776, employment expenses T777, capital gains schedule 3
             { global::A.GS.C(70), (m, row) => row >= TaxFormT776Processor.T776COUNT || row >= m.DataCache.T776P1.Rows.Count ? null : new TaxFormT776Processor(m, row) },
             { global::A.GS.C(83), (m, row) => row >= TaxFormT777Processor.T777COUNT ? null : new TaxFormT777Processor(m, row) },
-            { global::A.GS.C(1263), (m, row) => row != 0 ? null : new TaxFormS3Processor(m) },
+            { global::A.GS.C(1263), (m, row) => row != 0 ? null : new global::A.YSD(m) },
         };
 
         /// <summary>

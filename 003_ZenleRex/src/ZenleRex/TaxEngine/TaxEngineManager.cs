@@ -124,12 +124,14 @@ namespace ZenleRex.TaxEngine
         public string CurrentForm { get; set; }
 
         /// <summary>
-        /// The table and column of the value the user entered last (SetData), which the
+        /// The table, column and row of the value the user entered last (SetData), which the
         /// processors are recalculating for.
         /// </summary>
         public string EntryTableName { get; private set; }
 
         public string EntryColumnName { get; private set; }
+
+        public int EntryRow { get; private set; }
 
         /// <summary>
         /// The filing handler of the return: its main processor.
@@ -485,6 +487,7 @@ namespace ZenleRex.TaxEngine
             {
                 EntryTableName = table.TableName;
                 EntryColumnName = column;
+                EntryRow = row;
             }
             setDepth++;
             try

@@ -1,11 +1,10 @@
 namespace ZenleRex.TaxEngine2018
 {
     /// <summary>
-    /// The return of a resident of Manitoba: the federal part and the provincial tax at its 2018 rates
-    /// less its basic personal credit (surtaxes, premiums, low-income reductions and provincial
-    /// credits are not computed).
+    /// The return of a resident of Manitoba: the first commit's calculator of the province
+    /// (A.MRK) under the name the program creates it by, with the province's symbol.
     /// </summary>
-    public class ManitobaTaxProcessor : ProvincialTaxProcessor
+    public class ManitobaTaxProcessor : global::A.MRK
     {
         public ManitobaTaxProcessor(TaxEngineManager currentEngineMgr, int returnId) : base(currentEngineMgr, returnId)
         {
@@ -14,21 +13,6 @@ namespace ZenleRex.TaxEngine2018
         public override string ProvSymbol
         {
             get { return "MB"; }
-        }
-
-        protected override double[] ProvincialBrackets
-        {
-            get { return new double[] { 31843, 68821 }; }
-        }
-
-        protected override double[] ProvincialRates
-        {
-            get { return new double[] { 0.108, 0.1275, 0.174 }; }
-        }
-
-        protected override double ProvincialBasicPersonalAmount
-        {
-            get { return 9382; }
         }
     }
 }

@@ -8,9 +8,9 @@ namespace ZenleRex.TaxEngine2018
     /// on taxable income at the province's 2018 rates less its basic personal credit at the lowest
     /// rate; the members below are the places a province (Quebec) gives its own rules.
     /// </summary>
-    public abstract partial class ProvincialTaxProcessor : TaxProcessor
+    public abstract partial class ProvincialTaxProcessor : global::A.LIS
     {
-        protected ProvincialTaxProcessor(TaxEngineManager currentEngineMgr, int row) : base(currentEngineMgr)
+        protected ProvincialTaxProcessor(TaxEngineManager currentEngineMgr, int row) : base(currentEngineMgr, row)
         {
             engMgr.Processor = this;
             engMgr.ProvSymbol = ProvSymbol;
@@ -43,7 +43,7 @@ namespace ZenleRex.TaxEngine2018
         /// <summary>
         /// Recalculates for a change in a whole table.
         /// </summary>
-        public virtual bool HandleProvincialTax(string tableName)
+        public override bool HandleProvincialTax(string tableName)
         {
             ProcessForm(tableName, "");
             return true;
@@ -52,7 +52,7 @@ namespace ZenleRex.TaxEngine2018
         /// <summary>
         /// Recalculates for a change of a value: slips first, then the return.
         /// </summary>
-        public virtual bool HandleProvincialTax(string tableName, string colName, int rownumb)
+        public override bool HandleProvincialTax(string tableName, string colName, int rownumb)
         {
             if (tableName == engMgr.DataCache.UserT4A.TableName)
                 HandleT4AChange();
@@ -132,12 +132,12 @@ namespace ZenleRex.TaxEngine2018
 
         public override void ClaimCredits(bool claim)
         {
-            ProcessForm();
+            ProcessForm("", "");
         }
 
         protected virtual void OnEndLoading()
         {
-            ProcessForm();
+            ProcessForm("", "");
         }
 
         // slips whose change a province handles itself
@@ -156,7 +156,6 @@ namespace ZenleRex.TaxEngine2018
         protected virtual void ComputeAlimony() { }
         protected virtual void ProcessMovingExpenses() { }
         protected virtual void DoQCTP274() { }
-        public virtual double Line5860 { get { return 0; } set { } }
         protected virtual double PoliticalContribution { get { return 0; } }
         protected virtual double RC359_PROV_PER { get { return 0; } }
         protected virtual double SpS2Line1() { return 0; }
@@ -166,8 +165,11 @@ namespace ZenleRex.TaxEngine2018
         protected virtual double S11Line8() { return 0; }
         protected virtual double S11TaxOnTaxableIncome { get { return 0; } }
         protected virtual double Line440NoMinimumTax { get { return 0; } }
-        protected virtual double T1206L5844 { get { return 0; } }
-        protected virtual double T1206L5848 { get { return 0; } }
+        // a province without a calculator of its own (RND) caps no infirm dependant's amount and
+        // keeps no dependant's medical expenses
+        public override double YX { get { return 0; } }
+        protected override void TY(int C) { }
+
         protected virtual double AdoptionExpenseMax { get { return TaxGlobalContants.AdoptionExpFedMax; } }
     }
 }

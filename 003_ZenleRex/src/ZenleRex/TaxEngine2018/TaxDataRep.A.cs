@@ -296,7 +296,7 @@ namespace ZenleRex.TaxEngine2018
             public double L { get => Get<double>(); set => Set(value); }
             public double M { get => Get<double>(); set => Set(value); }
             public double MI { get => Get<double>(); set => Set(value); }
-            public double N { get => Get<double>(); set => Set(value); }
+            public int N { get => Get<int>(); set => Set(value); }
             public double NI { get => Get<double>(); set => Set(value); }
             public double O { get => Get<double>(); set => Set(value); }
             public double OI { get => Get<double>(); set => Set(value); }
@@ -337,7 +337,7 @@ namespace ZenleRex.TaxEngine2018
             public double ME { get => Get<double>(); set => Set(value); }
             public double MI { get => Get<double>(); set => Set(value); }
             public double NE { get => Get<double>(); set => Set(value); }
-            public double NI { get => Get<double>(); set => Set(value); }
+            public int NI { get => Get<int>(); set => Set(value); }
             public double OI { get => Get<double>(); set => Set(value); }
             public double PI { get => Get<double>(); set => Set(value); }
             public double Q { get => Get<double>(); set => Set(value); }
@@ -1029,12 +1029,12 @@ namespace ZenleRex.TaxEngine2018
             public string D { get => Get<string>(); set => Set(value); }
             public double EI { get => Get<double>(); set => Set(value); }
             public double II { get => Get<double>(); set => Set(value); }
-            public double K { get => Get<double>(); set => Set(value); }
+            public string K { get => Get<string>(); set => Set(value); }
             public double L { get => Get<double>(); set => Set(value); }
             public double O { get => Get<double>(); set => Set(value); }
             public double P { get => Get<double>(); set => Set(value); }
             public double Q { get => Get<double>(); set => Set(value); }
-            public double S { get => Get<double>(); set => Set(value); }
+            public string S { get => Get<string>(); set => Set(value); }
             public double U { get => Get<double>(); set => Set(value); }
             public double V { get => Get<double>(); set => Set(value); }
             public double W { get => Get<double>(); set => Set(value); }
@@ -1094,7 +1094,7 @@ namespace ZenleRex.TaxEngine2018
             public double A { get => Get<double>(); set => Set(value); }
             public double B { get => Get<double>(); set => Set(value); }
             public double CI { get => Get<double>(); set => Set(value); }
-            public double D { get => Get<double>(); set => Set(value); }
+            public int D { get => Get<int>(); set => Set(value); }
             public double II { get => Get<double>(); set => Set(value); }
             public double K { get => Get<double>(); set => Set(value); }
             public double L { get => Get<double>(); set => Set(value); }
@@ -1104,8 +1104,8 @@ namespace ZenleRex.TaxEngine2018
             public double P { get => Get<double>(); set => Set(value); }
             public double Q { get => Get<double>(); set => Set(value); }
             public double R { get => Get<double>(); set => Set(value); }
-            public double S { get => Get<double>(); set => Set(value); }
-            public double T { get => Get<double>(); set => Set(value); }
+            public int S { get => Get<int>(); set => Set(value); }
+            public int T { get => Get<int>(); set => Set(value); }
             public double U { get => Get<double>(); set => Set(value); }
             public double V { get => Get<double>(); set => Set(value); }
             public double W { get => Get<double>(); set => Set(value); }
@@ -1177,7 +1177,7 @@ namespace ZenleRex.TaxEngine2018
 
         public partial class T1135Row
         {
-            public double ConfAmend { get => Get<double>(); set => Set(value); }
+            public string ConfAmend { get => Get<string>(); set => Set(value); }
             public string Confirmation { get => Get<string>(); set => Set(value); }
             public double L1_4_1 { get => Get<double>(); set => Set(value); }
             public double L1_4_2 { get => Get<double>(); set => Set(value); }
@@ -1605,7 +1605,7 @@ namespace ZenleRex.TaxEngine2018
             public double JI { get => Get<double>(); set => Set(value); }
             public string K { get => Get<string>(); set => Set(value); }
             public double KI { get => Get<double>(); set => Set(value); }
-            public double M { get => Get<double>(); set => Set(value); }
+            public string M { get => Get<string>(); set => Set(value); }
             public double MI { get => Get<double>(); set => Set(value); }
             public double N { get => Get<double>(); set => Set(value); }
             public string O { get => Get<string>(); set => Set(value); }

@@ -162,7 +162,10 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(UserT778 = new UserT778DataTable());
             Tables.Add(UserTaxableIncome = new UserTaxableIncomeDataTable());
             Tables.Add(UserTaxResult = new UserTaxResultDataTable());
+            AddT1ChainTables();
         }
+
+        partial void AddT1ChainTables();
 
         public AlimonyDataTable Alimony { get; private set; }
         public BusLossDataTable BusLoss { get; private set; }

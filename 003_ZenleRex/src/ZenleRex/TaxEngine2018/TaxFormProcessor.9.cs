@@ -559,8 +559,9 @@ namespace ZenleRex.TaxEngine2018
 		/// </summary>
 		protected void InitMarriedStatus()
 		{
-			this.secondFlag = userInfo.MaritalStatus.Equals("S") || 
-					userInfo.MaritalStatus.Equals("W");
+			string status = userInfo.IsMaritalStatusNull() ? "" : userInfo.MaritalStatus;
+			this.secondFlag = status.Equals("S") || 
+					status.Equals("W");
 				
 			this.firstFlag = ((this.secondFlag || GetString(Netfile, "SPOUSE").Equals("YES")) ? true : false);
 		}

@@ -19,6 +19,16 @@ namespace ZenleRex.TaxEngine2018
             return "";
         }
 
+        /// <summary>
+        /// The statement's part of the rental totals (PND.EIE): it is worked out again and, holding
+        /// no typed amounts, passes the running total on.
+        /// </summary>
+        public double UEE(double total)
+        {
+            ProcessForm();
+            return total;
+        }
+
         public static bool ClearForm(TaxEngineManager engMgr, int row)
         {
             return ClearStatement(engMgr, row, engMgr.DataCache.T776P1, engMgr.DataCache.T776P2);

@@ -143,7 +143,7 @@ namespace ZenleRex.TaxEngine2018
         /// <summary>
         /// 65
         /// </summary>
-        private void ProcessLine301()
+        protected void ProcessLine301()
         {
             var row =
                         (TaxDataRep.UserFedWorkSheetRow)(engMgr.DataCache.UserFedWorkSheet).Rows
@@ -238,7 +238,7 @@ var x2 = true;
         /// <summary>
         /// Age under 65 but Disable credit
         /// </summary>
-        private void ProcessLine314()
+        protected void ProcessLine314()
         {
             var row =
                         (TaxDataRep.UserFedWorkSheetRow)(engMgr.DataCache.UserFedWorkSheet).Rows

@@ -53,44 +53,6 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// Recalculates the federal return for a change of the column of the table.
-        /// </summary>
-        public override string ProcessForm(string tabName, string colName)
-        {
-            ProcessingTableName = tabName ?? "";
-            try
-            {
-                return ProcessForm();
-            }
-            finally
-            {
-                ProcessingTableName = "";
-            }
-        }
-
-        /// <summary>
-        /// Income, deductions, net and taxable income, credits, federal and provincial tax, and
-        /// the refund or balance owing, in that order.
-        /// </summary>
-        public override string ProcessForm()
-        {
-            if (!userInfo.IsMaritalStatusNull())
-                InitMarriedStatus();
-            LoadSpouseRows();
-            ProcessIncome(true);
-            return "";
-        }
-
-        void LoadSpouseRows()
-        {
-            TaxEngineManager spouse = SpouseEngMgr;
-            spUserFederalTax = spouse == null ? null : spouse.DataCache.UserFederalTax.Rows[0] as TaxDataRep.UserFederalTaxRow;
-            spUserTaxableIncome = spouse == null ? null : spouse.DataCache.UserTaxableIncome.Rows[0] as TaxDataRep.UserTaxableIncomeRow;
-            SPuserInfo = spouse == null ? null : spouse.DataCache.UserInfo.Rows[0] as TaxDataRep.UserInfoRow;
-            SPuserNetIncome = spouse == null ? null : spouse.DataCache.UserNetIncome.Rows[0] as TaxDataRep.UserNetIncomeRow;
-        }
-
-        /// <summary>
         /// The linked spouse's return, while it is open.
         /// </summary>
         protected TaxEngineManager SpouseEngMgr
@@ -99,17 +61,13 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// The spouse's net income: from the linked return, else as entered on UserInfo.
+        /// The spouse's net income (and with split income), the share of the year the taxpayer
+        /// was resident, and the share before a bankruptcy: the T1 calculation (LIS) works them out.
         /// </summary>
-        protected double SpouseNetIncome
-        {
-            get { return SPuserNetIncome != null && SpouseEngMgr != null ? SPuserNetIncome.Line236 : userInfo.SpouceNetIncome; }
-        }
-
-        protected double SpouseNetIncomeTOSI
-        {
-            get { return SPuserNetIncome != null && SpouseEngMgr != null ? SPuserNetIncome.Line236TOSI : userInfo.SpouceNetIncome; }
-        }
+        protected abstract double SpouseNetIncome { get; }
+        protected abstract double SpouseNetIncomeTOSI { get; }
+        protected abstract float ProrateFactor { get; }
+        protected abstract float ProrateBankRuptFactor { get; }
 
         /// <summary>
         /// The linked spouse files in Quebec, so the spouse's Quebec parental insurance lines
@@ -123,7 +81,7 @@ namespace ZenleRex.TaxEngine2018
         /// <summary>
         /// Pension income from annuities and RRIFs counts from age 65.
         /// </summary>
-        bool IsPensionIncomeAge()
+        protected bool IsPensionIncomeAge()
         {
             return UserAge() >= 65;
         }
@@ -155,44 +113,6 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// The share of the year the taxpayer was resident: from the date of entry, or up to the
-        /// date of departure (MMDD); 1 for a full year.
-        /// </summary>
-        protected double ProrateFactor
-        {
-            get
-            {
-                DateTime date;
-                if (IsNewImmigrant && TryDate(userInfo.EntryDate, out date))
-                    return (double)(NumberOfDaysInYear - date.DayOfYear + 1) / NumberOfDaysInYear;
-                if (!userInfo.IsDepartureDateNull() && TryDate(userInfo.DepartureDate, out date))
-                    return (double)date.DayOfYear / NumberOfDaysInYear;
-                return 1.0;
-            }
-        }
-
-        /// <summary>
-        /// For a bankrupt, the share of the year before the bankruptcy.
-        /// </summary>
-        protected double ProrateBankRuptFactor
-        {
-            get
-            {
-                DateTime date = engMgr.PreBankruptDate;
-                return date.Year != TaxEngineManager.TAX_YEAR ? 1.0 : (double)date.DayOfYear / NumberOfDaysInYear;
-            }
-        }
-
-        static bool TryDate(string monthDay, out DateTime date)
-        {
-            date = DateTime.MinValue;
-            int month, day;
-            return monthDay.Length == 4 && int.TryParse(monthDay.Substring(0, 2), out month) && int.TryParse(monthDay.Substring(2, 2), out day)
-                && month >= 1 && month <= 12 && day >= 1 && day <= DateTime.DaysInMonth(TaxEngineManager.TAX_YEAR, month)
-                && (date = new DateTime(TaxEngineManager.TAX_YEAR, month, day)) != DateTime.MinValue;
-        }
-
-        /// <summary>
         /// The provincial columns of the split-income (T1206) tax: the province's top and lowest
         /// rates and the other provincial columns; the federal rates unless a province gives its own.
         /// </summary>
@@ -205,42 +125,31 @@ namespace ZenleRex.TaxEngine2018
         protected virtual double T1206LineCol8 { get { return 0; } }
         protected virtual double T1206LineCol9 { get { return 0; } }
         protected virtual double T1206LineCol10 { get { return 0; } }
+        protected virtual double T1206L5844 { get { return 0; } }
+        protected virtual double T1206L5848 { get { return 0; } }
 
         /// <summary>
-        /// The deferred security options statement: nothing on it is computed.
+        /// The province's amount for infirm dependants (line 5860); none for the federal part.
         /// </summary>
-        void ProcessT1212()
-        {
-        }
+        public virtual double Line5860 { get { return 0; } set { } }
 
         /// <summary>
-        /// Pension splitting (T1032): the elected split is at most half of the eligible pension
-        /// income found by GetPensionIncome.
+        /// The deferred security options (T1212), schedule 4, pension splitting (T1032) and the
+        /// steps before taxable income: the T1 calculation (LIS) works them out.
         /// </summary>
-        void ProcessT1032()
-        {
-            TaxDataRep.T1032Row row = engMgr.DataCache.T1032.Rows[0] as TaxDataRep.T1032Row;
-            double max = DolMultiply(eligiblePensionIncome + eligibleArcaPension, 0.5);
-            if (row != null && row.L6803 > max && !engMgr.Loading)
-                row.L6803 = max;
-        }
+        protected abstract void ProcessT1212();
+        protected abstract void ProcessSchedule4();
+        protected abstract void ProcessT1032();
+        protected abstract void ProcessTaxableIncome();
 
         /// <summary>
-        /// Schedule 4: its total is the sum of its parts.
-        /// </summary>
-        void ProcessSchedule4()
-        {
-            TaxDataRep.UserSchedule4Row row = engMgr.DataCache.UserSchedule4.Rows[0] as TaxDataRep.UserSchedule4Row;
-            if (row != null)
-                row.Line121_5 = row.Line121_2 + row.Line121_3 + row.Line121_4;
-        }
-
-        /// <summary>
-        /// Line 127, the taxable capital gains of schedule 3.
+        /// Line 127 again from schedule 3 (its processor, without working the schedule out anew).
         /// </summary>
         void ProcessLine127()
         {
-            userIncome.Line127 = TaxFormS3Processor.TaxableCapitalGains(engMgr);
+            global::A.YSD schedule3 = engMgr.GetProcessor(global::A.GS.C(1263), 0) as global::A.YSD;
+            if (schedule3 != null)
+                Step(() => schedule3.AG(true));
         }
 
         /// <summary>
@@ -258,11 +167,10 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// Schedules 7 and 8, net income, and taxable income: net income less lines 244 to 256.
+        /// Schedule 8, net income, and taxable income: net income less lines 244 to 256.
         /// </summary>
-        void ProcessTaxableIncome()
+        void ProcessNetAndTaxableIncome()
         {
-            ProcessSchedule7();
             ProcessSchedule8();
             ProcessNetIncome();
             TaxDataRep.UserTaxableIncomeRow t = userTaxableIncome;
@@ -286,13 +194,15 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// The non-refundable credits (schedule 1), the federal tax on taxable income at the 2018
-        /// rates, net federal tax, the provincial tax, total payable, the refundable credits and
-        /// the refund or balance owing. With dependants' expenses the worksheet and schedules 2
-        /// and 6 are worked first.
+        /// Net and taxable income, the non-refundable credits (schedule 1), the federal tax on
+        /// taxable income at the 2018 rates, net federal tax, the provincial tax, total payable,
+        /// the refundable credits and the refund or balance owing. With dependants' expenses the
+        /// worksheet and schedules 2 and 6 are worked first. Called again from within the
+        /// province's calculation (its split-income worksheet), the province is not redone.
         /// </summary>
         protected void ProcessFederalTax(bool dependants)
         {
+            ProcessNetAndTaxableIncome();
             TaxDataRep.UserFederalTaxRow f = userFederalTax;
             f.Line300 = BasicPersonalAmount;
             Step(GE);
@@ -329,9 +239,31 @@ namespace ZenleRex.TaxEngine2018
             if (dependants || Nzero(userTaxResult.Line453) || IsChecked(engMgr.DataCache.FS6, FS6_Fields.chk_S6T3))
                 ProcessSchedule6(engMgr.DataCache.FS6.Rows[0] as TaxDataRep.FS6Row);
 
-            ProcessProvincialTax();
+            if (!inProvincialTax)
+            {
+                inProvincialTax = true;
+                try
+                {
+                    ProcessProvincialTax();
+                }
+                finally
+                {
+                    inProvincialTax = false;
+                }
+            }
+            ProcessTotals();
+        }
+
+        bool inProvincialTax;
+
+        /// <summary>
+        /// Total payable (line 435), total credits (482) and the refund or balance owing.
+        /// </summary>
+        protected void ProcessTotals()
+        {
             TaxDataRep.UserTaxResultRow r = userTaxResult;
-            r.Line435 = nf.Line420 + r.Line421 + r.Line428;
+            TaxDataRep.UserFedWorkSheetRow ws = engMgr.DataCache.UserFedWorkSheet.Rows[0] as TaxDataRep.UserFedWorkSheetRow;
+            r.Line435 = userNetFederalTax.Line420 + r.Line421 + r.Line428;
             r.Line482 = r.Line437 + r.Line440 + r.Line448 + r.Line450 + ws.Line452_16 + r.Line453 + r.Line457 + r.Line476 + r.Line479;
             r.Line484 = Sub(r.Line482, r.Line435);
             r.Line485 = Sub(r.Line435, r.Line482);
@@ -365,7 +297,7 @@ namespace ZenleRex.TaxEngine2018
         /// </summary>
         public virtual void ClaimCredits(bool claim)
         {
-            ProcessForm();
+            ProcessForm("", "");
         }
 
         public void ClaimProvincialCredits(bool claim)

@@ -409,7 +409,7 @@ namespace ZenleRex.TaxEngine2018
             return L350 + Tmp + L104.Line06 + L104.Foreign;
         }
 
-        private void ProcessIncomeIfEnabled()
+        protected void ProcessIncomeIfEnabled()
         {
             // When incomeProcessingSuspended is set, income is not processed at all.
             if (incomeProcessingSuspended) return;
@@ -565,10 +565,10 @@ namespace ZenleRex.TaxEngine2018
 
             // The S3 processor and ProcessLine127 run after Line145 is set and before the RC62 and Line141
             // steps. If no S3 processor is registered, this step is skipped.
-            TaxFormS3Processor s3Processor = engMgr.GetProcessor(global::A.GS.C(1263), 0) as TaxFormS3Processor;
+            global::A.YSD s3Processor = engMgr.GetProcessor(global::A.GS.C(1263), 0) as global::A.YSD;
             if (s3Processor != null)
             {
-                string s = s3Processor.ProcessForm(true);
+                Step(() => s3Processor.AG(true));
                 ProcessLine127();
 
             }
@@ -796,7 +796,7 @@ namespace ZenleRex.TaxEngine2018
         /// <summary>
         /// Stores the result of ProcessDisabilityTransfer, called with true, on Line318_9.
         /// </summary>
-        private void ProcessDisabilityTransferLine(UserFedWorkSheetRow uw)
+        protected void ProcessDisabilityTransferLine(UserFedWorkSheetRow uw)
         {
             uw.Line318_9 = ProcessDisabilityTransfer(uw, true);
         }

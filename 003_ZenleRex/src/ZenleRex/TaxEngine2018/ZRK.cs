@@ -89,7 +89,7 @@ namespace A {
 			P479.L = "";
 			P479.U = "";
 			P479.Q = "";
-			XX = 0.0;
+			Line5860 = 0.0;
 			ZenleRex.TaxEngine2018.TaxDataRep.PS2Row ourRow = engMgr.DataCache.PS2.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 			if (ourRow == null) {
 				return;
@@ -134,7 +134,7 @@ namespace A {
 				return CreditMaxAmount;
 			}
 		}  	
-		public override double XX {
+		public override double Line5860 {
 			get {
 				return P428.ES;
 			}
@@ -148,7 +148,7 @@ namespace A {
 		protected override double PX (double amount) {
 			double baseValue = base.PX (amount);
 			double rate = 0.0;
-			// This picks the marginal rate in percent from the same bracket tops that JCI writes
+			// This picks the marginal rate in percent from the same bracket tops that ProcessP428 writes
 			// onto the form. It must therefore run after those tops are set, or every income falls
 			// into the first test.
 			if (P428.N <= P428.O) {
@@ -169,7 +169,7 @@ namespace A {
 				return "NS428";
 			}
 		}
-		protected override string CX {
+		protected string CX {
 			get {
 				return "CuponpagoNS428";
 			}
@@ -179,62 +179,62 @@ namespace A {
 				return P428.WD;
 			}
 		}
-		protected override double OY {
+		protected override double T1206LineCol2 {
 			get {
 				return 0.21;
 			}
 		}
-		protected override double PY {
+		protected override double T1206LineCol3 {
 			get {
 				return 0.0879;
 			}
 		}
-		protected override double BY {
+		protected override double T1206LineCol4 {
 			set {
 				P428.EM = value;
 			}
 		}
-		protected override double LY {
+		protected override double T1206LineCol5 {
 			get {
 				return 0.0885;
 			}
 		}
-		protected override double JY {
+		protected override double T1206LineCol6 {
 			get {
 				return 0.0316;
 			}
 		}
-		protected override double UY {
+		protected override double T1206LineCol7 {
 			get {
 				return P428.GM;
 			}
 		}
-		protected override double QY {
+		protected override double T1206LineCol8 {
 			get {
 				return P428.DD;
 			}
 		}
-		protected override double VY {
+		protected override double T1206LineCol9 {
 			get {
 				return PS2.Z;
 			}
 		}
-		protected override double GY {
+		protected override double T1206LineCol10 {
 			get {
 				return PS11.B;
 			}
 		}
-		protected override double XY {
+		protected override double T1206L5844 {
 			get {
 				return P428.VN;
 			}
 		}
-		protected override double YY {
+		protected override double T1206L5848 {
 			get {
 				return P428.XN;
 			}
 		}
-		protected override double KY {
+		protected double KY {
 			get {
 				return 54.0;
 			}
@@ -248,14 +248,14 @@ namespace A {
 			get {
 				StringCollection messages = base.NetfileErrors;
 				if (P428.TD > GetValue ("3000", "4141")) {
-					messages.Add (VZK.T (MSGID.F5898F340, "NS"));
+					messages.Add (TaxEngineNLS.ErrorMessage1 (MSGID.F5898F340, "NS"));
 				}
 				bool excluded = IsMaried && !userInfo.IsSpouseSelfEmployedNull () && userInfo.SpouseSelfEmployed.Equals ("5");
 				double Ser_186 = GetValue ((DataTable) engMgr.DataCache.UserSchedule9, "Ser186Box1p1");
 				if (Nzero (P428.TD)) {
 					if (Zero (userIncome.Line141) && !excluded) {
 						if (DblLess (Ser_186, P428.TD)) {
-							messages.Add (VZK.T (MSGID.F5898F141, "NS"));
+							messages.Add (TaxEngineNLS.ErrorMessage1 (MSGID.F5898F141, "NS"));
 						}
 					}
 				}
@@ -267,14 +267,14 @@ namespace A {
 				StringCollection messages = new StringCollection ();
 				if (IsMaried) {
 					if (!IsChecked (Netfile, "LWMK") && P428.Line53 > 0) {
-						messages.Add (VZK.T (MSGID.WARNING_23, "NS"));
+						messages.Add (TaxEngineNLS.ErrorMessage1 (MSGID.WARNING_23, "NS"));
 					}
 				}
 				if (HCE && P428.JE == 0) {
-					messages.Add (VZK.A (MSGID.YoungChildrenAmount, "NS", "KDS"));
+					messages.Add (TaxEngineNLS.ErrorMessage2 (MSGID.YoungChildrenAmount, "NS", "KDS"));
 				}
 				if ((Nzero (userFederalTax.Line362) || Nzero (userFederalTax.Line395)) && Zero (P428.FD) || Zero (userFederalTax.Line362) && Zero (userFederalTax.Line395) && Nzero (P428.FD)) {
-					messages.Add (VZK.R (MSGID.NS428FireFighter));
+					messages.Add (TaxEngineNLS.ErrorMessage (MSGID.NS428FireFighter));
 				}
 				return messages;
 			}
@@ -284,7 +284,7 @@ namespace A {
 				return IsChecked (P428, "DQCK");
 			}
 		}
-		public override void JX (bool C) {
+		public override void ClaimCredits (bool C) {
 			if (C) {
 				P428.IK = "1";
 			} else {
@@ -317,7 +317,7 @@ namespace A {
 			total += userFederalTax.Line317;
 			return total;
 		}
-		public override void VX (bool C) {
+		public override void ClaimProvSpousalCredits (bool C) {
 			if (C) {
 				P428.IK = "1";
 			} else {
@@ -356,7 +356,7 @@ namespace A {
 			}
 		}
 		protected override void ZII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow;
 			worksheet.N = DolMultiply (BasicAmount, YZI ? factor : 1.0);
 			worksheet.S = DolMultiply (BasicSupplement, YZI ? factor : 1.0);
 			worksheet.K = DolMultiply (BasicPhaseOutStart, YZI ? factor : 1.0);
@@ -385,11 +385,11 @@ namespace A {
 			worksheet.A = DolMultiply (worksheet.A, multiplier);
 		}
 		protected override void RII () {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow;
 			worksheet.B = worksheet.O = worksheet.L = worksheet.U = worksheet.Q = 0.0;
 		}
 		protected override void FII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow;
 			// Age supplement 1465 falls by 2.93% of income over 25000, reaching zero at 75000
 			// (50000 × 0.0293 = 1465). KI.R plus the full supplement equals AgeAmountMax (4141 +
 			// 1465 = 5606).
@@ -413,10 +413,10 @@ namespace A {
 			}
 		}
 		private void CalculateSpouseAmount (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow;
 			try {
 				// Here factor and multiplier are both applied to the base amount. The result is
-				// prorated again by GZI when copied to the form.
+				// prorated again by ProrateBankRuptFactor when copied to the form.
 				worksheet.V = DolMultiply (SpouseAmount, YZI ? factor * multiplier : 1.0);
 				if (IsMaried) {
 					if (AM) {
@@ -457,7 +457,7 @@ namespace A {
 			}
 		}
 		protected override void AII (double factor, double multiplier) {
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow;
 			ZenleRex.TaxEngine2018.TaxDataRep.FS5Row dependantRow = engMgr.DataCache.FS5.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.FS5Row;
 			worksheet.HI = 0.0;
 			worksheet.WI = 0.0;
@@ -499,13 +499,13 @@ namespace A {
 			catch (Exception) {
 			}
 		}
-		protected override void JCI () {
+		protected override void ProcessP428 () {
 			bool partYear = engMgr.IsBankrupt;
 			double factor = 1.0;
-			float yearFraction = XZI;
+			float yearFraction = ProrateFactor;
 			double amount = 0.0;
 			if (partYear) {
-				factor = GZI;
+				factor = ProrateBankRuptFactor;
 				// In a part-year return, PI.JS adds CI.AI to income in every phase-out test below.
 				// Otherwise it contributes nothing.
 				Netfile.L5461 = userInfo.PostBankruptInc;
@@ -513,7 +513,7 @@ namespace A {
 				Netfile.L5461 = 0.0;
 			}
 			MII ();
-			ZenleRex.TaxEngine2018.TaxDataRep.YQM worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.YQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow;
 			ZenleRex.TaxEngine2018.TaxDataRep.P428Row form = engMgr.DataCache.P428.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
 			MCE ();
 			// These four pairs are bracket tops and the cumulative tax owed at each top. 29590 ×
@@ -533,7 +533,7 @@ namespace A {
 			form.N = userTaxableIncome.Line260;
 			form.DE = worksheet.A;
 			form.ZE = worksheet.Q;
-			form.HE = DolMultiply (worksheet.TI, GZI);
+			form.HE = DolMultiply (worksheet.TI, ProrateBankRuptFactor);
 			form.WE = worksheet.XI;
 			if (!IsChecked (form, "LYLF")) {
 				if (!DblEqual (form.BE, PWS.Line5820_5)) {
@@ -574,7 +574,7 @@ namespace A {
 			} else {
 				form.VN = 0.0;
 			}
-			form.VN = DolMultiply (form.VN, GZI);
+			form.VN = DolMultiply (form.VN, ProrateBankRuptFactor);
 			if (!IsChecked (form, "DJIEviction")) {
 				if (!DblEqual (form.XN, PWS.Line5848_9)) {
 					form.XN = PWS.Line5848_9;
@@ -734,7 +734,7 @@ namespace A {
 				form.FD = 0.0;
 			}
 			userTaxResult.Line479 = form.FD;
-			ERI ();
+			ProcessTotals();
 		}
 		private void CalculateTaxAfterCredits (ZenleRex.TaxEngine2018.TaxDataRep.P428Row form) {
 			form.Line51 = Sub (form.JM, form.GM);
@@ -834,7 +834,7 @@ namespace A {
 			form.DD = Sub (form.MD, form.KD);
 		}
 		private void ApplyScheduleCredit () {
-			ZenleRex.TaxEngine2018.TaxDataRep.LQM schedule = engMgr.DataCache.NST1285.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.LQM;
+			ZenleRex.TaxEngine2018.TaxDataRep.NST1285Row schedule = engMgr.DataCache.NST1285.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.NST1285Row;
 			if (schedule == null) {
 				return;
 			}
@@ -864,12 +864,12 @@ namespace A {
 			schedule.B = schedule.W + schedule.O + schedule.P;
 			schedule.U = Sub (schedule.A, schedule.B);
 		}
-		protected override void QCI () {
+		protected override void ProcessP479 () {
 		}
-		public override bool UX (string C, string E, int N) {
+		public override bool HandleProvincialTax (string C, string E, int N) {
 			switch (C) {
 			case "BDSC":
-				JCI ();
+				ProcessP428 ();
 				return true;
 			case "BMML":
 			case "BDSL":
@@ -892,9 +892,9 @@ namespace A {
                     }
                     engMgr.EnableInMemDbNotification = previous;
                 }
-				return base.UX ("CAGEA1");
+				return base.HandleProvincialTax ("CAGEA1");
 			default:
-				return base.UX (C);
+				return base.HandleProvincialTax (C);
 			}
 		}
 	}
