@@ -1247,15 +1247,15 @@ namespace A {
 
         /// <summary>
         /// MII must run before SII and KII, which read its results. ProcessP428 runs after SII and again
-        /// after KII to refresh derived totals.
+        /// after KII to refresh derived totals. A step that fails is reported and the next runs.
         /// </summary>
         protected override void ProcessProvincialTax() {
-            MII();
-            SII();
-            ProcessP428();
-            KII();
-            ProcessP428();
-            ProcessP479();
+            Step(MII);
+            Step(SII);
+            Step(ProcessP428);
+            Step(KII);
+            Step(ProcessP428);
+            Step(ProcessP479);
         }
 
         protected double TXI() {

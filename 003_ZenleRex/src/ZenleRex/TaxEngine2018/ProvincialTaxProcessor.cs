@@ -3,10 +3,11 @@ using System;
 namespace ZenleRex.TaxEngine2018
 {
     /// <summary>
-    /// The main processor of a return: the federal part (TaxProcessor) and the province's part.
-    /// It becomes the return's processor and gives it its province. The province's tax is the tax
-    /// on taxable income at the province's 2018 rates less its basic personal credit at the lowest
-    /// rate; the members below are the places a province (Quebec) gives its own rules.
+    /// The main processor of a return: the federal part (TaxProcessor with the T1 calculation of
+    /// namespace A, LIS) and the province's part. It becomes the return's processor and gives it
+    /// its province. For a province without a calculator of its own (RND) the province's tax is the
+    /// tax on taxable income at the province's 2018 rates less its basic personal credit at the
+    /// lowest rate; the members below are the places a province gives its own rules.
     /// </summary>
     public abstract partial class ProvincialTaxProcessor : global::A.LIS
     {

@@ -273,7 +273,7 @@ namespace ZenleRex.TaxEngine2018
         /// Runs one worksheet or schedule of the recalculation; when it fails the failure is
         /// reported and the rest of the return is still worked out.
         /// </summary>
-        void Step(Action step)
+        protected void Step(Action step)
         {
             try
             {
