@@ -46,8 +46,7 @@ namespace ZenleRex.Tests
         }
 
         // A married filer's return as the marital status page keeps it, marked as linked to the
-        // spouse's return; the spouse's residence item of the Mac return has no column in the
-        // engine's data, so the return is given one.
+        // spouse's return.
         TaxEngineManager MarriedReturn(int spouseSin)
         {
             TaxEngineManager filer = NewReturn(046454286);
@@ -61,7 +60,6 @@ namespace ZenleRex.Tests
             filer.SetData(TaxTable.CI, ScreenItems.STR_1_CRELNOM, "Lee");
             filer.SetData(TaxTable.CI, ScreenItems.STR_8_DUPSOCNUM, spouseSin);
             filer.SetData(TaxTable.CI, TaxTable.C1BAIDAT, "19790704");
-            filer.DataCache.Tables.Add(TaxTable.CSP).Columns.Add(ScreenItems.STR_8_SPOUSENONRES, typeof(string));
             return filer;
         }
 

@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Xunit;
+using ZenleRex.Forms;
 using ZenleRex.TaxEngine;
 using ZenleRex.TaxEngine2018;
 using ZenleRex.Graphics;
@@ -138,6 +140,47 @@ namespace ZenleRex.Tests
             tabs.Rows.Add(tab);
         }
 
+        static FormValueField[] Fields(ZenleRexDynamicFormMgr report)
+        {
+            return report.Pages.Cast<FormContainer>().SelectMany(p => p.Cast<FormElement>()).OfType<FormValueField>().ToArray();
+        }
+
+        [Fact]
+        public void SlipsOfTheReturnArePrintedAndDisplayedWithTheirBoxes()
+        {
+            TaxEngineManager engine = NewReturn(046454286);
+            new OntarioTaxProcessor(engine, engine.ReturnId);
+            string t4 = engine.DataCache.T4.TableName;
+            engine.SetData(t4, "Line14", 1, 52000.0);
+            engine.SetData(t4, "Line10", 1, "ON");
+
+            // The condensed printout as the window makes it: the forms, then the slips that hold
+            // something, with their boxes that do.
+            ZenleRexFedForms.ClearFormsCache();
+            using (System.Windows.Forms.TabControl tabs = new System.Windows.Forms.TabControl())
+            {
+                ZenleRexFedForms fed = new ZenleRexFedForms(engine, new WinFormTabPageCol(tabs), 850, 1100);
+                ZenleRexDynamicFormMgr printout = new ZenleRexDynamicFormMgr(engine);
+                fed.BuildCondensedPrintForms(engine.Processor, printout);
+                int forms = Fields(printout).Length;
+                TSlipDefinitions.AddTslipPrintInfo(printout, engine);
+                FormValueField[] printed = Fields(printout).Skip(forms).ToArray();
+                fed.DisposeControls();
+                ZenleRexFedForms.ClearFormsCache();
+
+                Assert.Equal(new[] { t4 + " Line10 1", t4 + " Line14 1" }, printed.Select(f => f.Form + " " + f.Field + " " + f.Row));
+                Assert.Equal("52000", printed[1].Value(engine));
+            }
+
+            // One slip shown with all its boxes.
+            ZenleRexDynamicFormMgr display = new ZenleRexDynamicFormMgr(engine, true);
+            TSlipDefinitions.AddTslipDisplayInfo(display, engine, "T2201", 1);
+            FormValueField[] shown = Fields(display);
+            Assert.Equal(engine.DataCache.T4.Columns.Cast<DataColumn>().Select(c => c.ColumnName), shown.Select(f => f.Field));
+            Assert.All(shown, f => Assert.Equal(1, f.Row));
+            Assert.Equal("ON", shown.Single(f => f.Field == "Line10").Value(engine));
+        }
+
         [Fact]
         public void RefileReportListsTheLinesChangedSinceTheLastFiling()
         {
@@ -185,37 +228,12 @@ namespace ZenleRex.Tests
             Assert.False(diff.HasPensionSplit);
         }
 
-        // The dependants' tables ChildInfo keeps (not in the engine's DataSet), with the columns it writes.
-        static void AddDependantTables(TaxEngineManager engine)
-        {
-            DataTable dependants = engine.DataCache.Tables.Add("Dependants");
-            foreach (string c in "001 002 015 029 031 033 046 048 049 050 051 052 054 058 059 060 061 062 063 064 065 066 067 068 069 070 071 072 073 074 075 076 077 078 080 081".Split(' '))
-                dependants.Columns.Add(c, typeof(string));
-            foreach (string c in "030 034 036 038 042 044 045 047 312".Split(' '))
-                dependants.Columns.Add(c, typeof(double));
-            DataTable care = engine.DataCache.Tables.Add("GarderieEcoleCampEte");
-            foreach (string c in "001 002 011 015".Split(' '))
-                care.Columns.Add(c, typeof(string));
-            foreach (string c in "007 009 010 018".Split(' '))
-                care.Columns.Add(c, typeof(double));
-            care.Columns.Add("012", typeof(int));
-            DataTable handicaped = engine.DataCache.Tables.Add("HandicapedInfo");
-            handicaped.Columns.Add("002", typeof(string));
-            handicaped.Columns.Add("003", typeof(string));
-            DataTable spouse = engine.DataCache.Tables.Add("SpouseInfo");
-            spouse.Columns.Add("003", typeof(string));
-            spouse.Columns.Add("004", typeof(string));
-            spouse.Rows.Add("Old", "Claim");
-        }
-
         [Fact]
         public void DependantsAreCommittedToBothLinkedReturns()
         {
             TaxEngineManager taxpayer = NewReturn(046454286);
             TaxEngineManager spouse = TaxApplication.EngineForId(taxpayer.NewSpouseReturn());
             opened.Add(spouse);
-            AddDependantTables(taxpayer);
-            AddDependantTables(spouse);
             List<string> messages = new List<string>();
             TaxEngineErrorHandler report = (sender, message, severity) => messages.Add(severity + " " + message);
             int notified = 0;
@@ -267,27 +285,14 @@ namespace ZenleRex.Tests
             }
         }
 
-        // The tables of the return that CRAWebServiceHandler reads and writes (not in the engine's DataSet).
-        static void AddNetfileTables(TaxEngineManager engine, int netFileId, string sin)
-        {
-            DataTable submit = engine.DataCache.Tables.Add(TaxEngineManager.NETFILE_SUBMIT_SECTION);
-            submit.Columns.Add("NetFileId", typeof(int));
-            submit.Columns.Add("SocialInsuranceNumber", typeof(string));
-            submit.Columns.Add("result", typeof(string));
-            submit.Rows.Add(netFileId, sin, "");
-            DataTable submitted = engine.DataCache.Tables.Add("netfile_submit");
-            submitted.Columns.Add("Confirmation_Number", typeof(string));
-            submitted.Columns.Add("cra_message_date", typeof(string));
-            engine.DataCache.Tables.Add("ReportButton").Columns.Add("InformationReportCreationDateToday", typeof(string));
-        }
-
         const string Netfile = "<netfile><return_data><document><T1><SIN>046454286</SIN></T1></document></return_data></netfile>";
 
         TaxEngineManager NetfileReturn(NetfileServer.NetfileServer server, string sin)
         {
             ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, server.Url);
             TaxEngineManager engine = NewReturn(046454286);
-            AddNetfileTables(engine, 12345678, sin);
+            engine.SetData(TaxEngineManager.NETFILE_SUBMIT_SECTION, "NetFileId", 12345678);
+            engine.SetData(TaxEngineManager.NETFILE_SUBMIT_SECTION, "SocialInsuranceNumber", sin);
             engine.DBDriver = new SQLiteDbDriver(file);
             return engine;
         }
@@ -335,8 +340,6 @@ namespace ZenleRex.Tests
             {
                 ApplicationStorage.SetProperty(CRAWebServiceHandler.T1135ServerSetting, server.Url);
                 TaxEngineManager engine = NetfileReturn(server, "046454286");
-                foreach (string column in new[] { "ReferenceNumber", "Confirmation_Number", "FinancialStatement_date" })
-                    engine.DataCache.T1135.Columns.Add(column, typeof(string));
                 CRAWebServiceHandler handler = new CRAWebServiceHandler();
 
                 Assert.True(handler.TransmitT1135("<t1135><t1135_return_data><document><T1135/></document></t1135_return_data></t1135>"), handler.TransmissionException);

@@ -120,7 +120,7 @@ namespace ZenleRex
                 for (int i = 1; i < slip.GetLength(0); i++)
                 {
                     // fill this value 
-                    if (slip[i, 4].Equals(TSlipFields.SIMPLE_NUMBER_FIELD))
+                    if (TSlipFields.SIMPLE_NUMBER_FIELD.Equals(slip[i, 4]))
                     {
                         if (NotZero(engMgr.GetValue(info.tableName, slip[i, 3], tableId)))
                         {

@@ -10,10 +10,15 @@ namespace ZenleRex.TaxEngine2018
             DataSetName = "TaxDataRep";
             Tables.Add(Alimony = new AlimonyDataTable());
             Tables.Add(BusLoss = new BusLossDataTable());
+            Tables.Add(calfinal = new CalfinalDataTable());
             Tables.Add(CCB = new CCBDataTable());
             Tables.Add(CPT20 = new CPT20DataTable());
+            Tables.Add(CSP = new CSPDataTable());
+            Tables.Add(Debug = new DebugDataTable());
             Tables.Add(Dependant = new DependantDataTable());
+            Tables.Add(Dependants = new DependantsDataTable());
             Tables.Add(DependExp = new DependExpDataTable());
+            Tables.Add(DoCaMm = new DoCaMmDataTable());
             Tables.Add(EfileInfo = new EfileInfoDataTable());
             Tables.Add(FCCA1972 = new FCCA1972DataTable());
             Tables.Add(FedRetStatus = new FedRetStatusDataTable());
@@ -29,10 +34,12 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(FS6 = new FS6DataTable());
             Tables.Add(FS8 = new FS8DataTable());
             Tables.Add(FS8Q = new FS8QDataTable());
+            Tables.Add(GarderieEcoleCampEte = new GarderieEcoleCampEteDataTable());
             Tables.Add(GST370 = new GST370DataTable());
             Tables.Add(GSTC1 = new GSTC1DataTable());
             Tables.Add(GSTC2 = new GSTC2DataTable());
             Tables.Add(GSTC3 = new GSTC3DataTable());
+            Tables.Add(HandicapedInfo = new HandicapedInfoDataTable());
             Tables.Add(History = new HistoryDataTable());
             Tables.Add(HistoryTabs = new HistoryTabsDataTable());
             Tables.Add(HistoryValues = new HistoryValuesDataTable());
@@ -50,6 +57,8 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(MBT1256_1 = new MBT1256_1DataTable());
             Tables.Add(MBT1256_2 = new MBT1256_2DataTable());
             Tables.Add(NETFILE = new NETFILEDataTable());
+            Tables.Add(NetfileSubmit = new NetfileSubmitDataTable());
+            Tables.Add(netfile_submit = new Netfile_submitDataTable());
             Tables.Add(NL428A = new NL428ADataTable());
             Tables.Add(OnBen = new OnBenDataTable());
             Tables.Add(ONTR = new ONTRDataTable());
@@ -71,6 +80,8 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(RC62 = new RC62DataTable());
             Tables.Add(RC71 = new RC71DataTable());
             Tables.Add(RC72 = new RC72DataTable());
+            Tables.Add(ReportButton = new ReportButtonDataTable());
+            Tables.Add(Return = new ReturnDataTable());
             Tables.Add(RL1 = new RL1DataTable());
             Tables.Add(RRSP1Details = new RRSP1DetailsDataTable());
             Tables.Add(RRSP2Details = new RRSP2DetailsDataTable());
@@ -78,7 +89,10 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(S9Details = new S9DetailsDataTable());
             Tables.Add(SequenceNumb = new SequenceNumbDataTable());
             Tables.Add(SK479A = new SK479ADataTable());
+            Tables.Add(Slip = new SlipDataTable());
+            Tables.Add(SpouseInfo = new SpouseInfoDataTable());
             Tables.Add(Summery = new SummeryDataTable());
+            Tables.Add(T1 = new T1DataTable());
             Tables.Add(T1013 = new T1013DataTable());
             Tables.Add(T1032 = new T1032DataTable());
             Tables.Add(T1135 = new T1135DataTable());
@@ -98,6 +112,7 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(T1206 = new T1206DataTable());
             Tables.Add(T1212 = new T1212DataTable());
             Tables.Add(T1223 = new T1223DataTable());
+            Tables.Add(T1228Input1 = new T1228Input1DataTable());
             Tables.Add(T1229 = new T1229DataTable());
             Tables.Add(T1237 = new T1237DataTable());
             Tables.Add(T183 = new T183DataTable());
