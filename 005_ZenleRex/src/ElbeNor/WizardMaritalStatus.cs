@@ -725,7 +725,7 @@ namespace ElbeNor
                         // A temporary Quebec processor is made once, only for new returns whose
                         // province of residence is Quebec.
                         if (m_newReturn && WizardController.CurrentTmpQuebecProcessor == null &&
-                            _mgr.GetString(TaxTable.CI, ScreenItems.STR_4_PROVRESIDENCE).Equals(Convert.ToString((Int32)TaxFormProvince.QUEBEC)))
+                            _mgr.GetString(TaxTable.CI, ScreenItems.STR_4_PROVRESIDENCE).Equals(TaxReturnsMgr.QUEBEC))
                         {
                             WizardController.CurrentTmpQuebecProcessor = new TmpQuebecTaxProcessor(spouse);
                         }
@@ -787,7 +787,7 @@ namespace ElbeNor
             string quebecVal = _mgr.GetString(TaxTable.CI, ScreenItems.STR_4_PROVRESIDENCE);
             spouse.SetData(TaxTable.CI, ScreenItems.STR_4_PROVRESIDENCE, 0, quebecVal);
             // A Quebec resident spouse return also gets the Quebec database added.
-            if (quebecVal.Equals(Convert.ToString((Int32)TaxFormProvince.QUEBEC)))
+            if (quebecVal.Equals(TaxReturnsMgr.QUEBEC))
             {
                 spouse.AddQuebecDB();
             }

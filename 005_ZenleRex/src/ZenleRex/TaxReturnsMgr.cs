@@ -16,6 +16,8 @@ namespace ZenleRex
     public class TaxReturnsMgr
     {
         public int CurrentReturnId = 0;
+        // The province code (ResDec31) of a Quebec return, which the new-return interviews store.
+        public const string QUEBEC = "QC429";
         public string FileName;
         public TaxProcessor taxProcessor;
 
@@ -114,7 +116,7 @@ namespace ZenleRex
                 case "NSTP2": tp = new NovascotiaTaxProcessor(CurrentEngineManager, currentReturnId); break;
                 case "NBTP1":
                 case "NBTP2": tp = new NewBrunswickTaxProcessor(CurrentEngineManager, currentReturnId); break;
-                case "QC429": tp = new QuebecTaxProcessor(CurrentEngineManager, currentReturnId, fromSaveOrDelete); break;
+                case QUEBEC: tp = new QuebecTaxProcessor(CurrentEngineManager, currentReturnId, fromSaveOrDelete); break;
                 case "MBTP1": tp = new ManitobaTaxProcessor(CurrentEngineManager, currentReturnId); break;
                 case "SKTP1": tp = new SaskatchewanTaxProcessor(CurrentEngineManager, currentReturnId); break;
                 case "NTTP1":
