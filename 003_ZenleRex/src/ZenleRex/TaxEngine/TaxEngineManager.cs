@@ -145,7 +145,8 @@ namespace ZenleRex.TaxEngine
         public bool DisableNotification { get; set; }
 
         /// <summary>
-        /// True while the return is being loaded and its processor made: changes do not notify.
+        /// True while the return is being loaded and its processor made: changes do not notify. When
+        /// it ends, the provincial processor settles what it derives from the slips (OnEndLoading).
         /// </summary>
         public bool Loading
         {
