@@ -44,7 +44,13 @@ namespace ZenleRex.TaxEngine
         static TaxEngineManager()
         {
             AddQuebecMakers(ProcessorMakers);
+            AddFormMakers(ProcessorMakers, ProcessorTables);
         }
+
+        /// <summary>
+        /// The form processors of namespace A (TaxEngineManager.Forms.cs).
+        /// </summary>
+        static partial void AddFormMakers(Dictionary<string, Func<TaxEngineManager, int, TaxFormProcessor>> makers, Dictionary<string, string> tables);
 
         /// <summary>
         /// The Quebec statements' makers (TaxEngineManager.Quebec.cs, built with the Quebec
@@ -104,7 +110,7 @@ namespace ZenleRex.TaxEngine
                 {
                     TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
                     if (statement != null)
-                        statement.ProcessForm(table, column);
+                        Recalculate(() => statement.ProcessForm(table, column));
                 }
                 ProvincialTaxProcessor provincial = processor as ProvincialTaxProcessor;
                 if (provincial != null)
@@ -135,7 +141,7 @@ namespace ZenleRex.TaxEngine
                     {
                         TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
                         if (statement != null)
-                            statement.ProcessForm();
+                            Recalculate(() => statement.ProcessForm());
                     }
                 if (processor != null)
                     processor.ProcessForm(table, "");
@@ -143,6 +149,22 @@ namespace ZenleRex.TaxEngine
             finally
             {
                 processing = false;
+            }
+        }
+
+        /// <summary>
+        /// Recalculates one form; when its processor fails the failure is reported and the rest
+        /// of the return is still recalculated.
+        /// </summary>
+        void Recalculate(Action form)
+        {
+            try
+            {
+                form();
+            }
+            catch (Exception)
+            {
+                ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
             }
         }
 
