@@ -82,6 +82,47 @@ namespace ZenleRex.Tests
             Assert.Equal(7526.56, TP1(engine).Line350, 2);
         }
 
+        static List<string> QuebecErrors(QuebecTaxProcessor processor)
+        {
+            List<string> errors = new List<string>();
+            foreach (string error in processor.ValidateForNetfile(true))
+                errors.Add(error);
+            return errors;
+        }
+
+        [Fact]
+        public void InputChecksAskForTheAddressAndAPhone()
+        {
+            QuebecTaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            string[] missing = { "ADDR_STRNUM", "ADDR_CITY", "ADDR_CP", "PHONE_REQ" };
+            List<string> errors = QuebecErrors(processor);
+            foreach (string error in missing)
+                Assert.Contains(error, errors);
+
+            TaxDataRep.UserInfoRow info = engine.DataCache.UserInfo[0];
+            info.StreetNumb = "12";
+            info.City = "Montréal";
+            info.PostalCode = "H2X1Y4";
+            info.PhoneWork = "5145551234";
+            errors = QuebecErrors(processor);
+            foreach (string error in missing)
+                Assert.DoesNotContain(error, errors);
+        }
+
+        // The date of a change of marital status (line 13) must fall in the tax year.
+        [Fact]
+        public void MaritalStatusChangeDateMustBeInTheTaxYear()
+        {
+            QuebecTaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            TP1(engine).Line13 = "20170615";
+            Assert.Contains("MART_ST_CHG_ERR", QuebecErrors(processor));
+
+            TP1(engine).Line13 = "20180615";
+            Assert.DoesNotContain("MART_ST_CHG_ERR", QuebecErrors(processor));
+        }
+
         [Fact]
         public void WizardSpouseReturnGetsQuebecDataButNoIncomeProcessing()
         {
