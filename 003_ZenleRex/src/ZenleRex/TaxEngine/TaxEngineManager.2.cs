@@ -25,7 +25,7 @@ namespace ZenleRex.TaxEngine
             // rental statement T776, employment expenses T777, capital gains schedule 3
             { global::A.GS.C(70), (m, row) => row >= TaxFormT776Processor.T776COUNT || row >= m.DataCache.T776P1.Rows.Count ? null : new TaxFormT776Processor(m, row) },
             { global::A.GS.C(83), (m, row) => row >= TaxFormT777Processor.T777COUNT ? null : new TaxFormT777Processor(m, row) },
-            { global::A.GS.C(1263), (m, row) => row != 0 ? null : new TaxFormS3Processor(m) },
+            { global::A.GS.C(1263), (m, row) => row != 0 ? null : new global::A.YSD(m) },
         };
 
         /// <summary>
@@ -110,13 +110,13 @@ namespace ZenleRex.TaxEngine
                 {
                     TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
                     if (statement != null)
-                        Recalculate(() => statement.ProcessForm(table, column));
+                        Run(() => statement.ProcessForm(table, column));
                 }
                 ProvincialTaxProcessor provincial = processor as ProvincialTaxProcessor;
                 if (provincial != null)
-                    provincial.ProcessChange(table, column, row);
+                    Run(() => provincial.ProcessChange(table, column, row));
                 else if (processor != null)
-                    processor.ProcessForm(table, column);
+                    Run(() => processor.ProcessForm(table, column));
             }
             finally
             {
@@ -141,10 +141,10 @@ namespace ZenleRex.TaxEngine
                     {
                         TaxFormProcessor statement = GetProcessor(form, GetSeq(t, row));
                         if (statement != null)
-                            Recalculate(() => statement.ProcessForm());
+                            Run(() => statement.ProcessForm());
                     }
                 if (processor != null)
-                    processor.ProcessForm(table, "");
+                    Run(() => processor.ProcessForm(table, ""));
             }
             finally
             {
@@ -153,18 +153,18 @@ namespace ZenleRex.TaxEngine
         }
 
         /// <summary>
-        /// Recalculates one form; when its processor fails the failure is reported and the rest
-        /// of the return is still recalculated.
+        /// A processor that fails on a value (for example on a column name it cannot find) reports
+        /// the failure as an error of the return; the change or the load goes on.
         /// </summary>
-        void Recalculate(Action form)
+        void Run(Action process)
         {
             try
             {
-                form();
+                process();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
+                TaxApplication.ReportError(this, ex.Message, TaxEngineSeverity.Error);
             }
         }
 
