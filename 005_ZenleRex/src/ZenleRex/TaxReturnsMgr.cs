@@ -90,7 +90,7 @@ namespace ZenleRex
         /// stays null, so with clearInputFields true the ClearInputFields call throws. Loading is
         /// true while the tables are refreshed and is reset only when no exception escapes.
         /// </summary>
-        internal TaxProcessor MakeTaxProcessor (bool fromSaveOrDelete, int currentReturnId, bool clearInputFields)
+        public TaxProcessor MakeTaxProcessor (bool fromSaveOrDelete, int currentReturnId, bool clearInputFields)
         {
             String returnCode = CurrentEngineManager.GetData (currentReturnId, T1, RetTab).ToString();
             CurrentEngineManager.Loading = true;

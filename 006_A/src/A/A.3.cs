@@ -573,33 +573,33 @@ namespace A
           bool linkedDeleted = false;
           // A return flagged RHF replaces its old store entry THF. The entry is deleted before RT
           // writes the new one.
-          if (B.RHF || B.LHF)
+          if (B.Refreshed || B.IsNew)
           {
             if (DW.IsLinkedReturns)
             {
               linkedInfo = XF.UF(DW.SpouseEngineMgr.SIN);
             }
-            if (linkedInfo == null || !linkedInfo.RHF)
+            if (linkedInfo == null || !linkedInfo.Refreshed)
             {
               if (BS(DW.SIN))
               {
                 return;
               }
             }
-            if (B.RHF)
+            if (B.Refreshed)
             {
-              global::A.GD.IntelliTrax.DeleteUser(B.THF);
+              global::A.GD.IntelliTrax.DeleteUser(B.StoredEntry);
               // When the linked spouse return also has RHF, its entry is removed here.
               // linkedDeleted stops the spouse branch below from deleting the same entry a second
               // time.
-              if (linkedInfo != null && linkedInfo.RHF)
+              if (linkedInfo != null && linkedInfo.Refreshed)
               {
-                global::A.GD.IntelliTrax.DeleteUser(linkedInfo.THF);
+                global::A.GD.IntelliTrax.DeleteUser(linkedInfo.StoredEntry);
                 linkedDeleted = true;
               }
             }
           }
-          if (B.LHF || B.RHF)
+          if (B.IsNew || B.Refreshed)
           {
             // The limit is 20 from ZS unless SF supplies MaxUsage. The check is skipped only when
             // UF is set and SF is null.
@@ -630,7 +630,7 @@ namespace A
               }
             }
           }
-          if (B.RHF)
+          if (B.Refreshed)
           {
             DW.Save(global::A.GD.IntelliTrax);
           }
@@ -651,7 +651,7 @@ namespace A
               TaxProcessor spouseInfo = XF.UF(spouse.SIN);
               if (spouseInfo != null)
               {
-                if (spouseInfo.RHF || spouseInfo.LHF)
+                if (spouseInfo.Refreshed || spouseInfo.IsNew)
                 {
                   if (BS(spouse.SIN))
                   {
@@ -659,11 +659,11 @@ namespace A
                   }
                 }
               }
-              if (spouseInfo != null && spouseInfo.RHF)
+              if (spouseInfo != null && spouseInfo.Refreshed)
               {
                 if (!linkedDeleted)
                 {
-                  global::A.GD.IntelliTrax.DeleteUser(spouseInfo.THF);
+                  global::A.GD.IntelliTrax.DeleteUser(spouseInfo.StoredEntry);
                 }
                 spouse.Save(global::A.GD.IntelliTrax);
               }
@@ -673,7 +673,7 @@ namespace A
               }
               if (spouseInfo != null)
               {
-                if (spouseInfo.LHF || spouseInfo.RHF)
+                if (spouseInfo.IsNew || spouseInfo.Refreshed)
                 {
                   // A save is counted only when global::A.GD.IsDesignMode is off or ApplicationStorage.CountSaves() is true.
                   // The same rule applies to the main return below.
@@ -691,13 +691,13 @@ namespace A
               // is no prior store entry.
               if (spouseInfo != null)
               {
-                spouseInfo.LHF = false;
-                spouseInfo.RHF = false;
-                spouseInfo.THF = -1;
+                spouseInfo.IsNew = false;
+                spouseInfo.Refreshed = false;
+                spouseInfo.StoredEntry = -1;
               }
             }
           }
-          if (B.RHF || B.LHF)
+          if (B.Refreshed || B.IsNew)
           {
             if (!global::A.GD.IsDesignMode || ZenleRex.TaxEngine.ApplicationStorage.CountSaves())
             {
@@ -709,9 +709,9 @@ namespace A
               counted = true;
             }
           }
-          B.LHF = false;
-          B.RHF = false;
-          B.THF = -1;
+          B.IsNew = false;
+          B.Refreshed = false;
+          B.StoredEntry = -1;
           if (storeAttached)
           {
             global::A.GD.ResetIntelliTrax();
@@ -758,9 +758,9 @@ namespace A
         {
           linkedInfo = XF.UF(DW.SpouseEngineMgr.SIN);
         }
-        if (B.RHF)
+        if (B.Refreshed)
         {
-          if (linkedInfo == null || !linkedInfo.RHF)
+          if (linkedInfo == null || !linkedInfo.Refreshed)
           {
             if (!UF || SF != null)
             {
@@ -789,20 +789,20 @@ namespace A
         }
         // When both linked returns carry RHF, IS rewrites both into one store, so both flags are
         // cleared together. No save is counted on this path.
-        if (B.RHF && linkedInfo != null && linkedInfo.RHF)
+        if (B.Refreshed && linkedInfo != null && linkedInfo.Refreshed)
         {
           if (!IS())
           {
             return;
           }
-          B.RHF = false;
-          B.THF = -1;
-          linkedInfo.RHF = false;
-          linkedInfo.THF = -1;
+          B.Refreshed = false;
+          B.StoredEntry = -1;
+          linkedInfo.Refreshed = false;
+          linkedInfo.StoredEntry = -1;
         }
         else
         {
-          if (B.RHF)
+          if (B.Refreshed)
           {
             if (!IS())
             {
@@ -813,7 +813,7 @@ namespace A
           {
             DW.Save();
           }
-          if (B.RHF)
+          if (B.Refreshed)
           {
             if (!global::A.GD.IsDesignMode || ZenleRex.TaxEngine.ApplicationStorage.CountSaves())
             {
@@ -825,8 +825,8 @@ namespace A
               C = true;
               counted = true;
             }
-            B.RHF = false;
-            B.THF = -1;
+            B.Refreshed = false;
+            B.StoredEntry = -1;
           }
           if (DW.IsLinkedReturns)
           {
@@ -1074,7 +1074,7 @@ namespace A
       try
       {
         string extension = global::A.GD.IsDesignMode ? string.Format("_{0}_francais.tax2020", TaxEngineManager.TAX_YEARST.Substring(2)) : string.Format("_{0}.tax2020", TaxEngineManager.TAX_YEARST.Substring(2));
-        ZN.Filter = (global::A.GD.IsDesignMode ? string.Format("Fichier de Déclaration ZenleRex (*_{0}_francais.tax2020)|*_2020_francais.tax2020|Tous les fichiers (*.*)|*.*", TaxEngineManager.TAX_YEARST.Substring(2)) : string.Format("ZenleRex Tax Files (*_{0}.tax2020)|*_2020.tax2020|All files (*.*)|*.*", TaxEngineManager.TAX_YEARST.Substring(2)));
+        ZN.Filter = (global::A.GD.IsDesignMode ? string.Format("Fichier de Déclaration ZenleRex (*_{0}_francais.tax2020)|*_{0}_francais.tax2020|Tous les fichiers (*.*)|*.*", TaxEngineManager.TAX_YEARST.Substring(2)) : string.Format("ZenleRex Tax Files (*_{0}.tax2020)|*_{0}.tax2020|All files (*.*)|*.*", TaxEngineManager.TAX_YEARST.Substring(2)));
         ZN.FileName = VS;
         DialogResult dialogResult;
         // If the dialog throws, it is shown again with AutoUpgradeEnabled off, which uses the
@@ -1133,7 +1133,7 @@ namespace A
             {
               // A save counts against the limit when the file is new (JF null) or the return is
               // flagged RHF.
-              if (JF == null || B.RHF)
+              if (JF == null || B.Refreshed)
               {
                 int limit = ZS();
                 int saved = 0;
@@ -1168,7 +1168,7 @@ namespace A
             SQLiteDbDriver store = new SQLiteDbDriver(fileName, DW.Password);
             store.Open();
             DW.Save(store);
-            if (JF == null || B.RHF)
+            if (JF == null || B.Refreshed)
             {
               if (!global::A.GD.IsDesignMode || ZenleRex.TaxEngine.ApplicationStorage.CountSaves())
               {
@@ -1189,8 +1189,8 @@ namespace A
                 C = true;
                 counted = true;
               }
-              B.RHF = false;
-              B.THF = -1;
+              B.Refreshed = false;
+              B.StoredEntry = -1;
             }
             JF = fileName;
             if (DW.IsLinkedReturns)

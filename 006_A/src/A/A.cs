@@ -349,7 +349,7 @@ namespace A
 			}
 			TaxApplication.FormLinkRequested += XS;
 			TaxApplication.ErrorReported += FW;
-			TaxApplication.Changed += ND;
+			DependantsChangeNotifier.DependantsChanged += (sender, e) => ND(sender);
 			global::A.UD.K += CW;
 			global::A.UD.N += VW;
 			Graphics graphics = CreateGraphics();
@@ -890,7 +890,7 @@ namespace A
 								XF.AddReturn(spouseName, spouseId, OH(true, spouseIndex, false));
 								previousAmount = DW.GetValue(BQ.R(20899), BQ.R(66206));
 								B.GV(true);
-								B.LHF = true;
+								B.IsNew = true;
 								if (global::A.GD.IsDesignMode && QF != null)
 								{
 									QF.JW(BQ.R(66221));
@@ -932,7 +932,7 @@ namespace A
 									DW.RefreshTable(item2);
 								}
 							}
-							B.LHF = true;
+							B.IsNew = true;
 							QN.Enabled = true;
 							HJ(true);
 							JF = null;
@@ -954,6 +954,7 @@ namespace A
 								DW.RefreshTable(BQ.R(11958));
 							}
 #else
+							RM.CurrentReturnId = FF;
 							RM.NewReturn();
 							B = RM.taxProcessor;
 							if (pending != null)
@@ -965,7 +966,7 @@ namespace A
 							}
 							if (B != null)
 							{
-								B.LHF = true;
+								B.IsNew = true;
 							}
 #endif
 							if (global::A.GD.IsDesignMode && QF != null)
@@ -1052,7 +1053,7 @@ namespace A
 							}
 							AH(false, false);
 							XF.AddReturn(spouseName, spouseId, B);
-							B.LHF = false;
+							B.IsNew = false;
 						}
 						else
 						{
@@ -1074,7 +1075,7 @@ namespace A
 					{
 						XF.AddReturn(returnName, returnId, B);
 					}
-					B.LHF = false;
+					B.IsNew = false;
 					QN.Enabled = true;
 					HJ(true);
 				}

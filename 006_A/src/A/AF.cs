@@ -223,7 +223,7 @@ namespace A{
             imageItem.Tag = new b(BQ.R(66902), BQ.R(66902));
             recentFilesItem.Tag = new b(BQ.R(66917), BQ.R(67261));
             exitItem.Tag = new b(BQ.R(67306), BQ.R(67323));
-            foreach (string entry in TaxApplication.FileHistory) {
+            foreach (string entry in History) {
                 // Each entry is split at the first occurrence of the separator. The caption is
                 // what comes before it, and the path starts one character after it. An entry
                 // without the separator makes IndexOf return -1 and Substring throw, which aborts

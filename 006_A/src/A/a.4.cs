@@ -72,7 +72,7 @@ namespace A
                   // check licensing
                   if (!this.UF || this.SF != null)
                   {
-                     if (this.JF == null || B.RHF == true)
+                     if (this.JF == null || B.Refreshed == true)
                      {                    
                          int UsageCount = ZS();
                          // Saving is refused when PF has reached ZS(). It is also refused,
@@ -128,7 +128,7 @@ namespace A
                   
                   NewPage.Close();
                         
-                  if (this.JF == null || this.B.RHF == true) 
+                  if (this.JF == null || this.B.Refreshed == true) 
                   {
                     // The counter advances only when global::A.GD.IsDesignMode is false or ApplicationStorage.CountSaves()
                     // returns true. Otherwise the file is still written but nothing is counted,

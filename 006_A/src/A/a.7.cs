@@ -26,6 +26,22 @@ namespace A
             get { return returns ?? (returns = new TaxReturnsMgr(this)); }
         }
 
+        /// <summary>
+        /// The files opened last in the window's form: each return's name and file joined by the
+        /// window's separator, BQ.R(67346). TaxApplication keeps them joined by ';'.
+        /// </summary>
+        private static System.Collections.Specialized.StringCollection History
+        {
+            get
+            {
+                System.Collections.Specialized.StringCollection entries = new System.Collections.Specialized.StringCollection();
+                foreach (string entry in TaxApplication.FileHistory)
+                    if (entry.IndexOf(';') >= 0)
+                        entries.Add(entry.Substring(0, entry.IndexOf(';')) + BQ.R(67346) + entry.Substring(entry.IndexOf(';') + 1));
+                return entries;
+            }
+        }
+
         private bool Married(TaxEngineManager engine)
         {
             TaxProcessor processor = XF == null ? null : XF.UF(engine.SIN);
@@ -74,7 +90,8 @@ namespace A
                 TaxEngineManager prior = TaxApplication.EngineForId(TaxApplication.Load(driver, users[0]));
                 driver.Close();
                 prior.DBDriver = null;
-                TaxApplication.Activate(prior.SIN);
+                FF = TaxApplication.Activate(prior.SIN);
+                RM.CurrentReturnId = FF;
                 RM.NewReturn();
                 B = RM.taxProcessor;
                 JF = null;
@@ -267,7 +284,8 @@ namespace A
         }
 
         /// <summary>
-        /// Recalculates the return (and its linked spouse's) and shows the result.
+        /// Recalculates the return (and its linked spouse's) and shows the result; a calculation
+        /// that fails is reported.
         /// </summary>
         private void DE(object sender, EventArgs e)
         {
@@ -279,6 +297,10 @@ namespace A
                 DW.RefreshReturn();
                 if (DW.SpouseEngineMgr != null)
                     DW.SpouseEngineMgr.RefreshReturn();
+            }
+            catch (Exception ex)
+            {
+                FW(this, ex.Message, ex.Message, TaxEngineSeverity.Error);
             }
             finally
             {
