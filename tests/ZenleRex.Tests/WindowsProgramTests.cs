@@ -45,6 +45,18 @@ namespace ZenleRex.Tests
 
         static readonly List<string> Messages = new List<string>();
 
+        // The message windows the window shows (A.MW): their texts are kept, the windows closed.
+        static readonly List<string> Notices = new List<string>();
+
+        static bool Shown(Form form)
+        {
+            if (!(form is A.MW))
+                return false;
+            Notices.Add(All(form).OfType<RichTextBox>().First().Text);
+            form.Close();
+            return true;
+        }
+
         static Dictionary<FieldInfo, object> Events()
         {
             return Raisers.SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))).ToDictionary(f => f, f => f.GetValue(null));
@@ -70,13 +82,12 @@ namespace ZenleRex.Tests
                     // own handling of them).
                     FieldInfo reported = typeof(TaxApplication).GetField("ErrorReported", BindingFlags.NonPublic | BindingFlags.Static);
                     reported.SetValue(null, (TaxEngineErrorHandler)((o, m, v) => Messages.Add(m)));
-                    using (new Answers { Anytime = Close("MW"), Strict = false })
+                    using (new Answers { Anytime = Shown, Strict = false })
                         body(window);
                 }
                 catch (Exception e)
                 {
                     error = e;
-                    Console.WriteLine(e);
                 }
                 finally
                 {
@@ -240,6 +251,37 @@ namespace ZenleRex.Tests
             }
         }
 
+
+        // The window's hidden text of this number (A.BQ.R), as the window itself reads it.
+        static string Hidden(int id)
+        {
+            return (string)typeof(A.a).Assembly.GetType("A.BQ").GetMethod("R", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { id });
+        }
+
+        static void Handler(A.a window, string name)
+        {
+            typeof(A.a).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+        }
+
+        static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        // A return made and saved in the file, then closed.
+        void SavedReturn(A.a window, string file)
+        {
+            NewReturn(window, "Anne", "Martin", "123456782");
+            SaveReturnAs(window, file);
+            Menu(window, 0, CloseReturn).PerformClick();
+        }
+
+        // The print dialog: the pictures of the pages go to the file named in it.
+        static Func<Form, bool> Print(string file)
+        {
+            return Press("AJ", "Print", f => All(f).OfType<TextBox>().First().Text = file);
+        }
+
         [Fact]
         public void StartShowsTheStartPageAndTheMenus()
         {
@@ -304,6 +346,222 @@ namespace ZenleRex.Tests
                 Assert.Equal(123456782, TaxApplication.CurrentEngineManager.SIN);
                 Assert.Equal("Anne", TaxApplication.CurrentEngineManager.GetString(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_FirstName));
                 Assert.Equal(1, Field<A.PS>(window, "XF").V);
+            });
+        }
+        [Fact]
+        public void StartPageOpensARecentReturn()
+        {
+            string file = Path.Combine(dir, "Martin_18.tax2020");
+            Window(window => SavedReturn(window, file));
+            Window(window =>
+            {
+                A.GD start = (A.GD)Field<Crownwood.Magic.Controls.TabPage>(window, "IN").Controls[0];
+                Control recent = All(start).OfType<A.CS>().First(c => file.Equals(c.Tag));
+                Click(recent);
+                Assert.Equal(123456782, TaxApplication.CurrentEngineManager.SIN);
+                Assert.Equal(file, Field<string>(window, "JF"));
+            });
+        }
+
+        [Fact]
+        public void PriorYearReturnIsCarriedIntoANewReturn()
+        {
+            string file = Path.Combine(dir, "Martin_17.tax2020");
+            Window(window =>
+            {
+                SavedReturn(window, file);
+                using (Answers answers = new Answers(File(file, "Open")))
+                {
+                    Menu(window, 0, PriorYear).PerformClick();
+                    Assert.Equal(0, answers.Left);
+                }
+                Assert.Equal(123456782, TaxApplication.CurrentEngineManager.SIN);
+                Assert.Null(Field<string>(window, "JF"));
+                Assert.Null(TaxApplication.CurrentEngineManager.DBDriver);
+            });
+        }
+
+        [Fact]
+        public void DraftPrintWritesThePagesOfTheForms()
+        {
+            string file = Path.Combine(dir, "Martin_18.tax2020"), printed = Path.Combine(dir, "draft.png");
+            Window(window =>
+            {
+                NewReturn(window, "Anne", "Martin", "123456782");
+                SaveReturnAs(window, file);
+                Assert.False(TaxApplication.CurrentEngineManager.DataCache.HasChanges());
+                using (Answers answers = new Answers(Print(printed)))
+                {
+                    Menu(window, 0, Draft).PerformClick();
+                    Assert.Equal(0, answers.Left);
+                }
+                Assert.True(System.IO.File.Exists(printed));
+            });
+        }
+
+        [Fact]
+        public void FinalPrintIsRefusedWhileTheReturnHasErrors()
+        {
+            string file = Path.Combine(dir, "Martin_18.tax2020"), printed = Path.Combine(dir, "final.png");
+            Window(window =>
+            {
+                NewReturn(window, "Anne", "Martin", "123456782");
+                SaveReturnAs(window, file);
+                RichTextBox pane = Field<RichTextBox>(window, "WR");
+                pane.Clear();
+                using (new Answers(Print(printed)))
+                    Menu(window, 0, Final).PerformClick();
+                // Printed, or refused with the return's errors listed in the message pane.
+                Assert.True(System.IO.File.Exists(printed) != (pane.Text.Length != 0), pane.Text);
+            });
+        }
+
+        [Fact]
+        public void ExitClosesTheReturnsAndKeepsTheLayout()
+        {
+            Window(window =>
+            {
+                NewReturn(window, "Anne", "Martin", "123456782");
+                using (new Answers(Press("OJ", "Cancel")))
+                    Menu(window, 0, Exit).PerformClick();
+                Assert.Equal(1, Field<A.PS>(window, "XF").V);
+                ApplicationStorage.SetProperty(Hidden(66383), null);
+                using (new Answers(Press("OJ", "OK"), Message("No")))
+                    Menu(window, 0, Exit).PerformClick();
+                Assert.Equal(0, Field<A.PS>(window, "XF").V);
+                Assert.Equal(window.Size.Width.ToString(), ApplicationStorage.GetProperty(Hidden(66383)));
+            });
+        }
+
+        [Fact]
+        public void UnlinkClearsTheFileSoTheNextSaveAsksForOne()
+        {
+            string file = Path.Combine(dir, "Martin_18.tax2020");
+            Window(window =>
+            {
+                NewReturn(window, "Anne", "Martin", "123456782");
+                SaveReturnAs(window, file);
+                Assert.False(Field<ToolStripMenuItem>(window, "KN").Enabled);
+                Field<ToolStripMenuItem>(window, "VF").Enabled = true;
+                Field<ToolStripMenuItem>(window, "VF").PerformClick();
+                Assert.Equal("", Field<string>(window, "JF"));
+                Assert.False(TaxApplication.CurrentEngineManager.IsLinkedReturns);
+            });
+        }
+
+        [Fact]
+        public void RecalculateWorksTheReturnOutAgain()
+        {
+            Window(window =>
+            {
+                NewReturn(window, "Anne", "Martin", "123456782");
+                int busy = 0;
+                TaxApplication.BusyStartHandler started = (o, m) => busy++;
+                TaxApplication.BusyStart += started;
+                Menu(window, 1, 13).PerformClick();
+                TaxApplication.BusyStart -= started;
+                Assert.Equal(1, busy);
+            });
+        }
+
+        [Fact]
+        public void ZoomIsKeptForTheForms()
+        {
+            int zoom = ZenleRex.Forms.FormElement.ScaleFactor;
+            try
+            {
+                Window(window =>
+                {
+                    Menu(window, 4, 0, 3).PerformClick();
+                    Assert.Equal(150, ZenleRex.Forms.FormElement.ScaleFactor);
+                    Assert.Equal("150", ApplicationStorage.GetProperty(Hidden(85332)));
+                    Assert.True(Menu(window, 4, 0, 3).Checked);
+                });
+            }
+            finally
+            {
+                ZenleRex.Forms.FormElement.ScaleFactor = zoom;
+                ApplicationStorage.SetProperty(Hidden(85332), null);
+            }
+        }
+
+        [Fact]
+        public void LanguageItemsSwitchTheWindowToFrenchAndBack()
+        {
+            Window(window =>
+            {
+                string english = Menu(window, 0).Text;
+                Menu(window, 4, 1, 1).PerformClick();
+                Assert.Equal(TaxFormLanguage.French, TaxApplication.taxFormLanguage);
+                Assert.True(Menu(window, 4, 1, 1).Checked);
+                Assert.NotEqual(english, Menu(window, 0).Text);
+                Menu(window, 4, 1, 0).PerformClick();
+                Assert.Equal(TaxFormLanguage.English, TaxApplication.taxFormLanguage);
+                Assert.Equal(english, Menu(window, 0).Text);
+            });
+        }
+
+        [Fact]
+        public void AboutShowsTheProductWindow()
+        {
+            Window(window =>
+            {
+                Menu(window, 5, 7).PerformClick();
+                Form about = Application.OpenForms.Cast<Form>().Single(f => f is A.TU);
+                Assert.Contains(TaxEngineManager.TAX_YEARST, All(about).OfType<TextBox>().First().Text);
+                about.Close();
+            });
+        }
+
+        [Fact]
+        public void SectionButtonShowsItsSection()
+        {
+            Window(window =>
+            {
+                NewReturn(window, "Anne", "Martin", "123456782");
+                Control button = Field<GroupBox>(window, "KR").Controls[0];
+                Click(button);
+                Assert.NotNull(Field<A.WX>(window, "WF").Shown);
+                Assert.Equal(Hidden(97878) + button.Text, TaxApplication.CurrentEngineManager.CurrentForm);
+            });
+        }
+
+        [Fact]
+        public void FormPageCommandGoesToTheFormsPage()
+        {
+            Window(window =>
+            {
+                NewReturn(window, "Anne", "Martin", "123456782");
+                Crownwood.Magic.Controls.TabControl tabs = Field<Crownwood.Magic.Controls.TabControl>(window, "RN");
+                tabs.SelectedTab = Field<Crownwood.Magic.Controls.TabPage>(window, "JN");
+                TaxApplication.RequestFormLink(null, TaxForms.T1S1_TAB0);
+                Assert.Same(Field<Crownwood.Magic.Controls.TabPage>(window, "GN"), tabs.SelectedTab);
+            });
+        }
+
+        [Fact]
+        public void EngineMessagesAreShownInAMessageWindow()
+        {
+            Window(window =>
+            {
+                TaxApplication.ErrorReported += (TaxEngineErrorHandler)Delegate.CreateDelegate(typeof(TaxEngineErrorHandler), window, typeof(A.a).GetMethod("FW", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(string), typeof(TaxEngineSeverity) }, null));
+                Notices.Clear();
+                TaxApplication.CurrentEngineManager.ReportError(TaxEngineSeverity.Error, global::TaxEngine.MessageCode.SIN_NOT_VALID);
+                Assert.Contains(Notices, n => n.Contains(TaxEngineNLS.ErrorMessage(global::TaxEngine.MessageCode.SIN_NOT_VALID)));
+            });
+        }
+
+        [Fact]
+        public void NewReturnIsRefusedOnceTheTrialSavesAreUsed()
+        {
+            Window(window =>
+            {
+                typeof(A.a).GetField("PF", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(window, 20);
+                Notices.Clear();
+                Menu(window, 0, New).PerformClick();
+                Assert.Contains(Notices, n => n.Contains("20"));
+                Assert.Equal(0, TaxApplication.CurrentEngineManager.SIN);
+                Assert.False(Menu(window, 1).Enabled);
             });
         }
     }

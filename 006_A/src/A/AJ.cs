@@ -10,7 +10,8 @@ namespace A
 {
     /// <summary>
     /// Prints the return: a draft, or the final copy (final), which the return's errors for
-    /// filing prevent; those errors are then QH, its warnings MH. With publish the return is also
+    /// filing prevent (an engine that cannot check it is one of them); those errors are then QH,
+    /// its warnings MH. With publish the return is also
     /// transmitted (NETFILE) after a final print. The pages are the shown forms, printed to a
     /// preview or to picture files named after the file given. blocked (the edition cannot
     /// print) stops it.
@@ -48,8 +49,15 @@ namespace A
         {
             if (!final || engine.NetfileEfileHandler == null)
                 return true;
-            QH = engine.NetfileEfileHandler.ValidateForNetfile();
-            MH = engine.NetfileEfileHandler.GetNetfileWarnings();
+            try
+            {
+                QH = engine.NetfileEfileHandler.ValidateForNetfile();
+                MH = engine.NetfileEfileHandler.GetNetfileWarnings();
+            }
+            catch (Exception ex)
+            {
+                QH = new StringCollection { ex.Message };
+            }
             return QH == null || QH.Count == 0;
         }
 

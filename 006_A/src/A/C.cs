@@ -112,7 +112,10 @@ namespace A
         public virtual void XW()
         {
             if (Forms != null)
+            {
                 Forms.DisposeControls();
+                Forms.InvalidatePages();
+            }
             Tabs.TabPages.Clear();
             if (Tabs.Parent != null)
                 Tabs.Parent.Controls.Remove(Tabs);

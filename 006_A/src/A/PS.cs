@@ -6,8 +6,8 @@ namespace A
 {
     /// <summary>
     /// The docked pane of open returns: a return per node (or a couple under the spouse's file
-    /// name), the forms the return shows below it. Selecting a return raises T with its SIN and
-    /// processor; double-clicking a form raises L with the form's name.
+    /// name), the forms the return shows below it. Selecting a return (or adding one) raises T
+    /// with its SIN and processor; double-clicking a form raises L with the form's name.
     /// </summary>
     public class PS : UserControl, ITaxFileExplorer
     {
@@ -59,7 +59,7 @@ namespace A
             node.Tag = sin;
             if (node.TreeView == null)
                 tree.Nodes.Add(node);
-            Select(node);
+            tree.SelectedNode = node;
         }
 
         public void LinkReturn(string returnName, string name, int sin, TaxProcessor processor)
@@ -83,7 +83,7 @@ namespace A
                 }
             couple.Nodes.Add(node);
             couple.Expand();
-            Select(node);
+            tree.SelectedNode = node;
         }
 
         /// <summary>

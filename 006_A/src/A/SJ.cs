@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace A
 {
     /// <summary>
-    /// The interview of a return: the taxpayer's names and SIN, the province (the return code
+    /// The interview of a return: the taxpayer's names, SIN and date of birth, the province (the return code
     /// TaxReturnsMgr picks the provincial processor by) and the language. A new return (isNew)
     /// starts empty, otherwise the current return's answers are shown. On OK the answers are
     /// written into the current return; WM lists the tables changed; ZB tells it was cancelled.
@@ -17,17 +17,19 @@ namespace A
         private readonly TextBox first = new TextBox(), last = new TextBox(), sin = new TextBox();
         private readonly ComboBox province = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly CheckBox french = new CheckBox { Text = "Français" };
+        private readonly DateTimePicker born = new DateTimePicker { Format = DateTimePickerFormat.Short, Value = new DateTime(TaxEngineManager.TAX_YEAR - 40, 1, 1) };
 
         public SJ(bool isNew)
         {
             Text = BQ.R(30468) + TaxEngineManager.TAX_YEARST;
-            Size = new Size(420, 260);
+            Size = new Size(420, 290);
             Tabs.Visible = false;
             province.Items.AddRange(Provinces);
             TableLayoutPanel grid = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
             Row(grid, "First name", first);
             Row(grid, "Last name", last);
             Row(grid, "SIN", sin);
+            Row(grid, "Date of birth", born);
             Row(grid, "Province", province);
             Row(grid, "", french);
             Controls.Add(grid);
@@ -40,6 +42,10 @@ namespace A
                 first.Text = engine.GetString(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_FirstName);
                 last.Text = engine.GetString(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_LastName);
                 sin.Text = engine.SIN == 0 ? "" : engine.SIN.ToString();
+                DateTime date;
+                TaxDataRep.UserInfoRow info = (TaxDataRep.UserInfoRow)engine.DataCache.UserInfo.Rows[0];
+                if (DateTime.TryParseExact(info.IsDateOfBirthNull() ? "" : info.DateOfBirth, TaxEngineManager.DATE_FORMAT, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date))
+                    born.Value = date;
                 int index = Array.IndexOf(Provinces, engine.GetString(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_ResDec31));
                 if (index >= 0)
                     province.SelectedIndex = index;
@@ -74,6 +80,7 @@ namespace A
             }
             TaxEngineManager engine = TaxApplication.CurrentEngineManager;
             engine.SIN = number;
+            ((TaxDataRep.UserInfoRow)engine.DataCache.UserInfo.Rows[0]).DateOfBirth = born.Value.ToString(TaxEngineManager.DATE_FORMAT);
             engine.SetData(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_SIN, number);
             engine.SetData(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_FirstName, first.Text.Trim());
             engine.SetData(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_LastName, last.Text.Trim());
