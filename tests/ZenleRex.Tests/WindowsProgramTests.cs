@@ -564,5 +564,38 @@ namespace ZenleRex.Tests
                 Assert.False(Menu(window, 1).Enabled);
             });
         }
+        [Fact]
+        public void NetfileTransmitAsksForCRATermsThenSendsOrListsTheErrors()
+        {
+            string file = Path.Combine(dir, "Martin_18.tax2020");
+            using (NetfileServer.NetfileServer server = new NetfileServer.NetfileServer(TaxEngineManager.TAX_YEAR))
+            {
+                ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, server.Url);
+                try
+                {
+                    Window(window =>
+                    {
+                        NewReturn(window, "Anne", "Martin", "123456782");
+                        SaveReturnAs(window, file);
+                        RichTextBox pane = Field<RichTextBox>(window, "WR");
+                        pane.Clear();
+                        string terms = null, notice = null;
+                        using (Answers answers = new Answers(Press("MessageBoxForm", "Yes", f => terms = f.Text)) { Anytime = f => { if (!(f is A.FW)) return false; notice = All(f).OfType<TextBox>().First().Text; f.Close(); return true; } })
+                        {
+                            Handler(window, "KE");
+                            Assert.Equal(0, answers.Left);
+                        }
+                        Assert.Equal("CRA Terms and Conditions", terms);
+                        // Sent (the server's reply told in a notice), or held back with the return's
+                        // errors in the message pane.
+                        Assert.True((notice != null) != (pane.Text.Length != 0), pane.Text + notice + string.Join("|", Notices));
+                    });
+                }
+                finally
+                {
+                    ApplicationStorage.SetProperty(CRAWebServiceHandler.NetfileServerSetting, null);
+                }
+            }
+        }
     }
 }

@@ -17,11 +17,10 @@ namespace A
         {
             close.Text = "Close";
             close.Size = new System.Drawing.Size(90, 28);
-            close.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
             close.Visible = false;
             close.Click += (s, e) => A?.Invoke(this, e);
             Controls.Add(close);
-            Resize += (s, e) => close.Location = new System.Drawing.Point(ClientSize.Width - close.Width - 8, (ClientSize.Height - close.Height) / 2);
+            Layout += (s, e) => close.Location = new System.Drawing.Point(ClientSize.Width - close.Width - 8, (ClientSize.Height - close.Height) / 2);
         }
 
         public bool M

@@ -6,7 +6,8 @@ namespace A
 {
     /// <summary>
     /// NETFILE transmission of the return (the body of ZenleRexForm.Upload in a's names): the
-    /// feature gate, CRA's terms, the offer to save, the return's errors, then the transmission.
+    /// feature gate, CRA's terms, the offer to save, the return's errors (an engine that cannot
+    /// check the return is one), then the transmission.
     /// </summary>
     public partial class a
     {
@@ -27,7 +28,15 @@ namespace A
                     return;
                 if (RS() == DialogResult.Cancel)
                     return;
-                StringCollection errors = DW.NetfileEfileHandler.ValidateForNetfile();
+                StringCollection errors;
+                try
+                {
+                    errors = DW.NetfileEfileHandler.ValidateForNetfile();
+                }
+                catch (Exception ex)
+                {
+                    errors = new StringCollection { ex.Message };
+                }
                 if (errors != null && errors.Count > 0)
                 {
                     ZW(errors, true);
