@@ -237,7 +237,7 @@ namespace A
 		/// Loaded on first use; stays null when O.CN is -1, so callers should expect null in that
 		/// case.
 		/// </summary>
-		protected TaxEngineManager DZI
+		protected override TaxEngineManager SpouseEngMgr
 		{
 			get
 			{
@@ -263,7 +263,7 @@ namespace A
 			this.InitMarriedStatus();
 			if (this.engMgr.SpouseReturnId != -1)
 			{
-				this.SM = true;
+				this.IsLinked = true;
 				this.NM = this.engMgr.SpouseEngineMgr;
 				this.spUserFederalTax = (this.NM.DataCache.UserFederalTax.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserFederalTaxRow);
 				this.SP428 = (this.NM.DataCache.P428.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row);
@@ -273,7 +273,7 @@ namespace A
 				this.spUserTaxableIncome = (this.NM.DataCache.UserTaxableIncome.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserTaxableIncomeRow);
 				return;
 			}
-			this.SM = false;
+			this.IsLinked = false;
 			this.NM = null;
 		}
 
@@ -305,14 +305,14 @@ namespace A
 			}
 		}
 
-		protected double AZI(string C, string E)
+		protected double SPValue(string C, string E)
 		{
-			return this.DZI.GetValue(C, E);
+			return this.SpouseEngMgr.GetValue(C, E);
 		}
 
-		protected double AZI(string C, string E, int N)
+		protected double SPValue(string C, string E, int N)
 		{
-			return this.DZI.GetValue(C, E, N);
+			return this.SpouseEngMgr.GetValue(C, E, N);
 		}
 
 		public virtual void LX(bool C)
@@ -382,7 +382,7 @@ namespace A
 		/// Sets every numeric column in all three T1163 parts to zero; columns of other types are
 		/// left as they are. The page is then refreshed.
 		/// </summary>
-		protected void BZI()
+		protected void ClearT1163()
 		{
 			ZenleRex.TaxEngine2018.TaxDataRep.T1163P1Row part1 = this.engMgr.DataCache.T1163P1.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P1Row;
 			ZenleRex.TaxEngine2018.TaxDataRep.T1163P2Row part2 = this.engMgr.DataCache.T1163P2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1163P2Row;
@@ -584,7 +584,7 @@ namespace A
 					return VE;
 				}
 				double fraction = this.ProrateFactor;
-				return this.DolMultiply(VE, this.YZI ? fraction : 1.0);
+				return this.DolMultiply(VE, this.IsNewImmigrant ? fraction : 1.0);
 			}
 		}
 
@@ -612,7 +612,7 @@ namespace A
 			{
 				if (!this.IsChecked(worksheet, GMD.N(12873)))
 				{
-					if (this.engMgr.IsLinkedReturns && this.IsChecked(this.DZI.DataCache.UserFedWorkSheet, GMD.N(12888)))
+					if (this.engMgr.IsLinkedReturns && this.IsChecked(this.SpouseEngMgr.DataCache.UserFedWorkSheet, GMD.N(12888)))
 					{
 						worksheet.K = YE;
 					}
@@ -635,15 +635,15 @@ namespace A
 						worksheet.K = 0.0;
 					}
 				}
-				worksheet.R = this.DolMultiply(worksheet.K + worksheet.M, this.YZI ? startFraction : 1.0);
-				this.userFederalTax.QI = this.Sub(this.SpouseNetIncomeTOSI, this.YZI ? userIncome.L5267 : 0.0);
+				worksheet.R = this.DolMultiply(worksheet.K + worksheet.M, this.IsNewImmigrant ? startFraction : 1.0);
+				this.userFederalTax.QI = this.Sub(this.SpouseNetIncomeTOSI, this.IsNewImmigrant ? userIncome.L5267 : 0.0);
 				this.userFederalTax.Line303 = this.Sub(worksheet.R, this.userFederalTax.QI);
 				this.userFederalTax.Line303 = this.DolMultiply(this.userFederalTax.Line303, endFraction);
 				// The UI amount is cleared, and AM turned off, when the required flag is missing
 				// or L has the flag set.
 				if (this.engMgr.IsLinkedReturns && !this.CTI)
 				{
-					if (!this.IsChecked(this.DZI.DataCache.UserFederalTax, GMD.N(12903)))
+					if (!this.IsChecked(this.SpouseEngMgr.DataCache.UserFederalTax, GMD.N(12903)))
 					{
 						this.AM = false;
 						this.userFederalTax.Line303 = 0.0;
@@ -663,7 +663,7 @@ namespace A
 			}
 		}
 
-		protected bool QZI
+		protected override bool HasChildrens
 		{
 			get
 			{
@@ -738,7 +738,7 @@ namespace A
 							// Under 18, not designated, and W not one of the two excluded codes;
 							// if one of those codes is present, the dependant counts only when
 							// designated or EN() holds. NY counts the complementary group.
-							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && (designated || dependant.IsinfirmNull() || (!dependant.infirm.Equals(GMD.N(478)) && !dependant.infirm.Equals(GMD.N(475)))) && (dependant.IsrelatNull() || this.JAI(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
+							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && (designated || dependant.IsinfirmNull() || (!dependant.infirm.Equals(GMD.N(478)) && !dependant.infirm.Equals(GMD.N(475)))) && (dependant.IsrelatNull() || this.ValidChild2(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 							{
 								count++;
 							}
@@ -765,7 +765,7 @@ namespace A
 						if (!dependant.IsdobNull() && dependant.dob.Length == 8)
 						{
 							int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
-							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && !dependant.IsinfirmNull() && (dependant.infirm.Equals(GMD.N(478)) || dependant.infirm.Equals(GMD.N(475))) && (dependant.IsrelatNull() || this.JAI(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
+							if (TaxEngineManager.TAX_YEAR - birthYear < 18 && !dependant.IsinfirmNull() && (dependant.infirm.Equals(GMD.N(478)) || dependant.infirm.Equals(GMD.N(475))) && (dependant.IsrelatNull() || this.ValidChild2(dependant.relat)) && (dependant.IsaddrNull() || dependant.addr.Length == 0))
 							{
 								bool designated = false;
 								if (this.Nzero(worksheet.RI) && !worksheet.IsL305FNNull() && !dependant.IsfnameNull() && dependant.fname.Equals(worksheet.L305FN))
@@ -863,7 +863,7 @@ namespace A
 			}
 		}
 
-		protected bool YZI
+		protected override bool IsNewImmigrant
 		{
 			get
 			{

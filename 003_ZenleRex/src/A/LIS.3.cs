@@ -291,12 +291,12 @@ namespace A
       {
         // The rate depends on O.UE and is chosen before any amount is computed.
         float rate = engMgr.IsBankrupt ? ProrateBankRuptFactor : ProrateFactor;
-        C.Line1 = DZI.GetValue(DZI.DataCache.UserFedWorkSheet, GMD.N(14406));
+        C.Line1 = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserFedWorkSheet, GMD.N(14406));
         C.Line2 = spUserFederalTax.Line314;
         C.Line3 = spUserFederalTax.Line316;
         C.L361 = spUserFederalTax.Line367;
-        if (DZI.GetString(DZI.DataCache.UserSchedule11, GMD.N(3343)).Equals(GMD.N(995)))
-          C.Line4 = DZI.GetValue(DZI.DataCache.UserSchedule11, GMD.N(3330));
+        if (SpouseEngMgr.GetString(SpouseEngMgr.DataCache.UserSchedule11, GMD.N(3343)).Equals(GMD.N(995)))
+          C.Line4 = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserSchedule11, GMD.N(3330));
         else
           C.Line4 = 0.0;
         double amount = spUserTaxableIncome.Line260;
@@ -304,7 +304,7 @@ namespace A
         if (amount > userFederalTax.Line3_2)
           amount = DolMultiply(spUserFederalTax.S, 20.0 / 3.0);
         C.Line6 = amount + spUserTaxableIncome.Line260TOSI;
-        C.Line7 = spUserFederalTax.Line300 + spUserFederalTax.Line308 + spUserFederalTax.Line310 + spUserFederalTax.Line312 + spUserFederalTax.Line317 + spUserFederalTax.Line362 + spUserFederalTax.Line395 + spUserFederalTax.Line363 + spUserFederalTax.Line369 + spUserFederalTax.Line398 + spUserFederalTax.Line313 + DZI.GetValue(DZI.DataCache.UserSchedule11, GMD.N(4797)) + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
+        C.Line7 = spUserFederalTax.Line300 + spUserFederalTax.Line308 + spUserFederalTax.Line310 + spUserFederalTax.Line312 + spUserFederalTax.Line317 + spUserFederalTax.Line362 + spUserFederalTax.Line395 + spUserFederalTax.Line363 + spUserFederalTax.Line369 + spUserFederalTax.Line398 + spUserFederalTax.Line313 + SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserSchedule11, GMD.N(4797)) + SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.RC269, GMD.N(13219));
         // The additional amounts from JI.PS, JI.BS and JI.LS are added to C.R only when YS is set.
         if (!YS)
           return;
@@ -357,7 +357,7 @@ namespace A
             string message = GMD.N(14427);
             if (TaxEngineNLS.IsFrensh)
               message = GMD.N(14464);
-            if (HK.Equals(GMD.N(5272)))
+            if (ProcessingTableName.Equals(GMD.N(5272)))
               engMgr.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, message);
             // O.YS is set to true around the zeroing and then restored, so the flag is unchanged
             // afterwards.
@@ -373,7 +373,7 @@ namespace A
         C.Line1 = 0.0;
       else if (C.Line1 > IS + 0.0001)
       {
-        if (HK.Equals(GMD.N(5272)))
+        if (ProcessingTableName.Equals(GMD.N(5272)))
           engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) IS));
         bool saved = engMgr.EnableInMemDbNotification;
         engMgr.EnableInMemDbNotification = true;
@@ -382,25 +382,25 @@ namespace A
       }
       if (C.Line2 > GE)
       {
-        if (HK.Equals(GMD.N(5272)))
+        if (ProcessingTableName.Equals(GMD.N(5272)))
           engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) GE));
         C.Line2 = 0.0;
       }
       if (C.Line3 > HS && SpouseAge() >= 18)
       {
-        if (HK.Equals(GMD.N(5272)))
+        if (ProcessingTableName.Equals(GMD.N(5272)))
           engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) HS));
         C.Line3 = 0.0;
       }
       else if (C.Line3 > WS && SpouseAge() < 18)
       {
-        if (HK.Equals(GMD.N(5272)))
+        if (ProcessingTableName.Equals(GMD.N(5272)))
           engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) WS));
         C.Line3 = 0.0;
       }
       if (C.Line4 > DN)
       {
-        if (HK.Equals(GMD.N(5272)))
+        if (ProcessingTableName.Equals(GMD.N(5272)))
           engMgr.ReportError2(TaxEngineSeverity.ERROR, MSGID.Min_To_Max, GMD.N(208), Convert.ToString((int) DN));
         C.Line4 = 0.0;
       }

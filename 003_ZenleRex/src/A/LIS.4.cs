@@ -149,7 +149,7 @@ namespace A
                                     // to 1.0 below when SSI holds, so ZI keeps the real figure for
                                     // the HI step.
                                     fum.ZI = fum.AI = gjmDepend.MI;
-                                    fum.TI = DolMultiply(fum.DI + fum.RI, !YZI ? 1.0 : savings);
+                                    fum.TI = DolMultiply(fum.DI + fum.RI, !IsNewImmigrant ? 1.0 : savings);
                                     fum.HI = Sub(fum.TI, fum.ZI);
                                     fum.HI = DolMultiply(fum.HI, exemption);
                                     assigned = true;
@@ -254,7 +254,7 @@ namespace A
             double minorTotal = 0.0;
             PWS.Line5872_3 = 0.0;
             fum.A = SS;
-            fum.OI = DolMultiply(RS, !YZI ? 1.0 : savings);
+            fum.OI = DolMultiply(RS, !IsNewImmigrant ? 1.0 : savings);
             double maximum = DolMultiply(FS, savings);
             // Second pass. It fills amounts for rows accepted in the first pass. Rows that fail
             // any test are blanked at the bottom of the iteration.
@@ -378,9 +378,9 @@ namespace A
                         }
                         PWS.Line5872_2 = income;
                         double excess = Sub(expenses, income);
-                        // Minors for whom JAI holds add only to the minor total and L.ZS. They get
+                        // Minors for whom ValidChild2 holds add only to the minor total and L.ZS. They get
                         // no credit and no excess.
-                        if ((years < 0x12) && JAI(gjmDepend.relat))
+                        if ((years < 0x12) && ValidChild2(gjmDepend.relat))
                         {
                             minorTotal += gjmDepend.RI;
                             userFederalTax.Line330_DP += gjmDepend.RI;
@@ -475,7 +475,7 @@ namespace A
                     {
                         fum.O = KS;
                     }
-                    fum.O = DolMultiply(fum.O, !YZI ? 1.0 : savings);
+                    fum.O = DolMultiply(fum.O, !IsNewImmigrant ? 1.0 : savings);
                     fum.B = Sub(fum.O, fum.P);
                     fum.B = DolMultiply(fum.B, exemption);
                 }
@@ -494,14 +494,14 @@ namespace A
 
         private void WFI(TaxDataRep.FS6Row C)
         {
-            C.T = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14881));
-            C.A = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14890));
-            C.W = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14899));
-            C.O = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14908));
-            C.EI = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14917));
-            C.NI = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14926));
-            C.MI = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14935));
-            C.DI = DZI.GetValue(DZI.DataCache.FS6, GMD.N(14946));
+            C.T = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.FS6, GMD.N(14881));
+            C.A = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.FS6, GMD.N(14890));
+            C.W = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.FS6, GMD.N(14899));
+            C.O = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.FS6, GMD.N(14908));
+            C.EI = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.FS6, GMD.N(14917));
+            C.NI = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.FS6, GMD.N(14926));
+            C.MI = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.FS6, GMD.N(14935));
+            C.DI = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.FS6, GMD.N(14946));
         }
 
         /// <summary>
@@ -717,7 +717,7 @@ namespace A
             // More than three schedule entries counts only when O.FS is not set.
             bool manyEntries = (entries > 3) && !engMgr.Loading;
             // 0x13 is 19. Choices are reset unless they hold GMD.N(576), which is always kept.
-            if ((((UserAge() < 0x13) && !IsMaried) && !QZI) || ((manyEntries && !IsChecked(C, GMD.N(15013))) || IsChecked(Netfile, GMD.N(15022))))
+            if ((((UserAge() < 0x13) && !IsMaried) && !HasChildrens) || ((manyEntries && !IsChecked(C, GMD.N(15013))) || IsChecked(Netfile, GMD.N(15022))))
             {
                 if (!C.IsSNull())
                 {

@@ -240,7 +240,7 @@ namespace A
         {
             get
             {
-                return this.IK;
+                return this.usingRC381;
             }
         }
 
@@ -291,18 +291,18 @@ namespace A
         /// When IAI is set, only the Quebec-side path runs and the regular schedules are cleared;
         /// otherwise the other form is cleared and the full calculation runs.
         /// </summary>
-        protected void YFI()
+        protected override void ProcessSchedule8()
         {
             if (this.IAI)
             {
-                this.IK = true;
+                this.usingRC381 = true;
                 this.KAI(this.YS);
-                this.GFI();
+                this.ClearSchedule8();
             }
             else
             {
-                this.IK = false;
-                this.XFI();
+                this.usingRC381 = false;
+                this.ClearRC381();
                 FS8Row schedule = this.engMgr.DataCache.FS8.Rows[this.rowId] as FS8Row;
                 FS8QRow quebecSchedule = this.engMgr.DataCache.FS8Q.Rows[this.rowId] as FS8QRow;
                 bool electionMade = this.HasSelfEmployment;
@@ -310,14 +310,14 @@ namespace A
                 // with electionMade, so an unchanged value is never written back.
                 if (this.engMgr.IsLinkedReturns)
                 {
-                    bool storedAsZero = this.DZI.GetString(this.DZI.DataCache.UserInfo, GMD.N(724)).Equals(GMD.N(761));
+                    bool storedAsZero = this.SpouseEngMgr.GetString(this.SpouseEngMgr.DataCache.UserInfo, GMD.N(724)).Equals(GMD.N(761));
                     if ((electionMade == true) && (storedAsZero == false))
                     {
-                        this.DZI.SetData(this.DZI.DataCache.UserInfo, GMD.N(724), GMD.N(761));
+                        this.SpouseEngMgr.SetData(this.SpouseEngMgr.DataCache.UserInfo, GMD.N(724), GMD.N(761));
                     }
                     else if ((electionMade == false) && (storedAsZero == true))
                     {
-                        this.DZI.SetData(this.DZI.DataCache.UserInfo, GMD.N(724), GMD.N(15105));
+                        this.SpouseEngMgr.SetData(this.SpouseEngMgr.DataCache.UserInfo, GMD.N(724), GMD.N(15105));
                     }
                 }
                 // Any amount in II.CI forces the election on, after the marker has been stored.
@@ -477,7 +477,7 @@ namespace A
                 }
                 if (useQuebecPlan)
                 {
-                    this.UFI(electionMade);
+                    this.ProcessQCSchedule8(electionMade);
                 }
                 else
                 {
@@ -734,8 +734,8 @@ namespace A
                 election.D = ZN;
             }
             election.D = this.DolMultiply(election.D, (fullYear ? 12.0 : ((double) months)) / 12.0);
-            // The source of Z depends on IK, and Z is never allowed above N.
-            if (this.IK)
+            // The source of Z depends on usingRC381, and Z is never allowed above N.
+            if (this.usingRC381)
             {
                 election.Z = form.Q;
             }
@@ -802,7 +802,7 @@ namespace A
                 schedule9.N = schedule9.RE;
                 if (this.engMgr.IsLinkedReturns)
                 {
-                    this.DZI.SetData(this.DZI.DataCache.UserSchedule9, GMD.N(15140), schedule9.FE);
+                    this.SpouseEngMgr.SetData(this.SpouseEngMgr.DataCache.UserSchedule9, GMD.N(15140), schedule9.FE);
                 }
                 schedule9.V = schedule9.U = schedule9.Q = 0.0;
                 schedule9.B = ((schedule9.N + schedule9.Z) + schedule9.R) + schedule9.T;

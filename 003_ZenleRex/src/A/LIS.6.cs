@@ -78,31 +78,31 @@ namespace A
             if (IsChecked(row, GMD.N(4562)) == false || MFI)
             {
                 engMgr.SetData(engMgr.DataCache.T1032, GMD.N(4628), GMD.N(13193));
-                DZI.SetData(DZI.DataCache.T1032, GMD.N(4562), GMD.N(13193));
-                DZI.SetData(DZI.DataCache.T1032, GMD.N(4628), GMD.N(13193));
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.T1032, GMD.N(4562), GMD.N(13193));
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.T1032, GMD.N(4628), GMD.N(13193));
                 return;
             }
 
             if (IsChecked(row, GMD.N(4562)))
             {
-                DZI.SetData(DZI.DataCache.T1032, GMD.N(4562), GMD.N(995));
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.T1032, GMD.N(4562), GMD.N(995));
                 if (IsChecked(row, GMD.N(4628)))
                 {
-                    DZI.SetData(DZI.DataCache.T1032, GMD.N(4628), GMD.N(13193));
+                    SpouseEngMgr.SetData(SpouseEngMgr.DataCache.T1032, GMD.N(4628), GMD.N(13193));
                 }
                 else
                 {
-                    DZI.SetData(DZI.DataCache.T1032, GMD.N(4628), GMD.N(995));
+                    SpouseEngMgr.SetData(SpouseEngMgr.DataCache.T1032, GMD.N(4628), GMD.N(995));
                 }
             }
 
             if (IsChecked(row, GMD.N(15374)))
             {
-                DZI.SetData(DZI.DataCache.T1032, GMD.N(15374), GMD.N(995));
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.T1032, GMD.N(15374), GMD.N(995));
             }
             else
             {
-                DZI.SetData(DZI.DataCache.T1032, GMD.N(15374), GMD.N(13193));
+                SpouseEngMgr.SetData(SpouseEngMgr.DataCache.T1032, GMD.N(15374), GMD.N(13193));
             }
         }
 
@@ -137,7 +137,7 @@ namespace A
             bool hasOther = engMgr.IsLinkedReturns;
             if (hasOther)
             {
-                otherRow = DZI.DataCache.T1032.Rows[rowId] as T1032Row;
+                otherRow = SpouseEngMgr.DataCache.T1032.Rows[rowId] as T1032Row;
             }
 
             bool notElected = !IsChecked(row, GMD.N(4628));
@@ -231,7 +231,7 @@ namespace A
                     row.D = userInfo.SpouseSIN;
                     if (hasOther)
                     {
-                        row.EI = DZI.GetMultiValue(DZI.DataCache.UserT4A, GMD.N(15394));
+                        row.EI = SpouseEngMgr.GetMultiValue(SpouseEngMgr.DataCache.UserT4A, GMD.N(15394));
                     }
                 }
 
@@ -337,7 +337,7 @@ namespace A
                         // elected amount above the half limit is brought back down to it.
                         if (hasOther && row.BI > row.PI && IsChecked(row, GMD.N(4628)))
                         {
-                            double storedAmount = DZI.GetValue(DZI.DataCache.T1032, GMD.N(15428));
+                            double storedAmount = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.T1032, GMD.N(15428));
                             if (DblEqual(storedAmount, row.BI) == false)
                             {
                                 row.BI = row.PI;
@@ -442,7 +442,7 @@ namespace A
                 {
                     // The elected amount is written to the spouse's table so that the next pass
                     // can check that both sides agree.
-                    DZI.SetData(DZI.DataCache.T1032, GMD.N(15428), row.BI);
+                    SpouseEngMgr.SetData(SpouseEngMgr.DataCache.T1032, GMD.N(15428), row.BI);
                 }
             }
         }

@@ -204,12 +204,12 @@ namespace A
 			bool def = false;
 			double other_income = userNetIncome.Line236 + userNetIncome.Line214 + userNetIncome.Line235;
 			double my_net_income = SpouseNetIncome;
-			// When O.YE is set, two net income lines from DZI are added to this return's figure
+			// When O.YE is set, two net income lines from SpouseEngMgr are added to this return's figure
 			// before comparing with the other income.
 			if (engMgr.IsLinkedReturns)
 			{//if its my family master, then i gotta sum it all up; if not then i dont care about spouse..
-				my_net_income += DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6120));
-				my_net_income += DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6135));
+				my_net_income += SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserNetIncome, GMD.N(6120));
+				my_net_income += SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserNetIncome, GMD.N(6135));
 			}
 			bool mo = false;
 			if (my_net_income < other_income)
@@ -226,7 +226,7 @@ namespace A
 			IsChecked(U, GMD.N(16144)) ||
 			IsChecked(U, GMD.N(16149));
 
-			ZK = !mo;
+			ClaimingT778Credit = !mo;
 			U.M = 0;
 			// Weeks above 52 are impossible, so the value is reset to 0 and a message is raised
 			// instead of failing.
@@ -277,7 +277,7 @@ namespace A
 					if (dr.IsdobNull() || dr.IsfnameNull()) continue;
 
 					string nodata = dr.dob;
-					double pf = BAI(dr.fname);
+					double pf = DependExp(dr.fname);
 					if (nodata.Length == 0) continue;
 					// The birth year is the first four characters of the date string. A bad value
 					// throws, and the catch below keeps whatever counts were made up to that
@@ -318,9 +318,9 @@ namespace A
 			{ }
 
 			tt = 0;
-			// With a null id, BAI totals expenses for every qualifying dependant and returns the
+			// With a null id, DependExp totals expenses for every qualifying dependant and returns the
 			// part spent on those aged 6 or under through tt.
-			U.M = U.D = U.B = BAI(null, out tt);
+			U.M = U.D = U.B = DependExp(null, out tt);
 			U.K = tt;
 
 
@@ -353,7 +353,7 @@ namespace A
 			if (engMgr.IsLinkedReturns && !mo)
 			{
 				ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row U_ = engMgr.SpouseEngineMgr.DataCache.UserT778.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.UserT778Row;
-				if (IsChecked(U_, GMD.N(16124)) || IsChecked(U_, GMD.N(16129)) || IsChecked(U_, GMD.N(16134)) || IsChecked(U_, GMD.N(16139)) || IsChecked(U_, GMD.N(16144)) || IsChecked(U_, GMD.N(16149))) U.II = DZI.GetValue(DZI.DataCache.UserNetIncome, GMD.N(6120));
+				if (IsChecked(U_, GMD.N(16124)) || IsChecked(U_, GMD.N(16129)) || IsChecked(U_, GMD.N(16134)) || IsChecked(U_, GMD.N(16139)) || IsChecked(U_, GMD.N(16144)) || IsChecked(U_, GMD.N(16149))) U.II = SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserNetIncome, GMD.N(6120));
 				else U.II = 0;
 			}
 			t_ = U.CI - U.II;
@@ -661,13 +661,13 @@ namespace A
 		/// Overloads default useSecondAmount to false, which returns the amounts computed with Z.
 		/// Passing true returns the amounts computed with D.
 		/// </summary>
-		protected double BAI(string dependantId, out double youngAmount)
+		protected double DependExp(string dependantId, out double youngAmount)
 		{
-			return BAI(dependantId, false, out youngAmount);
+			return DependExp(dependantId, false, out youngAmount);
 		}
-		protected double BAI(string dependantId)
+		protected double DependExp(string dependantId)
 		{
-			return BAI(dependantId, false);
+			return DependExp(dependantId, false);
 		}
 		protected int RFI(string dependantId)
 		{
@@ -691,12 +691,12 @@ namespace A
 			}
 			return 0;
 		}
-		protected double BAI(string dependantId, bool useSecondAmount)
+		protected double DependExp(string dependantId, bool useSecondAmount)
 		{
 			double d;
-			return BAI(dependantId, useSecondAmount, out d);
+			return DependExp(dependantId, useSecondAmount, out d);
 		}
-		protected double BAI(string dependantId, bool useSecondAmount, out double youngAmount)
+		protected double DependExp(string dependantId, bool useSecondAmount, out double youngAmount)
 		{
 			double R = 0;
 			double W = 0;
@@ -815,8 +815,29 @@ namespace A
 			}
 			return true;
 		}
+		protected virtual double AdoptionExpenseMax {
+			get {
+				return 0;
+			}
+		}
+
+		protected double GetProvAdoptionExpenses() {
+			double total = 0;
+			foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
+				if (!dependant.IsAdp_pNull()) {
+					if ((dependant.Adp_p > AdoptionExpenseMax)) {
+						total += AdoptionExpenseMax;
+					}
+					else {
+						total += dependant.Adp_p;
+					}
+				}
+			}
+			return total;
+		}
+
 		//
-		protected bool JAI(string code)
+		protected bool ValidChild2(string code)
 		{
 			if (string.IsNullOrEmpty(code))
 				return true;

@@ -332,16 +332,16 @@ namespace A
 
             if (engMgr.IsLinkedReturns)
             {
-                if (DZI != null)
+                if (SpouseEngMgr != null)
                 {
-                    if (DZI.DataCache != null)
+                    if (SpouseEngMgr.DataCache != null)
                     {
                         if (!userInfo.IsZENull())
                         {
                             if (userInfo.ZE.Equals(GMD.N(12614)))
                             {
-                                if (DZI.GetString(DZI.DataCache.UserInfo, GMD.N(12677)).Equals(GMD.N(12614)))
-                                    DZI.SetData(GMD.N(913), GMD.N(12677), GMD.N(16335));
+                                if (SpouseEngMgr.GetString(SpouseEngMgr.DataCache.UserInfo, GMD.N(12677)).Equals(GMD.N(12614)))
+                                    SpouseEngMgr.SetData(GMD.N(913), GMD.N(12677), GMD.N(16335));
                             }
                         }
 
@@ -360,7 +360,7 @@ namespace A
                                 engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.UCCBError);
                             }
                         }
-                        DZI.SetData(DZI.DataCache.UserIncome, GMD.N(13856), userInfo.SpouceUCCB);
+                        SpouseEngMgr.SetData(SpouseEngMgr.DataCache.UserIncome, GMD.N(13856), userInfo.SpouceUCCB);
                     }
                 }
             }
@@ -418,8 +418,8 @@ namespace A
         private void AHI()
         {
             ZenleRex.TaxEngine2018.TaxDataRep.T1135Row form = engMgr.DataCache.T1135.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.T1135Row;
-            // In these three WK states the form is not totalled at all.
-            if (WK.Equals(GMD.N(6386)) || WK.Equals(GMD.N(16346)) || WK.Equals(GMD.N(16363)))
+            // In these three ProcessingColName states the form is not totalled at all.
+            if (ProcessingColName.Equals(GMD.N(6386)) || ProcessingColName.Equals(GMD.N(16346)) || ProcessingColName.Equals(GMD.N(16363)))
                 return;
 
             if (!form.IsConfirmationNull() && form.Confirmation.Length > 5)

@@ -16,11 +16,13 @@ namespace A
         protected const string DollarInt = "";
 
         /// <summary>
-        /// A changed value: the return is worked out again from the spouse link and the income on.
+        /// A changed value: the return is worked out again from the spouse link and the income on,
+        /// with the table and column of the change known to the steps.
         /// </summary>
         private void JHI(string table, string column, int row)
         {
             ProcessingTableName = table ?? "";
+            ProcessingColName = column ?? "";
             try
             {
                 RZI();
@@ -29,6 +31,7 @@ namespace A
             finally
             {
                 ProcessingTableName = "";
+                ProcessingColName = "";
             }
         }
 
@@ -67,12 +70,12 @@ namespace A
         }
 
         /// <summary>
-        /// Contributions in Quebec and in another province (RC381): schedule 8 of the province of
-        /// residence is worked out again.
+        /// Contributions in Quebec and in another province go on RC381, which replaces schedule 8
+        /// (ProcessSchedule8 clears it after this step). No copy of the engine holds the RC381
+        /// calculation, so the form keeps what was entered.
         /// </summary>
         private void KAI(bool quebec)
         {
-            ProcessSchedule8();
         }
 
         /// <summary>

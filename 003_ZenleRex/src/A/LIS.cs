@@ -159,7 +159,7 @@ namespace A
 				this.PDI();
 			}
 			// When linked and CTI is set, this return's benefit rows are zeroed and R and V are
-			// copied from DZI's summary. IZI does not run in that case.
+			// copied from SpouseEngMgr's summary. IZI does not run in that case.
 			if (linked && this.CTI)
 			{
 				CCBRow benefit = base.engMgr.DataCache.CCB.Rows[this.rowId] as CCBRow;
@@ -173,8 +173,8 @@ namespace A
 				benefit.CI = 0.0;
 				summary.Z = 0.0;
 				summary.Q = 0.0;
-				summary.R = this.DZI.GetValue(this.DZI.DataCache.Summery, GMD.N(12627));
-				summary.V = this.DZI.GetValue(this.DZI.DataCache.Summery, GMD.N(12638));
+				summary.R = this.SpouseEngMgr.GetValue(this.SpouseEngMgr.DataCache.Summery, GMD.N(12627));
+				summary.V = this.SpouseEngMgr.GetValue(this.SpouseEngMgr.DataCache.Summery, GMD.N(12638));
 				// The yearly amounts are divided by 12 to give the monthly figure.
 				summary.CI = (summary.R + summary.B + summary.U + summary.V) / 12.0;
 			}
@@ -891,7 +891,7 @@ namespace A
 
 		protected TaxEngineManager NM;
 
-		protected bool SM;
+		protected bool IsLinked;
 
 		private int VS;
 
@@ -939,9 +939,7 @@ namespace A
 
 		private uint EK = 1U;
 
-		protected string HK = "";
-
-		protected string WK = "";
+		protected string ProcessingColName = "";
 
 		private uint NK = 2U;
 
@@ -951,11 +949,9 @@ namespace A
 
 		private bool CK;
 
-		private bool IK;
-
 		private bool KK;
 
-		protected bool ZK;
+		protected bool ClaimingT778Credit;
 
 		private bool TK;
 

@@ -59,7 +59,7 @@ namespace A
 		public override void GX()
 		{
 			// This resets the per-person outputs before recalculating. When the Schedule 2 row is
-			// missing, it returns before BZI runs.
+			// missing, it returns before ClearT1163 runs.
 			P428.CN = P428.UE = (P428.QE = (P428.VE = ""));
 			P428.YM = (P428.EK = (P428.MK = 0));
 			P428.GK = (P428.MD = 0.00);
@@ -78,7 +78,7 @@ namespace A
 			schedule2.Z = (schedule2.R = 0.00);
 			schedule2.K = (schedule2.M = (schedule2.S = (schedule2.N = 0.00)));
 			schedule2.A = (schedule2.T = (schedule2.D = 0.00));
-			this.BZI();
+			this.ClearT1163();
 			return;
 		}
 
@@ -346,7 +346,7 @@ namespace A
 				{
 					if (IsChecked(P479, GMD.N(8128)))
 					{
-						ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = DZI.DataCache.PS2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
+						ZenleRex.TaxEngine2018.TaxDataRep.PS2Row schedule2 = SpouseEngMgr.DataCache.PS2.Rows[this.rowId] as ZenleRex.TaxEngine2018.TaxDataRep.PS2Row;
 						if (Nzero(schedule2.N) || Nzero(schedule2.M))
 						{
 							if (Nzero(schedule2.A))
@@ -381,7 +381,7 @@ namespace A
 			}
 		}
 
-		protected override double UCI
+		protected override double AdoptionExpenseMax
 		{
 			get
 			{
@@ -519,7 +519,7 @@ namespace A
 					return 0.0;
 				}
 			}
-			return DZI.GetValue(DZI.DataCache.P428, GMD.N(5541));
+			return SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.P428, GMD.N(5541));
 		}
 
 		protected override double WCI()
@@ -531,7 +531,7 @@ namespace A
 					return 0.0;
 				}
 			}
-			return DZI.GetValue(DZI.DataCache.P428, GMD.N(4823));
+			return SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.P428, GMD.N(4823));
 		}
 
 		protected override double OCI()
@@ -548,7 +548,7 @@ namespace A
 
 		protected override double PCI()
 		{
-			return SP428.DE + SP428.Line14 + SP428.WN + SP428.PN + SP428.YE + SP428.IN + SP428.IS + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385456)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385471)) + DZI.GetValue(DZI.DataCache.UserFederalTax, GMD.N(385486)) + SP428.MN + DZI.GetValue(DZI.DataCache.RC269, GMD.N(13219));
+			return SP428.DE + SP428.Line14 + SP428.WN + SP428.PN + SP428.YE + SP428.IN + SP428.IS + SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserFederalTax, GMD.N(385456)) + SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserFederalTax, GMD.N(385471)) + SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.UserFederalTax, GMD.N(385486)) + SP428.MN + SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.RC269, GMD.N(13219));
 		}
 
 		public override void ClaimProvSpousalCredits(bool C)
@@ -927,7 +927,7 @@ namespace A
 			{
 				bool savedState = engMgr.EnableInMemDbNotification;
 				engMgr.EnableInMemDbNotification = true;
-				this.CCE(form428, this.ECE());
+				this.CCE(form428, this.GetProvAdoptionExpenses());
 				if (engMgr.IsLinkedReturns && !this.CTI)
 				{
 					this.CCE(form428, 0.00);
@@ -969,10 +969,10 @@ namespace A
 			}
 			else if (form428.IN > 500.00)
 			{
-				if (this.WK.Equals(GMD.N(385434)))
+				if (this.ProcessingColName.Equals(GMD.N(385434)))
 				{
 					engMgr.ReportError2(TaxEngineSeverity.Warning, MSGID.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(385523));
-					this.WK = "";
+					this.ProcessingColName = "";
 				}
 			}
 			this.ZCE();
@@ -1181,11 +1181,11 @@ namespace A
 			}
 			if (engMgr.IsLinkedReturns)
 			{
-				if (this.HK.Equals(GMD.N(5428)))
+				if (this.ProcessingTableName.Equals(GMD.N(5428)))
 				{
-					if (this.WK.Equals(GMD.N(8128)) || this.WK.Equals(GMD.N(385237)))
+					if (this.ProcessingColName.Equals(GMD.N(8128)) || this.ProcessingColName.Equals(GMD.N(385237)))
 					{
-						if (this.WK.Equals(GMD.N(8128)))
+						if (this.ProcessingColName.Equals(GMD.N(8128)))
 						{
 							if (IsChecked(form479, GMD.N(8128)))
 							{
@@ -1193,19 +1193,19 @@ namespace A
 								form479.CI = GMD.N(995);
 								form479.II = GMD.N(995);
 								form479.EI = GMD.N(995);
-								// BL guards against re-entry. The DZI.KM calls flip the paired
+								// BL guards against re-entry. The SpouseEngMgr.KM calls flip the paired
 								// option and can call back into ProcessP479, and the flag stops that from
 								// happening again.
 								if (this.BL)
 								{
 									this.BL = false;
-									DZI.SetData(GMD.N(5428), GMD.N(8128), GMD.N(7217));
-									DZI.SetData(GMD.N(5428), GMD.N(385237), GMD.N(995));
+									SpouseEngMgr.SetData(GMD.N(5428), GMD.N(8128), GMD.N(7217));
+									SpouseEngMgr.SetData(GMD.N(5428), GMD.N(385237), GMD.N(995));
 									this.BL = true;
 								}
 							}
 						}
-						if (this.WK.Equals(GMD.N(385237)))
+						if (this.ProcessingColName.Equals(GMD.N(385237)))
 						{
 							if (IsChecked(form479, GMD.N(385237)))
 							{
@@ -1216,8 +1216,8 @@ namespace A
 								if (this.BL)
 								{
 									this.BL = false;
-									DZI.SetData(GMD.N(5428), GMD.N(385237), GMD.N(7217));
-									DZI.SetData(GMD.N(5428), GMD.N(8128), GMD.N(995));
+									SpouseEngMgr.SetData(GMD.N(5428), GMD.N(385237), GMD.N(7217));
+									SpouseEngMgr.SetData(GMD.N(5428), GMD.N(8128), GMD.N(995));
 									this.BL = true;
 								}
 							}
@@ -1320,7 +1320,7 @@ namespace A
 				}
 				if (spouseEligible && IsChecked(form479, GMD.N(385576)))
 				{
-					if (engMgr.IsLinkedReturns && !DZI.GetString(DZI.DataCache.UserFedWorkSheet, GMD.N(12888)).Equals(GMD.N(995)))
+					if (engMgr.IsLinkedReturns && !SpouseEngMgr.GetString(SpouseEngMgr.DataCache.UserFedWorkSheet, GMD.N(12888)).Equals(GMD.N(995)))
 					{
 						form479.HI = 0.00;
 					}

@@ -61,8 +61,8 @@ namespace A {
         }
 
         protected virtual double IEI() {
-            if (DZI.GetString(DZI.DataCache.PS11, GMD.N(8247)).Equals(GMD.N(995))) {
-                return DZI.GetValue(DZI.DataCache.PS11, GMD.N(4268));
+            if (SpouseEngMgr.GetString(SpouseEngMgr.DataCache.PS11, GMD.N(8247)).Equals(GMD.N(995))) {
+                return SpouseEngMgr.GetValue(SpouseEngMgr.DataCache.PS11, GMD.N(4268));
             }
             return 0;
         }
@@ -113,38 +113,17 @@ namespace A {
             }
         }
 
-        protected virtual double UCI {
-            get {
-                return 0;
-            }
-        }
-
         protected void ICE(StringCollection errors) {
             if (!engMgr.IsLinkedReturns) {
                 return;
             }
-            ZenleRex.TaxEngine2018.TaxDataRep.P428Row previous = DZI.DataCache.P428.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
-            double limit = ECE();
+            ZenleRex.TaxEngine2018.TaxDataRep.P428Row previous = SpouseEngMgr.DataCache.P428.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.P428Row;
+            double limit = GetProvAdoptionExpenses();
             // Warns when this year's YE plus the previous return's YE exceeds the dependants'
-            // total capped at UCI each.
+            // total capped at AdoptionExpenseMax each.
             if ((P428.YE + previous.YE) > limit) {
                 errors.Add(TaxEngineNLS.ErrorMessage2(MSGID.L5833TotalError, string.Format(GMD.N(3430), P428.YE + previous.YE), string.Format(GMD.N(3430), limit)));
             }
-        }
-
-        protected double ECE() {
-            double total = 0;
-            foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
-                if (!dependant.IsBNull()) {
-                    if ((dependant.B > UCI)) {
-                        total += UCI;
-                    }
-                    else {
-                        total += dependant.B;
-                    }
-                }
-            }
-            return total;
         }
 
         protected virtual void SII() {
@@ -206,7 +185,7 @@ namespace A {
                                 strFix = GMD.N(388514);
                             }
 
-                            if (HK.Equals(GMD.N(5254))) {
+                            if (ProcessingTableName.Equals(GMD.N(5254))) {
                                 engMgr.ReportError1(TaxEngineSeverity.ERROR, MSGID.NotMarried, strFix);
                             }
                         }
@@ -463,10 +442,10 @@ namespace A {
                 return;
             }
 
-            // Raises the maximum-claimed notice once, then clears WK so it is not raised again.
-            if (P428.MN > 0 && WK.Equals(GMD.N(388604))) {
+            // Raises the maximum-claimed notice once, then clears ProcessingColName so it is not raised again.
+            if (P428.MN > 0 && ProcessingColName.Equals(GMD.N(388604))) {
                 engMgr.ReportError2(TaxEngineSeverity.Warning, MSGID.FitnessArtMaxClaimed, GMD.N(385516), GMD.N(388613));
-                WK = "";
+                ProcessingColName = "";
             }
         }
 
@@ -666,7 +645,7 @@ namespace A {
                 baseFactor = ProrateFactor;
             }
 
-            row.Line5848_1 = DolMultiply(EII, (!YZI ? 1 : baseFactor));
+            row.Line5848_1 = DolMultiply(EII, (!IsNewImmigrant ? 1 : baseFactor));
             var baseAmount = row.Line5848_1;
             foreach (ZenleRex.TaxEngine2018.TaxDataRep.DependantRow dependant in engMgr.DataCache.Dependant.Rows) {
                 if (dependant is null) {
@@ -832,8 +811,8 @@ namespace A {
             }
 
             ZII(factor, otherFactor);
-            row.Line5808_1 = DolMultiply(VCI, (!YZI ? 1 : factor));
-            row.Line5808_3 = DolMultiply(GCI, !YZI ? 1 : factor);
+            row.Line5808_1 = DolMultiply(VCI, (!IsNewImmigrant ? 1 : factor));
+            row.Line5808_3 = DolMultiply(GCI, !IsNewImmigrant ? 1 : factor);
             row.Line5808_4 = row.Line5808_7 = row.Line5808_6 = row.Line5808_2 = 0;
             // The age-based part applies from 65. K is how far S is above M, floored at 0, and R
             // is N less K × D, floored at 0, then scaled by otherFactor.
@@ -856,7 +835,7 @@ namespace A {
             else {
                 row.Line5816_3 = row.Line5816_2 = 0;
                 try {
-                    row.Line5816_1 = DolMultiply(XCI, (!YZI ? 1 : factor));
+                    row.Line5816_1 = DolMultiply(XCI, (!IsNewImmigrant ? 1 : factor));
                     // W and O are filled only when formRow has a U value, RY is true and PAI
                     // accepts it; any exception leaves them at the zero set above.
                     if (!formRow.IsL305FNNull() && formRow.L305FN.Length != 0 && RY && PAI(engMgr, formRow.L305FN)) {
@@ -874,7 +853,7 @@ namespace A {
 
             try {
                 if (!useOtherFactor) {
-                    row.Line5820_1 = DolMultiply(CII, !YZI ? 1 : factor);
+                    row.Line5820_1 = DolMultiply(CII, !IsNewImmigrant ? 1 : factor);
                 }
                 else {
                     row.Line5820_1 = CII;
@@ -914,7 +893,7 @@ namespace A {
                                 // afterwards.
                                 var limit = OQ;
                                 if (!useOtherFactor) {
-                                    limit = DolMultiply(OQ, (!YZI ? 1 : factor));
+                                    limit = DolMultiply(OQ, (!IsNewImmigrant ? 1 : factor));
                                 }
 
                                 temp = row.Line5820_1 - row.Line5820_2;
@@ -938,7 +917,7 @@ namespace A {
 
             try {
                 if (!useOtherFactor) {
-                    row.Line5840_1 = DolMultiply(III, !YZI ? 1 : factor);
+                    row.Line5840_1 = DolMultiply(III, !IsNewImmigrant ? 1 : factor);
                 }
                 else {
                     row.Line5840_1 = III;
@@ -1006,7 +985,7 @@ namespace A {
 
                     temp = row.Line5840_1 - row.Line5840_2;
                     temp = temp < 0 ? 0 : temp;
-                    var limit = DolMultiply(BQ, !YZI ? 1 : factor);
+                    var limit = DolMultiply(BQ, !IsNewImmigrant ? 1 : factor);
                     row.Line5840_3 = temp > limit ? limit : temp;
                     temp = Sub(row.Line5840_3, row.Line5840_4);
                     row.Line5840_5 += temp < 0 ? 0 : temp;
@@ -1366,9 +1345,9 @@ namespace A {
                 eligible = true;
             }
             else if (engMgr.IsLinkedReturns) {
-                ZenleRex.TaxEngine2018.TaxDataRep.PS14Row previousRow = DZI.DataCache.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.PS14Row;
-                if (!row.IsNNull() && WK.Equals(GMD.N(5490)) && HK.Equals(GMD.N(5702)) && IsChecked(row.N)) {
-                    DZI.SetData(GMD.N(5702), GMD.N(5490), GMD.N(27248));
+                ZenleRex.TaxEngine2018.TaxDataRep.PS14Row previousRow = SpouseEngMgr.DataCache.PS14.Rows[0] as ZenleRex.TaxEngine2018.TaxDataRep.PS14Row;
+                if (!row.IsNNull() && ProcessingColName.Equals(GMD.N(5490)) && ProcessingTableName.Equals(GMD.N(5702)) && IsChecked(row.N)) {
+                    SpouseEngMgr.SetData(GMD.N(5702), GMD.N(5490), GMD.N(27248));
                 }
 
                 if (!row.IsNNull() && IsChecked(row.N)) {

@@ -145,7 +145,7 @@ namespace A
             transferRow.O = 0;
             // Runs only after the transfer row is zeroed, so the recalculation starts from empty
             // values.
-            BZI();
+            ClearT1163();
         }
 
         public override double Line5860
@@ -626,13 +626,13 @@ namespace A
                 calc.JE = 0;
 
             calc.Line14 = calc.JE * ChildAmount;
-            calc.Line14 = DolMultiply(calc.Line14, (YZI == false ? 1.0 : factor));
+            calc.Line14 = DolMultiply(calc.Line14, (IsNewImmigrant == false ? 1.0 : factor));
             if (UserAge() >= 65)
             {
                 if (prorate)
                     calc.WN = DolMultiply(SeniorSupplementAmount, prorateFactor);
                 else
-                    calc.WN = DolMultiply(SeniorSupplementAmount, (YZI == false ? 1.0 : factor));
+                    calc.WN = DolMultiply(SeniorSupplementAmount, (IsNewImmigrant == false ? 1.0 : factor));
             }
             else
             {
@@ -1022,7 +1022,7 @@ namespace A
 
                     transferRow.T = income + spUserTaxableIncome.Line260TOSI;
 
-                    transferRow.A = SP428.DE + SP428.PN + SP428.JN + SP428.UN + SP428.MS + DZI.GetValue((DataTable)DZI.DataCache.RC269, "TL2");
+                    transferRow.A = SP428.DE + SP428.PN + SP428.JN + SP428.UN + SP428.MS + SpouseEngMgr.GetValue((DataTable)SpouseEngMgr.DataCache.RC269, "TL2");
                     return;
                 }
             }

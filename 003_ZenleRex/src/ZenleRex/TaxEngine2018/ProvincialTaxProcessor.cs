@@ -170,7 +170,5 @@ namespace ZenleRex.TaxEngine2018
         // keeps no dependant's medical expenses
         public override double YX { get { return 0; } }
         protected override void TY(int C) { }
-
-        protected virtual double AdoptionExpenseMax { get { return TaxGlobalContants.AdoptionExpFedMax; } }
     }
 }

@@ -115,7 +115,6 @@ namespace ZenleRex.TaxEngine2018
 
         public partial class DependantRow
         {
-            public double B { get => Get<double>(); set => Set(value); }
             public double CE { get => Get<double>(); set => Set(value); }
             public double CI { get => Get<double>(); set => Set(value); }
             public string D { get => Get<string>(); set => Set(value); }
@@ -137,7 +136,6 @@ namespace ZenleRex.TaxEngine2018
             public double XI { get => Get<double>(); set => Set(value); }
             public double Z { get => Get<double>(); set => Set(value); }
             public double ZI { get => Get<double>(); set => Set(value); }
-            public bool IsBNull() => Null("B");
             public bool IsCINull() => Null("CI");
             public bool IsDNull() => Null("D");
             public bool IsEINull() => Null("EI");

@@ -562,7 +562,7 @@ namespace ZenleRex.TaxEngine2018 {
             }
         }
         public bool IsUsingRC381 => usingRC381;
-        void ClearSchedule8() {
+        protected void ClearSchedule8() {
             TaxDataRep.FS8Row fs8 = (TaxDataRep.FS8Row)engMgr.DataCache.FS8.Rows[rowId];
             TaxDataRep.FS8QRow fs8q = (TaxDataRep.FS8QRow)engMgr.DataCache.FS8Q.Rows[rowId];
             // A schedule is cleared only when one of its trigger lines holds an amount. Line5_1 is
@@ -578,7 +578,7 @@ namespace ZenleRex.TaxEngine2018 {
                         fs8q[dc] = 0.0;
             }
         }
-        void ClearRC381() {
+        protected void ClearRC381() {
             TaxDataRep.RC381Row rc381 = (TaxDataRep.RC381Row)engMgr.DataCache.RC381.Rows[rowId];
             if (rc381.Line1_3 <= 0 && rc381.Line1_4 <= 0 && rc381.Line3_4 <= 0 && rc381.Line4_3 <= 0)
                 return;

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 
 namespace ZenleRex.TaxEngine2018
 {
@@ -45,7 +44,7 @@ namespace ZenleRex.TaxEngine2018
 
         bool incomeProcessingSuspended;
         double eligiblePensionIncome, eligibleArcaPension, excludedT5007Amount, previousNetIncome;
-        bool usingRC381;
+        protected bool usingRC381;
         bool _useT1163 = true;
 
         protected TaxProcessor(TaxEngineManager currentEngineMgr) : base(currentEngineMgr)
@@ -53,17 +52,11 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// The linked spouse's return, while it is open.
+        /// The linked spouse's return, the spouse's net income (and with split income), the share
+        /// of the year the taxpayer was resident, and the share before a bankruptcy: the T1
+        /// calculation (LIS) works them out.
         /// </summary>
-        protected TaxEngineManager SpouseEngMgr
-        {
-            get { return engMgr.SpouseEngineMgr; }
-        }
-
-        /// <summary>
-        /// The spouse's net income (and with split income), the share of the year the taxpayer
-        /// was resident, and the share before a bankruptcy: the T1 calculation (LIS) works them out.
-        /// </summary>
+        protected abstract TaxEngineManager SpouseEngMgr { get; }
         protected abstract double SpouseNetIncome { get; }
         protected abstract double SpouseNetIncomeTOSI { get; }
         protected abstract float ProrateFactor { get; }
@@ -87,30 +80,11 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// A dependant under 19 at the end of the year (by year of birth).
+        /// A young child lives with the taxpayer, and the taxpayer's amounts are prorated for a
+        /// part-year residence: the T1 calculation (LIS) works them out.
         /// </summary>
-        bool HasChildrens
-        {
-            get
-            {
-                foreach (DataRow row in engMgr.DataCache.Dependant.Rows)
-                {
-                    TaxDataRep.DependantRow dependant = row as TaxDataRep.DependantRow;
-                    int year;
-                    if (dependant != null && !dependant.IsdobNull() && dependant.dob.Length == 8 && int.TryParse(dependant.dob.Substring(0, 4), out year) && TaxEngineManager.TAX_YEAR - year < 19)
-                        return true;
-                }
-                return false;
-            }
-        }
-
-        /// <summary>
-        /// A new resident: the date of entry (MMDD) is given.
-        /// </summary>
-        protected bool IsNewImmigrant
-        {
-            get { return !userInfo.IsEntryDateNull() && userInfo.EntryDate.Length == 4; }
-        }
+        protected abstract bool HasChildrens { get; }
+        protected abstract bool IsNewImmigrant { get; }
 
         /// <summary>
         /// The provincial columns of the split-income (T1206) tax: the province's top and lowest
@@ -134,13 +108,15 @@ namespace ZenleRex.TaxEngine2018
         public virtual double Line5860 { get { return 0; } set { } }
 
         /// <summary>
-        /// The deferred security options (T1212), schedule 4, pension splitting (T1032) and the
-        /// steps before taxable income: the T1 calculation (LIS) works them out.
+        /// The deferred security options (T1212), schedule 4, pension splitting (T1032), the
+        /// steps before taxable income and schedule 8 (CPP/QPP): the T1 calculation (LIS) works
+        /// them out.
         /// </summary>
         protected abstract void ProcessT1212();
         protected abstract void ProcessSchedule4();
         protected abstract void ProcessT1032();
         protected abstract void ProcessTaxableIncome();
+        protected abstract void ProcessSchedule8();
 
         /// <summary>
         /// Line 127 again from schedule 3 (its processor, without working the schedule out anew).
@@ -171,26 +147,12 @@ namespace ZenleRex.TaxEngine2018
         /// </summary>
         void ProcessNetAndTaxableIncome()
         {
-            ProcessSchedule8();
+            Step(ProcessSchedule8);
             ProcessNetIncome();
             TaxDataRep.UserTaxableIncomeRow t = userTaxableIncome;
             double deductions = t.Line244 + t.Line249 + t.Line251 + t.Line253 + t.Line255 + t.Line256_2 + t.Line256_5 + t.Line256_7;
             t.Line260 = Sub(userNetIncome.Line236, deductions);
             t.Line260TOSI = t.Line260;
-        }
-
-        protected void ProcessSchedule8()
-        {
-            usingRC381 = false;
-            TaxDataRep.RC381Row rc381 = engMgr.DataCache.RC381.Rows[0] as TaxDataRep.RC381Row;
-            if (rc381 != null)
-                usingRC381 = rc381.Line1_3 > 0 || rc381.Line1_4 > 0 || rc381.Line3_4 > 0 || rc381.Line4_3 > 0;
-            if (ProvSymbol == QC)
-                ProcessQCSchedule8(Nzero(SelfEmploymentNetIncome));
-            else
-                ClearSchedule8();
-            if (!usingRC381)
-                ClearRC381();
         }
 
         /// <summary>

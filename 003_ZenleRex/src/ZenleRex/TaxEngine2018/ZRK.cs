@@ -97,7 +97,7 @@ namespace A {
 			ourRow.Z = ourRow.R = ourRow.K = ourRow.M = ourRow.S = ourRow.N = 0.0;
 			ourRow.A = ourRow.T = 0.0;
 			ourRow.D = 0.0;
-			BZI ();
+			ClearT1163 ();
 		}
 		protected override double VCI {
 			get {
@@ -292,10 +292,10 @@ namespace A {
 			}
 		}
 		protected override double HCI () {
-			return DZI.GetValue (DZI.DataCache.P428, "MPWBH");
+			return SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.P428, "MPWBH");
 		}
 		protected override double WCI () {
-			return DZI.GetValue (DZI.DataCache.P428, "MPFAM");
+			return SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.P428, "MPFAM");
 		}
 		protected override double OCI () {
 			double income = spUserTaxableIncome.Line260;
@@ -305,7 +305,7 @@ namespace A {
 			return income + spUserTaxableIncome.Line260TOSI;
 		}
 		protected override double PCI () {
-			return DZI.GetValue (DZI.DataCache.P428, "NML") + DZI.GetValue (DZI.DataCache.P428, "KMGW") + DZI.GetValue (DZI.DataCache.P428, "GWJMK") + DZI.GetValue (DZI.DataCache.P428, "GWBNH") + DZI.GetValue (DZI.DataCache.P428, "BMMLNST1") + DZI.GetValue (DZI.DataCache.UserFederalTax, "GepchPayment") + DZI.GetValue (DZI.DataCache.RC269, "QKB");
+			return SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.P428, "NML") + SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.P428, "KMGW") + SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.P428, "GWJMK") + SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.P428, "GWBNH") + SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.P428, "BMMLNST1") + SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.UserFederalTax, "GepchPayment") + SpouseEngMgr.GetValue (SpouseEngMgr.DataCache.RC269, "QKB");
 		}
 		protected override double BCI () {
 			double total = 0.0;
@@ -357,9 +357,9 @@ namespace A {
 		}
 		protected override void ZII (double factor, double multiplier) {
 			ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow worksheet = engMgr.DataCache.P428WS.Rows[rowId] as ZenleRex.TaxEngine2018.TaxDataRep.P428WSRow;
-			worksheet.N = DolMultiply (BasicAmount, YZI ? factor : 1.0);
-			worksheet.S = DolMultiply (BasicSupplement, YZI ? factor : 1.0);
-			worksheet.K = DolMultiply (BasicPhaseOutStart, YZI ? factor : 1.0);
+			worksheet.N = DolMultiply (BasicAmount, IsNewImmigrant ? factor : 1.0);
+			worksheet.S = DolMultiply (BasicSupplement, IsNewImmigrant ? factor : 1.0);
+			worksheet.K = DolMultiply (BasicPhaseOutStart, IsNewImmigrant ? factor : 1.0);
 			// The supplement is cut by 6% of income over 25000, so it reaches zero at 75000 (50000
 			// × 0.06 = 3000). That is why incomes at or past the two ends skip the worksheet. For
 			// example, at income 50000: 25000 × 0.06 = 1500 is cut, leaving 1500, for a total of
@@ -374,7 +374,7 @@ namespace A {
 				worksheet.Z = DolMultiply (worksheet.D, BasicPhaseOutRate);
 				worksheet.R = Sub (worksheet.S, worksheet.Z);
 				worksheet.T = worksheet.N + worksheet.R;
-				// The cap is scaled by factor even when YZI is false, unlike the amounts above.
+				// The cap is scaled by factor even when IsNewImmigrant is false, unlike the amounts above.
 				// The multiplier is applied afterwards to every branch.
 				double cap = DolMultiply (BasicAmountMax, factor);
 				if (worksheet.T > cap) {
@@ -393,8 +393,8 @@ namespace A {
 			// Age supplement 1465 falls by 2.93% of income over 25000, reaching zero at 75000
 			// (50000 × 0.0293 = 1465). KI.R plus the full supplement equals AgeAmountMax (4141 +
 			// 1465 = 5606).
-			worksheet.W = DolMultiply(AgeSupplement, YZI ? factor : 1.0);
-			worksheet.P = DolMultiply(AgeSupplementThreshold, YZI ? factor : 1.0);
+			worksheet.W = DolMultiply(AgeSupplement, IsNewImmigrant ? factor : 1.0);
+			worksheet.P = DolMultiply(AgeSupplementThreshold, IsNewImmigrant ? factor : 1.0);
 			worksheet.O = userTaxableIncome.Line260 + Netfile.L5461;
 			worksheet.B = Sub(worksheet.O, worksheet.P);
 			worksheet.L = DolMultiply(worksheet.B, AgeSupplementRate);
@@ -417,7 +417,7 @@ namespace A {
 			try {
 				// Here factor and multiplier are both applied to the base amount. The result is
 				// prorated again by ProrateBankRuptFactor when copied to the form.
-				worksheet.V = DolMultiply (SpouseAmount, YZI ? factor * multiplier : 1.0);
+				worksheet.V = DolMultiply (SpouseAmount, IsNewImmigrant ? factor * multiplier : 1.0);
 				if (IsMaried) {
 					if (AM) {
 						worksheet.CI = userFederalTax.QI;
@@ -431,8 +431,8 @@ namespace A {
 						if (worksheet.II > cap) {
 							worksheet.II = cap;
 						}
-						worksheet.EI = DolMultiply (SpouseSupplement, YZI ? factor : 1.0);
-						worksheet.MI = DolMultiply (SpouseSupplementThreshold, YZI ? factor : 1.0);
+						worksheet.EI = DolMultiply (SpouseSupplement, IsNewImmigrant ? factor : 1.0);
+						worksheet.MI = DolMultiply (SpouseSupplementThreshold, IsNewImmigrant ? factor : 1.0);
 						worksheet.NI = userTaxableIncome.Line260 + Netfile.L5461;
 						worksheet.KI = Sub (worksheet.NI, SpouseSupplementThreshold);
 						worksheet.DI = DolMultiply (worksheet.KI, 0.06);
@@ -462,7 +462,7 @@ namespace A {
 			worksheet.HI = 0.0;
 			worksheet.WI = 0.0;
 			try {
-				worksheet.AI = DolMultiply (XCI, YZI ? factor : 1.0);
+				worksheet.AI = DolMultiply (XCI, IsNewImmigrant ? factor : 1.0);
 				// The dependant amount is worked only when the row names a dependant that passes
 				// every check. Otherwise all its lines are zeroed.
 				if (!dependantRow.IsL305FNNull () && dependantRow.L305FN.Length != 0 && RY && LIS.PAI (engMgr, dependantRow.L305FN)) {
@@ -476,8 +476,8 @@ namespace A {
 					if (worksheet.WI > limit) {
 						worksheet.WI = limit;
 					}
-					worksheet.OI = DolMultiply (DependantSupplement, YZI ? factor : 1.0);
-					worksheet.BI = DolMultiply (DependantSupplementThreshold, YZI ? factor : 1.0);
+					worksheet.OI = DolMultiply (DependantSupplement, IsNewImmigrant ? factor : 1.0);
+					worksheet.BI = DolMultiply (DependantSupplementThreshold, IsNewImmigrant ? factor : 1.0);
 					worksheet.PI = userTaxableIncome.Line260 + Netfile.L5461;
 					worksheet.JI = Sub (worksheet.PI, DependantSupplementThreshold);
 					worksheet.UI = DolMultiply (worksheet.JI, 0.06);
