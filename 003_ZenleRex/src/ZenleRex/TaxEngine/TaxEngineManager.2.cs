@@ -154,7 +154,7 @@ namespace ZenleRex.TaxEngine
 
         /// <summary>
         /// A processor that fails on a value (for example on a column name it cannot find) reports
-        /// the failure as an error of the return; the change or the load goes on.
+        /// the failure as an error of the return (once); the change or the load goes on.
         /// </summary>
         void Run(Action process)
         {
@@ -164,8 +164,20 @@ namespace ZenleRex.TaxEngine
             }
             catch (Exception ex)
             {
-                TaxApplication.ReportError(this, ex.Message, TaxEngineSeverity.Error);
+                ReportFailure(ex.Message);
             }
+        }
+
+        readonly HashSet<string> failures = new HashSet<string>();
+
+        /// <summary>
+        /// Reports a processor's failure as an error of the return, once: a recalculation that
+        /// fails again at the same place does not report it again.
+        /// </summary>
+        internal void ReportFailure(string message)
+        {
+            if (failures.Add(message))
+                TaxApplication.ReportError(this, message, TaxEngineSeverity.Error);
         }
 
         public double GetValue(DataTable table, string column)

@@ -28,14 +28,7 @@ namespace ZenleRex.TaxEngine2018
         /// </summary>
         internal void EndLoading()
         {
-            try
-            {
-                OnEndLoading();
-            }
-            catch (Exception)
-            {
-                engMgr.ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
-            }
+            Step(OnEndLoading);
         }
 
         protected static double Truncate5Decimal(double value)

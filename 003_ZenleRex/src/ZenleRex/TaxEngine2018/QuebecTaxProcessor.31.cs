@@ -19,12 +19,11 @@ namespace ZenleRex.TaxEngine2018
             ProcessingRowId = row;
             try
             {
-                HandleProvincialTax(table, ProcessingColName, row);
-                ProcessForm(table, column);
-            }
-            catch (Exception)
-            {
-                engMgr.ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
+                Step(() =>
+                {
+                    HandleProvincialTax(table, ProcessingColName, row);
+                    ProcessForm(table, column);
+                });
             }
             finally
             {

@@ -233,7 +233,7 @@ namespace ZenleRex.TaxEngine2018
 
         /// <summary>
         /// Runs one worksheet or schedule of the recalculation; when it fails the failure is
-        /// reported and the rest of the return is still worked out.
+        /// reported (once per return) and the rest of the return is still worked out.
         /// </summary>
         protected void Step(Action step)
         {
@@ -241,9 +241,9 @@ namespace ZenleRex.TaxEngine2018
             {
                 step();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                engMgr.ReportError(TaxEngineSeverity.Error, MSGID.UnexpectedError);
+                engMgr.ReportFailure(TaxEngineNLS.ErrorMessage1(MSGID.UnexpectedError, ex.Message));
             }
         }
 
