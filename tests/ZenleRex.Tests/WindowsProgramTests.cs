@@ -241,6 +241,27 @@ namespace ZenleRex.Tests
             }
         }
 
+        // A married couple made from the File menu's New: the spouse's names and SIN given in the
+        // interview, its offer to save declined.
+        static void NewCouple(A.a window)
+        {
+            using (Answers answers = new Answers(Press("SJ", "OK", f =>
+            {
+                TextBox[] boxes = All(f).OfType<TextBox>().ToArray();
+                boxes[0].Text = "Anne";
+                boxes[1].Text = "Martin";
+                boxes[2].Text = "123456782";
+                boxes[3].Text = "Paul";
+                boxes[4].Text = "Martin";
+                boxes[5].Text = "527000145";
+                All(f).OfType<ComboBox>().ElementAt(1).SelectedItem = "S";
+            }), Message("No")))
+            {
+                Menu(window, 0, New).PerformClick();
+                Assert.Equal(0, answers.Left);
+            }
+        }
+
         // Save As from the File menu: the file named in the file dialog.
         static void SaveReturnAs(A.a window, string file)
         {
@@ -446,6 +467,67 @@ namespace ZenleRex.Tests
                 Field<ToolStripMenuItem>(window, "VF").PerformClick();
                 Assert.Equal("", Field<string>(window, "JF"));
                 Assert.False(TaxApplication.CurrentEngineManager.IsLinkedReturns);
+            });
+        }
+
+        [Fact]
+        public void CoupleFromTheInterviewIsUnlinkedAndLinkedAgainFromTheFormsMenu()
+        {
+            Window(window =>
+            {
+                NewCouple(window);
+                TaxEngineManager engine = TaxApplication.CurrentEngineManager;
+                Assert.Equal(123456782, engine.SIN);
+                Assert.Equal(527000145, engine.SpouseEngineMgr.SIN);
+                Assert.Same(engine, engine.SpouseEngineMgr.SpouseEngineMgr);
+                Assert.Equal("Paul", engine.SpouseEngineMgr.GetString(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_FirstName));
+                ToolStripMenuItem link = Field<ToolStripMenuItem>(window, "KN"), unlink = Field<ToolStripMenuItem>(window, "VF");
+                Assert.True(unlink.Enabled, "unlink");
+                Assert.False(link.Enabled, "link");
+                unlink.PerformClick();
+                Assert.False(engine.IsLinkedReturns);
+                Assert.Null(TaxApplication.Engine(527000145).SpouseEngineMgr);
+                // The user picks the return in the returns pane, where the two now stand apart.
+                TreeView pane = All(Field<A.PS>(window, "XF")).OfType<TreeView>().Single();
+                Assert.Equal(2, pane.Nodes.Count);
+                pane.SelectedNode = null;
+                pane.SelectedNode = pane.Nodes.Cast<TreeNode>().Single(n => 123456782.Equals(n.Tag));
+                Assert.True(link.Enabled, "link after unlink");
+                // The spouse's return must name this one back (Settings.LinkID) to be linked.
+                TaxEngineManager spouse = TaxApplication.Engine(527000145);
+                spouse.SetData("Settings", "LinkID", 0);
+                Notices.Clear();
+                link.PerformClick();
+                Assert.False(engine.IsLinkedReturns);
+                Assert.Contains(Notices, n => n.Contains(TaxEngineNLS.ErrorMessage(global::TaxEngine.MessageCode.LinkNotMutual)));
+                spouse.SetData("Settings", "LinkID", 123456782);
+                link.PerformClick();
+                Assert.Equal(527000145, engine.SpouseEngineMgr.SIN);
+                Assert.Same(engine, engine.SpouseEngineMgr.SpouseEngineMgr);
+            });
+        }
+
+        [Fact]
+        public void PensionSplitOptimizerOfACoupleStopsAtTheHiddenNameOfItsTable()
+        {
+            Window(window =>
+            {
+                NewCouple(window);
+                string shown = null;
+                object optimizer = null;
+                using (Answers answers = new Answers(Press("FG", "OK", f =>
+                {
+                    shown = f.Controls.OfType<Label>().Single().Text;
+                    optimizer = f.GetType().GetField("optimizer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                })))
+                {
+                    ((IFormLinkDriver)window).ShowPensionOptimizer(false);
+                    Assert.Equal(0, answers.Left);
+                }
+                // Load reads the couple's rows from the table named by a hidden string, which the
+                // return does not hold: the search stops there, before a split is tried.
+                Assert.Contains("Object reference not set", shown);
+                Assert.Null(optimizer.GetType().GetField("PrimaryInfo").GetValue(optimizer));
             });
         }
 

@@ -322,6 +322,10 @@ namespace A
       FG dialog = new FG(option);
       DialogResult result = dialog.ShowDialog(this);
       dialog.Dispose();
+      if (result == DialogResult.OK)
+      {
+        DE(null, null);
+      }
     }
 
     public void EG()

@@ -1,6 +1,6 @@
 namespace A
 {
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine2018.TaxDataRep;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -11,13 +11,13 @@ using System.Windows.Forms;
 
 internal class PensionSplitOptimizer
 {
-	public YPN PrimaryInfo;
+	public T1032Row PrimaryInfo;
 
-	public YPN SpouseInfo;
+	public T1032Row SpouseInfo;
 
-	public DMN PrimaryResult;
+	public UserTaxResultRow PrimaryResult;
 
-	public DMN SpouseResult;
+	public UserTaxResultRow SpouseResult;
 
 	public double PrimaryNet;
 
@@ -29,17 +29,17 @@ internal class PensionSplitOptimizer
 
 	public double InitialAmount;
 
-	private OOR primaryReturn;
+	private TaxEngineManager primaryReturn;
 
-	private OOR spouseReturn;
+	private TaxEngineManager spouseReturn;
 
-	private OOR firstReturn;
+	private TaxEngineManager firstReturn;
 
-	private OOR secondReturn;
+	private TaxEngineManager secondReturn;
 
-	public EQN FirstIncome;
+	public UserNetIncomeRow FirstIncome;
 
-	public EQN SecondIncome;
+	public UserNetIncomeRow SecondIncome;
 
 	public double SecondAdjustment;
 
@@ -78,16 +78,16 @@ internal class PensionSplitOptimizer
 	/// </summary>
 	public void Load()
 	{
-		OOR current = SOR.PN;
-		OOR partner = SOR.CN(current.GR);
+		TaxEngineManager current = TaxApplication.CurrentEngineManager;
+		TaxEngineManager partner = TaxApplication.EngineForId(current.SpouseReturnId);
 		this.primaryReturn = current;
 		this.spouseReturn = partner;
-		this.PrimaryInfo = current.QT[BQ.R(0x3946F)].Rows[0] as YPN;
-		this.SpouseInfo = partner.QT[BQ.R(0x3946F)].Rows[0] as YPN;
+		this.PrimaryInfo = current.DataCache.Tables[BQ.R(0x3946F)].Rows[0] as T1032Row;
+		this.SpouseInfo = partner.DataCache.Tables[BQ.R(0x3946F)].Rows[0] as T1032Row;
 		this.StepCount = 20;
 		// When this flag is set on the current return, the partner becomes the first return and
 		// the current return the second.
-		if (current.FR(BQ.R(0x3946F), BQ.R(0x3920)))
+		if (current.IsChecked(BQ.R(0x3946F), BQ.R(0x3920)))
 		{
 			this.firstReturn = partner;
 			this.secondReturn = current;
@@ -97,43 +97,43 @@ internal class PensionSplitOptimizer
 			this.firstReturn = current;
 			this.secondReturn = partner;
 		}
-		this.FirstIncome = this.firstReturn.QT[BQ.R(0x51A3)].Rows[0] as EQN;
-		this.SecondIncome = this.secondReturn.QT[BQ.R(0x51A3)].Rows[0] as EQN;
-		// Splitting is switched off when the second return's XR() is below 65, the same threshold
+		this.FirstIncome = this.firstReturn.DataCache.Tables[BQ.R(0x51A3)].Rows[0] as UserNetIncomeRow;
+		this.SecondIncome = this.secondReturn.DataCache.Tables[BQ.R(0x51A3)].Rows[0] as UserNetIncomeRow;
+		// Splitting is switched off when the second return's age is below 65, the same threshold
 		// that sets the senior flags in Optimize. It is also switched off when the two amounts
-		// together stay below IQ.IN.
-		if (this.secondReturn.XR() < 0x41)
+		// together stay below LIS.WE.
+		if (this.secondReturn.Processor.UserAge() < 0x41)
 		{
 			this.CanSplit = false;
 		}
-		else if ((this.SecondIncome.WN + this.PrimaryInfo.BF) < IQ.IN)
+		else if ((this.SecondIncome.Line236 + this.PrimaryInfo.PI) < LIS.WE)
 		{
 			this.CanSplit = false;
 		}
-		this.SecondAdjustment = this.SecondIncome.M + this.SecondIncome.VF - this.secondReturn.HG(BQ.R(0x250A), BQ.R(0x22D90)) - this.secondReturn.HG(BQ.R(0x250A), BQ.R(0x2313C));
-		this.firstAdjustment = this.FirstIncome.M + this.FirstIncome.VF - this.firstReturn.HG(BQ.R(0x250A), BQ.R(0x22D90)) - this.firstReturn.HG(BQ.R(0x250A), BQ.R(0x2313C));
-		this.PrimaryResult = this.primaryReturn.QT[BQ.R(0x5207)].Rows[0] as DMN;
-		this.SpouseResult = this.spouseReturn.QT[BQ.R(0x5207)].Rows[0] as DMN;
-		this.PrimaryName = this.primaryReturn.XG(BQ.R(0x3927), BQ.R(0x3938)) + BQ.R(0x394B) + this.primaryReturn.XG(BQ.R(0x3927), BQ.R(0x394E));
-		this.SpouseName = this.spouseReturn.XG(BQ.R(0x3927), BQ.R(0x3938)) + BQ.R(0x394B) + this.spouseReturn.XG(BQ.R(0x3927), BQ.R(0x394E));
+		this.SecondAdjustment = this.SecondIncome.Line213 + this.SecondIncome.Line232 - this.secondReturn.GetValue(BQ.R(0x250A), BQ.R(0x22D90)) - this.secondReturn.GetValue(BQ.R(0x250A), BQ.R(0x2313C));
+		this.firstAdjustment = this.FirstIncome.Line213 + this.FirstIncome.Line232 - this.firstReturn.GetValue(BQ.R(0x250A), BQ.R(0x22D90)) - this.firstReturn.GetValue(BQ.R(0x250A), BQ.R(0x2313C));
+		this.PrimaryResult = this.primaryReturn.DataCache.Tables[BQ.R(0x5207)].Rows[0] as UserTaxResultRow;
+		this.SpouseResult = this.spouseReturn.DataCache.Tables[BQ.R(0x5207)].Rows[0] as UserTaxResultRow;
+		this.PrimaryName = this.primaryReturn.GetString(BQ.R(0x3927), BQ.R(0x3938)) + BQ.R(0x394B) + this.primaryReturn.GetString(BQ.R(0x3927), BQ.R(0x394E));
+		this.SpouseName = this.spouseReturn.GetString(BQ.R(0x3927), BQ.R(0x3938)) + BQ.R(0x394B) + this.spouseReturn.GetString(BQ.R(0x3927), BQ.R(0x394E));
 		this.OriginalCode = "";
-		if (!this.PrimaryInfo.OL())
+		if (!this.PrimaryInfo.IsMFNull())
 		{
 			this.OriginalCode = this.PrimaryInfo.MF;
 		}
 		// The value found on entry serves both as the restore point and as the amount ApplyInitial
 		// writes.
-		this.OriginalAmount = this.InitialAmount = this.PrimaryInfo.QF;
-		this.IsElected = this.primaryReturn.FR(BQ.R(0x3946F), BQ.R(0x39485));
-		this.PrimaryNet = this.PrimaryResult.IF;
-		this.PrimaryNet -= this.PrimaryResult.MF;
-		this.SpouseNet = this.SpouseResult.IF;
-		this.SpouseNet -= this.SpouseResult.MF;
+		this.OriginalAmount = this.InitialAmount = this.PrimaryInfo.BI;
+		this.IsElected = this.primaryReturn.IsChecked(BQ.R(0x3946F), BQ.R(0x39485));
+		this.PrimaryNet = this.PrimaryResult.Line484;
+		this.PrimaryNet -= this.PrimaryResult.Line485;
+		this.SpouseNet = this.SpouseResult.Line484;
+		this.SpouseNet -= this.SpouseResult.Line485;
 	}
 
 	/// <summary>
-	/// Takes IF when it exceeds MF, otherwise the negated MF, so the two are never netted. Example:
-	/// IF 300 and MF 100 give 300; IF 0 and MF 250 give −250. PrimaryNet in Load is netted instead,
+	/// Takes Line484 when it exceeds Line485, otherwise the negated Line485, so the two are never netted. Example:
+	/// Line484 300 and Line485 100 give 300; Line484 0 and Line485 250 give −250. PrimaryNet in Load is netted instead,
 	/// giving 200 for the first case.
 	/// </summary>
 	public double PrimaryBalance
@@ -141,12 +141,12 @@ internal class PensionSplitOptimizer
 		get
 		{
 			double balance = 0.0;
-			if (this.PrimaryResult.IF > this.PrimaryResult.MF)
+			if (this.PrimaryResult.Line484 > this.PrimaryResult.Line485)
 			{
-				balance += this.PrimaryResult.IF;
+				balance += this.PrimaryResult.Line484;
 				return balance;
 			}
-			balance -= this.PrimaryResult.MF;
+			balance -= this.PrimaryResult.Line485;
 			return balance;
 		}
 	}
@@ -156,26 +156,26 @@ internal class PensionSplitOptimizer
 		get
 		{
 			double balance = 0.0;
-			if (this.SpouseResult.IF > this.SpouseResult.MF)
+			if (this.SpouseResult.Line484 > this.SpouseResult.Line485)
 			{
-				return (balance + this.SpouseResult.IF);
+				return (balance + this.SpouseResult.Line484);
 			}
-			return (balance - this.SpouseResult.MF);
+			return (balance - this.SpouseResult.Line485);
 		}
 	}
 
 	/// <summary>
-	/// Reading this property has side effects: DL recalculates sections on both returns before the
+	/// Reading this property has side effects: RefreshTable recalculates sections on both returns before the
 	/// balance is read.
 	/// </summary>
 	public double RecalculatedBalance
 	{
 		get
 		{
-			this.primaryReturn.DL(BQ.R(0x3946F));
-			this.spouseReturn.DL(BQ.R(0x3946F));
-			this.primaryReturn.DL(BQ.R(0x250A));
-			this.spouseReturn.DL(BQ.R(0x250A));
+			this.primaryReturn.RefreshTable(BQ.R(0x3946F));
+			this.spouseReturn.RefreshTable(BQ.R(0x3946F));
+			this.primaryReturn.RefreshTable(BQ.R(0x250A));
+			this.spouseReturn.RefreshTable(BQ.R(0x250A));
 			return this.CombinedBalance;
 		}
 	}
@@ -190,8 +190,8 @@ internal class PensionSplitOptimizer
 
 	/// <summary>
 	/// Adds both balances the same way PrimaryBalance does. While SecondIsSenior is set, it
-	/// subtracts 15% of each income's excess over IQ.IN. That excess is capped at ClawbackLimit and
-	/// taken as the full cap once income exceeds IQ.AN. Example: a limit of 4000 and an excess of
+	/// subtracts 15% of each income's excess over LIS.WE. That excess is capped at ClawbackLimit and
+	/// taken as the full cap once income exceeds LIS.BE. Example: a limit of 4000 and an excess of
 	/// 10000 deduct 600. ClawbackLimit is set only by Optimize.
 	/// </summary>
 	public double CombinedBalance
@@ -199,27 +199,27 @@ internal class PensionSplitOptimizer
 		get
 		{
 			double balance = 0.0;
-			if (this.PrimaryResult.IF > this.PrimaryResult.MF)
+			if (this.PrimaryResult.Line484 > this.PrimaryResult.Line485)
 			{
-				balance += this.PrimaryResult.IF;
+				balance += this.PrimaryResult.Line484;
 			}
 			else
 			{
-				balance -= this.PrimaryResult.MF;
+				balance -= this.PrimaryResult.Line485;
 			}
-			if (this.SpouseResult.IF > this.SpouseResult.MF)
+			if (this.SpouseResult.Line484 > this.SpouseResult.Line485)
 			{
-				balance += this.SpouseResult.IF;
+				balance += this.SpouseResult.Line484;
 			}
 			else
 			{
-				balance -= this.SpouseResult.MF;
+				balance -= this.SpouseResult.Line485;
 			}
-			double income = this.SecondIncome.TN + this.SecondAdjustment;
-			if (this.SecondIsSenior && (income > IQ.IN))
+			double income = this.SecondIncome.Line234 + this.SecondAdjustment;
+			if (this.SecondIsSenior && (income > LIS.WE))
 			{
-				double excess = income - IQ.IN;
-				if (income > IQ.AN)
+				double excess = income - LIS.WE;
+				if (income > LIS.BE)
 				{
 					excess = this.ClawbackLimit;
 				}
@@ -229,11 +229,11 @@ internal class PensionSplitOptimizer
 				}
 				balance -= excess * 0.15;
 			}
-			income = this.FirstIncome.TN - this.firstAdjustment;
-			if (this.SecondIsSenior && (income > IQ.IN))
+			income = this.FirstIncome.Line234 - this.firstAdjustment;
+			if (this.SecondIsSenior && (income > LIS.WE))
 			{
-				double excess = income - IQ.IN;
-				if (income > IQ.AN)
+				double excess = income - LIS.WE;
+				if (income > LIS.BE)
 				{
 					excess = this.ClawbackLimit;
 				}
@@ -248,9 +248,9 @@ internal class PensionSplitOptimizer
 	}
 
 	/// <summary>
-	/// Coarse-to-fine search for the fraction of YF to put in QF, kept between 0 and 0.5. Each pass
+	/// Coarse-to-fine search for the fraction of OI to put in BI, kept between 0 and 0.5. Each pass
 	/// restarts just above the best fraction found so far and scans downward in steps ten times
-	/// finer than the pass before. Two final passes then tune QF by tenths and by hundredths. When
+	/// finer than the pass before. Two final passes then tune BI by tenths and by hundredths. When
 	/// Load has set StepCount to 20, there are at most 101 progress ticks: 1 + 20 + 5×10 + 10 + 20.
 	/// </summary>
 	public void Optimize(bool ignoreAge)
@@ -258,32 +258,32 @@ internal class PensionSplitOptimizer
 		double fraction = 0.5;
 		try
 		{
-			this.FirstIsSenior = (this.firstReturn.XR() >= 0x41) ? !ignoreAge : false;
-			this.SecondIsSenior = (this.secondReturn.XR() >= 0x41) && !ignoreAge;
+			this.FirstIsSenior = (this.firstReturn.Processor.UserAge() >= 0x41) ? !ignoreAge : false;
+			this.SecondIsSenior = (this.secondReturn.Processor.UserAge() >= 0x41) && !ignoreAge;
 			if (this.FirstIsSenior && this.SecondIsSenior)
 			{
-				this.ClawbackLimit = IQ.CN;
+				this.ClawbackLimit = LIS.JE;
 			}
 			else if (this.FirstIsSenior || this.SecondIsSenior)
 			{
-				this.ClawbackLimit = IQ.VN;
+				this.ClawbackLimit = LIS.UE;
 			}
 			// Turns the benefit cap into the income excess that produces it, so CombinedBalance
 			// can cap the excess and multiply by 0.15 again. Example: a cap of 600 gives a limit
 			// of 4000.
 			this.ClawbackLimit /= 0.15;
-			// JL here and HL in the finally always come as a pair, even when the search throws.
-			this.primaryReturn.JL();
-			this.spouseReturn.JL();
+			// SuspendProcessing here and ResumeProcessing in the finally always come as a pair, even when the search throws.
+			this.primaryReturn.SuspendProcessing(true);
+			this.spouseReturn.SuspendProcessing(true);
 			int step = 0;
 			double startBalance = this.CurrentBalance;
-			double startAmount = this.PrimaryInfo.QF;
-			// When OL() is true no code is kept, so a revert writes an empty code.
-			string startCode = this.PrimaryInfo.OL() ? "" : this.PrimaryInfo.MF;
+			double startAmount = this.PrimaryInfo.BI;
+			// When IsMFNull() is true no code is kept, so a revert writes an empty code.
+			string startCode = this.PrimaryInfo.IsMFNull() ? "" : this.PrimaryInfo.MF;
 			// The search always runs under the same fixed code that ApplyInitial and CommitInitial
 			// also set.
 			this.PrimaryInfo.MF = BQ.R(0x3A36);
-			this.PrimaryInfo.QF = this.PrimaryInfo.YF * fraction;
+			this.PrimaryInfo.BI = this.PrimaryInfo.OI * fraction;
 			double best = this.RecalculatedBalance;
 			this.BestFraction = fraction;
 			this.progress.HT(step++);
@@ -293,7 +293,7 @@ internal class PensionSplitOptimizer
 			for (int i = 0; i < this.StepCount; i++)
 			{
 				double candidate = fraction - (increment * i);
-				this.PrimaryInfo.QF = this.PrimaryInfo.YF * candidate;
+				this.PrimaryInfo.BI = this.PrimaryInfo.OI * candidate;
 				// RecalculatedBalance recalculates both returns. The CombinedBalance read that
 				// follows uses those same results without recalculating again, and the later loops
 				// repeat this pattern.
@@ -307,7 +307,7 @@ internal class PensionSplitOptimizer
 			this.StepCount = 10;
 			// Starting 0.05 above the best and stepping 0.01 ten times covers the area around it:
 			// a best of 0.3 scans 0.35 down to 0.26. The cap at 0.5 keeps the split from ever
-			// passing half of YF.
+			// passing half of OI.
 			fraction = this.BestFraction + 0.05;
 			if (fraction > 0.5)
 			{
@@ -322,7 +322,7 @@ internal class PensionSplitOptimizer
 				{
 					break;
 				}
-				this.PrimaryInfo.QF = this.PrimaryInfo.YF * candidate;
+				this.PrimaryInfo.BI = this.PrimaryInfo.OI * candidate;
 				if (best < this.RecalculatedBalance)
 				{
 					best = this.CombinedBalance;
@@ -344,7 +344,7 @@ internal class PensionSplitOptimizer
 				{
 					break;
 				}
-				this.PrimaryInfo.QF = this.PrimaryInfo.YF * candidate;
+				this.PrimaryInfo.BI = this.PrimaryInfo.OI * candidate;
 				if (best < this.RecalculatedBalance)
 				{
 					best = this.CombinedBalance;
@@ -366,7 +366,7 @@ internal class PensionSplitOptimizer
 				{
 					break;
 				}
-				this.PrimaryInfo.QF = this.PrimaryInfo.YF * candidate;
+				this.PrimaryInfo.BI = this.PrimaryInfo.OI * candidate;
 				if (best < this.RecalculatedBalance)
 				{
 					best = this.CombinedBalance;
@@ -388,7 +388,7 @@ internal class PensionSplitOptimizer
 				{
 					break;
 				}
-				this.PrimaryInfo.QF = this.PrimaryInfo.YF * candidate;
+				this.PrimaryInfo.BI = this.PrimaryInfo.OI * candidate;
 				if (best < this.RecalculatedBalance)
 				{
 					best = this.CombinedBalance;
@@ -410,7 +410,7 @@ internal class PensionSplitOptimizer
 				{
 					break;
 				}
-				this.PrimaryInfo.QF = this.PrimaryInfo.YF * candidate;
+				this.PrimaryInfo.BI = this.PrimaryInfo.OI * candidate;
 				if (best < this.RecalculatedBalance)
 				{
 					best = this.CombinedBalance;
@@ -418,54 +418,54 @@ internal class PensionSplitOptimizer
 				}
 				this.progress.HT(step++);
 			}
-			double bestAmount = this.PrimaryInfo.QF;
-			// Truncates QF to whole units, then tries up to ten steps of +0.1. Example: 1234.56
+			double bestAmount = this.PrimaryInfo.BI;
+			// Truncates BI to whole units, then tries up to ten steps of +0.1. Example: 1234.56
 			// becomes 1234, then 1234.1 … 1235.0 are tried. If none of them wins, bestAmount keeps
 			// the unrounded value.
-			this.PrimaryInfo.QF = (int) this.PrimaryInfo.QF;
+			this.PrimaryInfo.BI = (int) this.PrimaryInfo.BI;
 			for (int i = 0; i < count; i++)
 			{
-				this.PrimaryInfo.QF += 0.1;
+				this.PrimaryInfo.BI += 0.1;
 				if (best < this.RecalculatedBalance)
 				{
 					best = this.CombinedBalance;
-					bestAmount = this.PrimaryInfo.QF;
+					bestAmount = this.PrimaryInfo.BI;
 				}
 				this.progress.HT(step++);
 			}
-			this.PrimaryInfo.QF = bestAmount;
-			bestAmount = this.PrimaryInfo.QF;
+			this.PrimaryInfo.BI = bestAmount;
+			bestAmount = this.PrimaryInfo.BI;
 			// Starts 0.1 below the best amount and steps +0.01 twenty times, covering best − 0.09
 			// to best + 0.1.
-			this.PrimaryInfo.QF = this.PrimaryInfo.QF - 0.1;
+			this.PrimaryInfo.BI = this.PrimaryInfo.BI - 0.1;
 			for (int i = 0; i < (count * 2); i++)
 			{
-				this.PrimaryInfo.QF += 0.01;
+				this.PrimaryInfo.BI += 0.01;
 				if (best < this.RecalculatedBalance)
 				{
 					best = this.CombinedBalance;
-					bestAmount = this.PrimaryInfo.QF;
+					bestAmount = this.PrimaryInfo.BI;
 				}
 				this.progress.HT(step++);
 			}
-			this.PrimaryInfo.QF = bestAmount;
-			// Recomputed from the final amount so that BestFraction matches QF rather than the
+			this.PrimaryInfo.BI = bestAmount;
+			// Recomputed from the final amount so that BestFraction matches BI rather than the
 			// last fraction step.
-			this.BestFraction = bestAmount / this.PrimaryInfo.YF;
+			this.BestFraction = bestAmount / this.PrimaryInfo.OI;
 			best = this.CurrentBalance;
 			// Unless the search raises the combined balance by at least 0.05, the original amount
 			// and code are restored, and BestFraction then describes that original amount.
 			if (startBalance > (best - 0.05))
 			{
-				this.PrimaryInfo.QF = startAmount;
+				this.PrimaryInfo.BI = startAmount;
 				this.PrimaryInfo.MF = startCode;
-				this.BestFraction = startAmount / this.PrimaryInfo.YF;
+				this.BestFraction = startAmount / this.PrimaryInfo.OI;
 			}
 		}
 		finally
 		{
-			this.primaryReturn.HL();
-			this.spouseReturn.HL();
+			this.primaryReturn.ResumeProcessing();
+			this.spouseReturn.ResumeProcessing();
 		}
 	}
 
@@ -476,17 +476,17 @@ internal class PensionSplitOptimizer
 	public void ApplyInitial()
 	{
 		this.PrimaryInfo.MF = BQ.R(0x3A36);
-		this.PrimaryInfo.QF = this.InitialAmount;
+		this.PrimaryInfo.BI = this.InitialAmount;
 		this.SpouseInfo.MF = BQ.R(0x3A36);
-		this.SpouseInfo.QF = this.InitialAmount;
+		this.SpouseInfo.BI = this.InitialAmount;
 	}
 
 	public void RestoreOriginal()
 	{
 		this.PrimaryInfo.MF = this.OriginalCode;
-		this.PrimaryInfo.QF = this.OriginalAmount;
+		this.PrimaryInfo.BI = this.OriginalAmount;
 		this.SpouseInfo.MF = this.OriginalCode;
-		this.SpouseInfo.QF = this.OriginalAmount;
+		this.SpouseInfo.BI = this.OriginalAmount;
 	}
 
 	/// <summary>
@@ -498,8 +498,8 @@ internal class PensionSplitOptimizer
 		this.OriginalCode = code = this.SpouseInfo.MF = BQ.R(0x3A36);
 		this.PrimaryInfo.MF = code;
 		double amount;
-		this.OriginalAmount = amount = this.SpouseInfo.QF = this.InitialAmount;
-		this.PrimaryInfo.QF = amount;
+		this.OriginalAmount = amount = this.SpouseInfo.BI = this.InitialAmount;
+		this.PrimaryInfo.BI = amount;
 	}
 }
 }

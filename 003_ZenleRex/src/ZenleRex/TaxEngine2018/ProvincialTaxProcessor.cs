@@ -133,7 +133,7 @@ namespace ZenleRex.TaxEngine2018
 
         public override void ClaimCredits(bool claim)
         {
-            ProcessForm("", "");
+            Step(() => ProcessForm("", ""));
         }
 
         protected virtual void OnEndLoading()

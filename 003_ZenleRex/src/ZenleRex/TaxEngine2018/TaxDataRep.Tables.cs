@@ -49,6 +49,8 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(L104Details = new L104DetailsDataTable());
             Tables.Add(L130Details = new L130DetailsDataTable());
             Tables.Add(L221_2Details = new L221_2DetailsDataTable());
+            Tables.Add(letter_to_client = new Letter_to_clientDataTable());
+            Tables.Add(MassForm = new MassFormDataTable());
             Tables.Add(MB428A = new MB428ADataTable());
             Tables.Add(MB479A = new MB479ADataTable());
             Tables.Add(MBDep = new MBDepDataTable());
@@ -88,6 +90,7 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(RRSPLimit = new RRSPLimitDataTable());
             Tables.Add(S9Details = new S9DetailsDataTable());
             Tables.Add(SequenceNumb = new SequenceNumbDataTable());
+            Tables.Add(Settings = new SettingsDataTable());
             Tables.Add(SK479A = new SK479ADataTable());
             Tables.Add(Slip = new SlipDataTable());
             Tables.Add(SpouseInfo = new SpouseInfoDataTable());
@@ -147,6 +150,7 @@ namespace ZenleRex.TaxEngine2018
             Tables.Add(T778List = new T778ListDataTable());
             Tables.Add(T936 = new T936DataTable());
             Tables.Add(TL2 = new TL2DataTable());
+            Tables.Add(Upload = new UploadDataTable());
             Tables.Add(UserCapitalGain = new UserCapitalGainDataTable());
             Tables.Add(UserFederalTax = new UserFederalTaxDataTable());
             Tables.Add(UserFedWorkSheet = new UserFedWorkSheetDataTable());
