@@ -276,12 +276,6 @@ namespace ZenleRex.Tests
             Menu(window, 0, CloseReturn).PerformClick();
         }
 
-        // The print dialog: the pictures of the pages go to the file named in it.
-        static Func<Form, bool> Print(string file)
-        {
-            return Press("AJ", "Print", f => All(f).OfType<TextBox>().First().Text = file);
-        }
-
         [Fact]
         public void StartShowsTheStartPageAndTheMenus()
         {
@@ -381,38 +375,91 @@ namespace ZenleRex.Tests
             });
         }
 
-        [Fact]
-        public void DraftPrintWritesThePagesOfTheForms()
+        // A saved return with a T4 slip (box 14).
+        void ReturnWithSlip(A.a window)
         {
-            string file = Path.Combine(dir, "Martin_18.tax2020"), printed = Path.Combine(dir, "draft.png");
+            NewReturn(window, "Anne", "Martin", "123456782");
+            TaxEngineManager engine = TaxApplication.CurrentEngineManager;
+            engine.SetData(engine.DataCache.T4.TableName, "Line14", 1, 52000.0);
+            SaveReturnAs(window, Path.Combine(dir, "Martin_18.tax2020"));
+        }
+
+        // Printed from the File menu item through the print dialog, answering first: the pages the
+        // dialog made (null when it printed none), one picture file written per page.
+        List<ZenleRex.Forms.FormContainer> Printed(A.a window, int item, string printed, params Func<Form, bool>[] first)
+        {
+            Form dialog = null;
+            using (Answers answers = new Answers(first.Concat(new[] { Press("AJ", "Print", f => { dialog = f; All(f).OfType<TextBox>().First().Text = printed; }) }).ToArray()))
+            {
+                Menu(window, 0, item).PerformClick();
+                Assert.Equal(0, answers.Left);
+            }
+            var pages = (List<ZenleRex.Forms.FormContainer>)typeof(A.AJ).GetField("pages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            Assert.Equal(pages == null ? 0 : pages.Count, Directory.GetFiles(dir, Path.GetFileNameWithoutExtension(printed) + "*").Length);
+            return pages;
+        }
+
+        static string[] Fields(ZenleRex.Forms.FormContainer page)
+        {
+            return page.Cast<ZenleRex.Forms.FormElement>().OfType<ZenleRex.Forms.FormValueField>().Select(f => f.Form + " " + f.Field + " " + f.Row).ToArray();
+        }
+
+        [Fact]
+        public void DraftPrintPrintsTheFormsOfTheFullPrintList()
+        {
             Window(window =>
             {
-                NewReturn(window, "Anne", "Martin", "123456782");
-                SaveReturnAs(window, file);
-                Assert.False(TaxApplication.CurrentEngineManager.DataCache.HasChanges());
-                using (Answers answers = new Answers(Print(printed)))
+                ReturnWithSlip(window);
+                List<ZenleRex.Forms.FormContainer> pages = Printed(window, Draft, Path.Combine(dir, "draft.png"));
+                // Each page file of each form the manager lists for a full print.
+                TaxEngineManager engine = TaxApplication.CurrentEngineManager;
+                ZenleRex.Forms.ZenleRexForms forms = Field<A.C>(window, "QF").Manager;
+                var expected = new List<ZenleRex.Forms.FormContainer>();
+                foreach (string name in forms.GetNonCondensedPrintForms(engine.Processor))
                 {
-                    Menu(window, 0, Draft).PerformClick();
-                    Assert.Equal(0, answers.Left);
+                    var files = new System.Collections.Specialized.StringCollection();
+                    int[] rows = forms.FindForm(name).AddPrintForms(files);
+                    for (int i = 0; i < files.Count; i++)
+                    {
+                        var page = new ZenleRex.Forms.FormContainer();
+                        page.Load(forms.OutputFolder + files[i], engine, rows[i]);
+                        expected.Add(page);
+                    }
                 }
-                Assert.True(System.IO.File.Exists(printed));
+                Assert.NotEmpty(expected);
+                Assert.Equal(expected.Select(p => p.Cast<object>().Count()), pages.Select(p => p.Cast<object>().Count()));
+                Assert.Equal(expected.Select(Fields), pages.Select(Fields));
             });
         }
 
         [Fact]
-        public void FinalPrintIsRefusedWhileTheReturnHasErrors()
+        public void FinalPrintIsRefusedWithTheErrorsThenPrintsTheCondensedPrintoutWithTheSlips()
         {
-            string file = Path.Combine(dir, "Martin_18.tax2020"), printed = Path.Combine(dir, "final.png");
             Window(window =>
             {
-                NewReturn(window, "Anne", "Martin", "123456782");
-                SaveReturnAs(window, file);
+                ReturnWithSlip(window);
                 RichTextBox pane = Field<RichTextBox>(window, "WR");
                 pane.Clear();
-                using (new Answers(Print(printed)))
-                    Menu(window, 0, Final).PerformClick();
-                // Printed, or refused with the return's errors listed in the message pane.
-                Assert.True(System.IO.File.Exists(printed) != (pane.Text.Length != 0), pane.Text);
+                // No address yet: the return's errors are listed and nothing is printed.
+                Assert.Null(Printed(window, Final, Path.Combine(dir, "refused.png")));
+                Assert.NotEqual("", pane.Text);
+
+                TaxEngineManager engine = TaxApplication.CurrentEngineManager;
+                var info = (ZenleRex.TaxEngine2018.TaxDataRep.UserInfoRow)engine.DataCache.UserInfo.Rows[0];
+                info.StreetNumb = "12";
+                info.StreetName = "Main";
+                info.City = "Ottawa";
+                info.PostalCode = "K1A0B1";
+                info.ProvTerr = "ON";
+                info.Language = "L1300";
+                ((ZenleRex.TaxEngine2018.TaxDataRep.UserIncomeRow)engine.DataCache.UserIncome.Rows[0]).ForeignProperty = "L088";
+                pane.Clear();
+                List<ZenleRex.Forms.FormContainer> pages = Printed(window, Final, Path.Combine(dir, "final.png"), Message("Yes"));
+                Assert.Equal("", pane.Text);
+                string t4 = engine.DataCache.T4.TableName;
+                Assert.Equal("52000", pages.SelectMany(p => p.Cast<ZenleRex.Forms.FormElement>()).OfType<ZenleRex.Forms.FormValueField>().Single(f => f.Form == t4 && f.Field == "Line14" && f.Row == 1).Value(engine));
+                // Nothing printed beside the printout: the conditions of those forms read hidden names.
+                Assert.Empty(Field<A.C>(window, "QF").Manager.GetPrintForms(engine.Processor));
             });
         }
 

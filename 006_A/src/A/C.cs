@@ -89,18 +89,11 @@ namespace A
         }
 
         /// <summary>
-        /// Each shown form's tab page, drawn as a picture.
+        /// The form manager of this list (its print lists and condensed printout), or null.
         /// </summary>
-        public System.Collections.Generic.List<System.Drawing.Bitmap> Pictures()
+        public ZenleRexForms Manager
         {
-            System.Collections.Generic.List<System.Drawing.Bitmap> pictures = new System.Collections.Generic.List<System.Drawing.Bitmap>();
-            foreach (System.Windows.Forms.TabPage page in Tabs.TabPages)
-            {
-                System.Drawing.Bitmap picture = new System.Drawing.Bitmap(System.Math.Max(1, page.Width), System.Math.Max(1, page.Height));
-                page.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, picture.Width, picture.Height));
-                pictures.Add(picture);
-            }
-            return pictures;
+            get { return Forms; }
         }
 
         public void SetLanguage(bool french)
