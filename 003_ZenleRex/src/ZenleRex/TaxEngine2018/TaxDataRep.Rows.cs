@@ -1880,7 +1880,8 @@ namespace ZenleRex.TaxEngine2018
             public string AdrCh { get => Get<string>(); set => Set(value); }
             public string AptNumb { get => Get<string>(); set => Set(value); }
             public string CareOf { get => Get<string>(); set => Set(value); }
-            public string City { get => Get<string>(); set => Set(value); }
+            // City and PostalCode read as null when not set (the netfile checks test them with IsNullOrEmpty)
+            public string City { get => Null("City") ? null : Get<string>(); set => Set(value); }
             public string DateOfBirth { get => Get<string>(); set => Set(value); }
             public string DateOfDeath { get => Get<string>(); set => Set(value); }
             public string DepartureDate { get => Get<string>(); set => Set(value); }
@@ -1897,7 +1898,7 @@ namespace ZenleRex.TaxEngine2018
             public string PhoneHome { get => Get<string>(); set => Set(value); }
             public string PhoneWork { get => Get<string>(); set => Set(value); }
             public string PoBox { get => Get<string>(); set => Set(value); }
-            public string PostalCode { get => Get<string>(); set => Set(value); }
+            public string PostalCode { get => Null("PostalCode") ? null : Get<string>(); set => Set(value); }
             public double PostBankruptInc { get => Get<double>(); set => Set(value); }
             public string ProvTerr { get => Get<string>(); set => Set(value); }
             public string ResDec31 { get => Get<string>(); set => Set(value); }
