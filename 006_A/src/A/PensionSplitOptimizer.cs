@@ -9,6 +9,11 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
+/// <summary>
+/// The pension income split of a couple (T1032): the share of the eligible pension (OI) split (BI)
+/// that gives the two returns together the best result (refund Line484, balance owing Line485),
+/// less the old age security recovery on net income (UserNetIncome) at the thresholds of LIS.
+/// </summary>
 internal class PensionSplitOptimizer
 {
 	public T1032Row PrimaryInfo;
