@@ -327,11 +327,14 @@ namespace ZenleRex.Tests
         [Fact]
         public void SaveAsWritesTheReturnFileAndSaveRewritesIt()
         {
-            string file = Path.Combine(dir, "Martin_18.tax2020");
+            // The proposed name, last then first name in the save folder, accepted as it is.
+            string file = Path.Combine(dir, "MartinAnne_18.tax2020");
+            ApplicationStorage.TaxFileSaveDir = dir;
             Window(window =>
             {
                 NewReturn(window, "Anne", "Martin", "123456782");
-                SaveReturnAs(window, file);
+                using (Answers answers = new Answers(Press("DialogForm", "Save")))
+                    Menu(window, 0, SaveAs).PerformClick();
                 Assert.True(System.IO.File.Exists(file));
                 Assert.Equal(file, Field<string>(window, "JF"));
                 TaxEngineManager engine = TaxApplication.CurrentEngineManager;

@@ -1042,7 +1042,7 @@ namespace A
         string path = name;
         if (saveDir != null && Directory.Exists(saveDir))
         {
-          path = saveDir + name;
+          path = Path.Combine(saveDir, name);
         }
         return path;
       }
