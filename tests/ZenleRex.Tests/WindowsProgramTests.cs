@@ -718,9 +718,9 @@ namespace ZenleRex.Tests
                             Assert.Equal(0, answers.Left);
                         }
                         Assert.Equal("CRA Terms and Conditions", terms);
-                        // Sent (the server's reply told in a notice), or held back with the return's
-                        // errors in the message pane.
-                        Assert.True((notice != null) != (pane.Text.Length != 0), pane.Text + notice + string.Join("|", Notices));
+                        // Held back: nothing sent, the return's errors listed in the message pane.
+                        Assert.Null(notice);
+                        Assert.Contains("ADDRESS_CITY_ERROR", pane.Text);
                     });
                 }
                 finally
