@@ -32,7 +32,7 @@ namespace A
             this.isNew = isNew;
             province.Items.AddRange(Provinces);
             status.Items.AddRange(Statuses);
-            TableLayoutPanel grid = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(8) };
+            TableLayoutPanel grid = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(8) };
             Row(grid, "First name", first);
             Row(grid, "Last name", last);
             Row(grid, "SIN", sin);
