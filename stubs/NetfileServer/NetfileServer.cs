@@ -2,7 +2,8 @@
 // service), which cannot be reached here. It listens on 127.0.0.1, reads the SOAP 1.2 request that
 // ZenleRex.CRAWebServiceHandler posts, checks the return it carries and answers with the elements
 // the handler reads: the terms and conditions, isSuccessful with a confirmation number, the
-// status_message of a rejected return, or Error16 for a return already filed.
+// status_message of a rejected return, or Error16 for a return already filed. Started on its own
+// (NetfileServer.exe), it prints the address the settings NetfileServer and T1135Server take.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,6 +39,13 @@ namespace NetfileServer
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        // The stand-in's own start: serves returns of tax year 2018 and prints its address until stopped.
+        static void Main()
+        {
+            Console.WriteLine(new NetfileServer(2018).Url);
+            Thread.Sleep(Timeout.Infinite);
         }
 
         /// <summary>
