@@ -75,9 +75,16 @@ namespace ZenleRex.Tests
             FormElement.ScaleFactor = 150;
 
             fed.OnRepaint(((WinTabPage)tabs.TabPages[0]).Tag);
+            TaxFormPage[] repainted = main.formPages.ToArray();
+            fed.InvalidatePages();
+            fed.AddForms();
 
-            Assert.All(main.formPages, page => Assert.Equal(new Size(850 * 3 / 2 + 20, 1100 * 3 / 2 + 20), page.Size));
-            Assert.Equal(1100 * 3 / 2 + 20, main.formPages[1].Top);
+            foreach (TaxFormPage[] pages in new[] { repainted, main.formPages })
+            {
+                Assert.All(pages, page => Assert.Equal(new Size(850 * 3 / 2 + 20, 1100 * 3 / 2 + 20), page.Size));
+                Assert.Equal(1100 * 3 / 2 + 20, pages[1].Top);
+            }
+            Assert.NotSame(repainted[0], main.formPages[0]);
         }
 
         [Fact]

@@ -23,8 +23,9 @@ namespace ZenleRex.Graphics
             form.Load(file, engine, dataRow);
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             BackColor = Color.White;
-            Size = new Size(width + 20, height + 20);
-            Location = new Point(0, (int)((height + 20) * offset));
+            float scale = FormElement.ScaleFactor / 100f;
+            Size = new Size((int)(width * scale) + 20, (int)(height * scale) + 20);
+            Location = new Point(0, (int)(((int)(height * scale) + 20) * offset));
         }
 
         /// <summary>
