@@ -25,7 +25,7 @@ namespace ZenleRex.Graphics
             BackColor = Color.White;
             float scale = FormElement.ScaleFactor / 100f;
             Size = new Size((int)(width * scale) + 20, (int)(height * scale) + 20);
-            Location = new Point(0, (int)(((int)(height * scale) + 20) * offset));
+            Location = new Point(0, (int)(Height * offset));
         }
 
         /// <summary>
