@@ -616,9 +616,9 @@ namespace App.Installer
                 // alternatePages, and each counterpart takes over the id of the page it replaces.
                 if (edition.Equals(StringTable.N(7929)))
                 {
-                    // Scanning starts at index 4, so the first four cached entries are never
-                    // swapped, even when their names match.
-                    int k = 4;
+                    // Scanning starts at index 0, so every cached entry is checked whatever
+                    // earlier pages were excluded.
+                    int k = 0;
                     while (k < cachedPages.GetLength(0))
                     {
                         string pageName = cachedPages[k].e;
