@@ -667,14 +667,13 @@ namespace ZenleRex.Forms
 		{
 			if (!string.IsNullOrEmpty(caption))
 			{
-				// Unlike the other headings, this sets text on the template objects themselves,
-				// not on copies from FZ, and places them at their template position without moving
-				// them. A second call changes the text of items already added.
-				IFormText theData = m_TableP7LineDescriptionsRow;
+				// Unlike the other headings, this places copies of the templates at their template
+				// position without moving them.
+				IFormText theData = ((FormElement)m_TableP7LineDescriptionsRow).Clone() as IFormText;
 				theData.Text = caption;
 				m_CurrentGraphicDrawing.Add(theData);
 
-				IFormText secondData = m_TableP4LineDescription;
+				IFormText secondData = ((FormElement)m_TableP4LineDescription).Clone() as IFormText;
 				secondData.Text = caption;
 				m_CurrentGraphicDrawing.Add(secondData);
 			}
