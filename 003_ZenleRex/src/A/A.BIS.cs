@@ -21,11 +21,10 @@ namespace A
 		{
 			YJM m_eSubmissionRow = null;
 			LKI();
-			if (SSD.WI != LND.C)
+			if (SSD.WI != LND.C || !SSD.HI)
 			{
-				// The submission row is read only outside LND.C. The preparer block below
-				// dereferences it without a null check, so that block relies on the mode never
-				// being LND.C when SSD.HI is false.
+				// The submission row is read outside LND.C, and whenever SSD.HI is false, as the
+				// preparer block below reads it.
 				m_eSubmissionRow = this.O.TS.EfileInfo.Rows[0] as YJM;
 			}
 			TNI();
@@ -72,6 +71,10 @@ namespace A
 				{
 					efileType = new EfileType();
 					efileType.T1Return = t1Return;
+				}
+				else
+				{
+					efileType = new EfileType();
 				}
 				var efileData = new EfileDataType();
 				efileType.EfileData = efileData;
@@ -535,16 +538,16 @@ namespace A
 					td.TaxpayerSpouseData.SpouseGivenName.Value = text8;
 				}
 				// Spouse amounts are cast to int, which truncates cents. They are included only
-				// when non-zero, and when PI.PS is 1 only if YI is also true.
-				if ((int)CI.XI != 0 && (PI.PS != 1 || YI))
+				// when non-zero, and when PI.PS is 1 only if ZI is also true.
+				if ((int)CI.XI != 0 && (PI.PS != 1 || ZI))
 				{
 					td.TaxpayerSpouseData.SpouseNetIncomeAmount = Convert.ToString((int)CI.XI);
 				}
-				if ((int)CI.YI != 0 && (PI.PS != 1 || YI))
+				if ((int)CI.YI != 0 && (PI.PS != 1 || ZI))
 				{
 					td.TaxpayerSpouseData.SpouseUniversalChildCareBenefitAmount = Convert.ToString((int)CI.YI);
 				}
-				if ((int)CI.CE != 0 && (PI.PS != 1 || YI))
+				if ((int)CI.CE != 0 && (PI.PS != 1 || ZI))
 				{
 					td.TaxpayerSpouseData.SpouseUniversalChildCareRepaymentAmount = Convert.ToString((int)CI.CE);
 				}
