@@ -25,15 +25,15 @@ namespace A
             bool bankrupt = O.UE;
             string yyyymmdd = CI.KI;
 
-            // Only an 8-character yyyymmdd value is checked. Convert.ToInt32 throws on non-digits,
-            // and DaysInMonth throws when the month is not 1 to 12. Only the day is compared here:
+            // Only an 8-character yyyymmdd value is checked. Non-digits, a year below 1 or a month
+            // outside 1 to 12 are reported as invalid. Otherwise only the day is compared:
             // 20180230 fails because 30 > 28.
             if (yyyymmdd.Length == 8)
             {
-                int month = Convert.ToInt32(yyyymmdd.Substring(4, 2));
-                int day = Convert.ToInt32(yyyymmdd.Substring(6, 2));
-                int year = Convert.ToInt32(yyyymmdd.Substring(0, 4));
-                if (day > DateTime.DaysInMonth(year, month))
+                int month, day, year;
+                if (!int.TryParse(yyyymmdd.Substring(4, 2), out month) || !int.TryParse(yyyymmdd.Substring(6, 2), out day)
+                    || !int.TryParse(yyyymmdd.Substring(0, 4), out year) || year < 1 || month < 1 || month > 12
+                    || day > DateTime.DaysInMonth(year, month))
                     retVal.Add(VZK.R(UZK.DOB_NOT_VALID));
             }
 
@@ -270,10 +270,10 @@ namespace A
                 if (!NSI(Q.KI))
                 {
                     yyyymmdd = CI.FI;
-                    // The death date needs at least 6 characters, or Substring throws. A death in
+                    // A death date shorter than 6 characters is not checked. A death in
                     // January through June, with month ≤ 6, raises the message.
-                    int deathMonth = Convert.ToInt32(yyyymmdd.Substring(4, 2));
-                    if (deathMonth <= 6)
+                    int deathMonth = yyyymmdd.Length >= 6 ? Convert.ToInt32(yyyymmdd.Substring(4, 2)) : 0;
+                    if (yyyymmdd.Length >= 6 && deathMonth <= 6)
                     {
                         retVal.Add(VZK.R(UZK.DeceasedNo453));
                     }
@@ -480,9 +480,9 @@ namespace A
             if (II.SS() || (!II.N.Equals(GMD.N(1005)) && !II.N.Equals(GMD.N(4076))))
                 retVal.Add(VZK.R(UZK.ForeignProprerty_missing));
 
-            // This reads the first four characters of KI without a length check, so KI must hold
-            // at least four digits. The age bound is above 120.
-            if (Convert.ToInt32(CI.KI.Substring(0, 4)) > PSD.E || BNI() > 120)
+            // A KI shorter than four characters is reported. Otherwise its first four characters
+            // must be digits. The age bound is above 120.
+            if (CI.KI.Length < 4 || Convert.ToInt32(CI.KI.Substring(0, 4)) > PSD.E || BNI() > 120)
                 retVal.Add(VZK.R(UZK.AGE_ERROR));
 
             if (TMI(PI, GMD.N(4103)))
@@ -1648,7 +1648,7 @@ namespace A
                 }
             }
 
-            MCK tut71 = O.TS.UserSchedule3.Rows[0] as MCK;
+            MCK tut71 = O.TS.UserSchedule3.Rows[P] as MCK;
             int designated = 0;
             if (!tut71.BU())
             {
