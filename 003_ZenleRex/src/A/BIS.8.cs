@@ -100,6 +100,7 @@ namespace A
                     p2.Value = valuesRow.N;
                     p4.Value = valuesRow.M;
                     p5.Value = valuesRow.K;
+                    p6.Value = valuesRow.N;
                     p7.Value = valuesRow.D;
                     // A failed insert is caught per row, so the rest of the batch still runs and
                     // the counters below are still saved.
@@ -118,13 +119,14 @@ namespace A
                 O.KM(O.TS.SequenceNumb, "" /*field:Batch_Number*/, tmp); // set batch number
                 O.KM(O.TS.SequenceNumb, "" /*field:Occurence_Counter*/, RE);
                 O.KM(O.TS.SequenceNumb, "" /*field:Tab_Counter*/, FE);
-                // Every failure in this method is caught and only its message is read, so callers
-                // get no signal that the save did not complete.
+                // Every failure in this method is caught, its message is read, and it is then
+                // rethrown so callers learn that the save did not complete.
                 O.YN();
             }
             catch (Exception x)
             {
                 var str4 = x.Message;
+                throw;
             }
         }
 
@@ -211,6 +213,7 @@ namespace A
                         valuesRow.D = r.GetDouble(4);
                         O.TS.FilingsValues.Rows.Add(valuesRow);
                     }
+                    r.Close();
                     O.TS.FilingsValues.AcceptChanges();
                 }
             }
@@ -596,7 +599,7 @@ namespace A
         {
             XmlDocument doc = CreateXmlDocument(XmlAsString(obj));
             // The value is written with exactly two decimals; for example, 5 becomes "5.00".
-            PostField(doc, propertyName, string.Format("{0:0.00}", value));
+            PostField(doc, propertyName, string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.00}", value));
             // Round-trips through XML: the object is serialized, the field is set, and the
             // document is deserialized into a new object of the same type.
             return this.XmlDocumentToXSD(doc, new XmlSerializer(obj.GetType()));
