@@ -97,7 +97,7 @@ namespace A {
       /// Returns false when the state is set and differs from IX, or when VG reports any entries.
       /// </summary>
       public bool EEI() {
-         string state = USI(YNI(CI, "Dependents LT 17")).Trim();
+         string state = USI(YNI(CI, "State")).Trim();
          if(state.Length != 0) {
             if(!state.Equals(IX)) {
                return false;
@@ -156,8 +156,10 @@ namespace A {
          w2Table = O.WS(GMD.N(135));
          for(int row = 0; row < w2Table.Rows.Count; row++) {
             if(PG(row)) {
-               kinds[formCount] = 1;
-               w2Rows[formCount] = row;
+               if(formCount < 2) {
+                  kinds[formCount] = 1;
+                  w2Rows[formCount] = row;
+               }
                formCount++;
             }
          }
@@ -165,8 +167,10 @@ namespace A {
             form = O.UK("G", index);
             if(form != null) {
                if(form.OG) {
-                  kinds[formCount] = 2;
-                  forms[formCount] = form;
+                  if(formCount < 2) {
+                     kinds[formCount] = 2;
+                     forms[formCount] = form;
+                  }
                   formCount++;
                }
             }
@@ -175,8 +179,10 @@ namespace A {
             form = O.UK("W2G", index);
             if(form != null) {
                if(form.OG) {
-                  kinds[formCount] = 3;
-                  forms[formCount] = form;
+                  if(formCount < 2) {
+                     kinds[formCount] = 3;
+                     forms[formCount] = form;
+                  }
                   formCount++;
                }
             }
@@ -185,8 +191,10 @@ namespace A {
             form = O.UK("A", index);
             if(form != null) {
                if(form.OG) {
-                  kinds[formCount] = 4;
-                  forms[formCount] = form;
+                  if(formCount < 2) {
+                     kinds[formCount] = 4;
+                     forms[formCount] = form;
+                  }
                   formCount++;
                }
             }
@@ -195,8 +203,10 @@ namespace A {
             form = O.UK("E", index);
             if(form != null) {
                if(form.OG) {
-                  kinds[formCount] = 5;
-                  forms[formCount] = form;
+                  if(formCount < 2) {
+                     kinds[formCount] = 5;
+                     forms[formCount] = form;
+                  }
                   formCount++;
                }
             }
@@ -207,8 +217,10 @@ namespace A {
             try {
                PYM tl2 = O.TS.TL2.Rows[row] as PYM;
                if(ISI(tl2.AS) || ISI(tl2.HS) || ISI(tl2.JS)) {
-                  kinds[formCount] = 6;
-                  tl2Rows[formCount] = row;
+                  if(formCount < 2) {
+                     kinds[formCount] = 6;
+                     tl2Rows[formCount] = row;
+                  }
                   formCount++;
                }
             } catch(Exception) {
@@ -218,8 +230,10 @@ namespace A {
             PXM t2091 = O.TS.T2091.Rows[row] as PXM;
             if(t2091 != null) {
                if(ISI(t2091.A)) {
-                  kinds[formCount] = 7;
-                  t2091Rows[formCount] = row;
+                  if(formCount < 2) {
+                     kinds[formCount] = 7;
+                     t2091Rows[formCount] = row;
+                  }
                   formCount++;
                }
             }
