@@ -1726,7 +1726,7 @@ namespace A
 			E++;
 			text = YNI(farmInfo, GMD.N(397876));
 			text = ((text.Length != 0) ? text : GMD.N(240));
-			if (text.Length != 8)
+			if (text.Length < 8)
 			{
 				while (true)
 				{
@@ -2114,7 +2114,7 @@ namespace A
 			{
 				text = GMD.N(240);
 			}
-			if (text.Length != 8)
+			if (text.Length < 8)
 			{
 				while (true)
 				{
