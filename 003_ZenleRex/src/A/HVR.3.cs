@@ -703,8 +703,8 @@ namespace A {
 
                         // QF and MF split XF in the ratio YF:BF, so together they always add back
                         // to XF.
-                        row462.QF = JLF(row462.XF, row462.YF / combined);
-                        row462.MF = JLF(row462.XF, row462.BF / combined);
+                        row462.QF = combined == 0 ? 0 : JLF(row462.XF, row462.YF / combined);
+                        row462.MF = combined == 0 ? 0 : JLF(row462.XF, row462.BF / combined);
 
                     } else {
                         row462.XF = 0;
