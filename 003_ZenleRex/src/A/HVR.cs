@@ -19,9 +19,8 @@ namespace A
         /// </summary>
         private void RGF(TP1DDeclarationFormulaire_TP1D declaration, GNW progress)
         {
-            // Fixed capacity of ten. If more than ten entries are marked for output, count runs
-            // past the end and an IndexOutOfRangeException is thrown.
-            object[] forms = new object[10];
+            // Capacity covers every entry that the four loops below can mark for output.
+            object[] forms = new object[6 + 6 + 18 + Math.Max(0, INW.OA)];
             int count = 0;
             // Sequence numbers start at 1 and are shared by every form kind. With three federal
             // entries and two statements, the statements get numbers 4 and 5.
@@ -354,7 +353,7 @@ namespace A
         }
         /// <summary>
         /// Reading returns the stored number plus a prefix-derived offset. The first read stores
-        /// 111111 plus that offset, and that value is returned as is.
+        /// 111111 and returns it plus that offset.
         /// </summary>
         public int RQF
         {
@@ -371,7 +370,7 @@ namespace A
                     {
                         initialNumber += initialPrefix;
                     }
-                    ApplicationStorage.V(SRW.R(25771), Convert.ToString(initialNumber));
+                    ApplicationStorage.V(SRW.R(25771), Convert.ToString(initialNumber - initialPrefix));
                     return initialNumber;
                 }
                 int number;
