@@ -614,6 +614,12 @@ namespace A {
                     }
 
                     int maxLength = (int) mapping[GMD.N(25494)];
+                    // A length of -1 or 0 in the mapping means no limit was set, and 32 is used
+                    // instead.
+                    if (maxLength == -1 || maxLength == 0) {
+                        maxLength = 32;
+                    }
+
                     XmlNode limitedNode = document.CreateElement(SDI(mapping[GMD.N(25355)]));
                     // Certain table and field pairs are shortened by DKI to the mapping length.
                     // Two other pairs are passed through KKI. All others are written as read.
