@@ -373,6 +373,8 @@ namespace A
                 MR.KD = JZ;
             }
             MR.DD = "";
+            netFile.B = 0d;
+            netFile.L = 0d;
             if (ISI(MR.KD)) {
                 // The amount goes to B when L.RE is positive, else to L when L.TE is positive, and
                 // to neither when both are zero or below.
