@@ -576,8 +576,8 @@ namespace A
                         // Splits the capped AI between OI and PI in proportion to each one's
                         // share. For example, with OI 600, PI 400 and AI 200, BI is 120 and JI is
                         // 80.
-                        f462.BI = MMI(f462.AI, f462.OI / sum);
-                        f462.JI = MMI(f462.AI, f462.PI / sum);
+                        f462.BI = sum == 0 ? 0 : MMI(f462.AI, f462.OI / sum);
+                        f462.JI = sum == 0 ? 0 : MMI(f462.AI, f462.PI / sum);
                     }else{
                         f462.AI = 0;
                         f462.BI = 0;
