@@ -365,7 +365,7 @@ namespace A
 
         /// <summary>
         /// Maps an income to a rate percentage using the PH table. Column 0 holds ascending upper
-        /// bounds and column 1 holds rates. Income below the first bound gives 75, and income at or
+        /// bounds and column 1 holds rates. Income at or below the first bound gives 75, and income at or
         /// above the last bound gives 26. Otherwise the first row whose bound is at or above the
         /// income supplies the rate. The final return 0 is only reached if PH's bounds are not
         /// ascending.
@@ -373,7 +373,7 @@ namespace A
         private static double FQI(double lmnVar)
         {
             int iLen = PH.GetLength(0);
-            if (lmnVar < PH[0, 0]) { return 75d; }
+            if (lmnVar <= PH[0, 0]) { return 75d; }
             if (lmnVar >= PH[iLen - 1, 0]) { return 26d; }
             for (int i = 1; i < iLen; i++)
             {
@@ -408,8 +408,8 @@ namespace A
             int Family18NetIncomeCounter = 0;
             BH = 0;
             // Any exception thrown while reading dependant rows is swallowed. The counts gathered
-            // up to that point are kept and used below, so one bad birth entry can leave later
-            // dependants uncounted.
+            // up to that point are kept and used below. A birth entry that cannot be read skips
+            // only that dependant.
             try
             {
                 foreach (DataRow oDependantRow in O.TS.Dependant.Rows)
@@ -433,9 +433,12 @@ namespace A
                     int birthdayYear = 0;
                     if (yearMonth.Length != 0)
                     {
-                        // The first four characters of M are read as the birth year. A non-numeric
-                        // prefix throws and ends the loop through the catch.
-                        birthdayYear = System.Convert.ToInt32(yearMonth.Substring(0, 4));
+                        // The first four characters of M are read as the birth year. A short or
+                        // non-numeric prefix skips this dependant.
+                        if (yearMonth.Length < 4 || !int.TryParse(yearMonth.Substring(0, 4), out birthdayYear))
+                        {
+                            continue;
+                        }
                         age = PSD.E - birthdayYear;
                         if (age < 18)
                         {
@@ -507,7 +510,7 @@ namespace A
             // This repeats the band lookup in FQI, applied to the family income KI, and stores the
             // result in ZI. If PH changes shape, both places must stay in step.
             int iLen = PH.GetLength(0);
-            if (TP_C.KI < PH[0, 0])
+            if (TP_C.KI <= PH[0, 0])
             {
                 TP_C.ZI = 75;
             }
