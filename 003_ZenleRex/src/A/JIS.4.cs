@@ -794,8 +794,9 @@ namespace A
             annex.M = annex.N + annex.S;
             annex.Z = annex.K + annex.D;
             // When either combined amount is at or below TD, the results are zeroed and MR.HZ is
-            // set to 0. The counts are still recomputed below, but WN and QN are then overwritten.
-            if (annex.M <= TD || annex.Z <= TD)
+            // set to 0. The counts are still recomputed below, but WN and QN stay 0.
+            bool belowThreshold = annex.M <= TD || annex.Z <= TD;
+            if (belowThreshold)
             {
                 annex.MN = annex.EN = annex.IN = annex.YE = 0.0;
                 annex.PN = annex.FN = 0.0;
@@ -988,11 +989,11 @@ namespace A
                     secondCount = bestCount;
                 }
             }
-            annex.WN = firstCount;
-            annex.QN = secondCount;
+            annex.WN = belowThreshold ? 0 : firstCount;
+            annex.QN = belowThreshold ? 0 : secondCount;
             // The amount tapers between AD and HD. At or below AD it is zero. Above HD it is the
             // flat PD. Between the two it is (YE minus CN) times OD times 1/260.
-            if (annex.Z <= AD)
+            if (belowThreshold || annex.Z <= AD)
             {
                 annex.EN = annex.IN = annex.YE = 0.0;
                 annex.MN = 0.0;
