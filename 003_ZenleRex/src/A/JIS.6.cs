@@ -119,24 +119,24 @@ namespace A
 				message = "invalid starting tax period for {0}, will be changed to {1}";
 			}
 			// Each identifier must begin with the four characters of PSD.N. The length guard only
-			// requires more than one character, so Substring(0, 4) expects at least four.
+			// requires more than one character, so a value shorter than four is reported as well.
 			if(!row.NK() && row.IE.Length>1)
 			{
-				if(!row.IE.Substring(0, 4).Equals(PSD.N))
+				if(row.IE.Length < 4 || !row.IE.Substring(0, 4).Equals(PSD.N))
 				{
 					C.Add(string.Format(message, row.IE, PSD.N));
 				}
 			}
 			if(!row.ZK() && row.NE.Length>1)
 			{
-				if(!row.NE.Substring(0, 4).Equals(PSD.N))
+				if(row.NE.Length < 4 || !row.NE.Substring(0, 4).Equals(PSD.N))
 				{
 					C.Add(string.Format(message, row.NE, PSD.N));
 				}
 			}
 			if(!row.KK() && row.EE.Length>1)
 			{
-				if(!row.EE.Substring(0, 4).Equals(PSD.N))
+				if(row.EE.Length < 4 || !row.EE.Substring(0, 4).Equals(PSD.N))
 				{
 					C.Add(string.Format(message, row.EE, PSD.N));
 				}
@@ -305,7 +305,7 @@ namespace A
 			row.HI = EMI(row.V, row.AI);
 			row.WI = source.M;
 			row.BI = MR.EK;
-			row.QI = row.OI+row.OI+row.PI+row.BI+row.JI+row.UI;
+			row.QI = row.OI+row.PI+row.BI+row.JI+row.UI;
 			row.VI = EMI(row.WI, row.QI);
 			if(ISI(row.Q))
 			{
