@@ -470,7 +470,10 @@ namespace A
                     }
                 }
                 catch (System.Exception)
-                { }
+                {
+                    O.BK(JZK.N, UZK.TP350_1_COPY_ERROR);
+                    C.N = GMD.N(499);
+                }
             }
         }
 
