@@ -573,10 +573,6 @@ namespace A
                 {
                     amountCount++;
                 }
-                if (ISI(row.II))
-                {
-                    amountCount++;
-                }
                 if (ISI(row.EI))
                 {
                     amountCount++;
