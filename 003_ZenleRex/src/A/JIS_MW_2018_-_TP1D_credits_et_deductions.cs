@@ -117,7 +117,7 @@ namespace A
             for (int i = 0; i < rowCount; i++)
             {
                 childName = O.CK(GMD.N(23984), GMD.N(24003), i);
-                double amount = XNI(GMD.N(23984), GMD.N(24032), i);
+                double amount = XNI(GMD.N(23984), GMD.N(24014), i);
                 // Rows with a blank name or an amount that ISI rejects produce no record and use
                 // no slot.
                 if (childName.Trim().Length != 0  && ISI(amount))
