@@ -144,6 +144,7 @@ namespace A
 				form.GN = (form.NE = EMI(form.JN, form.EE));
 				form.XN = (form.SE = NMI(form.NE, 0.1));
 				form.YN = (form.ME = EMI(form.IE, form.SE));
+				form.TE = 0.0;
 				if (includeWorksheet)
 				{
 					if (!manualEntry)
@@ -173,6 +174,7 @@ namespace A
 				form.GN = (form.BE = EMI(form.JN, form.WE));
 				form.XN = (form.JE = NMI(form.BE, 0.1));
 				form.YN = (form.UE = EMI(form.HE, form.JE));
+				form.YE = 0.0;
 				if (includeWorksheet)
 				{
 					form.CS = (form.QE = FR.ME);
