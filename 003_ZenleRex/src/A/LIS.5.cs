@@ -98,7 +98,7 @@ namespace A
             // unused room; V is floored at zero.
             schedule.Q += pooled;
             this.userNetIncome.R = schedule.Q;
-            schedule.V = (schedule.P - schedule.Q) - pooled;
+            schedule.V = schedule.P - (schedule.Q - pooled);
             if (schedule.V < 0.0)
             {
                 schedule.V = 0.0;
