@@ -1525,10 +1525,10 @@ namespace A
 			{
 				return 0.00;
 			}
-			// The step index is the number of whole 100-dollar steps above 15000, and each step
-			// removes 2.00. Example: income 15150 gives (int)(150/100) = 1 step, so 173.00; income
-			// 23800 gives 88 steps, so -1.00. Income above 23800 returns 0.00 before this line.
-			return 175.00 - (int)((income - (lowerThreshold - step)) / step) * 2.00;
+			// The step index is the number of whole 100-dollar steps above 15100, and each step
+			// removes 2.00. Example: income 15150 gives (int)(50/100) = 0 steps, so 175.00; income
+			// 23800 gives 87 steps, so 1.00. Income above 23800 returns 0.00 before this line.
+			return 175.00 - (int)((income - lowerThreshold) / step) * 2.00;
 		}
 
 		private void SXI()
