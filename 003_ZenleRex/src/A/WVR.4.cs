@@ -354,7 +354,7 @@ namespace A
 				{
 					try
 					{
-						max += Convert.ToInt32(table.Rows[i][columnName]);
+						max = Math.Max(max, Convert.ToInt32(table.Rows[i][columnName]));
 					}
 					catch (Exception)
 					{
