@@ -33,16 +33,16 @@ namespace A
             bool isBankrupt = B.AN;
             string date = KF.WF;
             // The birth date is taken as an 8-character yyyyMMdd string. Any other length skips
-            // the day-of-month check. A month outside 1 to 12 makes DaysInMonth throw, and nothing
-            // here catches it.
+            // the day-of-month check. Non-digits, a year below 1 or a month outside 1 to 12 are
+            // reported as not valid.
             if (date.Length == 8)
             {
-                int birthMonth = Convert.ToInt32(date.Substring(4, 2));
-                int birthDay = Convert.ToInt32(date.Substring(6, 2));
-                int birthYear = Convert.ToInt32(date.Substring(0, 4));
+                int birthMonth, birthDay, birthYear;
                 // For example, 20190229 gives day 29 against 28 days in February 2019, so the date
                 // is reported as not valid.
-                if (birthDay > System.DateTime.DaysInMonth(birthYear, birthMonth))
+                if (!int.TryParse(date.Substring(4, 2), out birthMonth) || !int.TryParse(date.Substring(6, 2), out birthDay)
+                    || !int.TryParse(date.Substring(0, 4), out birthYear) || birthYear < 1 || birthMonth < 1 || birthMonth > 12
+                    || birthDay > System.DateTime.DaysInMonth(birthYear, birthMonth))
                 {
                     errors.Add(SGG.E(JGG.DOB_NOT_VALID));
                 }
@@ -351,18 +351,20 @@ namespace A
                 }
                 if (!this.GTF(C.WF))
                 {
-                    // The date of death is read as yyyyMMdd without checking its length first. A
-                    // string shorter than 6 characters throws on Substring. The day is parsed but
-                    // only the month is used.
+                    // The date of death is read as yyyyMMdd only when it has at least 8
+                    // characters. The day is parsed but only the month is used.
                     date = KF.UF;
-                    int deathMonth = Convert.ToInt32(date.Substring(4, 2));
-                    int deathDay = Convert.ToInt32(date.Substring(6, 2));
-
-                    // Deaths in January through June report the 453 message, but only when C.WF is
-                    // positive.
-                    if (deathMonth <= 6)
+                    if (date.Length >= 8)
                     {
-                        errors.Add(SGG.E(JGG.DeceasedNo453));
+                        int deathMonth = Convert.ToInt32(date.Substring(4, 2));
+                        int deathDay = Convert.ToInt32(date.Substring(6, 2));
+
+                        // Deaths in January through June report the 453 message, but only when C.WF is
+                        // positive.
+                        if (deathMonth <= 6)
+                        {
+                            errors.Add(SGG.E(JGG.DeceasedNo453));
+                        }
                     }
                 }
             }
@@ -639,10 +641,9 @@ namespace A
             {
                 errors.Add(SGG.E(JGG.ForeignProprerty_missing));
             }
-            // A birth year after the tax year, or an age over 120, is reported. This reads
-            // WF.Substring(0, 4) without checking its length, so a WF shorter than 4 characters
-            // throws.
-            if (Convert.ToInt32(KF.WF.Substring(0, 4)) > TNW.N || MRF() > 120)
+            // A birth year after the tax year, or an age over 120, is reported. The birth year
+            // is read only when WF has at least 4 characters.
+            if ((KF.WF.Length >= 4 && Convert.ToInt32(KF.WF.Substring(0, 4)) > TNW.N) || MRF() > 120)
             {
                 errors.Add(SGG.E(JGG.AGE_ERROR));
             }
