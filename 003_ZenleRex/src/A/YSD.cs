@@ -29,14 +29,17 @@ namespace A
                 return;
             }
             foreach (DataRow row in table.Rows) {
-                // Any conversion failure in a row is ignored. The sums already added to from that
-                // row stay added, so a partly read row can be counted in part.
+                // Any conversion failure in a row is ignored. A row is added only when all of its
+                // values convert, so a partly read row is not counted.
                 try {
                     if (row.IsNull(GMD.N(14529)) || row[GMD.N(14529)].ToString().Contains(GMD.N(397338)) || row[GMD.N(14529)].ToString().StartsWith(GMD.N(995))) {
-                        proceeds += Convert.ToDouble(row[GMD.N(4361)]);
-                        cost += Convert.ToDouble(row[GMD.N(4268)]);
-                        expenses += Convert.ToDouble(row[GMD.N(14578)]);
-                        gain += Convert.ToDouble(row[GMD.N(4361)]) - Convert.ToDouble(row[GMD.N(4268)]) - Convert.ToDouble(row[GMD.N(14578)]);
+                        double rowProceeds = Convert.ToDouble(row[GMD.N(4361)]);
+                        double rowCost = Convert.ToDouble(row[GMD.N(4268)]);
+                        double rowExpenses = Convert.ToDouble(row[GMD.N(14578)]);
+                        proceeds += rowProceeds;
+                        cost += rowCost;
+                        expenses += rowExpenses;
+                        gain += rowProceeds - rowCost - rowExpenses;
                     }
                 } catch (Exception) {
                 }
