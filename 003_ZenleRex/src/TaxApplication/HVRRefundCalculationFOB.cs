@@ -442,6 +442,8 @@ namespace TaxApplication
                 XH.PW = NH;
             }
             XH.YW = "";
+            netFileRow.M = 0.0;
+            netFileRow.A = 0.0;
             // When PW is nonzero, DN decides which net-file field receives it, and DN is checked
             // before ZN. When neither is positive, PW is not written to the net file.
             if (TTF(XH.PW))
@@ -931,14 +933,14 @@ namespace TaxApplication
                 ZenleRex.TaxEngine2018.TaxQCDataRep.NDG d276Row = UH.TP_D276.Rows[0] as ZenleRex.TaxEngine2018.TaxQCDataRep.NDG;
                 ZenleRex.TaxEngine2018.TaxQCDataRep.FDG d250Row = UH.TP_D250.Rows[0] as ZenleRex.TaxEngine2018.TaxQCDataRep.FDG;
                 ZenleRex.TaxEngine2018.TaxQCDataRep.KDG d246Row = UH.TP_D246.Rows[0] as ZenleRex.TaxEngine2018.TaxQCDataRep.KDG;
-                // The total is taken before the fields are reassigned, so it uses the values from
-                // the previous pass. The line code uses the new values.
-                double total = d276Row.T + d276Row.L + d276Row.W + d276Row.S + d276Row.U + d276Row.E + d276Row.D + d276Row.Z + d276Row.P;
+                // The total is taken after the fields are reassigned, so it uses the values from
+                // this pass, as does the line code.
                 d276Row.T = VTF(UH.RL5, SRW.R(1269));
                 d276Row.L = d246Row.W + d246Row.M;
                 d276Row.W = d246Row.E;
                 d276Row.S = d250Row.O;
                 d276Row.P = FTF(UH.TP_N, SRW.R(27196));
+                double total = d276Row.T + d276Row.L + d276Row.W + d276Row.S + d276Row.U + d276Row.E + d276Row.D + d276Row.Z + d276Row.P;
                 int lineCode = 0;
                 if (TTF(d276Row.T))
                 {
@@ -1029,7 +1031,7 @@ namespace TaxApplication
             // 4000 at 20% plus 3000 at 15% becomes 4000 and 1000, which gives a credit of 950.
             if (amount15 + amount20 + amount25 > 5000)
             {
-                amount20 = LLF(5000, amount25);
+                amount20 = Math.Min(amount20, LLF(5000, amount25));
                 amount15 = LLF(5000, amount25 + amount20);
             }
             XH.YJ = JLF(amount15, 0.15) + JLF(amount20, 0.2) + JLF(amount25, 0.25);
