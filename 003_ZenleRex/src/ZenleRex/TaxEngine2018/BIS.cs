@@ -215,7 +215,7 @@ namespace A
                 {
                     PI.QI = 1;
                     PI.VI = YNI(DI, GMD.N(8165));
-                    while (PI.VI.Length != 9) { PI.VI = GMD.N(208) + PI.VI; }
+                    while (PI.VI.Length < 9) { PI.VI = GMD.N(208) + PI.VI; }
                     PI.VI = GMD.N(7223) + PI.VI;
                 }
                 else if (YNI(DI, GMD.N(8143)).Equals(GMD.N(8176)))
