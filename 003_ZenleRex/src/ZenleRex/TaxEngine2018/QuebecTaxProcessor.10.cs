@@ -584,7 +584,7 @@ namespace ZenleRex.TaxEngine2018
       // warnings can be added.
       if (!TP75_2Row.IsDtNull())
         if (TP75_2Row.Dt.Length > 1)
-          if (!TP75_2Row.Dt.Substring( 0, 4 ).Equals( TaxEngineManager.TAX_YEARST ))
+          if (TP75_2Row.Dt.Length < 4 || !TP75_2Row.Dt.Substring( 0, 4 ).Equals( TaxEngineManager.TAX_YEARST ))
           {
 
             warnings.Add( string.Format( messageFormat, TP75_2Row.Dt, TaxEngineManager.TAX_YEARST ) );
@@ -592,7 +592,7 @@ namespace ZenleRex.TaxEngine2018
 
       if (!TP75_2Row.IsDToNull())
         if (TP75_2Row.DTo.Length > 1)
-          if (!TP75_2Row.DTo.Substring( 0, 4 ).Equals( TaxEngineManager.TAX_YEARST ))
+          if (TP75_2Row.DTo.Length < 4 || !TP75_2Row.DTo.Substring( 0, 4 ).Equals( TaxEngineManager.TAX_YEARST ))
           {
 
             warnings.Add( string.Format( messageFormat, TP75_2Row.DTo, TaxEngineManager.TAX_YEARST ) );
@@ -600,7 +600,7 @@ namespace ZenleRex.TaxEngine2018
 
       if (!TP75_2Row.IsDFromNull())
         if (TP75_2Row.DFrom.Length > 1)
-          if (!TP75_2Row.DFrom.Substring( 0, 4 ).Equals( TaxEngineManager.TAX_YEARST ))
+          if (TP75_2Row.DFrom.Length < 4 || !TP75_2Row.DFrom.Substring( 0, 4 ).Equals( TaxEngineManager.TAX_YEARST ))
           {
 
             warnings.Add( string.Format( messageFormat, TP75_2Row.DFrom, TaxEngineManager.TAX_YEARST ) );
