@@ -56,7 +56,7 @@ namespace ZenleRex.TaxEngine2018
 						string birthDate = Convert.ToString(birthDateValue);
 						if (birthDate.Length == 8)
 							if (birthDate.StartsWith("2004") || birthDate.StartsWith("2005") )
-								birthDate = birthDate + "-12-31" + birthDate;
+								birthDate = birthDate.Substring(0, 4) + "-12-31";
 						entry.TP224 = birthDate;
 					}
 					if (this.NzeroDol(amount))	
