@@ -195,7 +195,9 @@ namespace ZenleRex.TaxEngine2018
 						  {
 							if (dependant.dob.Length == 8)
 							  {
-								int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+								int birthYear;
+								if (!int.TryParse(dependant.dob.Substring(0, 4), out birthYear))
+									continue;
 								if (dependant.IsdobNull() == false)
 								  {
 									switch (dependant.dob.Length)
@@ -252,9 +254,10 @@ namespace ZenleRex.TaxEngine2018
 						switch (dependant.dob.Length)
 						  {
 							case 8:  
-								// Convert.ToInt32 throws on a non-numeric year here, unlike the
-								// TryParse used for minors.
-								int birthYear = Convert.ToInt32(dependant.dob.Substring(0, 4));
+								// A non-numeric year skips the dependant, as for minors.
+								int birthYear;
+								if (!int.TryParse(dependant.dob.Substring(0, 4), out birthYear))
+									continue;
 								if (TaxEngineManager.TAX_YEAR - birthYear >= 18)
 								  {
 									if (dependant.IsTuiTr_pNull() == false && Nzero(dependant.TuiTr_p))
@@ -459,7 +462,6 @@ namespace ZenleRex.TaxEngine2018
 
 		private void FinishFinancialInfo(XmlDocument document) 
 		{
-			string basePath = "/Return/TaxReturn";
 			// FSJ may return a copy with interest rows blanked, so iterate the returned table, not
 			// DS.Releves.
 			QCNetfileDS.RelevesDataTable slips = (QCNetfileDS.RelevesDataTable)FSJ(DS.Releves);
@@ -567,14 +569,12 @@ namespace ZenleRex.TaxEngine2018
 						continue;
 					  }
 					string slipName = MCJ(slip._Table);
-					string slipPath = basePath + "/" + slipName;
-					XmlNode slipNode = ((XmlNode)document).SelectSingleNode(slipPath);
+					XmlNode slipNode = ((XmlNode)slipsNode).SelectSingleNode(slipName);
 					if (slipNode == null)
 					  {
-						// The shared slips container is attached to the document element only when
-						// /Return/TaxReturn is absent. slipsNode is not attached otherwise, yet
-						// new slip nodes are still appended to it.
-						if (((XmlNode)document).SelectSingleNode(basePath) == null)
+						// The shared slips container is attached to the document element the first
+						// time a slip node is needed; new slip nodes are appended to it.
+						if (((XmlNode)slipsNode).ParentNode == null)
 						  {
 							XmlNode attachedSlips = ((XmlNode)((XmlNode)document.DocumentElement).AppendChild(slipsNode));
 						  }
@@ -590,7 +590,7 @@ namespace ZenleRex.TaxEngine2018
 						slipNode.AppendChild(element);
 						continue;
 					  }
-					XmlNode caseNode = ((XmlNode)document).SelectSingleNode(slipPath + "/" + slip.Case);
+					XmlNode caseNode = slipNode.SelectSingleNode(slip.Case);
 					if (caseNode == null)
 					  {
 						// The case child is created once per slip path and reused by later rows
