@@ -360,6 +360,8 @@ namespace ZenleRex.TaxEngine2018
                                         // For example, a 40-character address with a limit of 30
                                         // keeps its first 30 characters.
                                         int maxLength = (int)formRow[GS.C(25388)];
+                                        if (maxLength == -1 || maxLength == 0)
+                                            maxLength = 32; // default max length
                                         XmlNode limitedNode = document.CreateElement(ElemName(formRow[GS.C(25249)]));
                                         // These table and field pairs hold names or addresses.
                                         // They get the same cleanup as the name and address types
@@ -403,7 +405,7 @@ namespace ZenleRex.TaxEngine2018
         {
             // Collected forms are held here and copied into an array of exactly the used count
             // before being attached.
-            object[] forms = new object[10];
+            object[] forms = new object[6 + 6 + 18 + TaxFormT776Processor.T776COUNT];
             int count = 0;
             // Sequence numbers start at 1. They are given in the order of the loops below:
             // business pages, then farm, then TP80, then TP128. Changing the loop order renumbers
