@@ -255,8 +255,8 @@ namespace ZenleRex.TaxEngine2018
 
 				// Line78 keeps the higher of the two columns.
 				TP1029_BF_Top_Row.L78 = TP1029_BF_Top_Row.Line78_1 = TP1029_BF_Top_Row.Line77_1_1;
-				if (TP1029_BF_Top_Row.Line78_1 < TP1029_BF_Top_Row.Line77_1_2) {
-					TP1029_BF_Top_Row.L78 = TP1029_BF_Top_Row.Line78_1 = TP1029_BF_Top_Row.Line77_1_2;
+				if (TP1029_BF_Top_Row.Line78_1 < TP1029_BF_Top_Row.L77_1_2) {
+					TP1029_BF_Top_Row.L78 = TP1029_BF_Top_Row.Line78_1 = TP1029_BF_Top_Row.L77_1_2;
 				}
 				TP1029_BF_Top_Row.Line79 = TP1029_BF_Top_Row.Line78_1;
 			}
@@ -280,8 +280,8 @@ namespace ZenleRex.TaxEngine2018
 				} 
 
 				TP1029_BF_Top_Row.L78 = TP1029_BF_Top_Row.Line78_2 = TP1029_BF_Top_Row.Line77_2_1;
-				if (TP1029_BF_Top_Row.Line78_2 < TP1029_BF_Top_Row.Line77_2_2) {
-					TP1029_BF_Top_Row.L78 = TP1029_BF_Top_Row.Line78_2 = TP1029_BF_Top_Row.Line77_2_2;
+				if (TP1029_BF_Top_Row.Line78_2 < TP1029_BF_Top_Row.L77_1_2) {
+					TP1029_BF_Top_Row.L78 = TP1029_BF_Top_Row.Line78_2 = TP1029_BF_Top_Row.L77_1_2;
 				}
 				TP1029_BF_Top_Row.Line79 = TP1029_BF_Top_Row.Line78_2;
 			}
