@@ -242,9 +242,10 @@ namespace ZenleRex.TaxEngine2018
                 // These rows are cleared without a lock check, unlike the RL2 and RL16 rows.
                 for (int i = 0; i < CY.Rows.Count; i++)
                 {
-                    string[] array = new string[10]
+                    string[] array = new string[11]
                     {
                         GS.C(25236),
+                        GS.C(26704),
                         GS.C(26656),
                         GS.C(25067),
                         GS.C(25041),
