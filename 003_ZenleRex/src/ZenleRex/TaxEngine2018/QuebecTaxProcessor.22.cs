@@ -333,6 +333,8 @@ namespace ZenleRex.TaxEngine2018
 			}
 			// Reset on every run so an indicator from an earlier pass does not remain.
 			SB.Line3901 = "";
+			qC_NETFILERow.L390_2 = 0.0;
+			qC_NETFILERow.L390_3 = 0.0;
 			if (Nzero(SB.Line390))
 			{
 				if (userFederalTax.Line362 > 0.0)
