@@ -75,16 +75,16 @@ namespace ZenleRex.TaxEngine2018
                 TaxQCDataRep.TP_D276Row row1 = qcData.TP_D276.Rows[0] as TaxQCDataRep.TP_D276Row;
                 TaxQCDataRep.TP_D250Row row2 = qcData.TP_D250.Rows[0] as TaxQCDataRep.TP_D250Row;
                 TaxQCDataRep.TP_D246Row row3 = qcData.TP_D246.Rows[0] as TaxQCDataRep.TP_D246Row;
-                // This total is taken before Line1–Line4 and Line9 are refreshed below, so it uses
-                // the values already stored in the row.
-                double num =
-                    (((((row1.Line1 + row1.Line2) + row1.Line3) + row1.Line4) + row1.Line5) + row1.Line6) + row1.Line7 +
-                    row1.Line8 + row1.Line9;
                 row1.Line1 = GetMultiValue(qcData.RL5, GS.C(1163));
                 row1.Line2 = row3.L014 + row3.L0113;
                 row1.Line3 = row3.L017;
                 row1.Line4 = row2.L12_1;
                 row1.Line9 = GetValue(qcData.TP_N, "L_AOF");
+                // This total is taken after Line1–Line4 and Line9 are refreshed above, so it uses
+                // the values of this pass.
+                double num =
+                    (((((row1.Line1 + row1.Line2) + row1.Line3) + row1.Line4) + row1.Line5) + row1.Line6) + row1.Line7 +
+                    row1.Line8 + row1.Line9;
                 int num2 = 0;
                 if (Nzero(row1.Line1))
                 {
@@ -176,11 +176,11 @@ namespace ZenleRex.TaxEngine2018
             {
                 num = 5000.0;
             }
-            // When the groups together pass 5000, num3 becomes 5000 less num2 and num takes what
-            // is left of 5000 after num2 and num3.
+            // When the groups together pass 5000, num3 is held to at most 5000 less num2 and num
+            // takes what is left of 5000 after num2 and num3.
             if ((num + num3) + num2 > 5000.0)
             {
-                num3 = Sub(5000.0, num2);
+                num3 = Math.Min(num3, Sub(5000.0, num2));
                 num = Sub(5000.0, num2 + num3);
             }
             form.Line424 = (DolMultiplyQC(num, 0.15) +
@@ -919,8 +919,8 @@ namespace ZenleRex.TaxEngine2018
                     {
                         row1.L28 = MH;
                     }
-                    row1.L28_1N = DolMultiplyQC(row1.L28, row1.L28_1/num4);
-                    row1.L28_2N = DolMultiplyQC(row1.L28, row1.L28_2/num4);
+                    row1.L28_1N = Zero(num4) ? 0.0 : DolMultiplyQC(row1.L28, row1.L28_1/num4);
+                    row1.L28_2N = Zero(num4) ? 0.0 : DolMultiplyQC(row1.L28, row1.L28_2/num4);
                 }
                 else
                 {
