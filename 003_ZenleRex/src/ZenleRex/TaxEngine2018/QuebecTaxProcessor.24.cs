@@ -429,9 +429,10 @@ namespace ZenleRex.TaxEngine2018
 
             tp_QCIS.Line1_1 = 285;
             tp_QCIS.Line1_2 = 287;
+            tp_QCIS.Line2_1 = tp_QCIS.Line2_2 = tp_QCIS.Line3_1 = tp_QCIS.Line3_2 = 0;
 
-            // When neither this block nor the Line12 block applies, Line2 and Line3 keep the
-            // values already on the row.
+            // When neither this block nor the Line12 block applies, Line2 and Line3 stay at
+            // zero.
             if (isNotRefundable)
             {
                 tp_QCIS.Line2_1 = ((!tp_QCIS.IsLine2_1OVNull() && IsChecked(tp_QCIS.Line2_1OV)) ? 0 : 285);
