@@ -608,11 +608,11 @@ namespace ZenleRex.TaxEngine2018
                 double fmFlow = 0.00;
                 bool usingFm = false;
                 // fmFlow is Line10_2 scaled by Line22/Line20. For example, 1000 with 6/12 gives
-                // 500. When Line22 is zero the ratio stays 0 and no division happens.
+                // 500. When Line22 or Line20 is zero the ratio stays 0 and no division happens.
                 if (Nzero(q_row.Line10_2))
                 {
                     double c = 0.00;
-                    if (Nzero(q_row.Line22))
+                    if (Nzero(q_row.Line22) && Nzero(q_row.Line20))
                         c = q_row.Line22 / q_row.Line20;
                     fmFlow = q_row.Line10_2 * c;
                     usingFm = true;
@@ -626,7 +626,7 @@ namespace ZenleRex.TaxEngine2018
                     if (Nzero(spouseQ_row.Line10_2))
                     {
                         double c = 0.00;
-                        if (Nzero(spouseQ_row.Line22))
+                        if (Nzero(spouseQ_row.Line22) && Nzero(spouseQ_row.Line20))
                             c = spouseQ_row.Line22 / spouseQ_row.Line20;
                         fmFlow = spouseQ_row.Line10_2 * c;
                         usingFm = false;
@@ -678,7 +678,7 @@ namespace ZenleRex.TaxEngine2018
                     if (Nzero(userQ_row.Line10_2))
                     {
                         double c = 0.00;
-                        if (Nzero(userQ_row.Line22))
+                        if (Nzero(userQ_row.Line22) && Nzero(userQ_row.Line20))
                             c = userQ_row.Line22 / userQ_row.Line20;
                         fmFlow = userQ_row.Line10_2 * c;
                         usingFm = false;
@@ -687,7 +687,7 @@ namespace ZenleRex.TaxEngine2018
                     if (Nzero(q_row.Line10_2))
                     {
                         double c = 0.00;
-                        if (Nzero(q_row.Line22))
+                        if (Nzero(q_row.Line22) && Nzero(q_row.Line20))
                             c = q_row.Line22 / q_row.Line20;
                         fmFlow = q_row.Line10_2 * c;
                         usingFm = true;
@@ -909,7 +909,7 @@ namespace ZenleRex.TaxEngine2018
             int g = c.GetLength(0);
 
             // get the answer
-            if (W < c[0, 0])	// less than first row value
+            if (W <= c[0, 0])	// at or below first row value
                 return 75.00;	// first one always 75
             if (W >= c[g - 1, 0]) // larger than last row
                 return 26.00;
