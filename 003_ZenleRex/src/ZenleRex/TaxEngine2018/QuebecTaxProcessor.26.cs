@@ -33,10 +33,12 @@ namespace ZenleRex.TaxEngine2018
                     if (dob.Length != 0)
                     {
                         // The birth year comes from the first four characters of dob, and age
-                        // ignores the birth month. A dob that is too short or not numeric throws.
-                        // The empty catch below then ends the whole loop, and the counts gathered
-                        // so far are still used.
-                        birthYear = Convert.ToInt32(dob.Substring(0, 4));
+                        // ignores the birth month. A dob that is too short or not numeric skips
+                        // only that dependant.
+                        if (dob.Length < 4 || !int.TryParse(dob.Substring(0, 4), out birthYear))
+                        {
+                            continue;
+                        }
                         age = TaxEngineManager.TAX_YEAR - birthYear;
                         if (age < 18)
                         {
@@ -157,12 +159,12 @@ namespace ZenleRex.TaxEngine2018
                 row.L85 = row.L50;
             }
             // JG is read as ascending income thresholds in column 0 with a rate percent in column
-            // 1. Income below the first threshold gets 75, and income at or above the last gets
+            // 1. Income at or below the first threshold gets 75, and income at or above the last gets
             // 26. Otherwise the row whose threshold closes the band (above the previous threshold,
             // at or below this one) gives the rate. For example, 15000 at a rate of 67 gives L94 =
             // 10050.
             int rateCount = JG.GetLength(0);
-            if (row.L80 < JG[0, 0])
+            if (row.L80 <= JG[0, 0])
             {
                 row.L92 = 75;
             }
