@@ -430,7 +430,7 @@ namespace ZenleRex.TaxEngine2018
 				// This getter has a side effect. When Line458 is non-zero, it splits the address
 				// into two 15-character fields. A 40-character address gives AdStr1 = characters 0
 				// to 14 and AdStr2 = characters 15 to 29, and the rest is dropped. An address of
-				// 15 characters or fewer leaves AdStr2 as it was.
+				// 15 characters or fewer leaves AdStr2 empty.
 				TaxQCDataRep.TP_JRow jRow = (TaxQCDataRep.TP_JRow)JB.TP_J.Rows[0];
 				// Line458 is set by CalculateScheduleJ, so the result reflects the last
 				// calculation.
@@ -444,6 +444,7 @@ namespace ZenleRex.TaxEngine2018
 						if (address.Length <= 15)
 						{
 							jRow.AdStr1 = address;
+							jRow.AdStr2 = string.Empty;
 						}
 						else
 						{
