@@ -178,7 +178,7 @@ namespace ZenleRex.TaxEngine2018
 			double c17Min = 100.0;
 			double c17Max = 250.0;
 			double c19Min = 100.0;
-			double c19Max = 600.0;
+			double c19Max = 375.0;
 
 			bool		fr = TaxApplication.taxFormLanguage == TaxFormLanguage.FRENCH;
 
@@ -774,8 +774,12 @@ namespace ZenleRex.TaxEngine2018
 				else
 					KB.Line90 = KB.Line86;
 			
-				// Line94 is assigned only here, and the closing block below reads it.
+				// Line94 is set to KR only here, and the closing block below reads it.
 				KB.Line94 = KR;
+			}
+			else
+			{
+				KB.Line90 = KB.Line94 = 0.0;
 			}
 
 			if (closingOK)
@@ -850,14 +854,14 @@ namespace ZenleRex.TaxEngine2018
 			{
 				XmlElement root = doc.DocumentElement;
 
-				// The XPath finds the first match at any depth, but RemoveChild on root needs a
-				// direct child. XmlNode.RemoveChild throws ArgumentException for a deeper node.
+				// The XPath finds the first match at any depth, so the node is removed from its own
+				// parent. XmlNode.RemoveChild throws ArgumentException unless called on that parent.
 				XmlNode node = 
 					root.SelectSingleNode("//" + root.Name + "//" + childName);
 
 				if (node != null)
 				{
-					XmlNode childD = root.RemoveChild(node);
+					XmlNode childD = node.ParentNode.RemoveChild(node);
 				}
 			}
 
@@ -884,7 +888,7 @@ namespace ZenleRex.TaxEngine2018
 
 					if (node != null)
 					{
-						root.RemoveChild(node);
+						node.ParentNode.RemoveChild(node);
 					}
 				}
 			}
@@ -919,7 +923,7 @@ namespace ZenleRex.TaxEngine2018
 
 					if (node != null)
 					{
-						root.RemoveChild(node);
+						node.ParentNode.RemoveChild(node);
 					}
 				}
 			}
