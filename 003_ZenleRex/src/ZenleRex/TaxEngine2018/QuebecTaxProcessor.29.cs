@@ -677,7 +677,7 @@ namespace ZenleRex.TaxEngine2018
 						QB.Line68_2_2 = QB.Line66_2_2;
 					}
 					QB.Line72_2_2 = Sub(QB.Line68_2_2, QB.Line70_2_2);
-					if (tP_PRow.IsLine50_1Null() || tP_PRow.Line50_1 == "")
+					if (tP_PRow.IsLine50_2Null() || tP_PRow.Line50_2 == "")
 					{
 						QB.Line75_2_2 = C.T(124147);
 						tP_PRow.P75 = 11.4;
