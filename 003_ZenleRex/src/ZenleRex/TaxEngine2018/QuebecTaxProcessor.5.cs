@@ -155,14 +155,14 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
             }
         }
         // The buffer has room for only 10 contractors; an eleventh row with Seq below 10 and a
-        // positive L71 or L72 would throw IndexOutOfRangeException at the store below.
+        // positive L71 or L72 is left out.
         ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_Reparation_RE_Formulaire_1[] contractors = new ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_Reparation_RE_Formulaire_1[10];
         int contractorCount = 0;
         foreach (DataRow row in JB.TP1029_RE1.Rows)
         {
             TaxQCDataRep.TP1029_RE1Row re1Row = row as TaxQCDataRep.TP1029_RE1Row;
             if (re1Row.Seq >= 10)				continue;	
-            if (re1Row.L71 > 0 || re1Row.L72 > 0)
+            if ((re1Row.L71 > 0 || re1Row.L72 > 0) && contractorCount < contractors.Length)
             {
                 ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_Reparation_RE_Formulaire_1 contractor = new ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_Reparation_RE_Formulaire_1();
                 if (re1Row.L71 > 0)
@@ -378,21 +378,23 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
             }
         }
         // The buffer has room for only 10 contractors; an eleventh row with Seq of 10 or more and
-        // a positive L71 would throw IndexOutOfRangeException at the store below.
+        // a positive L71 or L72 is left out.
         ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_Reparation_RE_Formulaire_2[] contractors = new ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_Reparation_RE_Formulaire_2[10];
         int contractorCount = 0;
         foreach (DataRow row in JB.TP1029_RE1.Rows)
         {
             TaxQCDataRep.TP1029_RE1Row re1Row = row as TaxQCDataRep.TP1029_RE1Row;
             if (re1Row.Seq < 10)				continue;	
-            // A spouse contractor is emitted only when L71 is positive, whereas the first
-            // taxpayer's loop also accepts a row with only L72; a spouse row with L72 alone is
-            // left out.
-            if (re1Row.L71 > 0)
+            // A spouse contractor is emitted when L71 or L72 is positive, as in the first
+            // taxpayer's loop.
+            if ((re1Row.L71 > 0 || re1Row.L72 > 0) && contractorCount < contractors.Length)
             {
                 ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_Reparation_RE_Formulaire_2 contractor = new ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_Reparation_RE_Formulaire_2();
-                contractor.RE711 = string.Format(GS.C(3324), re1Row.L71);
-                contractor.RE711Specified = true;
+                if (re1Row.L71 > 0)
+                {
+                    contractor.RE711 = string.Format(GS.C(3324), re1Row.L71);
+                    contractor.RE711Specified = true;
+                }
                 if (re1Row.L70 > 0)
                 {
                     contractor.RE701 = string.Format(GS.C(3324), re1Row.L70);
