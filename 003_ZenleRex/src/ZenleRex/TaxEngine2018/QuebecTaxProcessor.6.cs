@@ -302,7 +302,7 @@ namespace ZenleRex.TaxEngine2018
             {
                 if (rw1.Seq < 10)
                 {
-                    if (rw1.L36 > 0)
+                    if (rw1.L36 > 0 && j < Wentrep.Length)
                     {
                         TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_RenoVert_Formulaire_1 mr = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_RenoVert_Formulaire_1();
                         // The "0" format rounds to whole dollars, for example 1234.56 becomes
@@ -352,7 +352,7 @@ namespace ZenleRex.TaxEngine2018
                             mr.RV3705 = rw1.L37_6;
                         Wentrep[j++] = mr;
                     }
-                    if (rw1.L44 > 0)
+                    if (rw1.L44 > 0 && k < Wcomm.Length)
                     {
                         TP1DDeclarationFormulaire_TP1DTP1D_Commercants_RenoVert_Formulaire_1 mr = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_RenoVert_Formulaire_1();
                         mr.RV440 = string.Format("{0:0}", rw1.L44);
