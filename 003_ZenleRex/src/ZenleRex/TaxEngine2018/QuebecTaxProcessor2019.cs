@@ -121,13 +121,13 @@ namespace ZenleRex.TaxEngine2018
                 {
                     var childcareEntity = new TP1DDeclarationFormulaire_TP1DTP1D_Enfants_subventionnes_annexe_i();
 
-                    childcareEntity.I31 = tpi.Line31_2;
+                    childcareEntity.I31 = MakeQCValidName(tpi.Line31_2, 2, 30);
 
                     if (!tpi.IsLine32_2Null())
                     {
                         if (tpi.Line32_2.Length > 0)
                         {
-                            childcareEntity.I32 = tpi.Line32_2;
+                            childcareEntity.I32 = MakeQCValidName(tpi.Line32_2, 2, 30);
                         }
                     }
 
@@ -193,13 +193,13 @@ namespace ZenleRex.TaxEngine2018
                 {
                     var childcareEntity = new TP1DDeclarationFormulaire_TP1DTP1D_Enfants_subventionnes_annexe_i();
 
-                    childcareEntity.I31 = tpi.Line31_3;
+                    childcareEntity.I31 = MakeQCValidName(tpi.Line31_3, 2, 30);
 
                     if (!tpi.IsLine32_3Null())
                     {
                         if (tpi.Line32_3.Length > 0)
                         {
-                            childcareEntity.I32 = tpi.Line32_3;
+                            childcareEntity.I32 = MakeQCValidName(tpi.Line32_3, 2, 30);
                         }
                     }
 
@@ -265,13 +265,13 @@ namespace ZenleRex.TaxEngine2018
                 {
                     var childcareEntity = new TP1DDeclarationFormulaire_TP1DTP1D_Enfants_subventionnes_annexe_i();
 
-                    childcareEntity.I31 = tpi.Line31_4;
+                    childcareEntity.I31 = MakeQCValidName(tpi.Line31_4, 2, 30);
 
                     if (!tpi.IsLine32_4Null())
                     {
                         if (tpi.Line32_4.Length > 0)
                         {
-                            childcareEntity.I32 = tpi.Line32_4;
+                            childcareEntity.I32 = MakeQCValidName(tpi.Line32_4, 2, 30);
                         }
                     }
 
@@ -337,13 +337,13 @@ namespace ZenleRex.TaxEngine2018
                 {
                     var childcareEntity = new TP1DDeclarationFormulaire_TP1DTP1D_Enfants_subventionnes_annexe_i();
 
-                    childcareEntity.I31 = tpi.Line31_5;
+                    childcareEntity.I31 = MakeQCValidName(tpi.Line31_5, 2, 30);
 
                     if (!tpi.IsLine32_5Null())
                     {
                         if (tpi.Line32_5.Length > 0)
                         {
-                            childcareEntity.I32 = tpi.Line32_5;
+                            childcareEntity.I32 = MakeQCValidName(tpi.Line32_5, 2, 30);
                         }
                     }
 
@@ -409,13 +409,13 @@ namespace ZenleRex.TaxEngine2018
                 {
                     var childcareEntity = new TP1DDeclarationFormulaire_TP1DTP1D_Enfants_subventionnes_annexe_i();
 
-                    childcareEntity.I31 = tpi.Line31_6;
+                    childcareEntity.I31 = MakeQCValidName(tpi.Line31_6, 2, 30);
 
                     if (!tpi.IsLine32_6Null())
                     {
                         if (tpi.Line32_6.Length > 0)
                         {
-                            childcareEntity.I32 = tpi.Line32_6;
+                            childcareEntity.I32 = MakeQCValidName(tpi.Line32_6, 2, 30);
                         }
                     }
 
@@ -481,13 +481,13 @@ namespace ZenleRex.TaxEngine2018
                 {
                     var childcareEntity = new TP1DDeclarationFormulaire_TP1DTP1D_Enfants_subventionnes_annexe_i();
 
-                    childcareEntity.I31 = tpi.Line31_7;
+                    childcareEntity.I31 = MakeQCValidName(tpi.Line31_7, 2, 30);
 
                     if (!tpi.IsLine32_7Null())
                     {
                         if (tpi.Line32_7.Length > 0)
                         {
-                            childcareEntity.I32 = tpi.Line32_7;
+                            childcareEntity.I32 = MakeQCValidName(tpi.Line32_7, 2, 30);
                         }
                     }
 
@@ -553,13 +553,13 @@ namespace ZenleRex.TaxEngine2018
                 {
                     var childcareEntity = new TP1DDeclarationFormulaire_TP1DTP1D_Enfants_subventionnes_annexe_i();
 
-                    childcareEntity.I31 = tpi.Line31_8;
+                    childcareEntity.I31 = MakeQCValidName(tpi.Line31_8, 2, 30);
 
                     if (!tpi.IsLine32_8Null())
                     {
                         if (tpi.Line32_8.Length > 0)
                         {
-                            childcareEntity.I32 = tpi.Line32_8;
+                            childcareEntity.I32 = MakeQCValidName(tpi.Line32_8, 2, 30);
                         }
                     }
 
@@ -839,8 +839,6 @@ namespace ZenleRex.TaxEngine2018
                 if (Nzero(ci.Line48))
                     ctr++;
                 if (Nzero(ci.Line50))
-                    ctr++;
-                if (Nzero(ci.Line52))
                     ctr++;
                 if (Nzero(ci.Line54))
                     ctr++;
