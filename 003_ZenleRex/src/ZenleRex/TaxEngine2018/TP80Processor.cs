@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine2018.MRQXML;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Xml;
@@ -1038,7 +1039,7 @@ namespace ZenleRex.TaxEngine2018
             if (!this.Nzero(num1) || !(num1 > 0.02) && !(num1 < -0.02))
               continue;
             XmlNode amountNode = (XmlNode) targetDocument.CreateElement((string) row["LINE_CODE"]);
-            amountNode.InnerText = string.Format("{0:0.00}", (object) num1);
+            amountNode.InnerText = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", (object) num1);
             documentElement.AppendChild(amountNode);
             break;
           case "1":
@@ -1142,7 +1143,7 @@ namespace ZenleRex.TaxEngine2018
         {
           if (column.DataType == typeof (double))
             engineManager.SetData((DataTable) uk.KEY80, column.ColumnName, index1, (object) 0.0);
-          if (column.DataType == typeof (int))
+          else if (column.DataType == typeof (int))
             engineManager.SetData((DataTable) uk.KEY80, column.ColumnName, index1, (object) 0);
           else
             engineManager.SetData((DataTable) uk.KEY80, column.ColumnName, index1, (object) "");
@@ -1221,7 +1222,7 @@ namespace ZenleRex.TaxEngine2018
             {
               if (column.DataType == typeof (double))
                 this.engMgr.SetData((DataTable) this.QCRep.KEY80, column.ColumnName, idx, (object) 0.0);
-              if (column.DataType == typeof (int))
+              else if (column.DataType == typeof (int))
                 this.engMgr.SetData((DataTable) this.QCRep.KEY80, column.ColumnName, idx, (object) 0);
               else
                 this.engMgr.SetData((DataTable) this.QCRep.KEY80, column.ColumnName, idx, (object) "");
