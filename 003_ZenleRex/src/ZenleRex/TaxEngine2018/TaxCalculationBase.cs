@@ -21,8 +21,8 @@ namespace ZenleRex.TaxEngine2018
             int iEntreprenoursCount;
             int iCommercialCount1;
 
-            // Precondition: the table must hold a row numbered 10, since the checks below read it
-            // with no null test. If several rows carry that number, the last one wins.
+            // The table may hold no row numbered 10, in which case the checks below are skipped.
+            // If several rows carry that number, the last one wins.
             foreach (TaxQCDataRep.ATable objRow in this.m_objDataRepository.TP1029_AE.Rows)
                 if (objRow.iLineNumber == 10)
                     objTP1029_PartJ = objRow;
@@ -35,13 +35,13 @@ namespace ZenleRex.TaxEngine2018
 
             // Lines 221 and 231 together form one co-owner entry. Both must be present and
             // non-empty to count.
-            if (!objTP1029_PartJ.bIsALine221Blank() && objTP1029_PartJ.sLine221.Length > 0 &&
+            if (objTP1029_PartJ != null && !objTP1029_PartJ.bIsALine221Blank() && objTP1029_PartJ.sLine221.Length > 0 &&
                 !objTP1029_PartJ.bIsALine231Blank() && objTP1029_PartJ.sLine231.Length > 0)
                 iCommercialCount++;
 
             // Lines 211 and 201 form a second co-owner entry. Below, they land in the same AE221
             // and AE231 fields as the first pair.
-            if (!objTP1029_PartJ.bIsALine211Blank() && objTP1029_PartJ.sLine211.Length > 0 &&
+            if (objTP1029_PartJ != null && !objTP1029_PartJ.bIsALine211Blank() && objTP1029_PartJ.sLine211.Length > 0 &&
                 !objTP1029_PartJ.bIsALine201Blank() && objTP1029_PartJ.sLine201.Length > 0)
                 iCommercialCount++;
 
@@ -66,7 +66,7 @@ namespace ZenleRex.TaxEngine2018
                 iCommercialCount = 0;
 
 
-                if (!objTP1029_PartJ.bIsALine221Blank() && objTP1029_PartJ.sLine221.Length > 0 &&
+                if (objTP1029_PartJ != null && !objTP1029_PartJ.bIsALine221Blank() && objTP1029_PartJ.sLine221.Length > 0 &&
                     !objTP1029_PartJ.bIsALine231Blank() && objTP1029_PartJ.sLine231.Length > 0)
                 {
                     objTP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2 = new TP1DDeclarationFormulaire_TP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2();
@@ -88,7 +88,7 @@ namespace ZenleRex.TaxEngine2018
 
                     objTP1D.TP1D_Coproprietaires_EauxUsées_Formulaire_2[iCommercialCount++] = objTP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2;
                 }
-                if (!objTP1029_PartJ.bIsALine211Blank() && objTP1029_PartJ.sLine211.Length > 0 &&
+                if (objTP1029_PartJ != null && !objTP1029_PartJ.bIsALine211Blank() && objTP1029_PartJ.sLine211.Length > 0 &&
                     !objTP1029_PartJ.bIsALine201Blank() && objTP1029_PartJ.sLine201.Length > 0)
                 {
                     objTP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2 = new TP1DDeclarationFormulaire_TP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2();
@@ -155,16 +155,16 @@ namespace ZenleRex.TaxEngine2018
                     {
                         TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2 objTP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2 = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2();
 
-                        // No culture is passed, so the decimal separator follows the current
-                        // culture. 1234.5 gives "1234.50", or "1234,50" under a French culture.
-                        objTP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2.AE361 = string.Format("{0:0.00}", objRow.d571);
+                        // The invariant culture is used, so the decimal separator is always a
+                        // period. 1234.5 gives "1234.50".
+                        objTP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2.AE361 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", objRow.d571);
                         // XmlSerializer writes the element only when its matching Specified flag
                         // is true. Without this line the amount is left out of the XML.
                         objTP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2.AE361Specified = true;
 
                         if (objRow.d111 > 0)
                         {
-                            objTP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2.AE351 = string.Format("{0:0.00}", objRow.d111);
+                            objTP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2.AE351 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", objRow.d111);
                             objTP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2.AE351Specified = true;
                         }
 
@@ -202,12 +202,12 @@ namespace ZenleRex.TaxEngine2018
                     {
                         TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2 objTP1DTP1D_Commercants_EauxUsées_Formulaire_2 = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2();
 
-                        objTP1DTP1D_Commercants_EauxUsées_Formulaire_2.AE441 = string.Format("{0:0.00}", objRow.d741);
+                        objTP1DTP1D_Commercants_EauxUsées_Formulaire_2.AE441 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", objRow.d741);
                         objTP1DTP1D_Commercants_EauxUsées_Formulaire_2.AE441Specified = true;
 
                         if (objRow.d601 > 0)
                         {
-                            objTP1DTP1D_Commercants_EauxUsées_Formulaire_2.AE431 = string.Format("{0:0.00}", objRow.d601);
+                            objTP1DTP1D_Commercants_EauxUsées_Formulaire_2.AE431 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", objRow.d601);
                             objTP1DTP1D_Commercants_EauxUsées_Formulaire_2.AE431Specified = true;
                         }
 
