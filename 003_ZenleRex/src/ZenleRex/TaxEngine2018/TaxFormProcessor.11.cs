@@ -338,10 +338,10 @@ namespace ZenleRex.TaxEngine2018
 				if (engMgr.IsBankrupt)
 				{
 					// DeclareDate is read as CCYYMMDD. Only month and day are compared, and a
-					// shorter or non-numeric value throws here.
+					// value that is not a valid date is not compared.
 					String declareDate = GetString(Constants.RegInfo, Constants.DeclareDate);
-					int month = Convert.ToInt32 (declareDate.Substring(4,2));
-					int day = Convert.ToInt32 (declareDate.Substring(6,2));
+					int month = DateIsValid (declareDate) ? Convert.ToInt32 (declareDate.Substring(4,2)) : 0;
+					int day = DateIsValid (declareDate) ? Convert.ToInt32 (declareDate.Substring(6,2)) : 0;
 					if (month==1 && day==1){
 						err_list.Add ( TaxEngineNLS.ErrorMessage (MSGID.EFILE_BANKRUP_JAN1));
 					}
@@ -403,7 +403,7 @@ namespace ZenleRex.TaxEngine2018
 				    && userIncome.Line126 < 0 ||
 				    (NzeroDol (userIncome.Line160) && ZeroDol (userIncome.Line126)))
 				{
-					if (ZeroDol (
+					if (NzeroDol (
 						            GetValue (Constants.BTL31, Constants.L1840
 						                      )))
 					{
@@ -976,7 +976,7 @@ namespace ZenleRex.TaxEngine2018
 		}
 		static protected string ToDolCents(double dblVal)
 		{
-			string strVal = Convert.ToString (dblVal);
+			string strVal = Convert.ToString (dblVal, System.Globalization.CultureInfo.InvariantCulture);
 			
 			if (strVal.IndexOf(".") == -1)  // integer
 				strVal = strVal + Constants.CENTS;
