@@ -62,7 +62,7 @@ namespace ZenleRex.TaxEngine2018 {
                                 // The value becomes cents with no decimal point. 1234.5 gives
                                 // "1234.5", padded to "1234.50", then "123450"; 12 gives "1200";
                                 // 0.05 gives "0.05", then "005".
-                                valStr = System.Convert.ToString(Math.Abs(val));
+                                valStr = System.Convert.ToString(Math.Abs(val), System.Globalization.CultureInfo.InvariantCulture);
                                 if (valStr.IndexOf('.') == -1) {
                                     valStr += "00";
                                 }
@@ -391,7 +391,7 @@ namespace ZenleRex.TaxEngine2018 {
                     }
                 }
 
-                string commandStr = "INSERT INTO HistoryValues(SIN,FilingSeq,Seq,Tid,Value) VALUES(?,?,?,?,?)";
+                string commandStr = "INSERT INTO HistoryValues(SIN,Seq,FilingSeq,Tid,Fn,Value) VALUES(?,?,?,?,?,?)";
                 IDbCommand command = conn.CreateCommand();
                 command.CommandText = commandStr;
                 IDbDataParameter parameter = command.CreateParameter();
@@ -535,6 +535,7 @@ namespace ZenleRex.TaxEngine2018 {
                         fvr.Tv = reader.GetDouble(4);
                         (engMgr.DataCache.FilingsValues as System.Data.DataTable).Rows.Add(fvr);
                     }
+                    reader.Close();
                     (engMgr.DataCache.FilingsValues as System.Data.DataTable).AcceptChanges();
                 }
             }
