@@ -486,9 +486,9 @@ namespace ZenleRex.TaxEngine2018
             {
                 if (engMgr.IsLinkedReturns)
                 {
-                    // The spouse's box is read as is, so a checked box there counts as working
-                    // income, the opposite of this return's own test.
-                    hasWorkingIncome = engMgr.SpouseEngineMgr.IsChecked(WITB_BN, WITB_AA);
+                    // The spouse's box is read the same way as this return's own: a checked box
+                    // there means no working income.
+                    hasWorkingIncome = !engMgr.SpouseEngineMgr.IsChecked(WITB_BN, WITB_AA);
                 }
             }
             if (hasWorkingIncome)
