@@ -734,7 +734,7 @@ namespace ZenleRex.TaxEngine2018
 								else
 								{
 									val = ((double) myRow[colName]) * perc;
-									double val2 = ((double)myRow[colNameT])  * perc;
+									double val2 = myRow.IsNull(colNameT) ? 0 : ((double)myRow[colNameT])  * perc;
 									// The scaled colNameT amount is added when the scaled colName
 									// amount reaches 1.
 									if (val >= 1)
