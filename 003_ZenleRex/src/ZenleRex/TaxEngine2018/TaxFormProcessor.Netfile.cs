@@ -34,15 +34,14 @@ namespace ZenleRex.TaxEngine2018
             if (dob.Length == 8)
             {
                 // The two-digit fields here are read as iDay from 4-5 and iMonth from 6-7.
-                // DateTime.DaysInMonth is then called with iDay in the month position. It throws
-                // ArgumentOutOfRangeException when that value is outside 1-12, and Convert.ToInt32
-                // throws FormatException on non-digits. Nothing in this method catches either.
-                int iDay = Convert.ToInt32(dob.Substring(4, 2));
-                int iMonth = Convert.ToInt32(dob.Substring(6, 2));
-                int iyear = Convert.ToInt32(dob.Substring(0, 4));
+                // DateTime.DaysInMonth is then called with iDay in the month position. Non-digits,
+                // a year below 1 or an iDay outside 1-12 add DOB_NOT_VALID.
+                int iDay, iMonth, iyear;
                 // For "20000230" this reads iDay=2 and iMonth=30, and DaysInMonth(2000, 2)=29, so
                 // 30 > 29 adds DOB_NOT_VALID.
-                if (iMonth > DateTime.DaysInMonth(iyear, iDay))
+                if (!int.TryParse(dob.Substring(4, 2), out iDay) || !int.TryParse(dob.Substring(6, 2), out iMonth)
+                    || !int.TryParse(dob.Substring(0, 4), out iyear) || iyear < 1 || iDay < 1 || iDay > 12
+                    || iMonth > DateTime.DaysInMonth(iyear, iDay))
                 {
                     int temp = outErrors.Add(TaxEngineNLS.ErrorMessage(MSGID.DOB_NOT_VALID));
                 }
@@ -117,13 +116,12 @@ namespace ZenleRex.TaxEngine2018
                     }
                 }
                 // Runs if either return checks Line315. temp is the sum of both returns' Line323
-                // worksheet amounts. f adds this return's Line318 to the spouse's Line369, not the
-                // spouse's Line318.
+                // worksheet amounts. f adds this return's Line318 to the spouse's Line318.
                 if (IsChecked(userFederalTax, "Line315") || IsChecked(engMgr.SpouseEngineMgr.DataCache.UserFederalTax, "Line315"))
                 {
                     double temp = GetMultiValue(engMgr.DataCache.UserFedWorkSheet, "Line323") + engMgr.SpouseEngineMgr.GetMultiValue(engMgr.SpouseEngineMgr.DataCache.UserFedWorkSheet, "Line323");
                     double f1 = userFederalTax.Line318;
-                    double f2 = engMgr.SpouseEngineMgr.GetValue("UserFederalTax", "Line369");
+                    double f2 = engMgr.SpouseEngineMgr.GetValue("UserFederalTax", "Line318");
                     double f = f1 + f2;
 
                     // Reports only when f is more than 0.50 above temp and f is not zero. The
@@ -353,9 +351,9 @@ namespace ZenleRex.TaxEngine2018
                     int temp = outErrors.Add(TaxEngineNLS.ErrorMessage(MSGID.DeceasedNoDD));
                 }
                 // For a deceased return with Line453, a death month from 01 to 06 is rejected.
-                // DateOfDeath is read by position with no length or null check, so a short value
-                // throws. iDay is read but not used.
-                if (!Zero(userTaxResult.Line453))
+                // DateOfDeath is read by position only when it has eight characters. iDay is read
+                // but not used.
+                if (!Zero(userTaxResult.Line453) && GetString(userInfo, "DateOfDeath").Length == 8)
                 {
                     dob = userInfo.DateOfDeath;
                     int iMon = Convert.ToInt32(dob.Substring(4, 2));
@@ -647,8 +645,8 @@ namespace ZenleRex.TaxEngine2018
             }
 
             // The birth year may not be after TAX_YEAR and the age may not exceed 120.
-            // Substring(0, 4) throws when DateOfBirth is shorter than four characters.
-            if (Convert.ToInt32(userInfo.DateOfBirth.Substring(0, 4)) > TaxEngineManager.TAX_YEAR || UserAge() > 120)
+            // The birth year is read only when DateOfBirth has at least four characters.
+            if ((userInfo.DateOfBirth.Length >= 4 && Convert.ToInt32(userInfo.DateOfBirth.Substring(0, 4)) > TaxEngineManager.TAX_YEAR) || UserAge() > 120)
             {
                 int temp = outErrors.Add(TaxEngineNLS.ErrorMessage(MSGID.AGE_ERROR));
             }
@@ -2122,7 +2120,7 @@ namespace ZenleRex.TaxEngine2018
                             int temp = outErrors.Add(TaxEngineNLS.ErrorMessage1(
                                 MSGID.T2091Error1, Convert.ToString(i + 1)));
                         }
-                        if (CountryCode(row2091.Cntry).Length != 3)
+                        if (!row2091.IsCntryNull() && CountryCode(row2091.Cntry).Length != 3)
                         {
                             int temp = outErrors.Add(TaxEngineNLS.ErrorMessage2(MSGID.T2091Error3, Convert.ToString(i + 1), row2091.Cntry));
                         }
