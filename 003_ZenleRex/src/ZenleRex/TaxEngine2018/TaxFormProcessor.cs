@@ -162,8 +162,11 @@ namespace ZenleRex.TaxEngine2018
             // source becomes the first or second barcode.
             for (j=0; j < t5013Table.Rows.Count; j++) {
                 if (T5013HasSFDRecords (j)) {
-                    barCodeobjType [nBarCodeCandidates] = 1;
-                    barCodeCandidates [nBarCodeCandidates++] = j;
+                    if (nBarCodeCandidates < 2) {
+                        barCodeobjType [nBarCodeCandidates] = 1;
+                        barCodeCandidates [nBarCodeCandidates] = j;
+                    }
+                    nBarCodeCandidates++;
                 }
             }
             // Processor slots are scanned up to a fixed count per form, and empty slots come back
@@ -172,8 +175,11 @@ namespace ZenleRex.TaxEngine2018
                 barCodeCandidate = this.engMgr.GetProcessor (G.C (40), j);
                 if (barCodeCandidate != null) {
                     if (barCodeCandidate.HasSFDRecords) {
-                        barCodeobjType [nBarCodeCandidates] = 2;
-                        barCodeObj [nBarCodeCandidates++] = barCodeCandidate;
+                        if (nBarCodeCandidates < 2) {
+                            barCodeobjType [nBarCodeCandidates] = 2;
+                            barCodeObj [nBarCodeCandidates] = barCodeCandidate;
+                        }
+                        nBarCodeCandidates++;
                     }
                 }
             }
@@ -181,8 +187,11 @@ namespace ZenleRex.TaxEngine2018
                 barCodeCandidate = this.engMgr.GetProcessor (G.C (55), j);
                 if (barCodeCandidate != null) {
                     if (barCodeCandidate.HasSFDRecords) {
-                        barCodeobjType [nBarCodeCandidates] = 3;
-                        barCodeObj [nBarCodeCandidates++] = barCodeCandidate;
+                        if (nBarCodeCandidates < 2) {
+                            barCodeobjType [nBarCodeCandidates] = 3;
+                            barCodeObj [nBarCodeCandidates] = barCodeCandidate;
+                        }
+                        nBarCodeCandidates++;
                     }
                 }
             }
@@ -190,8 +199,11 @@ namespace ZenleRex.TaxEngine2018
                 barCodeCandidate = this.engMgr.GetProcessor (G.C (70), j);
                 if (barCodeCandidate != null) {
                     if (barCodeCandidate.HasSFDRecords) {
-                        barCodeobjType [nBarCodeCandidates] = 4;
-                        barCodeObj [nBarCodeCandidates++] = barCodeCandidate;
+                        if (nBarCodeCandidates < 2) {
+                            barCodeobjType [nBarCodeCandidates] = 4;
+                            barCodeObj [nBarCodeCandidates] = barCodeCandidate;
+                        }
+                        nBarCodeCandidates++;
                     }
                 }
             }
@@ -199,8 +211,11 @@ namespace ZenleRex.TaxEngine2018
                 barCodeCandidate = this.engMgr.GetProcessor (G.C (83), j);
                 if (barCodeCandidate != null) {
                     if (barCodeCandidate.HasSFDRecords) {
-                        barCodeobjType [nBarCodeCandidates] = 5;
-                        barCodeObj [nBarCodeCandidates++] = barCodeCandidate;
+                        if (nBarCodeCandidates < 2) {
+                            barCodeobjType [nBarCodeCandidates] = 5;
+                            barCodeObj [nBarCodeCandidates] = barCodeCandidate;
+                        }
+                        nBarCodeCandidates++;
                     }
                 }
             }
@@ -210,8 +225,10 @@ namespace ZenleRex.TaxEngine2018
                 try {
                     TaxDataRep.TL2Row TL2 = this.engMgr.DataCache.TL2.Rows [iB] as TaxDataRep.TL2Row;
                     if (Nzero (TL2.L8523) || Nzero (TL2.L9200) || Nzero (TL2.L8528) ) {
-                        barCodeobjType [nBarCodeCandidates] = 6;
-                        f08Array [nBarCodeCandidates] = iB;//Note: index into TL2 instead of barCodeobj[]
+                        if (nBarCodeCandidates < 2) {
+                            barCodeobjType [nBarCodeCandidates] = 6;
+                            f08Array [nBarCodeCandidates] = iB;//Note: index into TL2 instead of barCodeobj[]
+                        }
                         nBarCodeCandidates++;
                     }
                 } catch (Exception) {
@@ -222,8 +239,10 @@ namespace ZenleRex.TaxEngine2018
                 TaxDataRep.T2091Row row = this.engMgr.DataCache.T2091.Rows [iL] as TaxDataRep.T2091Row;
                 if (row != null) {
                     if (Nzero (row.L9954)) {
-                        barCodeobjType [nBarCodeCandidates] = 7;
-                        f06On3Array [nBarCodeCandidates] = iL;
+                        if (nBarCodeCandidates < 2) {
+                            barCodeobjType [nBarCodeCandidates] = 7;
+                            f06On3Array [nBarCodeCandidates] = iL;
+                        }
                         nBarCodeCandidates++;
                     }
                 }
