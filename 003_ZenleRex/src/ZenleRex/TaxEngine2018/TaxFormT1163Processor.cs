@@ -1372,7 +1372,7 @@ namespace ZenleRex.TaxEngine2018
 			s = s.Length == 0 ? N9 : s;
 			if (s.Length != 8)
 			{
-				while (s.Length != 8)
+				while (s.Length < 8)
 				{
 					s = S0 + s;
 				}
@@ -1790,7 +1790,7 @@ namespace ZenleRex.TaxEngine2018
 			s = s.Length == 0 ? N9 : s;
 			if (s.Length != 8)
 			{
-				while (s.Length != 8)
+				while (s.Length < 8)
 				{
 					s = S0 + s;
 				}
