@@ -296,14 +296,14 @@ namespace ZenleRex.TaxEngine2018
                 part1Row.Part2 = GlobalStr.Y;
                 part1Row.Part1 = GlobalStr.Y;
                 // This returns as soon as a match is found, so it must stay the last statement in
-                // the constructor. If nothing matches, fishingCcaRow holds the last row
-                // enumerated.
+                // the constructor. If nothing matches, fishingCcaRow is set back to null.
                 foreach (DataRow dataRow in engMgr.DataCache.FCCA1972.Rows)
                 {
                     fishingCcaRow = dataRow as TaxDataRep.FCCA1972Row;
                     if (fishingCcaRow.Seq == row) 
 						return;
                 }
+                fishingCcaRow = null;
             }
         }
 
@@ -2207,7 +2207,7 @@ namespace ZenleRex.TaxEngine2018
             if ( ! part1Row.IsWbCNull() && part1Row.WbC.Length > 0 )
                 barCode += FixStrSizeRight(part1Row.WbC, 4, ' ');
             else
-                barCode += " ^^^^";
+                barCode += "^^^^";
             
             barCode += FixStrSizeRight(GetString(part1Row, "FirstName"), 96, ' ');
             barCode += FixStrSizeRight(GetString(part1Row, "LastName"), 96, ' ');
@@ -2473,7 +2473,7 @@ namespace ZenleRex.TaxEngine2018
             try
             {
                 // Processing is suspended during the bulk copy so that each SetData does not
-                // trigger a recompute. Only T2124-1 is resumed in finally.
+                // trigger a recompute. Each suspended table is resumed in finally.
                 engForSpouse.SuspendProcessing("T2124-1");
                 foreach (DataColumn dataColumn in T2124P1RowSrc.Table.Columns)
                 {
@@ -2527,6 +2527,9 @@ namespace ZenleRex.TaxEngine2018
             finally
             {
                 engForSpouse.ResumeProcessing("T2124-1");
+                engForSpouse.ResumeProcessing("_807");
+                engForSpouse.ResumeProcessing("T2124-2");
+                engForSpouse.ResumeProcessing("T2124-3");
                 engForSpouse.EnableInMemDbNotification = false;
                 // The final refresh on SIN triggers one recompute of the copied row.
                 engForSpouse.RefreshTable("T2124-1", "SIN", row, engMgr.GetString("T2124-1", "SIN", row));
@@ -2621,6 +2624,9 @@ namespace ZenleRex.TaxEngine2018
             finally
             {
                 engMgr.ResumeProcessing("T2124-1");
+                engMgr.ResumeProcessing("_807");
+                engMgr.ResumeProcessing("T2124-2");
+                engMgr.ResumeProcessing("T2124-3");
                 engMgr.EnableInMemDbNotification = false;
                 engMgr.RefreshTable("T2124-1", "SIN", row, "");
             }
