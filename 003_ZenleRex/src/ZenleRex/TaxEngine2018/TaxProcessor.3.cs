@@ -452,7 +452,7 @@ namespace ZenleRex.TaxEngine2018 {
             schedule7_.Line13 += tMaxAmtSuppl;
             // Line208 receives the deduction including the capped supplementary amounts.
             userNetIncome.Line208 = schedule7_.Line13;
-            schedule7_.Line14 = schedule7_.Line9 - schedule7_.Line13 - tMaxAmtSuppl;
+            schedule7_.Line14 = schedule7_.Line9 - (schedule7_.Line13 - tMaxAmtSuppl);
             if (schedule7_.Line14 < 0)
                 schedule7_.Line14 = 0;
 
@@ -480,6 +480,7 @@ namespace ZenleRex.TaxEngine2018 {
             fs8q_.Line2_7 = DolMultiply(fs8q_.Line2_5, QppRate);
             fs8q_.Line2_8 = Sub(fs8q_.Line2_6, fs8q_.Line2_7);
             userFederalTax.Line308 = fs8q_.Line2_6;
+            fs8q_.L373 = GetValue(UserT4Fields.TABLE_NAME, UserT4Fields.LineU);
             // Without self-employment and with no L373 amount, the contribution credited on
             // Line308 is limited to the required amount.
             if (userFederalTax.Line308 > fs8q_.Line2_7 && !hasSelfEmployment) {
