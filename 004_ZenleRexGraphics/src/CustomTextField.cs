@@ -59,7 +59,10 @@ namespace ZenleRex.Graphics
             if (true)
             {
                 DrawsBackground = false;
-
+                if (ProcessLostFocus != null)
+                {
+                    ProcessLostFocus();
+                }
             }
             return baseResult;
 
