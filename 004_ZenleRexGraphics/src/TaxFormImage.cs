@@ -194,6 +194,8 @@ namespace ZenleRex.Graphics
        
         public override void Print(TaxFormDrawContext ctx, int xoff, int yoff)
         {
+            if ((FormLanguage != TaxFormLanguage.Both) && (FormLanguage != ctx.drawLg))
+                return;
             TaxFormMacDrawContext mctx = (TaxFormMacDrawContext)ctx;
             var opnt = new CGPoint(origin.X * ctx.xScale, (mctx.WorldHeight - origin.Y - size.Height) * ctx.yScale);
 
