@@ -115,6 +115,12 @@ namespace ElbeNor
 		[Action ("okClicked:")]
 		void okClicked (Foundation.NSObject sender)
 		{
+			if (!Manager.IsChecked(Taxpayer.Type, "18410"))
+			{
+				cancelCliked(sender);
+				return;
+			}
+
 			try
 			{
                 Manager.SuspendProcessing(true);		
@@ -129,9 +135,11 @@ namespace ElbeNor
 				Manager.ResumeProcessing();
                 Manager.RefreshTable(Taxpayer.Type);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
 				Manager.ResumeProcessing();
+				Utilities.ShowMessage(this.Window, ex.Message, "T1 " + ZenleRex.TaxEngine.TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 
 			NSApplication.SharedApplication.StopModal ();
