@@ -186,11 +186,13 @@ namespace ElbeNor
 				}
 
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
-				// Resume on failure so the engine is not left suspended; the dialog then closes as
-				// if OK succeeded.
+				// Resume on failure so the engine is not left suspended; the error is shown and the
+				// dialog stays open.
 				myEngineManager.ResumeProcessing();
+				Utilities.ShowMessage(this.Window, ex.Message, "T1 "+ TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 
 			NSApplication.SharedApplication.StopModal();
