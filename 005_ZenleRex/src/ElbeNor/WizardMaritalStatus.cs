@@ -28,8 +28,8 @@ namespace ElbeNor
         /// The list index is persisted as index + 1 in STR_8_ALTPERSSTAT, so the order of these
         /// entries must not change, and the French array must keep the same order.
         /// </summary>
-        private String[] EN_MARITAL_STATUS = { "Select Marital Status", "Single", "Married", "Widowed", "Divorced", "Legally Separated" };
-        private String[] FR_MARITAL_STATUS = { "Sélectionner l'état matrimonial", "Célibataire", "Marié(e)", "Veuf(ve)", "Divorcé(e)", "Legalement séparé(e)" };
+        private String[] EN_MARITAL_STATUS = { "Married", "Living Common-Law", "Widowed", "Divorced", "Legally Separated", "Single" };
+        private String[] FR_MARITAL_STATUS = { "Marié(e)", "Conjoint(e) de fait", "Veuf(ve)", "Divorcé(e)", "Legalement séparé(e)", "Célibataire" };
 
         private bool m_newReturn;
         private bool m_processSpouse;
@@ -691,7 +691,7 @@ namespace ElbeNor
                     if (vsin.Length != 9)
                     {
                         DisplayError(TaxEngineSeverity.IMPACT, MSGID.MSGID_MOD10);
-                        _sin1Txt.LockFocus();
+                        _sin1Txt.Window?.MakeFirstResponder(_sin1Txt);
                     }
                     else if (_createLinkedReturn.State == NSCellStateValue.On)
                     {

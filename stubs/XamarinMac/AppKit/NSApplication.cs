@@ -19,6 +19,7 @@ namespace AppKit
     {
         public string Title { get; set; } = "";
         public void OrderOut(NSObject sender) { }
+        public bool MakeFirstResponder(NSObject aResponder) { return true; }
     }
 
     public class NSPanel : NSWindow { }

@@ -19,6 +19,7 @@ namespace AppKit
         public bool Hidden { get; set; }
         public bool NeedsDisplay { get; set; }
         public nint Tag { get; set; }
+        public NSWindow Window { get; set; }
         public NSView[] Subviews { get { return subviews.ToArray(); } }
 
         public void AddSubview(NSView aView)
