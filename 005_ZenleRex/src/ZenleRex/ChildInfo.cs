@@ -103,6 +103,14 @@ namespace ZenleRex
 			netIncome = cp.netIncome;
 			qcNetIncome = cp.qcNetIncome;
 			adoption = cp.adoption;
+			adoptionP = cp.adoptionP;
+			incomeNil = cp.incomeNil;
+			fitness = cp.fitness;
+			arts = cp.arts;
+			med_claim = cp.med_claim;
+			eligible_dep_claim = cp.eligible_dep_claim;
+			infirm_claim = cp.infirm_claim;
+			caregiver_claim = cp.caregiver_claim;
 			medicalExp_F = cp.medicalExp_F;
 			medicalExp_P = cp.medicalExp_P;
 			medicalExpA = cp.medicalExpA;
@@ -237,7 +245,7 @@ namespace ZenleRex
 			int expense = engineMgr.RowCount("GarderieEcoleCampEte");
 			SetData( "Debug", "Number Of Expense = {0}", expense );
 
-			for ( int j = 0; j <= expense ; j++)
+			for ( int j = 0; j < expense ; j++)
 			{
 				string firstname = engineMgr.GetData("GarderieEcoleCampEte", "001", j).ToString();
 				for ( int i = 0; i < ChildInfos.Count; i++)
