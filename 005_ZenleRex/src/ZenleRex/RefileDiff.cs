@@ -281,6 +281,12 @@ h2   {
                 return false;
         }
 
+        private void AddRow(SortedDictionary<int, String> rows, int key, String row)
+        {
+            String prev;
+            rows[key] = rows.TryGetValue(key, out prev) ? prev + row : row;
+        }
+
         
         private string ConstructSchemaChanges()
         {
@@ -327,8 +333,8 @@ h2   {
                 "<td class=\"rcol5 diffval\">{4}</td></tr>";
             // Schema Name, intFldnum, last value, current value, change.
             TaxDataRep.FilingsValuesDataTable newfv = efileHnd.FilingsValues;
-            // Keyed by field number so rows come out in ascending line order; a second row with
-            // the same field number makes Add throw and is silently dropped by the catch.
+            // Keyed by field number so rows come out in ascending line order; rows sharing a
+            // field number are kept together under the same key.
             var MissingAndChanged = new SortedDictionary<int, String>();
             // Look for differences
             foreach (TaxDataRep.FilingsValuesRow rw in newfv.Rows)
@@ -345,14 +351,14 @@ h2   {
                     {
                         toAdd = GenFieldName(rw.Tid, rw.Fn);
                         if (toAdd.Length > 0)
-                            MissingAndChanged.Add(rw.Fn, String.Format(formatSpecialString, new object[]{toAdd, rw.Fn, "missing", UtilityCtrl.AmountToString(rw.Tv),
+                            AddRow(MissingAndChanged, rw.Fn, String.Format(formatSpecialString, new object[]{toAdd, rw.Fn, "missing", UtilityCtrl.AmountToString(rw.Tv),
                                                                        UtilityCtrl.AmountToString(rw.Tv)} ));
                     }
                     else if (!EqualDoubles(rw.Tv, oldRw.Tv))
                     {
                         toAdd = GenFieldName(rw.Tid, rw.Fn);
                         if (toAdd.Length > 0)
-                            MissingAndChanged.Add(rw.Fn, String.Format(formatString, new object[]{toAdd, rw.Fn, UtilityCtrl.AmountToString(oldRw.Tv), UtilityCtrl.AmountToString(rw.Tv),
+                            AddRow(MissingAndChanged, rw.Fn, String.Format(formatString, new object[]{toAdd, rw.Fn, UtilityCtrl.AmountToString(oldRw.Tv), UtilityCtrl.AmountToString(rw.Tv),
                                                                  UtilityCtrl.AmountToString(rw.Tv - oldRw.Tv)}));
                     }
                 }
@@ -374,7 +380,7 @@ h2   {
                     {
                         toAdd = GenFieldName(rw.Tid, rw.Fn);
                         if (toAdd.Length > 0)
-                            MissingAndChanged.Add(rw.Fn, String.Format(formatMissingString, new object[]{toAdd,rw.Fn, UtilityCtrl.AmountToString(rw.Tv), "missing", UtilityCtrl.AmountToString(rw.Tv)}));
+                            AddRow(MissingAndChanged, rw.Fn, String.Format(formatMissingString, new object[]{toAdd,rw.Fn, UtilityCtrl.AmountToString(rw.Tv), "missing", UtilityCtrl.AmountToString(-rw.Tv)}));
                     }
                 }
                 catch (Exception)
