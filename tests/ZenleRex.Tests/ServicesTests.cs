@@ -68,9 +68,9 @@ namespace ZenleRex.Tests
             {
                 using (WebClient client = new WebClient())
                 {
-                    Assert.Contains("Complete", client.DownloadString("http://127.0.0.1:" + port + "/start"));
+                    Assert.Contains("TaxFormOntarioMain", client.DownloadString("http://127.0.0.1:" + port + "/start"));
                     Assert.Equal("", LocalHTTPServer.TokenString);
-                    Assert.Contains("TaxFormOntarioMain", client.DownloadString("http://127.0.0.1:" + port + "/?tk=A1B2C3"));
+                    Assert.Contains("Complete", client.DownloadString("http://127.0.0.1:" + port + "/?tk=A1B2C3"));
                 }
                 Assert.Equal("A1B2C3", LocalHTTPServer.TokenString);
             }

@@ -73,7 +73,7 @@ namespace ZenleRex.TDD
 										// The page script calls the main form object by name, so
 										// the placeholder name is swapped for the form chosen in
 										// the constructor.
-										if (blFinished)
+										if (!blFinished)
 											buf = System.Text.Encoding.UTF8.GetBytes(startStr.Replace("TaxFormOntarioMain", MainForm));
 										else
 											buf = System.Text.Encoding.UTF8.GetBytes(startStr1.Replace("TaxFormOntarioMain", MainForm));
