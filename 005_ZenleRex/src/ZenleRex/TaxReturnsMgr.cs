@@ -225,9 +225,11 @@ namespace ZenleRex
                                 }
                             } catch (Exception ee) {
                                 bool bHandled = false;
-                                // .stx and .stp files that fail to open or fail the version check
-                                // are reported as the prior year's format and are not retried.
-                                if (fname.ToLower().EndsWith(".stx") || fname.ToLower().EndsWith(".stp")) {
+                                // .stx and .stp files that fail to open (other than for a bad password)
+                                // or fail the version check are reported as the prior year's format
+                                // and are not retried.
+                                if (!ee.Message.Equals(MessageStrings.EMSGID_BADPASSWORD) && (fname.ToLower().EndsWith(".stx") || fname.ToLower().EndsWith(".stp"))) {
+                                    sd.Close();
                                     TaxReturnsManager.SetCursor(false);
                                     TaxReturnsManager.ReportError("Ce fichier utilise la version " + (TaxEngineManager.TAX_YEAR - 1) + " du format. Zenlerex " + TaxEngineManager.TAX_YEARST + " est en mesure de lire les fichiers au format " + (TaxEngineManager.TAX_YEAR - 1) + ". Enregistrez votre fichier au format" + TaxEngineManager.TAX_YEARST + " pour accéder aux fonctionnalités ZenleRex.", "This file uses the " + (TaxEngineManager.TAX_YEAR - 1) + " format version. Zenlerex " + TaxEngineManager.TAX_YEARST + " is able to read files from the " + (TaxEngineManager.TAX_YEAR - 1) + " format. Save your file in the new format to access the ZenleRex features.", TaxEngineSeverity.Error);
                                     return false;
@@ -276,7 +278,7 @@ namespace ZenleRex
                                                     TaxReturnsManager.OpeningBackupFile = true;
                                                     return false;
                                                 }
-                                                continue;
+                                                return false;
                                             }
                                         }
 
@@ -286,6 +288,7 @@ namespace ZenleRex
                                                 sd = new SQLiteDbDriver(saveFName, pwd);
                                                 sd.Open();
                                                 bTryWithCachedPassword = false;
+                                                fname = saveFName;
                                             }
                                             catch (Exception exx) {
                                                 eeMsg = exx.Message;
