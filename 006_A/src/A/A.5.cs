@@ -215,10 +215,12 @@ namespace A
 				Refresh();
 			}
 			// Reopens the previously selected section, except the two that HS/SS handle.
+			string savedView = DW.CurrentForm;
 			if (GF != null && !GF.Text.Equals(BQ.R(75009)) && !GF.Text.Equals(BQ.R(74982)))
 			{
 				WF.Z();
 				ME(GF, null);
+				DW.CurrentForm = savedView;
 			}
 			GD();
 			// DW.CurrentForm holds a two-character prefix plus a value, so a length of 2 or less has nothing
