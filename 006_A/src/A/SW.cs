@@ -377,7 +377,7 @@ namespace A
             {
                 nodes = doc.GetElementsByTagName("CheckTPGFile_perResult");
             }
-            else
+            else if (doc.GetElementsByTagName("CheckTPGFile_TEST_perResult").Count != 0)
             {
                 nodes = doc.GetElementsByTagName("CheckTPGFile_TEST_perResult");
             }
@@ -475,7 +475,7 @@ namespace A
                     {
                         dataCheckNodes = doc.GetElementsByTagName("CheckTPGFile_perResult");
                     }
-                    else
+                    else if (doc.GetElementsByTagName("CheckTPGFile_TEST_perResult").Count != 0)
                     {
                         dataCheckNodes = doc.GetElementsByTagName("CheckTPGFile_TEST_perResult");
                     }
