@@ -165,6 +165,15 @@ namespace CityMoveTracker
             occupation = source.occupation;
             status = source.status;
             ssn = source.ssn;
+            dependantCounty = source.dependantCounty;
+            ilpenalty = source.ilpenalty;
+            iloccupationother = source.iloccupationother;
+            ilqualified = source.ilqualified;
+            isVeteran = source.isVeteran;
+            hasdependant = source.hasdependant;
+            isResident = source.isResident;
+            isPrimaryFiler = source.isPrimaryFiler;
+            isExempt = source.isExempt;
 
             // atvt is cleared and refilled rather than replaced, so it must not be null.
             atvt.Clear();
@@ -290,7 +299,7 @@ namespace CityMoveTracker
 
             WriteValue("COUNTS", "ATVT_COUNT", (object)atvtCount);
 
-            for (int row = 0; row <= atvtCount; row++)
+            for (int row = 0; row < atvtCount; row++)
             {
                 name = Database.GetValue("ATVT", "FIRST_NAME", row).ToString();
 
