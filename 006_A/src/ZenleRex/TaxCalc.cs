@@ -347,7 +347,8 @@ namespace ZenleRex
 			// description cast below.
 			m_currentReturn = LoadTaxFile( fPromptUser, m_iCurrentIndexFormType, fDoDataSync );
 			
-			GlobalsRR.CalculatorDescription = ((ReturnCalculator)m_currentReturn).GetDescription();
+			if( m_currentReturn != null )
+				GlobalsRR.CalculatorDescription = ((ReturnCalculator)m_currentReturn).GetDescription();
 		}
 		
 		/// <summary>
@@ -423,7 +424,7 @@ namespace ZenleRex
 					break;
 			}
 
-			if( fDoDataSync )
+			if( fDoDataSync && calc != null )
 				calc.DoDataSync();
 
 			// Order is refresh, pre-calc form, all forms, then post-calc form.
@@ -526,12 +527,11 @@ namespace ZenleRex
 			myDlg = new SaveOpenDlg( true );
 
 			// Quick open goes ahead only when the dialog can select the last file.
-			if( fQuickOpen && !myDlg.SelectLastFile() )
-				return;
+			bool fNoLastFile = fQuickOpen && !myDlg.SelectLastFile();
 
-			DialogResult res = myDlg.ShowDialog( this );
+			DialogResult res = fNoLastFile ? DialogResult.Cancel : myDlg.ShowDialog( this );
 			
-			if( myDlg.DialogCancelled )
+			if( fNoLastFile || myDlg.DialogCancelled )
 			{
 				FormInfoRR.FreeReturn( m_iCurrentIndexFormType );
 					
@@ -597,11 +597,14 @@ namespace ZenleRex
 						if( Convert.ToInt32( GlobalsRR.GetData( FormInfoRR.FileInfoPage, "924" ) ) == 0 )
 							GlobalsRR.SetData( FormInfoRR.FileInfoPage, "924", iFormCount );
 
-						this.m_returnsList.AddReturn( strPortalTaxFile, iPortalFormCount, this.LoadTaxFile( true, iOtherIndex, false ) );
+						IReturnCalculator parentCalc = this.LoadTaxFile( true, iOtherIndex, false );
+
+						this.m_returnsList.AddReturn( strPortalTaxFile, iPortalFormCount, parentCalc );
 
 						dTmp = GlobalsRR.GetDataDouble( FormInfoRR.RootPage, FormInfoRR.RefundTotal );
 
-						this.m_currentReturn.Refresh( true );
+						if( parentCalc != null )
+							parentCalc.Refresh( true );
 
 						if( collPortals != null )
 						{
