@@ -471,7 +471,7 @@ namespace ZenleRex
 
             // The e-file path always runs the helper as an export, with the settings chosen in the
             // options dialog.
-            ExportToOfflineHelper uploader = new ExportToOfflineHelper(false, true);
+            ExportToOfflineHelper uploader = new ExportToOfflineHelper(isAmended, true);
             uploader.IsExport = true;
             uploader.EfileSettings = optionsDialog.Settings;
 
@@ -562,12 +562,12 @@ namespace ZenleRex
                 {
                     ITaxReturn linkedReturn = XF.GetTaxReturn(linkedValue);
                     linkedReturn.IsDirty = true;
-                    linkedReturn.TaxYear = linkedValue;
+                    linkedReturn.TaxYear = inputValue;
                     XF.MoveTaxReturn(linkedValue, inputValue);
                 }
 
                 B.IsDirty = true;
-                B.TaxYear = inputValue;
+                B.TaxYear = selectedValue;
                 XF.SetCurrentYear(selectedValue);
             }
 
@@ -767,7 +767,7 @@ namespace ZenleRex
                         {
                             TaxDataStore linkedData = AppGlobals.GetStore(linkedId);
                             linkedData.Attach(protectedDatabase);
-                            linkedData.Password = dialog.NewPassword;
+                            linkedData.Password = DW.Password;
                         }
                     }
                 }
