@@ -182,11 +182,13 @@ namespace ElbeNor
 				}
 
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
 				// Resume on failure; the second ResumeProcessing call also happens if the
-				// exception came after the first one.
+				// exception came after the first one. The error is shown and the dialog stays open.
 				myEngineManager.ResumeProcessing();
+				Utilities.ShowMessage(this.Window, ex.Message, "T1 "+ TaxEngineManager.TAX_YEARST, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 
 			NSApplication.SharedApplication.StopModal();
