@@ -131,5 +131,26 @@ namespace ZenleRex.Tests
             Assert.Equal(ChildInfo.Relation_en[1], engine.GetString("Dependant", "relat", 1));
             Assert.Equal("", engine.GetString("Dependant", "relat", 0));
         }
+
+        [Fact]
+        public void MoreInfoPageKeepsTheNilBoxesSavedWithAnEntryDate()
+        {
+            TaxEngineManager engine = NewReturn(046454286);
+            engine.SetData("Return", "EntryDate", "0315");
+            engine.SetData("T1", "PensionIncAfterEntryNil", WizChecks.On);
+            engine.SetData("T1", "CapitalGainsLossesNil", WizChecks.On);
+            WizardMoreInfo page = new WizardMoreInfo();
+            bool next = false;
+            page.EnableNext += (sender, enable) => next = enable;
+            page.EnableFinish += (sender, enable) => { };
+            Assert.NotNull(page.View);
+
+            page.PageEnter();
+            Assert.True(next);
+            page.PageLeave();
+
+            Assert.Equal(WizChecks.On, engine.GetString("T1", "PensionIncAfterEntryNil"));
+            Assert.Equal(WizChecks.On, engine.GetString("T1", "CapitalGainsLossesNil"));
+        }
     }
 }
