@@ -303,8 +303,10 @@ namespace ZenleRex.TaxEngine2018
                         if (dob.Length > 0)
                         {
                             // The first four characters of dob must be the birth year. A shorter
-                            // or non-numeric dob throws here.
-                            int bY = Convert.ToInt32(dob.Substring(0, 4));
+                            // or non-numeric dob skips only that dependant.
+                            int bY;
+                            if (dob.Length < 4 || !int.TryParse(dob.Substring(0, 4), out bY))
+                                continue;
                             int age = TaxEngineManager.TAX_YEAR - bY;
                             // Infirm dependants born up to the tax year are not counted
                             if (bY <= TaxEngineManager.TAX_YEAR
