@@ -82,6 +82,33 @@ namespace ZenleRex.Tests
             Assert.Equal(7526.56, TP1(engine).Line350, 2);
         }
 
+        static object CallPrivate(QuebecTaxProcessor processor, string name, params object[] args)
+        {
+            return typeof(QuebecTaxProcessor).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static).Invoke(processor, args);
+        }
+
+        // Line 424 takes at most 5000 of RL10 amounts: 3000 at 20% and 3000 at 15% (two slips)
+        // keep the 3000 at 20% and 2000 at 15%, 900. The senior credit rate (JG) is 75 at the
+        // first threshold too.
+        [Fact]
+        public void CreditsAtTheirLimitsAndThresholds()
+        {
+            QuebecTaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            TaxQCDataRep.RL10DataTable rl10 = ((TaxQCDataRep)engine.RepDB).RL10;
+            TaxQCDataRep.RL10Row row = (TaxQCDataRep.RL10Row)rl10.NewRow();
+            row.LineG = 3000;
+            rl10.Rows.Add(row);
+            row = (TaxQCDataRep.RL10Row)rl10.NewRow();
+            row.LineA1 = 3000;
+            rl10.Rows.Add(row);
+
+            CallPrivate(processor, "CalculateLine424");
+
+            Assert.Equal(900, TP1(engine).Line424, 2);
+            Assert.Equal(75, (double)CallPrivate(processor, "GI10_DetermineSeniorTaxCredit", 35345.0), 2);
+        }
+
         static List<string> QuebecErrors(QuebecTaxProcessor processor)
         {
             List<string> errors = new List<string>();
