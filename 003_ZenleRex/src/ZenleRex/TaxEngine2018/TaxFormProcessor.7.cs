@@ -568,21 +568,21 @@ namespace ZenleRex.TaxEngine2018 {
                 }
 
                 if ((int)userInfo.SpouceNetIncome != 0) {
-                    // When line 5773 is flagged, spouse amounts are sent only if the 5522 support
+                    // When line 5773 is flagged, spouse amounts are sent only if the 5773 support
                     // field was generated. Amounts are truncated to whole dollars.
-                    if ((Netfile.L5773 != 1) || spGenD) {
+                    if ((Netfile.L5773 != 1) || spGenC) {
                         taxpayerObj.TaxpayerSpouseData.SpouseNetIncomeAmount = Convert.ToString((int)userInfo.SpouceNetIncome);
                     }
                 }
 
                 if ((int)userInfo.SpouceUCCB != 0) {
-                    if ((Netfile.L5773 != 1) || spGenD) {
+                    if ((Netfile.L5773 != 1) || spGenC) {
                         taxpayerObj.TaxpayerSpouseData.SpouseUniversalChildCareBenefitAmount = Convert.ToString((int)userInfo.SpouceUCCB);
                     }
                 }
 
                 if ((int)userInfo.SpouceUCCR != 0) {
-                    if ((Netfile.L5773 != 1) || spGenD) {
+                    if ((Netfile.L5773 != 1) || spGenC) {
                         taxpayerObj.TaxpayerSpouseData.SpouseUniversalChildCareRepaymentAmount = Convert.ToString((int)userInfo.SpouceUCCR);
                     }
                 }
