@@ -136,6 +136,10 @@ namespace ZenleRex.Tests
             Assert.DoesNotContain(TaxEngineNLS.ErrorMessage(MSGID.ADDRESS_INVALID), errors.Cast<string>());
             Assert.DoesNotContain(TaxEngineNLS.ErrorMessage(MSGID.Language_missing), errors.Cast<string>());
             Assert.DoesNotContain(TaxEngineNLS.ErrorMessage(MSGID.ForeignProprerty_missing), errors.Cast<string>());
+
+            // A birth date with month 13 is reported, not thrown.
+            info.DateOfBirth = "19801301";
+            Assert.Contains(TaxEngineNLS.ErrorMessage(MSGID.DOB_NOT_VALID), processor.ValidateForNetfile().Cast<string>());
         }
 
         [Fact]
