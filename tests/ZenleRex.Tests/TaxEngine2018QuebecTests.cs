@@ -150,6 +150,16 @@ namespace ZenleRex.Tests
             Assert.DoesNotContain("MART_ST_CHG_ERR", QuebecErrors(processor));
         }
 
+        // A TP-75.2 date still being typed ("201") is reported as out of the tax year.
+        [Fact]
+        public void PartlyTypedWorkExpenseDateIsOutOfTheTaxYear()
+        {
+            QuebecTaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            ((TaxQCDataRep)engine.RepDB).TP75_2[0].Dt = "201";
+            Assert.Contains("Date 201 is out of tax year 2018!", QuebecErrors(processor));
+        }
+
         [Fact]
         public void WizardSpouseReturnGetsQuebecDataButNoIncomeProcessing()
         {
