@@ -52,11 +52,11 @@ namespace A
 		/// </summary>
 		public  string YLI	{	get				{	string stored =ApplicationStorage.Q( GMD.N( 25750 ) ); string prefix =((((stored !=null )&&(stored.Length ==2 )))? stored :GMD.N( 4374 )); int number =0; if(int.TryParse( prefix, out number ) && number >9 && number <100 )		return prefix; return GMD.N( 4374 ); } }
 		/// <summary>
-		/// With nothing stored, the number starts at 111111 plus the parsed YLI prefix value, and
-		/// it is saved. If the stored text can't be parsed, a random 111111 to 999998 is used and
+		/// With nothing stored, 111111 is saved and returned plus the parsed YLI prefix value. If
+		/// the stored text can't be parsed, a random 111111 to 999998 is used and
 		/// nothing is saved.
 		/// </summary>
-		public  int CJI	{	get				{	string stored =ApplicationStorage.Q( GMD.N( 25771 ) ); int number, offset; if((stored ==null ||stored.Equals( string.Empty )))		{	number =111111; offset =0; if(int.TryParse( YLI+GMD.N( 211 ), out offset ) )		number +=offset; ApplicationStorage.V( GMD.N( 25771 ), Convert.ToString( number ) ); return number; } int result, prefix; if(int.TryParse( stored, out result ) )		{	prefix =0; if(int.TryParse( YLI+GMD.N( 211 ), out prefix ) )		result +=prefix; else			result +=11000000; return result; } result =new Random().Next( 111111, 999999 ); int fallback =0; if(int.TryParse( YLI+GMD.N( 211 ), out fallback ) )		result +=fallback; else			result +=11000000; return result; }		set				{	string text =Convert.ToString( value ); if( text .Length >8 )			text =text .Substring( text .Length -8 ); else if( text .Length <8 )			text =text .PadLeft( 8, '0' ); text =GMD.N( 683 )+text.Substring( 2 ); ApplicationStorage.V( GMD.N( 25771 ), Convert.ToString( text ) ); } }
+		public  int CJI	{	get				{	string stored =ApplicationStorage.Q( GMD.N( 25771 ) ); int number, offset; if((stored ==null ||stored.Equals( string.Empty )))		{	number =111111; offset =0; if(int.TryParse( YLI+GMD.N( 211 ), out offset ) )		number +=offset; ApplicationStorage.V( GMD.N( 25771 ), Convert.ToString( number-offset ) ); return number; } int result, prefix; if(int.TryParse( stored, out result ) )		{	prefix =0; if(int.TryParse( YLI+GMD.N( 211 ), out prefix ) )		result +=prefix; else			result +=11000000; return result; } result =new Random().Next( 111111, 999999 ); int fallback =0; if(int.TryParse( YLI+GMD.N( 211 ), out fallback ) )		result +=fallback; else			result +=11000000; return result; }		set				{	string text =Convert.ToString( value ); if( text .Length >8 )			text =text .Substring( text .Length -8 ); else if( text .Length <8 )			text =text .PadLeft( 8, '0' ); text =GMD.N( 683 )+text.Substring( 2 ); ApplicationStorage.V( GMD.N( 25771 ), Convert.ToString( text ) ); } }
 		/// <summary>
 		/// PZ gets a fixed prefix before OZ only when ZII is false and OZ isn't empty.
 		/// </summary>
