@@ -192,8 +192,8 @@ namespace ZenleRex.TaxEngine2018
         }
 
         /// <summary>
-        /// On first use the number is built from 111111 plus the computer id with "23" appended,
-        /// then stored. For id "99" that is 111111 + 9923 = 121034. Since ComputerId always returns
+        /// On first use 111111 is stored and the number is that plus the computer id with "23"
+        /// appended. For id "99" that is 111111 + 9923 = 121034. Since ComputerId always returns
         /// two digits from 10 to 99, the appended value is always 1023 to 9923.
         /// </summary>
         public int DCN_Number
@@ -210,7 +210,7 @@ namespace ZenleRex.TaxEngine2018
                         dCN += cId;
                     }
 
-                    ApplicationStorage.SetProperty("db_DigitalControlNumber", Convert.ToString(dCN));
+                    ApplicationStorage.SetProperty("db_DigitalControlNumber", Convert.ToString(dCN - cId));
                     return dCN;
                 }
                 else
