@@ -33,8 +33,9 @@ namespace ZenleRex.TaxEngine2018
       row.Line14 = row.Line10 + row.Line12;
       row.Line20 = row.Line16 + row.Line18;
       // If either income total is at or below XL, the computed credit lines and Line434 are
-      // cleared first; later steps may still recompute some of them.
-      if (row.Line14 <= QuebecTaxProcessor.XL || row.Line20 <= QuebecTaxProcessor.XL)
+      // cleared first, and the counts Line102 and Line107 stay 0 below.
+      bool belowThreshold = row.Line14 <= QuebecTaxProcessor.XL || row.Line20 <= QuebecTaxProcessor.XL;
+      if (belowThreshold)
       {
         row.Line80 = 0.0;
         row.Line82 = 0.0;
@@ -184,10 +185,10 @@ namespace ZenleRex.TaxEngine2018
             secondCount = bestCount;
         }
       }
-      row.Line102 = firstCount;
-      row.Line107 = secondCount;
+      row.Line102 = belowThreshold ? 0 : firstCount;
+      row.Line107 = belowThreshold ? 0 : secondCount;
       // Line84 is zero up to GL, scales between GL and UL, and is fixed at PL above UL.
-      if (row.Line20 <= QuebecTaxProcessor.GL)
+      if (belowThreshold || row.Line20 <= QuebecTaxProcessor.GL)
       {
         row.Line80 = 0.0;
         row.Line82 = 0.0;
