@@ -146,6 +146,8 @@ namespace ZenleRex.TaxEngine2018
                 }
                 catch (Exception)
                 {
+                    engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.TP350_1_COPY_ERROR);
+                    tp3501.Fed = "2";
                 }
 
 
