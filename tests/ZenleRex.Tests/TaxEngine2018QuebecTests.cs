@@ -160,6 +160,27 @@ namespace ZenleRex.Tests
             Assert.Contains("Date 201 is out of tax year 2018!", QuebecErrors(processor));
         }
 
+        // Schedule I: a family income at or below 51340 owes no additional contribution, whatever
+        // the days entered; above it the 0.70 a day applies.
+        [Fact]
+        public void ScheduleIContributionIsZeroAtOrBelowTheIncomeThreshold()
+        {
+            QuebecTaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            TaxQCDataRep.TP_IRow schedule = ((TaxQCDataRep)engine.RepDB).TP_I[0];
+            schedule.Line40_1 = 100;
+            schedule.Line47_1 = "YES";
+            var process = typeof(QuebecTaxProcessor).GetMethod("ProcessScheduleI", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            TP1(engine).Line275 = schedule.Line16 = 40000;
+            process.Invoke(processor, null);
+            Assert.Equal(0, TP1(engine).Line434, 2);
+
+            TP1(engine).Line275 = schedule.Line16 = 60000;
+            process.Invoke(processor, null);
+            Assert.Equal(70, TP1(engine).Line434, 2);
+        }
+
         [Fact]
         public void WizardSpouseReturnGetsQuebecDataButNoIncomeProcessing()
         {
