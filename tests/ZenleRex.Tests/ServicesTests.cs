@@ -191,7 +191,7 @@ namespace ZenleRex.Tests
             engine.DataCache.FilingsValues.Clear();
             foreach (double[] line in new[] { new double[] { 1, 308, 100 }, new double[] { 2, 245, 50 }, new double[] { 3, 129, 7 } })
                 AddValue(engine.DataCache.FilingsValues, line);
-            filing.Lines = new List<double[]> { new double[] { 1, 308, 150.25 }, new double[] { 3, 129, 7.0004 }, new double[] { 3, 116, 30 } };
+            filing.Lines = new List<double[]> { new double[] { 1, 308, 150.25 }, new double[] { 3, 129, 7.0004 }, new double[] { 3, 116, 30 }, new double[] { 2, 308, 20 } };
             filing.FilingsTab.Clear();
             AddTab(filing.FilingsTab, 1, "Tp1", 0);
             AddTab(filing.FilingsTab, 2, "Tls", 2);
@@ -202,9 +202,11 @@ namespace ZenleRex.Tests
             Assert.Equal(new[] { "lines", "gen", "post" }, filing.Calls);
             Assert.False(engine.DisableNotification);
             string html = diff.DiffHTMLContent;
-            // 308 changed, 245 is gone, 116 is new; 129 moved by less than a thousandth.
+            // 308 changed, 245 is gone, 116 is new, and so is 308 of another table; 129 moved by
+            // less than a thousandth.
             Assert.Contains("<td class=\"rcol1 fcname\">CPP contributions</td><td class=\"rcol2 fnum\">308</td><td class=\"rcol3 prevval\">100.00</td><td class=\"rcol4 curval\">150.25</td><td class=\"rcol5 diffval\">50.25</td>", html);
-            Assert.Contains("<td class=\"rcol1 fcname\">Surveys[2]</td><td class=\"rcol2 fnum\">245</td><td class=\"rcol3 prevval\">50.00</td><td class=\"rcol4 curval\">missing</td>", html);
+            Assert.Contains("<td class=\"rcol1 fcname\">Surveys[2]</td><td class=\"rcol2 fnum\">308</td><td class=\"rcol3 prevval\">missing</td>", html);
+            Assert.Contains("<td class=\"rcol1 fcname\">Surveys[2]</td><td class=\"rcol2 fnum\">245</td><td class=\"rcol3 prevval\">50.00</td><td class=\"rcol4 curval\">missing</td><td class=\"rcol5 diffval\">-50.00</td>", html);
             Assert.Contains("<td class=\"rcol1 fcname\">Tax Year</td><td class=\"rcol2 fnum\">116</td><td class=\"rcol3 prevval\">missing</td>", html);
             Assert.DoesNotContain(">129<", html);
             Assert.True(html.IndexOf(">116<") < html.IndexOf(">245<") && html.IndexOf(">245<") < html.IndexOf(">308<"));
@@ -557,6 +559,28 @@ namespace ZenleRex.Tests
             Assert.True(manager.OpenFile(file), string.Join("; ", window.Errors));
             opened.Add(TaxApplication.CurrentEngineManager);
             Assert.Equal(new[] { "Annie Lee#46454286" }, window.Returns);
+            Assert.Equal(file + ".bak", manager.FileName);
+        }
+
+        [Fact]
+        public void StxFileWithAPasswordAsksForItAndAWrongStoredOneFails()
+        {
+            string stx = file + ".stx";
+            SaveReturn(stx, "secret", "Ann");
+            Window window = new Window { SupportsGetPassword = true };
+            window.Answers.Enqueue(new KeyValuePair<string, int>("secret", 1));
+            Assert.True(new TaxReturnsMgr(window).OpenFile(stx), string.Join("; ", window.Errors));
+            opened.Add(TaxApplication.CurrentEngineManager);
+            Assert.Equal(new[] { "Ann Lee#46454286" }, window.Returns);
+
+            // No prompt, no backup: the stored password is tried once.
+            SaveReturn(file, "new", "Ann");
+            TaxReturnsMgr manager = new TaxReturnsMgr(new Window { SupportsGetPassword = false, Password = "old" });
+            bool opens = true;
+            System.Threading.Thread open = new System.Threading.Thread(() => opens = manager.OpenFile(file)) { IsBackground = true };
+            open.Start();
+            Assert.True(open.Join(30000));
+            Assert.False(opens);
         }
 
         [Fact]
