@@ -140,6 +140,13 @@ namespace ZenleRex.Tests
             // A birth date with month 13 is reported, not thrown.
             info.DateOfBirth = "19801301";
             Assert.Contains(TaxEngineNLS.ErrorMessage(MSGID.DOB_NOT_VALID), processor.ValidateForNetfile().Cast<string>());
+
+            // an empty date of birth, or a short date of death, is checked without throwing
+            info.DateOfBirth = "";
+            info.DateOfDeath = "2018";
+            engine.DataCache.UserTaxResult[0].Line453 = 100;
+            errors = processor.ValidateForNetfile();
+            Assert.DoesNotContain(TaxEngineNLS.ErrorMessage(MSGID.DeceasedNo453), errors.Cast<string>());
         }
 
         [Fact]
