@@ -1,5 +1,6 @@
 using ZenleRex.TaxEngine2018.MRQXML;
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Data;
 using A;
@@ -466,7 +467,7 @@ namespace ZenleRex.TaxEngine2018
                     // when non-zero.
                     if (Nzero(SB.Line19))
                     {
-                        AddNode(finXmlDoc, "F9904", string.Format("{0:0.00}", SB.Line19));
+                        AddNode(finXmlDoc, "F9904", string.Format(CultureInfo.InvariantCulture, "{0:0.00}", SB.Line19));
                     }
                 }
 
@@ -1121,7 +1122,7 @@ namespace ZenleRex.TaxEngine2018
 
                     // F9908 is always added for a spouse, with two decimals, even when Line51 is
                     // zero.
-                    AddNode(xmlDoc, "F9908", string.Format("{0:0.00}", SB.Line51));
+                    AddNode(xmlDoc, "F9908", string.Format(CultureInfo.InvariantCulture, "{0:0.00}", SB.Line51));
 
                     Declaration.Formulaire_TP1D.TP1D_Conjoint =
                         DeserializeObject(xmlDoc,
