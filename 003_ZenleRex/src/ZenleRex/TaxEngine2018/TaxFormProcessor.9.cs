@@ -410,7 +410,7 @@ namespace ZenleRex.TaxEngine2018
 				{
 					try
 					{
-						result += Convert.ToInt32(dt.Rows[i][columnName]);
+						result = Math.Max(result, Convert.ToInt32(dt.Rows[i][columnName]));
 					}
 					catch (Exception)
 					{
