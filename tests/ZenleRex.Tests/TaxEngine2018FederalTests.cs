@@ -71,6 +71,20 @@ namespace ZenleRex.Tests
             Assert.Equal(0, engine.DataCache.UserTaxResult[0].Line484, 2);
         }
     
+        // The supplementary amounts of Schedule 7 are deducted on top of the capped claim, so they
+        // leave the contributions carried forward (Line14) as they are.
+        [Fact]
+        public void ScheduleSevenSupplementaryAmountsLeaveTheCarryForward()
+        {
+            TaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            engine.SetData(engine.DataCache.UserSchedule7, "Line1", 0, 5000.0);
+            engine.SetData(engine.DataCache.UserSchedule7, "Line3_1", 0, 1000.0);
+            TaxDataRep.UserSchedule7Row schedule7 = engine.DataCache.UserSchedule7[0];
+            Assert.Equal(1000, engine.DataCache.UserNetIncome[0].Line208, 2);
+            Assert.Equal(5000, schedule7.Line14, 2);
+        }
+
         [Fact]
         public void BusinessStatementClaimsCapitalCostAllowance()
         {
