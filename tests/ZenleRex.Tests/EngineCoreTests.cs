@@ -8,7 +8,7 @@ using ZenleRex.TaxEngine;
 
 namespace ZenleRex.Tests
 {
-    // The engine core (issue 3): returns kept in SQLite return files, opened the way
+    // The engine core: returns kept in SQLite return files, opened the way
     // 005 TaxReturnsMgr.OpenFile does it. The values go into a text and a number column of
     // UserInfo and, as slip rows, into a number column of another table, whatever those tables
     // and columns are called.

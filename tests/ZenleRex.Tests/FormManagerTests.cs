@@ -12,7 +12,7 @@ using WinTabPage = System.Windows.Forms.TabPage;
 
 namespace ZenleRex.Tests
 {
-    // The form manager (issue 7) as the window uses it: the federal forms of the open return as
+    // The form manager as the window uses it: the federal forms of the open return as
     // tabs, the forms of an edition, and the condensed printout. Form names are the manager's own
     // (hidden strings), so the tests take them from its list.
     [Collection("TaxApplication")]

@@ -9,7 +9,7 @@ using ZenleRex.TaxEngine;
 
 namespace ZenleRex.Tests
 {
-    // The Mac screens (issue 9) on the Xamarin.Mac stand-in: what a page or dialog does with the
+    // The Mac screens on the Xamarin.Mac stand-in: what a page or dialog does with the
     // return when the user has set its controls and pressed its buttons. The controls are the
     // outlets the nib load fills; the buttons are the dialogs' own action methods.
     [Collection("TaxApplication")]

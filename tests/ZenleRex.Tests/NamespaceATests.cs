@@ -8,7 +8,7 @@ using MSGID = TaxEngine.MessageCode;
 
 namespace ZenleRex.Tests
 {
-    // The calculation classes of namespace A (issue 6), reached through the return the program
+    // The calculation classes of namespace A, reached through the return the program
     // makes: its processor chosen as 005 TaxReturnsMgr does, values stored in the return's rows
     // with the engine's change notification on, as the processors store them.
     [Collection("TaxApplication")]

@@ -15,7 +15,7 @@ using ZenleRex.TDD;
 
 namespace ZenleRex.Tests
 {
-    // 005's services (issue 8): return files, NETFILE, refile report, dependants, token capture, slip tables.
+    // 005's services: return files, NETFILE, refile report, dependants, token capture, slip tables.
     [Collection("TaxApplication")]
     public class ServicesTests : IDisposable
     {

@@ -12,7 +12,7 @@ using MSGID = TaxEngine.MessageCode;
 
 namespace ZenleRex.Tests
 {
-    // The federal engine (issue 5): a return made through TaxApplication with the provincial
+    // The federal engine: a return made through TaxApplication with the provincial
     // processor 005 TaxReturnsMgr picks for it; values entered through TaxEngineManager.SetData
     // or the typed rows, recalculated by the engine manager.
     [Collection("TaxApplication")]

@@ -6,7 +6,7 @@ using ZenleRex.TaxEngine2018;
 
 namespace ZenleRex.Tests
 {
-    // The Quebec engine (issue 5): Quebec returns made through TaxApplication with the processor
+    // The Quebec engine: Quebec returns made through TaxApplication with the processor
     // 005 TaxReturnsMgr makes for them, their Quebec data given by AddQuebecDB, values entered
     // through TaxEngineManager.SetData. The Quebec TP-1 reads the T4 slips by a hidden table name,
     // so its recalculation stops there and the engine reports it (README).

@@ -10,7 +10,7 @@ using ZenleRex.TaxEngine;
 
 namespace ZenleRex.Tests
 {
-    // The Windows program (006, issue 4): the main window A.a as the program builds it, on an STA
+    // The Windows program (006): the main window A.a as the program builds it, on an STA
     // thread under Xvfb; each job started from its menu item, the modal windows it opens answered
     // by a timer the way a user would (typing into them and pressing their buttons).
     [Collection("TaxApplication")]
