@@ -407,7 +407,7 @@ namespace A
             CalculateRL10Credit();
             MR.RZ = MR.SZ + MR.MZ + MR.KZ + MR.DZ;
             MR.FZ = MR.NZ - MR.RZ;
-            // With NR set, a negative FZ clears TZ; without NR, TZ is cleared only when AJI is
+            // With NR set, a negative FZ clears TZ; otherwise TZ is cleared only when AJI is
             // off.
             if (NR &&MR.FZ<0d) {
                 MR.TZ = 0d;

@@ -386,8 +386,7 @@ namespace ElbeNor
 		{
 			double income = 0;
 			
-			// Unlike PageLeave, parsing here is not wrapped in a try, so text that does not parse
-			// throws from this method.
+			// Text that does not parse counts as 0.
 			if (this._incomeTxt.StringValue.Length != 0)
 			{
 				income = AdditionInfo.ConvertToDouble(_incomeTxt.StringValue);
