@@ -125,7 +125,7 @@ namespace ZenleRex.TaxEngine2018
 		/// Returns true when TP_A_B holds an adult, aged 18 or over, with exactly this first and
 		/// last name; the comparison is case-sensitive.
 		/// </summary>
-		private bool ICJ(string firstName, string lastName) 
+		private bool IsAdultInTP_A_B(string firstName, string lastName) 
 		{
 			IEnumerator rows = JB.TP_A_B.Rows.GetEnumerator();
 			try
@@ -209,7 +209,7 @@ namespace ZenleRex.TaxEngine2018
 												  {
 													if (Nzero(dependant.TuiTr_p))
 													  {
-														if (ICJ(dependant.fname, dependant.lname))
+														if (IsAdultInTP_A_B(dependant.fname, dependant.lname))
 														  {
 															count++;
 														  }
@@ -262,7 +262,7 @@ namespace ZenleRex.TaxEngine2018
 								  {
 									if (dependant.IsTuiTr_pNull() == false && Nzero(dependant.TuiTr_p))
 									  {
-										if (ICJ(dependant.fname, dependant.lname))
+										if (IsAdultInTP_A_B(dependant.fname, dependant.lname))
 										  {
 											ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_majeur majeurS = new ZenleRex.TaxEngine2018.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Enfant_majeur();
 											majeurS.A23 = MakeQCValidName(dependant.lname);
@@ -334,7 +334,7 @@ namespace ZenleRex.TaxEngine2018
 		/// Appends an element only for a nonzero dollar value, written rounded to a whole number;
 		/// added is set true and never reset to false, so it can accumulate across calls.
 		/// </summary>
-		private void TCJ(XmlDocument document, XmlNode parent, string name, double value, ref bool added) 
+		private void AppendNonZeroElement(XmlDocument document, XmlNode parent, string name, double value, ref bool added) 
 		{
 			if (NzeroDol(value))
 			  {
@@ -346,7 +346,7 @@ namespace ZenleRex.TaxEngine2018
 			
 		}
 
-		private void TCJ(XmlDocument document, XmlNode parent, string name, int value, ref bool added) 
+		private void AppendNonZeroElement(XmlDocument document, XmlNode parent, string name, int value, ref bool added) 
 		{
 			if (value != 0)
 			  {
@@ -362,7 +362,7 @@ namespace ZenleRex.TaxEngine2018
 		/// Maps a source table name to its slip element name; revenus1 and revenus3 share R1.
 		/// Unknown or null names give an empty string.
 		/// </summary>
-		private string MCJ(string tableName) 
+		private string GetSlipElementName(string tableName) 
 		{
 			if (tableName != null)
 			  {
@@ -387,7 +387,7 @@ namespace ZenleRex.TaxEngine2018
 			return "";
 		}
 
-		private DataTable FSJ(QCNetfileDS.RelevesDataTable slips) 
+		private DataTable FilterInterestSlips(QCNetfileDS.RelevesDataTable slips) 
 		{
 			DataRow summary = ((DataTable)JB.TP_E).Rows[0];
 			// A positive Line154 keeps every slip, including interest ones, and returns the same
@@ -411,7 +411,7 @@ namespace ZenleRex.TaxEngine2018
 			return filtered;
 		}
 
-		private void JSJ() 
+		private void UpdateRL1VFromRLT_p() 
 		{
 			DataTable incomeTable = engMgr.FindTable("revenus1");
 			DataTable releveTable = engMgr.FindTable("revenus3");
@@ -462,12 +462,12 @@ namespace ZenleRex.TaxEngine2018
 
 		private void FinishFinancialInfo(XmlDocument document) 
 		{
-			// FSJ may return a copy with interest rows blanked, so iterate the returned table, not
+			// FilterInterestSlips may return a copy with interest rows blanked, so iterate the returned table, not
 			// DS.Releves.
-			QCNetfileDS.RelevesDataTable slips = (QCNetfileDS.RelevesDataTable)FSJ(DS.Releves);
-			// JSJ rewrites revenus3.RL1V before any slip value is read below, so this call must
+			QCNetfileDS.RelevesDataTable slips = (QCNetfileDS.RelevesDataTable)FilterInterestSlips(DS.Releves);
+			// UpdateRL1VFromRLT_p rewrites revenus3.RL1V before any slip value is read below, so this call must
 			// stay ahead of the loop.
-			JSJ();
+			UpdateRL1VFromRLT_p();
 			XmlNode slipsNode = document.CreateElement("slips");
 			IEnumerator rows = ((DataTable)slips).Rows.GetEnumerator();
 			try
@@ -568,7 +568,7 @@ namespace ZenleRex.TaxEngine2018
 					  {
 						continue;
 					  }
-					string slipName = MCJ(slip._Table);
+					string slipName = GetSlipElementName(slip._Table);
 					XmlNode slipNode = ((XmlNode)slipsNode).SelectSingleNode(slipName);
 					if (slipNode == null)
 					  {

@@ -361,7 +361,7 @@ namespace ZenleRex.TaxEngine2018
 			// loop breaks there; rows seen before it are still counted toward the limit of six.
 			for( int x = 0; x < lines; x++ ) {
 				if( engMgr.GetString( global::A.GS.C(24203), global::A.GS.C(24220), x ).Length != 0 ) {
-					if( this.GSJ( this.GetString( global::A.GS.C(24203), global::A.GS.C(24235), x ) ).Length == 0 ) {
+					if( this.GetProgramCodeGroup( this.GetString( global::A.GS.C(24203), global::A.GS.C(24235), x ) ).Length == 0 ) {
 						int x2 = errors.Add( TaxEngineNLS.ErrorMessage( MSGID.QCT778List ) );	// Dependant Informations not correct
 						break;
 					} else {
@@ -641,10 +641,10 @@ namespace ZenleRex.TaxEngine2018
 			Validate1029( errors );
 			ValidateTP1029_AE( errors );
 
-			VJJ( errors );
+			ValidateTP1029_RE( errors );
 			ValidateTP75_2Dates( errors );
 			//
-			TFJ( errors );
+			ValidateTP274( errors );
 		}
 
 		private bool IsLine437PrefixValid {

@@ -306,7 +306,7 @@ namespace ZenleRex.TaxEngine2018
                 return;
             }
             this.PrepareSD();
-            this.EFJ();
+            this.ProcessTP752_HA();
         }
 
         public override string ProvSymbol

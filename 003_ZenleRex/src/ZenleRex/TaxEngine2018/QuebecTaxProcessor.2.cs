@@ -30,7 +30,7 @@ namespace ZenleRex.TaxEngine2018
 			// no override or the override has a zero Line80.
 			if ((!(TP1029_BF_Top_Row.IsNoClmNull()) && IsChecked(TP1029_BF_Top_Row.NoClm)) || (Zero(TP_C_Top_Row.L94) && Zero(QB.Line85_1_2) && !RequireSP && (!(bTest) || (bTest && Zero(TP1029_BF_Top_Row.Line80)))))
 			{
-				JJJ();
+				ClearTP1029_BFResult();
 				return;
 			}
 			TaxQCDataRep.TP1029_BFRow TP1029_BF_Spouse_Row;
@@ -44,7 +44,7 @@ namespace ZenleRex.TaxEngine2018
 					if (!WJJ)
 					{
 						TP1029_BF_Spouse_Row.Line98_1 = "";
-						JJJ();
+						ClearTP1029_BFResult();
 						return;
 					}
 
@@ -143,7 +143,7 @@ namespace ZenleRex.TaxEngine2018
 				// Reset the posted credit so a previous nonzero result does not stay on SB.Line460
 				// after hiding.
 				SB.Line460 = TP1029_BF_Top_Row.Line98 = 0;
-				JJJ();
+				ClearTP1029_BFResult();
 				return;
 			}
 
@@ -163,7 +163,7 @@ namespace ZenleRex.TaxEngine2018
 			{
 				// Same reset as for a zero Line50.
 				SB.Line460 = TP1029_BF_Top_Row.Line98 = 0;
-				JJJ();
+				ClearTP1029_BFResult();
 				return;
 			}
 

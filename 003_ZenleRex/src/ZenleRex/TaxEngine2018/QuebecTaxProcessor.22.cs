@@ -352,7 +352,7 @@ namespace ZenleRex.TaxEngine2018
 			SB.Line397_1 = Sub(userNetIncome.Line212 + userNetIncome.Line212_2, SB.L397_1);
 			SB.Line397 = DolMultiplyQC(SB.Line397_1, 0.1);
 			FillTP776_1_ND();
-			EFJ();
+			ProcessTP752_HA();
 			SB.Line399 = SB.Line377_1 + SB.Line389 + SB.Line390 + SB.Line391 + SB.Line392 + SB.Line395 + SB.Line396 + SB.Line397 + SB.Line398 + SB.Line398_1;
 			SB.Line406 = SB.Line399;
 			SB.Line413 = Sub(SB.Line401, SB.Line406);

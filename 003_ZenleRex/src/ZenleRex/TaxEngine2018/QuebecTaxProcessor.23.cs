@@ -928,9 +928,9 @@ namespace ZenleRex.TaxEngine2018
                     row1.L28_1N = 0.0;
                     row1.L28_2N = 0.0;
                 }
-                row1.L29 = MFJ();
+                row1.L29 = ComputeTP1029_TM();
                 ProcessTP1029_9();
-                ZFJ();
+                ProcessTP1029_SA();
                 num += row1.L03 + row1.L04 + row1.L06 + row1.L07 + row1.L08 + row1.L09 + row1.L10 + row1.L15 +
                        row1.L18 + row1.L19 + row1.L20 + row1.L24 + row1.L25 + row1.L28 + row1.L29 + row1.L30 +
                        row1.L_RV + row1.L_RE + row1.L_AE + row1.L35 + row1.LO;

@@ -43,7 +43,7 @@ namespace ZenleRex.TaxEngine2018
             { 6316, 475 },
         };
 
-        private string GSJ(string code)
+        private string GetProgramCodeGroup(string code)
         {
             for (int i = 0; i < ProgramCodeGroups.GetLength(0); i++)
                 if (code == GMD.N(ProgramCodeGroups[i, 0]))

@@ -474,7 +474,7 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
     /// Validates TP-1029.RE: the Seq 0 row is the first taxpayer, the Seq 10 row the spouse. Any
     /// messages are appended to errors; nothing is thrown.
     /// </summary>
-    private void VJJ(StringCollection errors)
+    private void ValidateTP1029_RE(StringCollection errors)
     {
         TaxQCDataRep.TP1029_RERow primaryRow = null, spouseRow = null;
         foreach (DataRow row in JB.TP1029_RE.Rows)
@@ -500,11 +500,11 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
         {
             // The address check runs only for a person whose line 222 amount is above 0.01, so
             // rounding residue does not trigger it.
-            if (primaryRow.L222 > 0.01)				NJJ(primaryRow, errors, GS.C(369));
+            if (primaryRow.L222 > 0.01)				ValidateTP1029_REAddress(primaryRow, errors, GS.C(369));
         }
         if (spouseRow != null)
         {
-            if (spouseRow.L222 > 0.01)				NJJ(spouseRow, errors, GS.C(372));
+            if (spouseRow.L222 > 0.01)				ValidateTP1029_REAddress(spouseRow, errors, GS.C(372));
         }
     }
     /// <summary>
@@ -513,7 +513,7 @@ public partial class QuebecTaxProcessor : ProvincialTaxProcessor
     /// <param name="reRow">TP1029_RE row to check</param>
     /// <param name="errors">Collected error messages</param>
     /// <param name="part">Part inserted in the error messages</param>
-    private void NJJ(TaxQCDataRep.TP1029_RERow reRow, StringCollection errors, string part)
+    private void ValidateTP1029_REAddress(TaxQCDataRep.TP1029_RERow reRow, StringCollection errors, string part)
     {
         // The message template is built from shared strings with the part name in the middle, then
         // formatted with the missing-field label.

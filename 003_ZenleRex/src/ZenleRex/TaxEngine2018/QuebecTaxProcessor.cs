@@ -9,7 +9,7 @@ namespace ZenleRex.TaxEngine2018
     public partial class QuebecTaxProcessor : ProvincialTaxProcessor
     {
         /// <summary>
-        /// Re-entry guard for the processUserInfo call in EFJ.
+        /// Re-entry guard for the processUserInfo call in ProcessTP752_HA.
         /// </summary>
         private bool TS;
         private bool IL;
@@ -350,14 +350,14 @@ namespace ZenleRex.TaxEngine2018
 
 
 
-            // WB starts out null here. FJJ reads it, so it has to be assigned before FJJ is
+            // WB starts out null here. CopySpouseTP1029_BFLine23 reads it, so it has to be assigned before CopySpouseTP1029_BFLine23 is
             // called.
             WB = null;
             CB = false;
         }
 
         /// <summary>
-        /// Reflects the last ZFJ run, because L35 is only written there.
+        /// Reflects the last ProcessTP1029_SA run, because L35 is only written there.
         /// </summary>
         public bool RequireTP1029_SA
         {
@@ -367,7 +367,7 @@ namespace ZenleRex.TaxEngine2018
                 return Nzero(TP_D462Row.L35);
             }
         }
-        private void IFJ(TaxQCDataRep.TP1029_SARow row, int section)
+        private void ClearUnusedTP1029_SASections(TaxQCDataRep.TP1029_SARow row, int section)
         {
             double tmpAsgn;
             if (section == 0)
@@ -399,9 +399,9 @@ namespace ZenleRex.TaxEngine2018
         /// <summary>
         /// Computes the senior assistance amount on TP1029_SA and stores it in TP_D462.L35. Exactly
         /// one of the three sections is filled, depending on who is 70 or older and who has not
-        /// opted out. The others are cleared through IFJ.
+        /// opted out. The others are cleared through ClearUnusedTP1029_SASections.
         /// </summary>
-        private void ZFJ()
+        private void ProcessTP1029_SA()
         {
             TaxQCDataRep.TP1029_SARow row = (TaxQCDataRep.TP1029_SARow)JB.TP1029_SA.Rows[0];
             TaxQCDataRep.TP_D462Row TP_D462Row = (TaxQCDataRep.TP_D462Row)JB.TP_D462.Rows[0];
@@ -432,7 +432,7 @@ namespace ZenleRex.TaxEngine2018
                 .L35 = 0;
             if ((userAge < 70) && (SpAge < 70))
             {
-                this.IFJ(row, 0);
+                this.ClearUnusedTP1029_SASections(row, 0);
                 return;
             }
             // A missing NoClm counts as claiming. Only an explicit check opts out, and only for
@@ -460,7 +460,7 @@ namespace ZenleRex.TaxEngine2018
                     .Line32 = Sub(row.Line28, row.Line30);
                 TP_D462Row
                     .L35 = row.Line32;
-                this.IFJ(row, 1);
+                this.ClearUnusedTP1029_SASections(row, 1);
                 return;
             }
             if ((userClaims && SpAge > 0) || (spouseClaims && !userClaims))
@@ -477,7 +477,7 @@ namespace ZenleRex.TaxEngine2018
                     .Line48 = Sub(row.Line44, row.Line46);
                 TP_D462Row
                     .L35 = row.Line48;
-                this.IFJ(row, 2);
+                this.ClearUnusedTP1029_SASections(row, 2);
                 return;
             }
             if (userClaims)
@@ -492,10 +492,10 @@ namespace ZenleRex.TaxEngine2018
                     .Line60 = Sub(row.Line50, row.Line58);
                 TP_D462Row
                     .L35 = row.Line60;
-                this.IFJ(row, 3);
+                this.ClearUnusedTP1029_SASections(row, 3);
                 return;
             }
-            this.IFJ(row, 0);
+            this.ClearUnusedTP1029_SASections(row, 0);
         }
 
         public bool RequireTP752_HA
@@ -516,7 +516,7 @@ namespace ZenleRex.TaxEngine2018
             }
         }
 
-        private void AFJ(StringCollection errors)
+        private void ValidateTP752_HA(StringCollection errors)
         {
             if (!RequireTP752_HA)
             {
@@ -524,7 +524,7 @@ namespace ZenleRex.TaxEngine2018
             }
         }
 
-        private void EFJ()
+        private void ProcessTP752_HA()
         {
             TaxQCDataRep.TP752_HARow TP752_HARow = (TaxQCDataRep.TP752_HARow)JB.TP752_HA.Rows[0];
             TP752_HARow
@@ -650,7 +650,7 @@ namespace ZenleRex.TaxEngine2018
         {
         }
 
-        private void TFJ(StringCollection errors)
+        private void ValidateTP274(StringCollection errors)
         {
             if (!RequireTP274)
             {
@@ -695,7 +695,7 @@ namespace ZenleRex.TaxEngine2018
             }
         }
 
-        private double MFJ()
+        private double ComputeTP1029_TM()
         {
             TaxQCDataRep.TP1029_TMRow TP1029_TMRow = (TaxQCDataRep.TP1029_TMRow)JB.TP1029_TM.Rows[0];
             double result;
@@ -737,7 +737,7 @@ namespace ZenleRex.TaxEngine2018
             }
         }
 
-        private void FJJ()
+        private void CopySpouseTP1029_BFLine23()
         {
             TaxQCDataRep.TP1029_BFRow TP1029_BFRow = (TaxQCDataRep.TP1029_BFRow)JB.TP1029_BF.Rows[0];
             // WB is set to null by the constructor, so it must be assigned before this runs.
@@ -751,7 +751,7 @@ namespace ZenleRex.TaxEngine2018
             }
         }
 
-        private void JJJ()
+        private void ClearTP1029_BFResult()
         {
             TaxQCDataRep.TP1029_BFRow TP1029_BFRow = (TaxQCDataRep.TP1029_BFRow)JB.TP1029_BF.Rows[0];
             // Clears the BF result lines and SB.Line460 together, so the return shows no amount
