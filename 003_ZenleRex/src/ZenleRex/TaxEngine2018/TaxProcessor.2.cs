@@ -568,7 +568,7 @@ var x2 = true;
         #endregion
 
         #region WSAT
-        private void GE()
+        private void ProcessFederalWorksheet()
         {
             TaxDataRep.UserFedWorkSheetRow row =
                 (TaxDataRep.UserFedWorkSheetRow)(engMgr.DataCache.UserFedWorkSheet).Rows
@@ -656,7 +656,7 @@ var x2 = true;
         #region Line9
 
         #region Line8
-        private void RE()
+        private void ProcessSchedule2()
         {
             var W = (TaxDataRep.UserSchedule2Row)(engMgr.DataCache.UserSchedule2).Rows[rowId];
             if (W == null)

@@ -167,14 +167,14 @@ namespace ZenleRex.TaxEngine2018
             ProcessNetAndTaxableIncome();
             TaxDataRep.UserFederalTaxRow f = userFederalTax;
             f.Line300 = BasicPersonalAmount;
-            Step(GE);
+            Step(ProcessFederalWorksheet);
             TaxDataRep.UserFedWorkSheetRow ws = engMgr.DataCache.UserFedWorkSheet.Rows[0] as TaxDataRep.UserFedWorkSheetRow;
             double ageAmount = ws.Line301_6;
             f.Line316 = ws.Line316_6;
             f.Line318 = ws.Line318_9;
             f.Line314 = Math.Min(userIncome.Line115 + userIncome.Line129_4, PensionAmountMax);
             f.Line363 = Math.Min(userIncome.Line101 + userIncome.Line104, CanadaEmploymentAmount);
-            Step(RE);
+            Step(ProcessSchedule2);
             f.Line326 = userSchedule2.Line9;
             double medical = Sub(f.Line330, Math.Min(DolMultiply(userNetIncome.Line236, 0.03), 2302)) + f.Line331;
             f.Line332 = medical;
