@@ -362,12 +362,12 @@ namespace ZenleRex.TaxEngine2018
 				Ga20 = DolMultiply(Sub(G, E), P);
 				r5["Ga10" + (i).ToString() + "_"] = Ga20;
 				double d;
-				// Half of the net additions is taken off only when DXJ allows it. For example,
+				// Half of the net additions is taken off only when HalfReductionApplies allows it. For example,
 				// with B = 4000, C = 0 and G = 1000, d is 3000 and Ga31 is 1500.
 				d = Sub(B, C + G);
 				double Ga31;
 				Ga31 = 0;
-				if (DXJ(r5, i, d))
+				if (HalfReductionApplies(r5, i, d))
 					Ga31 = d / 2;
 
 				r5["Ga31" + (i).ToString()] = Ga31;
@@ -429,7 +429,7 @@ namespace ZenleRex.TaxEngine2018
 		/// Returns false for classes 12 to 14, 27 and 34, which get no half reduction. The class is
 		/// truncated first, so 14.1 and 14.11 also return false.
 		/// </summary>
-		bool DXJ(TaxDataRep.T1175P1Row currow, int ColN, double N)
+		bool HalfReductionApplies(TaxDataRep.T1175P1Row currow, int ColN, double N)
 		{
 			int Ga1 = (int)D2DblN(currow["Ga1" + (ColN).ToString()]);
 			if (Ga1 >= 12 && Ga1 <= 14 || Ga1 == 27 || Ga1 == 34)
