@@ -142,12 +142,12 @@ namespace ZenleRex.Forms
         protected override void FillFromTable(ZenleRexDynamicFormMgr builder, DataTable table, string sectionName)
         {
             // Only the rows matched by the filter are taken, in the given sort order; a section is
-            // added only when TD accepts them.
+            // added only when HasRows accepts them.
             DataRow[] rows = table.Select(StringLookup.N(44492), StringLookup.N(1050));
-            if (TD(rows))
+            if (HasRows(rows))
             {
                 DataTable result = builder.CreateEmptyTable(StringLookup.N(5246));
-                AD(result, rows, builder);
+                AddRowLines(result, rows, builder);
                 builder.AddTable(result, sectionName, StringLookup.N(44557));
             }
         }

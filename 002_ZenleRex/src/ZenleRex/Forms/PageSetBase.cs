@@ -77,10 +77,10 @@ namespace ZenleRex.Forms
         protected virtual void FillFromTable(ZenleRexDynamicFormMgr builder, DataTable table, string sectionName)
         {
             DataRow[] rows = table.Select();
-            if (TD(rows))
+            if (HasRows(rows))
             {
                 DataTable result = builder.CreateEmptyTable(table.TableName);
-                AD(result, rows, builder);
+                AddRowLines(result, rows, builder);
                 builder.AddTable(result, sectionName, table.TableName);
             }
         }
@@ -88,7 +88,7 @@ namespace ZenleRex.Forms
         /// <summary>
         /// A section is printed for rows only.
         /// </summary>
-        protected bool TD(DataRow[] rows)
+        protected bool HasRows(DataRow[] rows)
         {
             return rows.Length != 0;
         }
@@ -96,7 +96,7 @@ namespace ZenleRex.Forms
         /// <summary>
         /// One line of the first amount column per row: its description and its amount.
         /// </summary>
-        protected void AD(DataTable result, DataRow[] rows, ZenleRexDynamicFormMgr builder)
+        protected void AddRowLines(DataTable result, DataRow[] rows, ZenleRexDynamicFormMgr builder)
         {
             foreach (DataRow row in rows)
             {
