@@ -9,7 +9,7 @@ namespace ZenleRex.TaxEngine2018
     public static class Constants
     {
         // the netfile layout: one row per field, its form column, table, type and CRA field code
-        // (the column and type names that the bar code reader, TaxFormProcessor.12, reads too)
+        // (the column and type names that the bar code reader, TaxFormProcessor.FilingHistory, reads too)
         public const string FormFieldNumber = "id";
         public const string FieldName = "xmlName";
         public const string FieldTableID = "xmlTaxTurtleType";
@@ -62,7 +62,7 @@ namespace ZenleRex.TaxEngine2018
         public const string BTCalc = "BTCalc";
         public const string SC_PROV_QC = "QC";
 
-        // SIN prefixes that lost their leading zero when stored as a number (as TaxFormProcessor.7)
+        // SIN prefixes that lost their leading zero when stored as a number (as TaxFormProcessor.NetfileXml)
         public static readonly string SIN_201 = global::A.GS.C(369);
         public static readonly string SIN_217 = global::A.GS.C(375);
 
