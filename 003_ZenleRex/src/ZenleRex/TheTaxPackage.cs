@@ -1,7 +1,7 @@
 namespace ZenleRex
 {
     /// <summary>
-    /// Names of the TP-1015.R3 (Schedule K) boxes QuebecTaxProcessor.28 tests; each is the box's own name.
+    /// Names of the TP-1015.R3 (Schedule K) boxes QuebecTaxProcessor.ScheduleJChecksAndTP1015_R3 tests; each is the box's own name.
     /// </summary>
     internal static class TheTaxPackage
     {

@@ -3,7 +3,7 @@ using GMD = A.GMD;
 namespace ZenleRex.TaxEngine2018
 {
     /// <summary>
-    /// The RénoVert table and column QuebecTaxProcessor.6 adds rows through (twin JIS_BQG).
+    /// The RénoVert table and column QuebecTaxProcessor.RenoVertCreditAndForm1 adds rows through (twin JIS_BQG).
     /// </summary>
     internal static class keys
     {

@@ -5,7 +5,7 @@ namespace ZenleRex.TaxEngine2018
 {
     public partial class QuebecTaxProcessor
     {
-        // The Quebec data and its TP-1 row under the names QuebecTaxProcessor.8 reads them by.
+        // The Quebec data and its TP-1 row under the names QuebecTaxProcessor.RenoVertChecks reads them by.
         private TaxQCDataRep QCRep => JB;
         private TaxQCDataRep.TP_DRow D => SB;
 
