@@ -17,7 +17,7 @@ namespace ZenleRex.TaxEngine
     {
         public const int TAX_YEAR = 2018;
         public const string TAX_YEARST = "2018";
-        // the names the engine's twin in namespace A reads at the same places (BIS.7 / TaxFormProcessor.DataAccessors)
+        // the names the engine's twin in namespace A reads at the same places (BIS.DataAccess / TaxFormProcessor.DataAccessors)
         public static readonly string USER_FED_tableName = global::A.GMD.N(1185);
         public static readonly string USER_INCOMETableName = global::A.GMD.N(4739);
         public static readonly string T1032TN = global::A.GMD.N(4177);
