@@ -462,11 +462,11 @@ namespace ZenleRex.TaxEngine2018
 
 		private void FinishFinancialInfo(XmlDocument document) 
 		{
-			// FilterInterestSlips may return a copy with interest rows blanked, so iterate the returned table, not
-			// DS.Releves.
+			// FilterInterestSlips may return a copy with interest rows blanked, so iterate the returned
+			// table, not DS.Releves.
 			QCNetfileDS.RelevesDataTable slips = (QCNetfileDS.RelevesDataTable)FilterInterestSlips(DS.Releves);
-			// UpdateRL1VFromRLT_p rewrites revenus3.RL1V before any slip value is read below, so this call must
-			// stay ahead of the loop.
+			// UpdateRL1VFromRLT_p rewrites revenus3.RL1V before any slip value is read below, so this
+			// call must stay ahead of the loop.
 			UpdateRL1VFromRLT_p();
 			XmlNode slipsNode = document.CreateElement("slips");
 			IEnumerator rows = ((DataTable)slips).Rows.GetEnumerator();

@@ -350,8 +350,8 @@ namespace ZenleRex.TaxEngine2018
 
 
 
-            // WB starts out null here. CopySpouseTP1029_BFLine23 reads it, so it has to be assigned before CopySpouseTP1029_BFLine23 is
-            // called.
+            // WB starts out null here. CopySpouseTP1029_BFLine23 reads it, so it has to be assigned
+            // before that method is called.
             WB = null;
             CB = false;
         }

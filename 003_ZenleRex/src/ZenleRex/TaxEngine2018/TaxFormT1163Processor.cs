@@ -362,8 +362,8 @@ namespace ZenleRex.TaxEngine2018
 				Ga20 = DolMultiply(Sub(G, E), P);
 				r5["Ga10" + (i).ToString() + "_"] = Ga20;
 				double d;
-				// Half of the net additions is taken off only when HalfReductionApplies allows it. For example,
-				// with B = 4000, C = 0 and G = 1000, d is 3000 and Ga31 is 1500.
+				// Half of the net additions is taken off only when HalfReductionApplies allows it. For
+				// example, with B = 4000, C = 0 and G = 1000, d is 3000 and Ga31 is 1500.
 				d = Sub(B, C + G);
 				double Ga31;
 				Ga31 = 0;
