@@ -272,8 +272,7 @@ namespace A
                     yyyymmdd = CI.FI;
                     // A death date shorter than 6 characters is not checked. A death in
                     // January through June, with month ≤ 6, raises the message.
-                    int deathMonth = yyyymmdd.Length >= 6 ? Convert.ToInt32(yyyymmdd.Substring(4, 2)) : 0;
-                    if (yyyymmdd.Length >= 6 && deathMonth <= 6)
+                    if (yyyymmdd.Length >= 6 && Convert.ToInt32(yyyymmdd.Substring(4, 2)) <= 6)
                     {
                         retVal.Add(VZK.R(UZK.DeceasedNo453));
                     }

@@ -106,15 +106,15 @@ namespace ElbeNor
 				// with one.
 				_L5292.StringValue = string.Format("{0:n2}", engM.GetData("T1","CapitalGainsLosses").ToString());
 				_L5293.StringValue = string.Format("{0:n2}", engM.GetData("T1","PensionIncAfterEntry").ToString());
-				_L5292NilCheck.State = engM.GetData("T1","CapitalGainsLossesNil").ToString() == WizChecks.On.ToString() ? AppKit.NSCellStateValue.On : AppKit.NSCellStateValue.Off;
-				_L5293NilCheck.State = engM.GetData("T1","PensionIncAfterEntryNil").ToString() == WizChecks.On.ToString() ? AppKit.NSCellStateValue.On : AppKit.NSCellStateValue.Off;
+				_L5292NilCheck.State = engM.GetData("T1","CapitalGainsLossesNil").ToString() == WizChecks.On ? AppKit.NSCellStateValue.On : AppKit.NSCellStateValue.Off;
+				_L5293NilCheck.State = engM.GetData("T1","PensionIncAfterEntryNil").ToString() == WizChecks.On ? AppKit.NSCellStateValue.On : AppKit.NSCellStateValue.Off;
 				// Spouse amounts are shown and loaded only when spouse data is displayed.
 				if (WizardController._showSpouse) {
 				    _spouseIncBox.Hidden = false;
 				    _L5263.StringValue = string.Format("{0:n2}", engM.GetData("T1","W5SpouseIncAfterEntry").ToString());
 				    _L5267.StringValue = string.Format("{0:n2}", engM.GetData("T1","CapitalGainsLossesSpouse").ToString());
-				    _L5263NilCheck.State = engM.GetData("T1","W5SpouseIncAfterEntryNil").ToString() == WizChecks.On.ToString() ? AppKit.NSCellStateValue.On : AppKit.NSCellStateValue.Off;
-				    _L5267NilCheck.State = engM.GetData("T1","CapitalGainsLossesSpouseNil").ToString() == WizChecks.On.ToString() ? AppKit.NSCellStateValue.On : AppKit.NSCellStateValue.Off;
+				    _L5263NilCheck.State = engM.GetData("T1","W5SpouseIncAfterEntryNil").ToString() == WizChecks.On ? AppKit.NSCellStateValue.On : AppKit.NSCellStateValue.Off;
+				    _L5267NilCheck.State = engM.GetData("T1","CapitalGainsLossesSpouseNil").ToString() == WizChecks.On ? AppKit.NSCellStateValue.On : AppKit.NSCellStateValue.Off;
 				}
 			}
 			else
