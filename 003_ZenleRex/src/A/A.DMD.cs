@@ -112,13 +112,13 @@ namespace A
                 Row1.L24 = Row1.L17 - Row1.L23;
                 Row1.La = Row1.L24 * 0.3;
                 Row1.Lb = userIncome.Line127;
-                // A positive FI uses 30% of it directly. Otherwise HI is capped at AI.
-                if (Row1.L24 > 0.0) Row1.L25 = Row1.La;
-                else
+                // A positive FI gives 30% of it, capped at AI. Otherwise HI is zero.
+                if (Row1.L24 > 0.0)
                 {
                     Row1.L25 = Row1.La;
                     if (Row1.L25 > Row1.Lb) Row1.L25 = Row1.Lb;
                 }
+                else Row1.L25 = 0.0;
             }
             Row1.L26 = userTaxableIncome.S;
             Row1.L29 = GetMultiValue(GMD.N(1185), GMD.N(3925) ) + GetValue(GMD.N(5054), GMD.N(5065) ) * 0.5;
@@ -164,8 +164,8 @@ namespace A
             Row1.L64 = Row1.L61 + Row1.L62 + Row1.L63;
             Row1.L65 = Sub( Row1.L60, Row1.L64 );
             // PTQE2Calc fills KK, which is read on the next line. It calls PTQE3Calc, which reads
-            // UN, LS and XN, and those are only assigned further down in this method, so it uses
-            // the values the row held before.
+            // UN, LS, XN and JS, and those are only assigned further down in this method, so it
+            // runs again once they are.
             PTQE2Calc(Row1);
             Row1.L66 = Row1.L124;
             Row1.L67 = Row1.L65 - Row1.L66;
@@ -195,6 +195,7 @@ namespace A
             // LS is never below XN.
             if (Row1.L88 < Row1.L70) Row1.L88 = Row1.L70;
             Row1.L89 = Row1.L59;
+            PTQE2Calc(Row1);
             Row1.L90 = Row1.L88;
             Row1.L91 = Sub( Row1.L89, Row1.L90 );
             Row1.L92 = Row1.L78;
