@@ -170,9 +170,9 @@ namespace A
             {
                 Ruw.JI = 412088;
                 Ruw.UI = Rvw.Lk;
-                // This limit is reduced by the amount already carried (dEndChange), not by Rvw.AS,
-                // even though UI is set to Rvw.AS.
-                Ruw.QI = Sub(Ruw.JI, dEndChange);
+                // This limit is reduced by the amount claimed before (UI) and the amount already
+                // carried (dEndChange).
+                Ruw.QI = Sub(Ruw.JI, Ruw.UI + dEndChange);
                 Ruw.VI = RowD.A;
                 Ruw.GI = RowD.II;
                 Ruw.XI = Ruw.VI + Ruw.GI;
