@@ -411,8 +411,7 @@ namespace A
 		}
 
 		/// <summary>
-		/// BDI and JDI both clear GSTC1 but different field sets. BDI clears D and O, and JDI
-		/// clears W and P, so calling both clears all of them.
+		/// BDI clears GSTC1, LDI GSTC2 and JDI GSTC3, so PDI clears all three.
 		/// </summary>
 		private void BDI()
 		{
@@ -455,7 +454,7 @@ namespace A
 
 		private void JDI()
 		{
-			GSTC1Row credit = base.engMgr.DataCache.GSTC1.Rows[this.rowId] as GSTC1Row;
+			GSTC3Row credit = base.engMgr.DataCache.GSTC3.Rows[this.rowId] as GSTC3Row;
 			if (credit == null)
 			{
 				return;
@@ -467,7 +466,7 @@ namespace A
 			credit.A = 0.0;
 			credit.W = 0.0;
 			credit.P = 0.0;
-			credit.B = 0.0;
+			credit.U = 0.0;
 			credit.L = 0.0;
 		}
 
