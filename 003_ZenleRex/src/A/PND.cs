@@ -303,9 +303,9 @@ namespace A
                 total += slip.BI;
             }
 
-            // Commission income (BI) and its second amount map to type 2, the same as business
-            // income. NX and SX therefore add BI into the business figures.
-            if (this.Nzero(total) || !slip.IsNull(GMD.N(13512)) && this.Nzero(slip.BE))
+            // Commission income (BI) and its second amount (UE) map to type 2, the same as
+            // business income. NX and SX therefore add BI into the business figures.
+            if (this.Nzero(total) || !slip.IsNull(GMD.N(393956)) && this.Nzero(slip.UE))
             {
                 if (activityType == 0)
                 {
