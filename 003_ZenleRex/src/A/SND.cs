@@ -1017,7 +1017,7 @@ namespace A
                     double income = spUserTaxableIncome.Line260;
                     if (income > P428.O)
                     {
-                        income = DolMultiply(SP428.NM, 9.523809523809524) + spUserTaxableIncome.Line260TOSI;
+                        income = DolMultiply(SP428.NM, 9.523809523809524);
                     }
 
                     transferRow.T = income + spUserTaxableIncome.Line260TOSI;
@@ -1266,7 +1266,7 @@ namespace A
                                 {
                                     P428.JE = 0;
                                 }
-                                engMgr.SpouseEngineMgr.SetData("C404", "l'", 0);
+                                engMgr.SpouseEngineMgr.SetData("C404", "'l'", 0);
                             }
                             else
                             {
