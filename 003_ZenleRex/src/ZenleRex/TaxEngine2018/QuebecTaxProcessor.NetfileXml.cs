@@ -704,14 +704,12 @@ namespace ZenleRex.TaxEngine2018
                     this.engMgr.ExcludeTable(GS.C(23616));
                 }
 
-                // Unlike the other schedules, P50A and TP_LM34 are excluded even during a test
-                // calculation.
                 if (RequireSP_XML)
                 {
                     UpdateScheduleP50Code();
                     SerealizeTable(DSXML.AnnexeP, fedNetFileTable, finXmlDoc);
                 }
-                else
+                else if (!forTestCalc)
                 {
                     this.engMgr.ExcludeTable("P50A");
                     this.engMgr.ExcludeTable("TP_LM34");
