@@ -18,8 +18,8 @@ namespace ElbeNor
 	public class DependantPicker : NSWindowController
 	{
 		/// <summary>
-		/// Index of the selected dependant in the list, or -1 when there are none; Cancel leaves
-		/// the last value in place.
+		/// Index of the selected dependant in the list, or -1 when there are none or the picker
+		/// was cancelled.
 		/// </summary>
 		public int T778Index = -1;
 		// Called when created from unmanaged code
@@ -115,6 +115,7 @@ namespace ElbeNor
 		[Action ("cancelClicked:")]
 		void cancelClicked (Foundation.NSObject sender)
 		{
+			T778Index = -1;
 			NSApplication.SharedApplication.StopModal ();
 			NSApplication.SharedApplication.EndSheet (this.Window);
 			this.Window.OrderOut (sender);
