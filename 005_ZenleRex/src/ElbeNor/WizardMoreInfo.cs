@@ -154,37 +154,38 @@ namespace ElbeNor
 				string v = Convert.ToString(dte1.Year) + (dte1.Month < 10 ? "0" : "") + Convert.ToString(dte1.Month) + (dte1.Day < 10 ? "0" : "") + Convert.ToString(dte1.Day);
 			    
                 // For linked returns, a death date on or before Dec 31 of the prior year is
-                // rejected. The box is unchecked and the method returns early, so bankruptcy,
-                // departure and entry values are not saved on this pass.
+                // rejected: the box is unchecked and the date is not saved.
                 if (engM.IsLinkedReturns) {
                     if (dte1 <= new DateTime(TaxEngineManager.TAX_YEAR - 1, 12, 31)) {
                         engM.ReportError1(TaxEngineSeverity.Error, MSGID.G1068, TaxEngineManager.TAX_YEARST);
                         _deceasedCheck.State = AppKit.NSCellStateValue.Off;
-                        return;
                     }
                 }
-				engM.SetData("Return","TestamentDate",0,v);
-				//check for reporting period
-				if (engM.IsLinkedReturns && dte1 <= new DateTime(TaxEngineManager.TAX_YEAR, 12, 31))
-					{
-					var spm = engM.SpouseEngineMgr;
-					spm.SetData("Return", "TestamentDate", 0, v);
-					
-					// The final-return flags apply only to a death within the tax year. A date
-					// after June 30 also sets IsFinalRetNotSufficientFund.
-					if (dte1 >= new DateTime(TaxEngineManager.TAX_YEAR,01,01))
+				if (_deceasedCheck.State == AppKit.NSCellStateValue.On)
+				{
+					engM.SetData("Return","TestamentDate",0,v);
+					//check for reporting period
+					if (engM.IsLinkedReturns && dte1 <= new DateTime(TaxEngineManager.TAX_YEAR, 12, 31))
 						{
-						spm.SetData("T1228Input1","IsFinalReturnInPeriod",WizChecks.On);
-						spm.SetData("T1228Input1","ExemptionDivChargedAbilityToPayTax",WizChecks.On);
-						if (dte1 > new DateTime(TaxEngineManager.TAX_YEAR,06,30))
-							spm.SetData("T1228Input1","IsFinalRetNotSufficientFund",WizChecks.On);
-                        var isValidPeriod = true;
-						spm.SetData("T1228Input1","IsFinalRetObtainProbate",isValidPeriod ? WizChecks.On : WizChecks.Off);
+						var spm = engM.SpouseEngineMgr;
+						spm.SetData("Return", "TestamentDate", 0, v);
+					
+						// The final-return flags apply only to a death within the tax year. A date
+						// after June 30 also sets IsFinalRetNotSufficientFund.
+						if (dte1 >= new DateTime(TaxEngineManager.TAX_YEAR,01,01))
+							{
+							spm.SetData("T1228Input1","IsFinalReturnInPeriod",WizChecks.On);
+							spm.SetData("T1228Input1","ExemptionDivChargedAbilityToPayTax",WizChecks.On);
+							if (dte1 > new DateTime(TaxEngineManager.TAX_YEAR,06,30))
+								spm.SetData("T1228Input1","IsFinalRetNotSufficientFund",WizChecks.On);
+                            var isValidPeriod = true;
+							spm.SetData("T1228Input1","IsFinalRetObtainProbate",isValidPeriod ? WizChecks.On : WizChecks.Off);
+							}
+						// UserOptions is set to 3 for any linked date that passes the year-end check,
+						// including dates before Jan 1 of the tax year.
+						spm.SetData("Return","UserOptions",0,3);
 						}
-					// UserOptions is set to 3 for any linked date that passes the year-end check,
-					// including dates before Jan 1 of the tax year.
-					spm.SetData("Return","UserOptions",0,3);
-					}
+				}
 			}
 			else
 			{
