@@ -552,9 +552,9 @@ namespace ZenleRex
                         taxProcessor = MakeTaxProcessor(true, RetId, false);
                         TaxReturnsManager.TaxFileExplorer.AddReturn(spouseRetName, spouseSin, taxProcessor);
                         // The spouse's T91 net-worth amount is saved before switching back. It is
-                        // written to the primary return, then copied back to the spouse after
-                        // ReturnLoaded. Credits are claimed again only if the primary's amount has
-                        // grown.
+                        // written to the primary return, and the primary's amount to the spouse
+                        // after ReturnLoaded. Credits are claimed again only if the primary's
+                        // amount is the larger.
                         netWorthNonMarried = CurrentEngineManager.GetValue("T91", "T91_AMTNWNM");
                         taxProcessor.ClaimCredits(true);
                     } else
@@ -586,7 +586,7 @@ namespace ZenleRex
 
                 if (CurrentEngineManager.IsLinkedReturns) {
                     double newNetWorth = CurrentEngineManager.GetValue("T91", "T91_AMTNWNM");
-                    CurrentEngineManager.SetData(CurrentEngineManager.SpouseReturnId, "T1", "T91_AMTNWNM", netWorthNonMarried);
+                    CurrentEngineManager.SetData(CurrentEngineManager.SpouseReturnId, "T1", "T91_AMTNWNM", newNetWorth);
                     if (newNetWorth > netWorthNonMarried) {
                         taxProcessor.ClaimCredits(true);
                     }

@@ -879,7 +879,7 @@ namespace A
 							double previousAmount = 0.0;
 							// For a couple, the spouse is loaded first so its amount is read
 							// before switching to the new return. That amount is written to the
-							// new return at 854 and back to the spouse at 887.
+							// new return, and the new return's amount to the spouse afterwards.
 							if (DW.IsLinkedReturns)
 							{
 								int spouseIndex = DW.SpouseReturnId;
@@ -939,7 +939,7 @@ namespace A
 							if (DW.IsLinkedReturns)
 							{
 								double currentAmount = DW.GetValue(BQ.R(20899), BQ.R(66206));
-								DW.SetData(DW.SpouseReturnId, BQ.R(14631), BQ.R(66234), previousAmount);
+								DW.SetData(DW.SpouseReturnId, BQ.R(14631), BQ.R(66234), currentAmount);
 								// B.GV(true) runs again only when the new return's amount exceeds
 								// the spouse's earlier amount.
 								if (currentAmount > previousAmount)

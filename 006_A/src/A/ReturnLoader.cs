@@ -623,12 +623,12 @@ public class ReturnLoader
 				this.Calculator.TV(true);
 			}
 			this.host.GW(true);
-			// After the current return is calculated, the saved partner amount is written to the
-			// partner, and GV runs again when the current amount exceeds it.
+			// After the current return is calculated, its amount is written to the partner, and GV
+			// runs again when it exceeds the saved partner amount.
 			if (this.CurrentReturn.NR)
 			{
 				double currentAmount = this.CurrentReturn.HG(BQ.R(0x51A3), BQ.R(0x1029E));
-				this.CurrentReturn.PL(this.CurrentReturn.GR, BQ.R(0x3927), BQ.R(0x102BA), spouseAmount);
+				this.CurrentReturn.PL(this.CurrentReturn.GR, BQ.R(0x3927), BQ.R(0x102BA), currentAmount);
 				if (currentAmount > spouseAmount)
 				{
 					this.Calculator.GV(true);
