@@ -301,10 +301,10 @@ namespace A
             // both day counts and marks both fields.
             if (iMonthSpanA != -1 && iMonthSpanB != -1)
             {
-                // Strict comparisons are used, so periods with the same start date, or where one
-                // starts exactly on the other's end, are not flagged as overlapping.
-                if ((dtChildA1 > dtChildB1 && dtChildA1 < dtChildB2) ||
-                    (dtChildB1 > dtChildA1 && dtChildB1 < dtChildA2))
+                // The end dates are inclusive, so periods with the same start date, or where one
+                // starts on the other's end, overlap too.
+                if ((dtChildA1 >= dtChildB1 && dtChildA1 <= dtChildB2) ||
+                    (dtChildB1 >= dtChildA1 && dtChildB1 <= dtChildA2))
                 {
                     LongChildA = 0; LongChildB = 0;
                     engMgr.ReportError(TaxEngineSeverity.ERROR, MSGID.T2222_AandBOverlap);
