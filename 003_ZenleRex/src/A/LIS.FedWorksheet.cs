@@ -521,8 +521,10 @@ namespace A
       if (address.Length > 25)
       {
         // An address over 25 characters is split at the first GMD.N(224) found from index 20 on.
-        // If none is found, IndexOf returns -1 and Substring throws.
+        // If none is found, the whole address goes on the first line.
         int split = address.IndexOf(GMD.N(224), 20, address.Length - 20);
+        if (split < 0)
+          split = address.Length;
         engMgr.SetData(GMD.N(4148), C + GMD.N(14725) + text, 0, address.Substring(0, split));
         engMgr.SetData(GMD.N(4148), C + GMD.N(14732) + text, 0, address.Substring(split));
       }
@@ -542,6 +544,8 @@ namespace A
       if (address.Length > 25)
       {
         int split = address.IndexOf(GMD.N(224), 20, address.Length - 20);
+        if (split < 0)
+          split = address.Length;
         engMgr.SetData(GMD.N(14739), GMD.N(14784), C, address.Substring(0, split));
         engMgr.SetData(GMD.N(14739), GMD.N(14799), C, address.Substring(split));
       }
