@@ -364,13 +364,17 @@ namespace ZenleRex.TaxEngine2018
                     userTaxResult.Line450 = 0; // avoid a BUG, refundable value
                 }
 
-                XmlDocument ret = ProduceQuebecNetfileXML(progress, forPrint, forRefile);
-                // restore 
-                Netfile.L9903 = curr9903;
-                userNetIncome.Line214 = curr214;
-                userTaxResult.Line450 = curr450;
-
-                return ret;
+                try
+                {
+                    return ProduceQuebecNetfileXML(progress, forPrint, forRefile);
+                }
+                finally
+                {
+                    // restore, also when the XML fails
+                    Netfile.L9903 = curr9903;
+                    userNetIncome.Line214 = curr214;
+                    userTaxResult.Line450 = curr450;
+                }
             }
             finally
             {
