@@ -310,24 +310,25 @@ namespace ZenleRex.TaxEngine2018
 
             T2209Row fed2209 = (T2209Row)((System.Data.DataTable)engMgr.DataCache.T2209).Rows[rowId];
             // The (int) cast means income under one dollar, such as 0.75, counts as none. The
-            // country's tax is then cleared so it never carries tax without income.
+            // country's tax is then taken off the total and cleared so it never carries tax
+            // without income.
             if ((int)fed2209.ForIcn1N == 0)
             {
-                fed2209.ForTcn1N = 0;
                 fed2209.L433 = Sub(fed2209.L433, fed2209.ForIcn1N);
                 fed2209.L431 = Sub(fed2209.L431, fed2209.ForTcn1N);
+                fed2209.ForTcn1N = 0;
             }
             if ((int)fed2209.ForIcn2N == 0)
             {
-                fed2209.ForTcn2N = 0;
                 fed2209.L433 = Sub(fed2209.L433, fed2209.ForIcn2N);
                 fed2209.L431 = Sub(fed2209.L431, fed2209.ForTcn2N);
+                fed2209.ForTcn2N = 0;
             }
             if ((int)fed2209.ForIcn3N == 0)
             {
-                fed2209.ForTcn3N = 0;
                 fed2209.L433 = Sub(fed2209.L433, fed2209.ForIcn3N);
                 fed2209.L431 = Sub(fed2209.L431, fed2209.ForTcn3N);
+                fed2209.ForTcn3N = 0;
             }
 
             // If the combined income truncates to zero, every slot and the total tax are cleared
