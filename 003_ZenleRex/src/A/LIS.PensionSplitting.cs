@@ -1343,7 +1343,7 @@ namespace A
 
         private double NAI(double key)
         {
-            for (int i = 0; i < engMgr.DataCache.T2124P1.Rows.Count; i++)
+            for (int i = 0; i < engMgr.DataCache.T2124P1.Rows.Count && i < engMgr.DataCache.T2124P2.Rows.Count; i++)
             {
                 var first = engMgr.DataCache.T2124P1.Rows[i] as T2124P1Row;
                 var second = engMgr.DataCache.T2124P2.Rows[i] as T2124P2Row;
