@@ -429,8 +429,10 @@ namespace ZenleRex.TaxEngine2018
             tp590.Line57 = Sub(tp590.Line55, tp590.Line56);
             tp590.Line59 = tp590.Line57 + tp590.Line58;
 
-            // Line13 is only recomputed further down, so Line65, and through Line67, Line68 and
-            // Line74 also Line14, use the Line13 value left from the previous pass.
+            tp590.Line4 = tp590.Line4_1 * 0.50;
+            tp590.Line6 = tp590.Line6_1 * 0.50;
+            tp590.Line13 = tp590.Line1 + tp590.Line2 + tp590.Line3 + tp590.Line4 + tp590.Line5
+                + tp590.Line6 + tp590.Line7 + tp590.Line8 + tp590.Line9 + tp590.Line10 + tp590.Line11 + tp590.Line12;
             tp590.Line65 = tp590.Line13;
             tp590.Line67 = tp590.Line65 + tp590.Line66;
             tp590.Line68 = Sub(tp590.Line64, tp590.Line67);
@@ -441,10 +443,6 @@ namespace ZenleRex.TaxEngine2018
             tp590.Line75 = Sub(tp590.Line59, tp590.Line74);
 
             tp590.Line14 = tp590.Line74;
-            tp590.Line4 = tp590.Line4_1 * 0.50;
-            tp590.Line6 = tp590.Line6_1 * 0.50;
-            tp590.Line13 = tp590.Line1 + tp590.Line2 + tp590.Line3 + tp590.Line4 + tp590.Line5
-                + tp590.Line6 + tp590.Line7 + tp590.Line8 + tp590.Line9 + tp590.Line10 + tp590.Line11 + tp590.Line12;
             tp590.Line16 = tp590.Line13 + tp590.Line14;
             // The amount is added to TP-D207 rather than assigned, so every call stacks this row's
             // Line16 on top of what is already there.
