@@ -118,7 +118,7 @@ namespace A
                 {
                     return "http://192.168.10.27:803/memberapi/member/memberapi_per.asmx";
                 }
-                return "http://member-portal.example:808/memberapi/member/memberapi_per.asmx";
+                return "https://member-portal.example:808/memberapi/member/memberapi_per.asmx";
             }
         }
 
