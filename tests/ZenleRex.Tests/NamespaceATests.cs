@@ -46,6 +46,12 @@ namespace ZenleRex.Tests
             TaxDataRep.T691Row t691 = engine.DataCache.T691[0];
             Assert.Equal(160000, t691.L50, 2);
             Assert.Equal(24000, t691.L53, 2);
+            // part 4 starts from the minimum tax of this calculation, not of the one before
+            Assert.Equal(24000, t691.L108, 2);
+            // deductions above the gains on line 17 leave line 24 negative, which adds nothing on line 25
+            t691.L18 = 1000;
+            Assert.Equal(0, t691.L25, 2);
+            Assert.Equal(160000, t691.L50, 2);
         }
 
         [Fact]
