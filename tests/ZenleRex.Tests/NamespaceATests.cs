@@ -130,6 +130,10 @@ namespace ZenleRex.Tests
             Assert.DoesNotContain(TaxEngineNLS.ErrorMessage(MSGID.RENTAL_NAICS), processor.ValidateForNetfile().Cast<string>());
             engine.DataCache.T5013[0].AI = 1000;
             Assert.Contains(TaxEngineNLS.ErrorMessage(MSGID.RENTAL_NAICS), processor.ValidateForNetfile().Cast<string>());
+            // a slip with only the second commission amount is a business activity and needs its code
+            engine.DataCache.T5013[0].AI = 0;
+            engine.DataCache.T5013[0].UE = 500;
+            Assert.Contains(processor.ValidateForNetfile().Cast<string>(), e => e.StartsWith(TaxEngineNLS.ErrorMessage(MSGID.NAICS_Not_Valid)));
         }
     }
 }
