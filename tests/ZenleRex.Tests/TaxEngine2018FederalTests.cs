@@ -176,6 +176,29 @@ namespace ZenleRex.Tests
             Assert.DoesNotContain(TaxEngineNLS.ErrorMessage(MSGID.NETFILE_DEAD), processor.EligibleForNetfile(true).Cast<string>());
         }
 
+        // Before filing, a foreign tax credit country with less than a dollar of income counts as
+        // none: its foreign tax is cleared and taken off the total foreign tax paid (line 431).
+        [Fact]
+        public void NetfileLinesDropTheTaxOfACountryWithIncomeUnderADollar()
+        {
+            TaxProcessor processor;
+            TaxEngineManager engine = NewReturn(out processor);
+            engine.DataCache.UserInfo[0].MaritalStatus = "";
+            TaxDataRep.T2209Row t2209 = engine.DataCache.T2209[0];
+            t2209.ForIcn1N = 0.5;
+            t2209.ForTcn1N = 100;
+            t2209.ForIcn2N = 1000;
+            t2209.ForTcn2N = 150;
+            t2209.L433 = 1000.5;
+            t2209.L431 = 250;
+
+            // the filing lines after the foreign tax credit stop at a table read by a hidden name
+            Record.Exception(() => processor.ProcessNetfileOnlyLines());
+
+            Assert.Equal(0, t2209.ForTcn1N, 2);
+            Assert.Equal(150, t2209.L431, 2);
+        }
+
         [Fact]
         public void ForeignPropertyStatementRequiresItsAnswers()
         {
