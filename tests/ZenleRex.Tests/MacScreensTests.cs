@@ -152,5 +152,46 @@ namespace ZenleRex.Tests
             Assert.Equal(WizChecks.On, engine.GetString("T1", "PensionIncAfterEntryNil"));
             Assert.Equal(WizChecks.On, engine.GetString("T1", "CapitalGainsLossesNil"));
         }
+
+        // For linked returns a death date before the tax year is refused and not kept, but the
+        // entry date and the income after entry given on the same page are still saved.
+        [Fact]
+        public void MoreInfoPageSavesTheEntryIncomeWhenTheDeathDateIsRefused()
+        {
+            TaxEngineManager engine = NewReturn(046454286);
+            engine.IsLinkedReturns = true;
+            engine.SetData("Return", "EntryDate", "0315");
+            WizardMoreInfo page = new WizardMoreInfo();
+            page.EnableNext += (sender, enable) => { };
+            page.EnableFinish += (sender, enable) => { };
+            Assert.NotNull(page.View);
+
+            page.PageEnter();
+            Outlet<NSButton>(page, "_deceasedCheck").State = NSCellStateValue.On;
+            Outlet<NSDatePicker>(page, "_deceasedDate").DateValue = Utilities.DateTimeToNSDate(2017, 6, 1);
+            Outlet<NSTextField>(page, "_L5293").StringValue = "250";
+            page.PageLeave();
+
+            Assert.Equal(250, engine.GetValue("T1", "PensionIncAfterEntry"));
+            Assert.Equal("", engine.GetString("Return", "TestamentDate"));
+        }
+
+        // Cancel on the dependant picker leaves no dependant picked, while OK keeps the one
+        // selected when the list opened.
+        [Fact]
+        public void DependantPickerCancelPicksNoDependant()
+        {
+            TaxEngineManager engine = NewReturn(046454286);
+            engine.SetData("Dependant", "child", 0, "1");
+            engine.SetData("Dependant", "fname", 0, "Tom");
+            engine.SetData("Dependant", "lname", 0, "Lee");
+            DependantPicker picker = new DependantPicker();
+            Assert.NotNull(picker.Window);
+
+            Press(picker, "okClicked");
+            Assert.Equal(0, picker.T778Index);
+            Press(picker, "cancelClicked");
+            Assert.Equal(-1, picker.T778Index);
+        }
     }
 }
