@@ -357,26 +357,25 @@ namespace A
                 BF.DN += LLF(FF.Z, FTF(B.XT.T1032, SRW.R(7876)));
             }
             HAL t2209Row = B.XT.T2209.Rows[Q] as HAL;
-            // When a count such as XN casts to 0, its amount is zeroed and LLF is applied to CN
-            // and VN with that zero; the order matters because VN is passed ZN after ZN has just
-            // been set to 0.
+            // When a count such as XN casts to 0, LLF takes it off CN and its amount off VN, and
+            // the amount is then zeroed.
             if ((int)t2209Row.XN == 0)
             {
-                t2209Row.ZN = 0d;
                 t2209Row.CN = LLF(t2209Row.CN, t2209Row.XN);
                 t2209Row.VN = LLF(t2209Row.VN, t2209Row.ZN);
+                t2209Row.ZN = 0d;
             }
             if ((int)t2209Row.PN == 0)
             {
-                t2209Row.YN = 0d;
                 t2209Row.CN = LLF(t2209Row.CN, t2209Row.PN);
                 t2209Row.VN = LLF(t2209Row.VN, t2209Row.YN);
+                t2209Row.YN = 0d;
             }
             if ((int)t2209Row.QN == 0)
             {
-                t2209Row.MN = 0d;
                 t2209Row.CN = LLF(t2209Row.CN, t2209Row.QN);
                 t2209Row.VN = LLF(t2209Row.VN, t2209Row.MN);
+                t2209Row.MN = 0d;
             }
             // Once CN casts to 0, every count and amount on this row is cleared, overriding any
             // partial values left by the three blocks above.

@@ -148,9 +148,9 @@ namespace A
             }
            
             TaxDataRep.VXM T2209 = (TaxDataRep.VXM)O.TS.T2209.Rows[P];
-            if ((int)T2209.FE == 0) { T2209.TE = 0; T2209.QE = EMI(T2209.QE, T2209.FE); T2209.VE = EMI(T2209.VE, T2209.TE); }
-            if ((int)T2209.AE == 0) { T2209.HE = 0; T2209.QE = EMI(T2209.QE, T2209.AE); T2209.VE = EMI(T2209.VE, T2209.HE); }
-            if ((int)T2209.WE == 0) { T2209.BE = 0; T2209.QE = EMI(T2209.QE, T2209.WE); T2209.VE = EMI(T2209.VE, T2209.BE); }
+            if ((int)T2209.FE == 0) { T2209.QE = EMI(T2209.QE, T2209.FE); T2209.VE = EMI(T2209.VE, T2209.TE); T2209.TE = 0; }
+            if ((int)T2209.AE == 0) { T2209.QE = EMI(T2209.QE, T2209.AE); T2209.VE = EMI(T2209.VE, T2209.HE); T2209.HE = 0; }
+            if ((int)T2209.WE == 0) { T2209.QE = EMI(T2209.QE, T2209.WE); T2209.VE = EMI(T2209.VE, T2209.BE); T2209.BE = 0; }
             if ((int)T2209.QE == 0) { T2209.VE = T2209.TE = T2209.HE = T2209.BE = 0; T2209.FE = T2209.AE = T2209.WE = 0; }
 
             T2209.RN = T2209.IN + QNI(O.TS.UserT3, GMD.N(3330), GMD.N(4020), "", 0);
