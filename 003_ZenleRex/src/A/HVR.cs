@@ -473,8 +473,8 @@ namespace A
             }
         }
         /// <summary>
-        /// Temporarily changes BF.R, M.A and C.KF while the XML is built, then restores them. If
-        /// QYF throws, the restore lines are skipped and only the finally block runs.
+        /// Temporarily changes BF.R, M.A and C.KF while the XML is built, then restores them, also
+        /// when QYF throws.
         /// </summary>
         public override XmlDocument UO(GNW progress, bool firstOption, bool secondOption)
         {
@@ -507,10 +507,16 @@ namespace A
                     // C.KF is kept only when at least one of the five MH fields passes TTF.
                     C.KF = 0.0;
                 }
-                result = QYF(progress, firstOption, secondOption);
-                BF.R = savedR;
-                M.A = savedA;
-                C.KF = savedKF;
+                try
+                {
+                    result = QYF(progress, firstOption, secondOption);
+                }
+                finally
+                {
+                    BF.R = savedR;
+                    M.A = savedA;
+                    C.KF = savedKF;
+                }
             }
             finally
             {

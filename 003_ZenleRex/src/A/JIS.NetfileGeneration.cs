@@ -69,10 +69,10 @@ namespace A
 		private double EJI	{	get				{	double total =0; foreach( DataRow row in O.TS.Dependant.Rows )		{	TaxDataRep.GJM dependant =row as TaxDataRep.GJM; if( row != null )		{	if(!dependant.TE() )		{	if(!dependant.HE() )		{	string birth =dependant.M; double amount =BAI( dependant.K ); if( birth .Length >0 )			{	int year =Convert.ToInt32( birth.Substring( 0, 4 ) ), age =PSD.E -year; if( year <=PSD.E )			{	if(!dependant.EN() )		{	if( dependant.W .Equals( GMD.N( 478 ) ))			continue; } } if( age <=6 )			total +=amount; } } } } }		 return total;					} }
 		/// <summary>
 		/// PI.N, B.L and Q.CI are overridden only while PBI builds the document. They are restored
-		/// right after, so the overrides affect this document alone. The finally block always runs
+		/// right after, even if building throws, so the overrides affect this document alone. The finally block always runs
 		/// YG and clears O.VS, even if building throws.
 		/// </summary>
-		public  override XmlDocument HG( LSD context, bool first, bool second )				{	try { O.VS =true; WG(); IJI(); if(MR.RF >=0 )		MR.TF =0D;		double savedCount =PI.N; double savedRate =B.L; if(NSI( PI.N ))			{	PI.N =EJI; if(ISI( PI.N ))			{	if(NSI( B.L ))			B.L =10.0D; } } double savedCredit =Q.CI; if(!((ISI( HR.B )|| ISI( HR.P )|| ISI( HR.L )|| ISI( HR.U ))||	ISI( HR.RI ) ))			Q.CI =0D; XmlDocument document =PBI( context, first, second ); PI.N =savedCount; B.L =savedRate; Q.CI =savedCredit; return document;} finally { YG(); O.VS =false; } }
+		public  override XmlDocument HG( LSD context, bool first, bool second )				{	try { O.VS =true; WG(); IJI(); if(MR.RF >=0 )		MR.TF =0D;		double savedCount =PI.N; double savedRate =B.L; if(NSI( PI.N ))			{	PI.N =EJI; if(ISI( PI.N ))			{	if(NSI( B.L ))			B.L =10.0D; } } double savedCredit =Q.CI; if(!((ISI( HR.B )|| ISI( HR.P )|| ISI( HR.L )|| ISI( HR.U ))||	ISI( HR.RI ) ))			Q.CI =0D; try { return PBI( context, first, second ); } finally { PI.N =savedCount; B.L =savedRate; Q.CI =savedCredit; } } finally { YG(); O.VS =false; } }
 		/// <summary>
 		/// Both outputs are cleared first, so a key with no match leaves them empty. The key is the
 		/// name, a separator and the code joined together, and the first match wins.
