@@ -733,15 +733,14 @@ namespace A
                     O.KK(GMD.N(23722));
                 }
 
-                // MGI must run before the Annexe P merge. In the else branch, O.KK is called
-                // without checking E, unlike the other schedules.
+                // MGI must run before the Annexe P merge.
                 if (SGI)
                 {
                     MGI();
 
                     PLI(qs.AnnexeP, TD1_CN, dz1);
                 }
-                else
+                else if (!E)
                 {
                     O.KK(GMD.N(23731));
                     O.KK(GMD.N(17206));
