@@ -734,8 +734,10 @@ namespace A
             TP59Arr.JN = TP59Arr.FN + TP59Arr.TN + TP59Arr.AN + TP59Arr.HN + TP59Arr.PN;
             TP59Arr.QN = EMI(TP59Arr.JN, TP59Arr.UN);
             TP59Arr.GN = TP59Arr.QN + TP59Arr.VN;
-            // YN takes NI as it stands before NI is recomputed below, so it holds the previous
-            // run's value.
+            TP59Arr.T = TP59Arr.A * 0.5;
+            TP59Arr.O = TP59Arr.P * 0.5;
+            TP59Arr.NI = TP59Arr.D + TP59Arr.Z + TP59Arr.R + TP59Arr.T + TP59Arr.W +
+                TP59Arr.O + TP59Arr.B + TP59Arr.L + TP59Arr.U + TP59Arr.Q + TP59Arr.II + TP59Arr.EI;
             TP59Arr.YN = TP59Arr.NI;
             TP59Arr.IS = TP59Arr.YN + TP59Arr.CS;
             TP59Arr.ES = EMI(TP59Arr.XN, TP59Arr.IS);
@@ -745,10 +747,6 @@ namespace A
                 TP59Arr.SS = TP59Arr.ES;
             TP59Arr.MS = EMI(TP59Arr.GN, TP59Arr.SS);
             TP59Arr.MI = TP59Arr.SS;
-            TP59Arr.T = TP59Arr.A * 0.5;
-            TP59Arr.O = TP59Arr.P * 0.5;
-            TP59Arr.NI = TP59Arr.D + TP59Arr.Z + TP59Arr.R + TP59Arr.T + TP59Arr.W +
-                TP59Arr.O + TP59Arr.B + TP59Arr.L + TP59Arr.U + TP59Arr.Q + TP59Arr.II + TP59Arr.EI;
             TP59Arr.KI = TP59Arr.NI + TP59Arr.MI;
             if (TMI((DataRow)TP59Arr, GMD.N(4449)))
                 TP_D270Arr.D += TP59Arr.KI;
