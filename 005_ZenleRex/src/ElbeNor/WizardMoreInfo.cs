@@ -181,8 +181,8 @@ namespace ElbeNor
                             var isValidPeriod = true;
 							spm.SetData("T1228Input1","IsFinalRetObtainProbate",isValidPeriod ? WizChecks.On : WizChecks.Off);
 							}
-						// UserOptions is set to 3 for any linked date that passes the year-end check,
-						// including dates before Jan 1 of the tax year.
+						// UserOptions is set to 3 for any linked date that passes the year-end check;
+						// dates before Jan 1 of the tax year were refused above.
 						spm.SetData("Return","UserOptions",0,3);
 						}
 				}
