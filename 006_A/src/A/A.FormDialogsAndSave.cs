@@ -888,18 +888,21 @@ namespace A
     /// <summary>
     /// Refreshes JF in place. The file is copied to JF.tmp and deleted, then a new SQLiteDbDriver store is
     /// written and attached to the return and to its linked spouse. On failure the copy is restored
-    /// only if JF is now missing. The temporary copy is removed in every case, and an error while
-    /// deleting it is ignored.
+    /// once JF has been deleted, also over a new file that was only partly written, or when JF is
+    /// missing. The temporary copy is removed in every case, and an error while deleting it is
+    /// ignored.
     /// </summary>
     private bool IS()
     {
       string backup = JF + ".tmp";
       bool result;
+      bool deleted = false;
       try
       {
         DW.CloseDb();
         File.Copy(JF, backup, true);
         File.Delete(JF);
+        deleted = true;
         SQLiteDbDriver store = new SQLiteDbDriver(JF, DW.Password);
         store.Open();
         // The spouse shares the same store and takes BR from this return.
@@ -918,10 +921,12 @@ namespace A
       }
       catch (Exception)
       {
-        if (!File.Exists(JF))
+        if (deleted || !File.Exists(JF))
         {
           if (File.Exists(backup))
           {
+            // The new store may still hold JF open.
+            DW.CloseDb();
             File.Copy(backup, JF, true);
           }
         }
