@@ -715,10 +715,11 @@ namespace ZenleRex
         private void mnu_Password(object sender, System.EventArgs e)
         {
             string savedDataPath = JF + StringTable.Get(81408);
+            string oldPassword = DW.Password;
+            bool deleted = false;
 
             try
             {
-                string oldPassword = DW.Password;
                 PasswordDialog dialog = new PasswordDialog();
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {
@@ -753,6 +754,7 @@ namespace ZenleRex
                     DW.Close();
                     File.Copy(JF, savedDataPath, true);
                     File.Delete(JF);
+                    deleted = true;
 
                     ProtectedDatabase protectedDatabase = new ProtectedDatabase(JF, DW.Password);
                     protectedDatabase.Open();
@@ -774,17 +776,27 @@ namespace ZenleRex
 
                 dialog.Dispose();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // The backup is copied back only when JF no longer exists, i.e. the failure came
-                // after the delete. If JF is still there, it is left as it is.
-                if (File.Exists(JF) == false)
+                // The backup is copied back once JF has been deleted, also over a file that the new
+                // password only partly wrote. The store then opens the file again under the old
+                // password, and the failure is shown.
+                if (deleted || File.Exists(JF) == false)
                 {
                     if (File.Exists(savedDataPath) == true)
                     {
+                        DW.Close();
                         File.Copy(savedDataPath, JF, true);
                     }
                 }
+                if (!DW.Password.Equals(oldPassword))
+                {
+                    DW.Password = oldPassword;
+                    ProtectedDatabase protectedDatabase = new ProtectedDatabase(JF, oldPassword);
+                    protectedDatabase.Open();
+                    DW.Attach(protectedDatabase);
+                }
+                MessageBox.Show(this, ex.Message, StringTable.Get(30468) + TaxDataStore.VersionText, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
