@@ -85,8 +85,9 @@ namespace ZenleRex
 
         /// <summary>
         /// Picks the provincial processor from the return's TaxForm/RetTab code. Codes starting
-        /// with "ONR" are treated as Ontario, and any code containing "QUE" is first rewritten to
-        /// "QUETP1", which maps to PEITaxProcessor. On an unknown code an error is reported and tp
+        /// with "ONR" are treated as Ontario. Any code containing "QUE" is first rewritten to
+        /// "QUETP1", which maps to PEITaxProcessor, except a "QUE...429" code, which reaches the
+        /// Quebec branch in default. On an unknown code an error is reported and tp
         /// stays null, so with clearInputFields true the ClearInputFields call throws. Loading is
         /// true while the tables are refreshed and is reset only when no exception escapes.
         /// </summary>
@@ -97,10 +98,8 @@ namespace ZenleRex
 
             TaxProcessor tp = null;
             if (returnCode.StartsWith("ONR")) returnCode = "ONTP1";
-            // This rewrite runs before the switch, so any code containing "QUE" (including a
-            // "QUE...429" code) lands on the "QUETP1" case and never reaches the Quebec branch in
-            // default.
-            if (returnCode.Contains ("QUE")) returnCode = "QUETP1";
+            // A "QUE...429" code is kept for the Quebec branch in default.
+            if (returnCode.Contains ("QUE") && !returnCode.EndsWith ("429")) returnCode = "QUETP1";
 
             if (returnCode != null) {
             switch (returnCode) {
