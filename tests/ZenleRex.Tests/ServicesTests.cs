@@ -522,6 +522,11 @@ namespace ZenleRex.Tests
             Assert.Equal(new[] { "Ann Lee#46454286" }, window.Returns);
             Assert.Equal("ZenleRex 2018  :  Ann Lee  :  " + file, window.Title);
             Assert.IsType<OntarioTaxProcessor>(manager.taxProcessor);
+            // A Quebec code ending in 429 gets the Quebec processor.
+            TaxEngineManager engine = TaxApplication.CurrentEngineManager;
+            engine.DisableNotification = true;
+            engine.SetData(TaxEngineManager.USER_INFO_tableName, TaxEngineManager.USER_INFO_ResDec31, "QUE429");
+            Assert.IsType<QuebecTaxProcessor>(manager.MakeTaxProcessor(false, engine.ReturnId, false));
             Assert.False(window.Wait);
             Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(file + ".bak"));
             // A file already open is refused.
