@@ -121,15 +121,15 @@ namespace ZenleRex.TaxEngine2018
 			return DblEqual1(val1, val2) || val1 > val2;
 		}
 		/// <summary>
-		/// Strips brackets, dashes and spaces. Returns the digits only when they parse as an Int32,
-		/// otherwise empty.
+		/// Strips brackets, dashes and spaces. Returns the digits only when they parse as an Int64,
+		/// so a ten-digit number fits, otherwise empty.
 		/// </summary>
 		protected string GetPhoneNumber(DataRow row, string col)
 		{
 			try
 			{
 				string ph = row[col].ToString().Replace("(", "").Replace(") ", "").Replace("-", "").Replace(" ", "");
-				int n = Convert.ToInt32(ph);
+				long n = Convert.ToInt64(ph);
 				return ph;
 			}
 			catch (Exception) { }
