@@ -16,7 +16,8 @@ namespace A
     {
         /// <summary>
         /// Appends every buffered value row to FilingsTabs under a new batch number one past the
-        /// last stored batch, then saves the updated counters so the next load continues from them.
+        /// last stored batch, then, once every row is stored, saves the updated counters so the next
+        /// load continues from them.
         /// </summary>
         public void SaveFilingsDataFromDOkBAK(string groupSerialNumber, string YearAssessed)
         {
@@ -102,8 +103,8 @@ namespace A
                     p5.Value = valuesRow.K;
                     p6.Value = valuesRow.N;
                     p7.Value = valuesRow.D;
-                    // A failed insert is caught per row, so the rest of the batch still runs and
-                    // the counters below are still saved.
+                    // A failed insert ends the batch: the counters below are not saved, and the
+                    // failure goes on to the caller.
                     try
                     {
                         int x1 = cmd1.ExecuteNonQuery();
@@ -111,6 +112,7 @@ namespace A
                     catch (Exception x2)
                     {
                         string m = x2.Message;
+                        throw;
                     }
 
                 }
