@@ -54,7 +54,8 @@ namespace A
 
                 rest.Method = "POST";
                 rest.ContentType = "text/xml";
-                rest.Headers.Add("SOAPAction", "\"CheckTPGFile_per\"");
+                // The action names the operation that the body's first element calls.
+                rest.Headers.Add("SOAPAction", "\"" + Regex.Match(T, "<soap:Body>\\s*<(\\w+)").Groups[1].Value + "\"");
                 rest.AllowAutoRedirect = true;
                 rest.ContentLength = bytes.Length;
                 Stream sw = rest.GetRequestStream();
